@@ -1,0 +1,5 @@
+public class RequestAccelPromoteStarLevel : RequestMessage
+{
+	[BaseUtil.ProtoBuf(Index = 1)]
+	public int id;
+}

@@ -1,0 +1,4 @@
+public class RequestChatGetRecentMsg : RequestMessage
+{
+	//请求最近聊天
+}

@@ -1,0 +1,4 @@
+// 完成教学
+public class RequestFinishTeach : RequestMessage
+{
+}

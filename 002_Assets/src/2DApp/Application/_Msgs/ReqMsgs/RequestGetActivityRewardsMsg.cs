@@ -1,0 +1,6 @@
+public class RequestGetActivityRewardsMsg : RequestMessage
+{
+
+    [BaseUtil.ProtoBuf(Index = 1)]
+    public int activity_id;
+}

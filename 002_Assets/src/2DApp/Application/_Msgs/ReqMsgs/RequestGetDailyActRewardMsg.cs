@@ -1,0 +1,6 @@
+public class RequestGetDailyActRewardMsg : RequestMessage
+{
+
+	[BaseUtil.ProtoBuf(Index = 1)]
+	public int activity_id;
+}

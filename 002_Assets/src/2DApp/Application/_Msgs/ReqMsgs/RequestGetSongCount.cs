@@ -1,0 +1,5 @@
+// 获得歌曲总数
+public class RequestGetSongCount : RequestMessage
+{
+
+}

@@ -1,0 +1,4 @@
+// 请求MusicDownloadTLog
+public class RequestMusicDownloadTLog : RequestMessage
+{
+}

@@ -1,0 +1,4 @@
+// 请求刷新钻石数量
+public class RequestRefreshDiamond : RequestMessage
+{
+};

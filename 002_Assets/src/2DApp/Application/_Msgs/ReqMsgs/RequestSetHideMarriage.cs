@@ -1,0 +1,5 @@
+public class RequestSetHideMarriage : RequestMessage
+{
+	[BaseUtil.ProtoBuf(Index = 1)]
+	public bool hide;
+}

@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+public class RequestStartWorldMatch : RequestMessage
+{
+	[BaseUtil.ProtoBuf(Index = 1)]
+	public List<long> partners;
+}

@@ -1,0 +1,5 @@
+public class RequestWeeklyChalMusicListFresh : RequestMessage
+{
+	[BaseUtil.ProtoBuf(Index = 1)]
+	public int stageID;	 ///< 关卡号
+}

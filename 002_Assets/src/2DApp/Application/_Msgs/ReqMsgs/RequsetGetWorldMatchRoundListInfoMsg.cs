@@ -1,0 +1,5 @@
+// 世界赛赛圈信息请求
+public class RequsetGetWorldMatchRoundListInfoMsg : RequestMessage
+{
+
+}

@@ -1,0 +1,472 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+    public partial class SwitchStateHelper
+    {
+        private static bool bPushOld;
+        private static bool switchDirect;
+        public delegate void OnSwitchResult(CallCenter.ResultType result, int nRet);
+        private static OnSwitchResult mOnSwitchResultCallback = null;
+        private static bool bAni;
+
+        #region autoswitch
+
+        //缓存了好友聊天数据
+        static private Dictionary<long, List<ChatContentInfo>> cachedChatContentData = new Dictionary<long, List<ChatContentInfo>>();
+        static private Dictionary<long, AvatarInfo> cachedAvatas = new Dictionary<long, AvatarInfo>();
+        static private Dictionary<long, int> cachedClothRank = new Dictionary<long, int>(); //角色衣服等级
+        //缓存了个人资料
+        static private Dictionary<long, UserInfoData> cachedUserInfoData = new Dictionary<long, UserInfoData>();
+        //缓存了关卡相关的数据
+        static private MainAdventureData mMainData;
+        static private List<LimitedAdventureData> mLimitedList;
+        static private CumulativeRankData mRankData;
+
+        static public void SwitchStateWithoutAni(MainStateManager.State destState, OnSwitchResult onSwitchResultCallback, bool doSwitch = true)
+        {
+            bPushOld = false;
+            bAni = false;
+            SwitchState(destState, onSwitchResultCallback, doSwitch);
+        }
+
+        static public void SwitchStateAndPushOldWithoutAni(MainStateManager.State destState, OnSwitchResult onSwitchResultCallback, bool doSwitch = true)
+        {
+            bPushOld = true;
+            bAni = false;
+            mOnSwitchResultCallback = onSwitchResultCallback;
+            SwitchState(destState, null, doSwitch);
+        }
+
+        static public void SwitchStateSendEvent(MainStateManager.State destState, OnSwitchResult onSwitchResultCallback, bool _Ani = true)
+        {
+        }
+
+        static public void SwitchStateAndPushOld(MainStateManager.State destState, OnSwitchResult onSwitchResultCallback, bool doSwitch = true)
+        {
+        }
+
+        static public void SwitchStateImm(MainStateManager.State destState, bool isPushOld)
+        {
+        }
+
+        static public void SwitchState(MainStateManager.State destState, OnSwitchResult onSwitchResultCallback, bool doSwitch = true)
+        {
+        }
+
+        static void SwitchToState(MainStateManager.State destState)
+        {
+        }
+
+        static void OriginSwitch(MainStateManager.State dest)
+        {
+        }
+
+        #region Stage逻辑
+
+        static void SwitchToWorldMap()
+        {
+            if (!GameConfig.UseSinglePlayerMode)
+            {
+                DataManager.Instance.RefCreditsInfo();
+                CallCenter.Instance.GetWorldMapStationDynamicInfo(SwitchToWorldMapCallback, null);
+			}
+			else
+			{
+				CallCenter.Instance.GetSwitchWorldMapData(SwitchToWorldMapCallback, null);
+			}
+        }
+
+        static void SwitchToWorldMapCallback(CallCenter.ResultType result, int ret, List<WorldMapStationDynamicInfo> stationInfos, int animationID, object param)
+        {
+            ReportNetResult(result, ret);
+
+            MainStateManager.Instance.SwitchState(MainStateManager.State.WorldMap);
+            DataManager.Instance.ClearAchievementStatusList();
+        }
+
+        static void LoadAdventureAndWorldMapConfigErrorCallback()
+        {
+            SwitchStateHelper.SwitchStateWithoutAni(MainStateManager.State.Lobby, null);
+        }
+
+        static void OnLoadAdventureAndWorldMapConfigErrorConfirm(object param)
+        {
+
+        }
+
+        static void SwitchToBuyInGameProp()
+        {
+            onGetInGamePropsInfo(CallCenter.ResultType.SUCCEED, 0, DataManager.Instance.InGamePropList);
+        }
+
+        static void onGetInGamePropsInfo(CallCenter.ResultType result, int errorCode, List<PropInfo> propsInfo)
+        {
+            if (result != CallCenter.ResultType.SUCCEED)
+            {
+                return;
+            }
+            MainStateManager.Instance.SwitchState(MainStateManager.State.BuyInGamePropUI);
+        }
+
+        static ConditionMethod adventureInfoReady = () => DataManager.Instance.AdventureInfo != null;
+        static ResultMethod requestAdventureInfo = () => CallCenter.Instance.GetSelectedAdventureInfo(SwitchToWorldMapCallback, null);
+        static ConditionMethod adventureInfoMissing = () => DataManager.Instance.AdventureInfo == null;
+
+        static void SwitchToSelectAdventure()
+        {
+
+        }
+
+        static void OnAdventureDataLoaded1(CallCenter.ResultType result, int errorCode, MainAdventureData main_data, List<LimitedAdventureData> limited_list, CumulativeRankData rank_data, object param)
+        {
+            TaskManager.Instance.DispatchTask(adventureInfoReady, requestAdventureInfo, adventureInfoMissing);
+        }
+
+        public static void GetCachedAdventureData(out MainAdventureData mainData, out List<LimitedAdventureData> list, out CumulativeRankData rankData)
+        {
+            mainData = mMainData;
+            list = mLimitedList;
+            rankData = mRankData;
+        }
+
+        static void SwitchToAdventureInfo()
+        {
+
+        }
+
+        static void OnGetWorldMapInfo(CallCenter.ResultType result, int ret, List<WorldMapStationDynamicInfo> stationDynamicInfos, int animationId, object param)
+        {
+            if (ret != 0)
+                return;
+
+            MainStateManager.Instance.SwitchState(MainStateManager.State.WorldMap);
+        }
+
+        static void OnAdventureDataLoaded(CallCenter.ResultType result, int errorCode, MainAdventureData main_data, List<LimitedAdventureData> limited_list, CumulativeRankData rank_data, object param)
+        {
+            mMainData = main_data;
+            mLimitedList = limited_list;
+            mRankData = rank_data;
+
+            TaskManager.Instance.DispatchTask(adventureInfoReady, requestAdventureInfo, adventureInfoMissing);
+        }
+
+        static void ReportNetResult(CallCenter.ResultType result, int nRet)
+        {
+            if (result == CallCenter.ResultType.SUCCEED)
+            {
+                if (nRet == 0)
+                {
+                    if (mOnSwitchResultCallback != null)
+                    {
+                        mOnSwitchResultCallback(result, nRet);
+                    }
+                    mOnSwitchResultCallback = null;
+                    return;
+                }
+                else
+                {
+                    Debug.LogError("Got an error: " + nRet);
+                    if (mOnSwitchResultCallback != null)
+                    {
+                        mOnSwitchResultCallback(result, nRet);
+                    }
+                    mOnSwitchResultCallback = null;
+                    return;
+                }
+            }
+            if (result == CallCenter.ResultType.TASKFAILED)
+            {
+                if (mOnSwitchResultCallback != null)
+                {
+                    mOnSwitchResultCallback(result, nRet);
+                }
+                mOnSwitchResultCallback = null;
+                return;
+            }
+            if (result == CallCenter.ResultType.TIMEOUT)
+            {
+                if (!CallCenter.Instance.IsProcessingRequest)
+                {
+                    if (mOnSwitchResultCallback != null)
+                    {
+                        mOnSwitchResultCallback(result, nRet);
+                    }
+                    mOnSwitchResultCallback = null;
+                    return;
+                }
+                else
+                {
+                    Debug.LogWarning("Wait for processing complete..");
+                    CallCenter.Instance.Wait(delegate() {  });
+                    return;
+                }
+            }
+        }
+
+        static void SwitchToAdventureInfoCallback(CallCenter.ResultType result, int nRet, int stage_id, int packs_distance, CumulativeRankData rank_data, object param)
+        {
+            ReportNetResult(result, nRet);
+            if (result != CallCenter.ResultType.SUCCEED || nRet != 0)
+            {
+                return;
+            }
+
+            if (DataManager.Instance.Get_Credits() == 0)
+            {
+                Msg msg = new Msg(1, MSG_TYPE.MT_NORMAL, ECTranslateManager.Instance.Translate("MessageBox1016"), true);
+                msg.SetMsgType(ECTranslateManager.Instance.Translate("MessageBox1095"));
+                msg.Addbtn(MSGBTN_TYPE.MBT_YES, ECTranslateManager.Instance.Translate("MessageBox1017"), OnCannotPlayCallback, msg);
+                msg.Addbtn(MSGBTN_TYPE.MBT_NO, ECTranslateManager.Instance.Translate("MessageBox1018"), OnCannotPlayCallback, msg);
+                MessageBox.Show(msg);
+                return;
+            }
+
+            if (DataManager.Instance.Get_Energy() == 0)
+            {
+                Msg msg = new Msg(1, MSG_TYPE.MT_NORMAL, ECTranslateManager.Instance.Translate("MessageBox320"), true);
+                msg.SetMsgType(ECTranslateManager.Instance.Translate("MessageBox321"));
+                if (MainStateManager.Instance.CanSwitchState(MainStateManager.State.ItemShopUI))
+                {
+                    msg.Addbtn(MSGBTN_TYPE.MBT_YES, ECTranslateManager.Instance.Translate("MessageBox301"), OnEnergyNotEnoughCallback, msg);
+                    msg.Addbtn(MSGBTN_TYPE.MBT_NO, ECTranslateManager.Instance.Translate("MessageBox1011"), null, null);
+                }
+                MessageBox.Show(msg);
+                return;
+            }
+
+            AdventureDataManager.Instance.BuildInStageInfo(stage_id);
+            StageInfo stage = AdventureDataManager.Instance.prepactStageInfo;
+            if (stage != null)
+            {
+                OnStageLoaded(stage);
+            }
+            else
+            {
+                CallCenter.Instance.GetStageInfo(stage_id, OnStageLoaded, OnStageLoadFailed);
+            }
+
+            DataManager.Instance.ClearAchievementStatusList();
+        }
+
+        static void OnStageLoaded(StageInfo stage)
+        {
+            // 保存玩关卡数据统计信息时的 courseid
+            DataStatisticManager.PlayId = stage.CourseID.ToString();
+
+            // 保存玩成就统计信息时的 courseid
+            AchievementStatistics.PlayId = stage.CourseID.ToString();
+
+            if (DataManager.Instance.Get_Credits() == 0)
+            {
+                return;
+            }
+
+            if (DataManager.Instance.Get_Energy() == 0)
+            {
+                return;
+            }
+
+            if (DataManager.Instance.playing_stage != null && DataManager.Instance.playing_stage.ID == stage.ID)
+            {
+                SwitchStateHelper.SwitchState(MainStateManager.State.BeginChallenge, null);
+            }
+            else
+            {
+                if (AdventureDataManager.Instance.Contains(stage.CourseID))
+                {
+                    AdventureInfoData data = AdventureDataManager.Instance.GetAdventureInfoData(stage.CourseID);
+                    data.SelectedStage = AdventureDataManager.Instance.getLastInCourse(data.getAdventureID()).ID;
+                }
+
+                DataManager.Instance.playing_stage = stage;
+                SwitchStateHelper.SwitchState(MainStateManager.State.BeginChallenge, null);
+            }
+        }
+
+        static void OnStageLoadFailed(object param)
+        {
+
+        }
+
+        #endregion
+
+        static void SwitchToGiftBag()
+        {
+        }
+
+        static void OnOpenAdvPacks(CallCenter.ResultType result, int errorCode, List<RewardInfo> reward_list)
+        {
+        }
+
+        static void OnGetPropsInfo(CallCenter.ResultType result, int errorCode, List<PropInfo> propsInfo)
+        {
+            if (result != CallCenter.ResultType.SUCCEED)
+            {
+                return;
+            }
+            SwitchToBeginChallenge();
+        }
+
+        static void SwitchToBeginChallenge()
+        {
+            MainStateManager.Instance.SwitchState(MainStateManager.State.BeginChallenge);
+        }
+        #endregion
+
+        static void SwitchToPassedAdventureList()
+        {
+            if (!DataManager.Instance.IsLocalAdventureListLoaded && !DataManager.Instance.IsLocalStageListLoaded)
+            {
+                CallCenter.Instance.GetPassedAdventureInfoList(PassedAdventureListUI,null);
+                return;
+            }
+
+            MainStateManager.Instance.SwitchState(MainStateManager.State.PassedAdventureListUI);
+        }
+        static void PassedAdventureListUI(CallCenter.ResultType result, int errorCode)
+        {
+            ReportNetResult(result, errorCode);
+
+            if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+            {
+                return;
+            }
+
+            MainStateManager.Instance.SwitchState(MainStateManager.State.PassedAdventureListUI);
+        }
+
+        #region BuyProp
+
+        static void SwitchToBuyProp()
+        {
+            CallCenter.Instance.SellItem(OnSellListGeted1, null);
+        }
+
+        static void OnSellListGeted1(CallCenter.ResultType result, int errorCode, List<SellPropInfo> sellProps, object param)
+        {
+            if (result != CallCenter.ResultType.SUCCEED)
+            {
+                return;
+            }
+            else
+            {
+                CallCenter.Instance.PAGetGetItem(OnSellListGeted2, null);
+            }
+        }
+
+        static void OnSellListGeted2(CallCenter.ResultType result, int errorCode, List<SellPropInfo> sellProps, object param)
+        {
+            if (result != CallCenter.ResultType.SUCCEED)
+            {
+                return;
+            }
+            MainStateManager.Instance.SwitchState(MainStateManager.State.BuyProp);
+        }
+
+        #endregion
+
+        #region droid begin
+
+        static void SwitchToPrepareUI()
+        {
+        }
+
+        static void OnInviteListGeted(string tips, List<MobilePlayerInvitePartnerInfo> data, CachInvitePartnerData cach_data, object param)
+        {
+            if (DataManager.Instance.PA_payment_status.Count == 0)
+            {
+                CallCenter.Instance.PAGetPaymentStatus();
+                MainStateManager.Instance.SwitchState(MainStateManager.State.PrepareUI);
+            }
+            else
+            {
+                MainStateManager.Instance.SwitchState(MainStateManager.State.PrepareUI);
+            }
+        }
+
+        #endregion
+
+        #region PlayerCard
+
+        static void SwitchToUserInfo()
+        {
+            long key = DataManager.Instance.UserInfo.AccountID;
+            if (DataManager.Instance.reload_userinfo)
+            {
+                cachedUserInfoData.Remove(key);
+            }
+            UserInfoData cached_data;
+            if (!cachedUserInfoData.TryGetValue(key, out cached_data))
+            {
+                CallCenter.Instance.GetCardInfo(DataManager.Instance.UserInfo.AccountID, delegate(CallCenter.ResultType result, int ret, UserInfoData data, object param) { OnGetCardInfoCallBack(result, ret, data, param); });
+            }
+            else
+            {
+                MainStateManager.Instance.SwitchState(MainStateManager.State.UserInfo, cached_data);
+            }
+        }
+
+        static void OnGetCardInfoCallBack(CallCenter.ResultType result, int ret, UserInfoData data, object param)
+        {
+            if (ret == 1 || ret == -83)
+            {
+                cachedUserInfoData.Remove(DataManager.Instance.UserInfo.AccountID);
+                UserInfoData fake_data = new UserInfoData(DataManager.Instance.UserInfo);
+                fake_data.vip_info = new VipInfo();
+                fake_data.vip_info.effective_vip_exp = DataManager.Instance.UserInfo.EffectiveVipExp;
+                MainStateManager.Instance.SwitchState(MainStateManager.State.UserInfo, fake_data);
+                return;
+            }
+
+            ReportNetResult(result, ret);
+
+            if (result != CallCenter.ResultType.SUCCEED || ret != 0)
+            {
+                return;
+            }
+
+            cachedUserInfoData[DataManager.Instance.UserInfo.AccountID] = data;
+            MainStateManager.Instance.SwitchState(MainStateManager.State.UserInfo, data);
+        }
+
+        #endregion
+
+        static void SwitchToChatWindow()
+        {
+            CallCenter.Instance.UnreadMessageBoxCount = 0;
+            MessageBox.refreshAcount = true;
+
+            long peer_accid = (long)param;
+            List<ChatContentInfo> cached_data;
+            if (!cachedChatContentData.TryGetValue(peer_accid, out cached_data))
+            {
+                CallCenter.Instance.MPGetChatContent(DataManager.Instance.UserInfo.AccountID, peer_accid, false, 0, OnGetChatContentCallBack);
+            }
+            else
+            {
+                MainStateManager.Instance.SwitchState(MainStateManager.State.ChatContent, new object[] { cached_data, cachedAvatas[peer_accid], cachedClothRank[peer_accid], peer_accid });
+                DataCenter.Set("CHAT_TARGETPLAYER_RANK", cachedClothRank[peer_accid]);
+            }
+        }
+
+        static void OnGetChatContentCallBack(CallCenter.ResultType result, int nRet, List<ChatContentInfo> contents, AvatarInfo avata, int m_ClothRank, object param)
+        {
+            ReportNetResult(result, nRet);
+
+            if (result != CallCenter.ResultType.SUCCEED || nRet != 0)
+            {
+                return;
+            }
+
+            long peer_accid = (long)param;
+
+            cachedChatContentData[peer_accid] = contents;
+            cachedAvatas[peer_accid] = avata;
+            cachedClothRank[peer_accid] = m_ClothRank;
+            DataCenter.Set("CHAT_TARGETPLAYER_RANK", m_ClothRank);
+
+            MainStateManager.Instance.SwitchState(MainStateManager.State.ChatContent, new object[] { contents, avata, m_ClothRank, peer_accid });
+        }
+    }

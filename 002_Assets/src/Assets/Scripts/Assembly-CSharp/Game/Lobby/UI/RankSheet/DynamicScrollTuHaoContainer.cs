@@ -1,0 +1,15 @@
+using Common.Plugins;
+
+public class DynamicScrollTuHaoContainer : UIDynamicScorllComp {
+    public TuHaoListItem.OnListItemClickHandler onListItemClickHandler;
+    public int mSelectIndex;
+
+    public override void SetDynamicScrollItemIndex(UIDynamicScrollItem item, int pageIndex, bool force = false) {
+    }
+
+    public void SetItemsSelect(int indexId) {
+    }
+
+    private void FreshItemSelect() {
+    }
+}

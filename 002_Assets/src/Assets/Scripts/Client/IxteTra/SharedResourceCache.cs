@@ -1,0 +1,6 @@
+namespace IxteTra {
+    public class ActionCache : SharedResourceCache<ActionResource> {
+        public ActionCache() {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+public class DressItemFactory
+{
+    public static int sDaysToggleGroup;
+
+    public DressItemFactory()
+    {
+    }
+}

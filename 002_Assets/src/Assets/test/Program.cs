@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+
+using Mimemex.Msg;
+using Mimemex;
+using MSDK;
+using BaseServer;
+
+partial class Program
+{
+    long accountForTest; //帐号 
+    string serverIP;
+    ushort serverPort;
+    MSDKAuthInfo authInfo;
+    long currentLoginCount = 0; //已经登录的次数
+    readonly long MaxLoginCount;
+    int last_try_time = 0;
+    bool is_login = false;
+
+    LogicMain logic;
+
+    public Program()
+    {
+        string[] strs = System.IO.File.ReadAllLines("Data/AuthConfig.txt");
+        var config = new Dictionary<string, string>();
+        foreach (var str in strs)
+        {
+            var parts = str.Split('=');
+            if (parts.Length < 2)
+                continue;
+            config[parts[0].Trim()] = parts[1].Trim();
+        }
+        accountForTest = Convert.ToInt64(config["unique_key"].Trim()); 
+        serverIP = "203.0.113.10";
+        serverPort = 40002;
+        authInfo = new MSDKAuthInfo();
+        authInfo.nType = 3;
+        authInfo.lUniqueKey = accountForTest;
+        authInfo.strNickName = config["nickname"].Trim();
+        authInfo.strPicUrl = config["strPicUrl"].Trim();
+    }
+
+    public void OnLoginSuccess()
+    {
+        Console.WriteLine("['" + current_login_name + 
+            "','" + current_login_name + "','" + current_login_name + "','" +
+            current_login_name + "'],");
+
+        if (reconnect == false)
+        {
+            current_login_uin = roleInfo.uin;
+            current_login_name = roleInfo.nickName;
+            authInfo.lUniqueKey++;
+            if (currentLoginCount < MaxLoginCount) //没有达到指定连接数，继续.
+            {
+                authInfo.lUniqueKey++;
+            }
+        }
+        reconnect = false;
+    }
+
+    public void TestContactAndChat()
+    {
+
+    }
+
+    public void RequestCallback(CallCenter.ResultType res, ReplyMessage msg, object param)
+    {
+    }
+
+    static void Main(string[] args)
+    {
+        Program program = new Program();
+        program.Start();
+        while (true)
+        {
+            program.Update();
+            System.Threading.Thread.Sleep(100);
+        }
+    }
+    public void Start()
+    {
+        logic = LogicMain.getInstance("Data/");
+        logic.OnServerConnectedEvent += new CallbackNv(CallCenter_ConnCallback);
+        logic.OnServerConecctingFailEvent_forTes += new CallbackWithParams(CallCenter_ConnFailCallback);
+        logic.ConnectToServer(serverIP, serverPort);
+    }
+
+    public void Update()
+    {
+        if (logic != null)
+            logic.Update();
+    }
+
+    void CallCenter_ConnCallback()
+    {
+        LoginGame();
+    }
+
+    void CallCenter_ConnFailCallback(RequestInfo req, bool allFail)
+    {
+        Console.WriteLine("connection failed! tryp again.");
+        //不能直接reconnect,重连会有延时.
+        if(system_time.now - last_try_time >= 1)
+        {
+            last_try_time = system_time.now;
+            logic.ConnectToServer(serverIP, serverPort);
+        }
+    }
+
+    void LoginGame()
+    {
+        LoginReqInfo info = new LoginReqInfo();
+        authInfo.lUniqueKey = accountForTest;
+        authInfo.nOpenIdType = 1;
+        info.LOGIN_KEY = MSDK_AUTH_HEADER + authInfo.ToString();
+        Console.WriteLine("login:" + accountForTest);
+        logic.LoginReq(info, LoginResult);
+    }
+
+    public void LoginResult(CallCenter.ResultType res, ReplyMessage msg)
+    {
+        logic.RoleLoginReq(_roleInfo.uin, RoleLoginResult);
+    }
+
+    //登陆成功回调，并请求获得随机名字.
+    void HandleLoginOK(CEventMobileLoginResult result)
+    {
+        roleInfo.uin = result.uin;
+        roleInfo.nickName = result.nickname;
+        roleInfo.platRoleLevel = result.roleLevel;
+        roleInfo.headPicUrl = result.headPicUrl;
+        Console.WriteLine(result.nickname);
+        logic.RequestRandomCharName(onCreatRoleSended);
+    }
+    public void RoleLoginResult(CallCenter.ResultType res, ReplyMessage msg)
+    {
+        if (res != CallCenter.ResultType.SUCCESS || msg == null ||
+            ((ReplyRoleLoginMsg)msg).result != 0)
+        {
+            LoginGame();
+        }
+        else
+        {
+            OnLoginSuccess();
+        }
+    }
+
+    void onCreatRoleSended(bool needShow, MobileCharInfo char_info)
+    {
+        logic.SendCreateRoleMsg(_roleInfo.uin, char_info.info.profession,
+            char_info.info.gender, char_info.info.nickName);
+        OnLoginSuccess();
+    }
+}

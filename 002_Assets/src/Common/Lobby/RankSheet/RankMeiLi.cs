@@ -1,0 +1,9 @@
+using Common.Plugins;
+using UnityEngine;
+
+public class RankMeiLi : MonoBehaviour {
+
+    public void ShowWindow()
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using BaseUtil;
+
+public class PlayerProperty
+    {
+    public int Stama;
+    public ulong StamaRetrieveTime;
+    
+    public int GoldCoin;
+
+    public int Diamond;
+    }

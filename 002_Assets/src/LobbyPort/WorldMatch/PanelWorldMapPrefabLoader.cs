@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class PanelWorldMapPrefabLoader : PanelPrefabComplexParamLoader
+{
+    public List<Camera> Cameras;
+}

@@ -1,0 +1,5 @@
+public class Action
+{
+    public string action_name;
+    public string bundle_path;
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using System.Collections.Generic;
+using High;
+using BaseUtil;
+
+public class BundlePathFinder
+{
+    static Dictionary<string, string> sm_pathdict = null;
+    public static void MapPath(string bpt, string bundle)
+    {
+
+    }
+}

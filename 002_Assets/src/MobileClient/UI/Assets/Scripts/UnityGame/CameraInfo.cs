@@ -1,0 +1,6 @@
+public class CameraInfo
+{
+    public string ResName;
+
+    public float Fov;
+}

@@ -1,0 +1,98 @@
+using UnityEngine;
+using System.Collections.Generic;
+using BaseUtil;
+
+public class DanceController
+{
+	ActionMng m_ActionMng;
+
+	TianTianActor m_Actor;
+
+	List<string> m_Actions;
+
+	int m_next_action_index;
+
+	bool m_IsActionStart;
+
+    public bool LoopDance;
+	
+	float m_start_time;
+	
+    float m_cur_action_end;
+
+    float BPM;
+
+    int m_last_bar;
+
+    string m_cur_action;
+	
+	public DanceController(TianTianActor actor)
+	{
+		m_Actor = actor;
+		m_ActionMng = GameWorld.Instance.m_ActionMng;
+	}
+	
+	public void SetActions( List<string> action_list, float bpm)
+	{
+		StopAction();
+		BPM = bpm;
+		m_Actions = action_list;
+		m_next_action_index = 0;
+	}
+
+	public void StartAction(float begintime)
+	{
+		m_IsActionStart = true;
+		m_start_time = begintime;
+		if(m_Actions != null)
+		{
+			m_cur_action_end = m_start_time;
+			m_next_action_index = 0;
+			m_last_bar = -1;
+		}
+	}
+
+	public void StopAction()
+	{
+		if (m_IsActionStart == true)
+		{
+			m_IsActionStart = false;
+			m_cur_action_end = 0;
+			m_start_time = 0;
+			m_cur_action = null;
+		}
+	}
+
+	void PlayerDoAction(int index)
+	{
+		if(m_Actions.Count == 0)
+		{
+			return;
+		}
+		else if(index >= m_Actions.Count)
+		{
+			return;
+		}
+		else
+		{
+			if (m_Actor != null)
+			{
+				string action_name = m_Actions[m_next_action_index];
+				m_Actor.PlayAction(action_name, 0.1f);
+                m_Actor.PlayExtraAnimation(action_name);
+			}
+		}
+	}
+}
+
+
+public class EncryptInt
+{
+    byte[][] data;
+    public int Value
+    {
+        set
+        {
+        }
+    }
+}

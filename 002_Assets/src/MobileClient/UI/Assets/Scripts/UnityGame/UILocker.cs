@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public static partial class UILocker
+{
+    static Dictionary<string, string> s_Lockers = null;
+    const int DELAY_COUNT = 3;
+    static bool sUnlocking = false;
+    static string ButtonMessageLock;
+    static SimpleCall sUnlockCall;
+    public static void LockUI(string locker)
+    {
+        if (s_Lockers == null)
+        {
+            s_Lockers = new Dictionary<string, string>();
+        }
+
+        if (sUnlocking == false)
+        {
+            if (MainStateManager.Instance.CurState.uiname != null && MainStateManager.Instance.CurState.GameStateType != GAMESTATE.GAME_STATE_LOGIN)
+            {
+                UICaptureScreen.Instance.showBG();
+            }
+        }
+        else
+        {
+            sUnlocking = false;
+        }
+
+        if (s_Lockers.ContainsKey(locker) == true)
+        {
+            s_Lockers[locker] = locker;
+        }
+        else
+        {
+            s_Lockers.Add(locker, locker);
+        }
+    }
+    public static void LockButtonMessageUI()
+    {
+        if (s_Lockers == null)
+        {
+            s_Lockers = new Dictionary<string, string>();
+        }
+
+        if (sUnlocking == false)
+        {
+            if (MainStateManager.Instance.CurState.uiname != null && MainStateManager.Instance.CurState.GameStateType != GAMESTATE.GAME_STATE_LOGIN)
+            {
+                UICaptureScreen.Instance.showBG();
+            }
+        }
+        else
+        {
+            sUnlocking = false;
+        }
+
+        if (s_Lockers.ContainsKey(ButtonMessageLock) == true)
+        {
+            s_Lockers[ButtonMessageLock] = ButtonMessageLock;
+        }
+        else
+        {
+            s_Lockers.Add(ButtonMessageLock, ButtonMessageLock);
+        }
+    }
+    public static void UnlockUI(string locker)
+    {
+        if (s_Lockers == null)
+        {
+            s_Lockers = new Dictionary<string, string>();
+        }
+        if (s_Lockers.ContainsKey(locker) == true)
+        {
+            s_Lockers.Remove(locker);
+            if (s_Lockers.Count <= 0)
+            {
+                sUnlockCall = new SimpleCall();
+                TaskList.Add(NetCoroutine.NetCorotineTask(sUnlockCall, OnUnlockCallDone));
+                PushUnlockMsgs();
+            }
+        }
+    }
+    public static void UnlockAll()
+    {
+        if (s_Lockers == null)
+        {
+            s_Lockers = new Dictionary<string, string>();
+        }
+        else
+        {
+            s_Lockers.Clear();
+        }
+        UILocker.UnlockUI(ButtonMessageLock);
+        sUnlockCall = new SimpleCall();
+        TaskList.Add(NetCoroutine.NetCorotineTask(sUnlockCall, OnUnlockCallDone));
+        PushUnlockMsgs();
+    }
+
+    static void OnUnlockCallDone(object obj)
+    {
+        sUnlocking = true;
+        TaskList.Add(Run((SimpleCall)obj));
+    }
+}

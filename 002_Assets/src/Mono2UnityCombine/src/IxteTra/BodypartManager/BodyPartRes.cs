@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace IxteTra
+{
+    public abstract class BodyPartRes : IMidLayerObj
+    {
+        public abstract void Release();
+    }
+}

@@ -1,0 +1,5 @@
+public abstract class ConditionFactory
+{
+    protected ConditionFactory()
+    { }
+}

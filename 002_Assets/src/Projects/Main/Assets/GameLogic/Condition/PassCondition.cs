@@ -1,0 +1,11 @@
+using DataConfig;
+using VelneVia.Services;
+using CallCenter;
+
+public class PassCondition
+{
+
+    public PassCondition()
+    {
+	}
+}

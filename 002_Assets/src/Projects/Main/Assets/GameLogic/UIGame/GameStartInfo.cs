@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using DataConfig;
+
+public class ConditionInfo
+{
+    public ConditionType Type;
+    public List<string> Params;
+
+    public ConditionInfo()
+    { }
+
+    public ConditionInfo(ConditionInfo other)
+    {
+        Type = other.Type;
+        Params = new List<string>(other.Params);
+    }
+
+};
+
+// 游戏设置, 包括难度等
+public class GameStartInfo
+{
+    public GameDiffcult Diffcult;
+    public ConditionInfo CondInfo;
+    public OperateType NoteOperateType;
+    public int LevelIndex;
+    public string StageFileName;
+    public int AdventureID;
+    public string AdventureName;
+    public string record_file_name;
+
+    public ChallengeType    challenge_type;
+    public string           challenge_source_file;
+    public PlayerSaveBuffer be_challenge_player_buffer;
+
+    public int LevelID
+    {
+        set { m_LevelID = value; }
+    }
+
+    LevelInfo m_LevelInfo;
+    string LevelAsset = "";
+
+    bool IsLevelLoaded = false;
+    bool BeginLoadLevel = false;
+    bool IsLevelParsed = false;
+    int m_LevelID;
+
+    // mode
+    public int GameModeType;
+    public WorldMatchAuxDisplayInfo worldMatchInvitedPartnersInfo;
+
+    public List<PlayerInfo> player_list;
+    public List<PlayerInfo> challenge_partner_list;
+    public int rival_score;
+    public List<InGameEffectData> PlayerEquippedItems;
+
+    int _DownloadRetryCounter;
+
+    public void OnLevelLoad(string path, string name, object obj, object param)
+    {
+    }
+
+    void OnExitBack(object obj)
+    {
+    }
+
+    void SwitchToWorldMatchRound()
+    {
+    }
+
+    void OnLevelLoadFailedExitBack()
+    {
+    }
+
+    public void clearSomeDirtyData()
+    {
+    }
+}

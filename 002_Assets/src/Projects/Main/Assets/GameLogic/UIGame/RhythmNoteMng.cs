@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class RhythmNoteMng : CoreGameNoteManager
+{
+
+    public override void LateUpdateComponent(int dtms, int timeStamp = 0)
+    {
+    }
+}

@@ -1,0 +1,19 @@
+public class PopupBase
+{
+    private int priority;
+
+    public PopupBase(int priority)
+    {
+        this.priority = priority;
+    }
+
+    public int Priority { set { priority = value; } }
+
+    public virtual void Open()
+    {
+    }
+
+    public virtual void Close()
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class FixMsgBoxBug : MonoBehaviour {
+    public MessageBox mMsg;
+
+    // Update is called once per frame
+    void Update () {
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class AdaptResolution : MonoBehaviour
+{
+    public Camera PlayerCamera;
+    public Camera[] AdaptCameras;
+
+    private void Start()
+    {
+    }
+}

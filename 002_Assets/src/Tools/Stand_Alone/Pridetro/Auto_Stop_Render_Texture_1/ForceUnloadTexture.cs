@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class ForceUnloadTexture : MonoBehaviour
+{
+    public Texture[] textureToUnload;
+
+    private void Start()
+    {
+    }
+}

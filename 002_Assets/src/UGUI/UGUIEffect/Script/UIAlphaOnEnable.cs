@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class UIAlphaOnEnable : MonoBehaviour
+{
+    public TweenAlpha[] tweens;
+
+    private void OnEnable()
+    {
+    }
+}

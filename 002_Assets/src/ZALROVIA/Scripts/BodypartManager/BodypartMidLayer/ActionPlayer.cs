@@ -1,0 +1,66 @@
+using UnityEngine;
+
+namespace IxteTra
+{
+    public class ActionPlayer
+    {
+        private const string ROOT_ACTION_NAME_POSTFIX = ".root";
+        private const string ROOT_HEIGHT_NAME_POSTFIX = ".high";
+        public const int ACTION_LAYER_NONE = -1;
+
+        private GameObject m_figInstance;
+        private Animation m_animComponent;
+        private AnimationState m_dominatingAction;  //主动作
+        private AnimationState m_currentRootMotion;
+        private AnimationState m_currentRootHeight;
+        private bool m_paused;              //工作状态
+        private int m_lastActionLayer;
+
+        public float DominatingActionSpeed
+        {
+            set { m_dominatingAction.speed = value; }
+        }
+
+        public ActionPlayer() 
+        {
+        }
+        
+        public void Initialize(GameObject figInstance)
+        { 
+            m_figInstance = figInstance;
+            m_animComponent = m_figInstance.GetComponent<Animation>();
+            if (m_animComponent != null)
+            {
+                m_animComponent.playAutomatically = false;
+            }
+            else
+                DebugConsole.LogError("Animation LOST!");
+        
+        }
+
+        public void Release()
+        {
+
+        }
+        public void RewindAnimation(string actionName)
+        {
+            AnimationState state = m_animComponent[actionName];
+            state.normalizedTime = 0.0f;
+        }
+        
+        public void Pause()
+        {
+            m_paused = true;
+        }
+
+        public void Resume()
+        {
+            m_paused = false;
+        }
+
+        public void StopAllActions()
+        {
+            m_animComponent.Stop();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace IxteTra
+{
+    public class BundleDesc : ScriptableObject
+    {
+        public string DescXml;
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace IxteTra
+{
+    [AddComponentMenu("")]
+    public class SpeNodeModle : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class CoreGamePropItem : MonoBehaviour
+{
+    public UISprite propSpr;
+    public UISprite bgSpr;
+    public GameObject effect;
+
+    public CoreGamePropItem()
+    {
+    }
+}

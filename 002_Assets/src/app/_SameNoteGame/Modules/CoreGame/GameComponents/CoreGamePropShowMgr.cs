@@ -1,0 +1,9 @@
+using Ixlarel.Assets;
+using UnityEngine;
+
+public class CoreGamePropShowMgr : MonoBehaviour
+{
+    public CoreGamePropShowMgr()
+    {
+    }
+}

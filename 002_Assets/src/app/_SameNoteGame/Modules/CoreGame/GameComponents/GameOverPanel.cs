@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class GameOverPanel : MonoBehaviour
+{
+    public UILabel _retryLabel;
+
+    public GameOverPanel()
+    {
+    }
+
+    private void OnEnable()
+    {
+    }
+}

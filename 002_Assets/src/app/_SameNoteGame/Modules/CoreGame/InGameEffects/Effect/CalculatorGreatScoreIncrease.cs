@@ -1,0 +1,20 @@
+using Amib.Threading;
+using UnityEngine;
+
+internal class CalculatorGreatScoreIncrease : EffectCalculator
+{
+    private float m_increase_percent;
+
+    public CalculatorGreatScoreIncrease()
+    {
+    }
+
+    public override void Calculate(string param_in, out string result_out)
+    {
+        result_out = null;
+    }
+
+    public override void Init(InGameEffectData data)
+    {
+    }
+}

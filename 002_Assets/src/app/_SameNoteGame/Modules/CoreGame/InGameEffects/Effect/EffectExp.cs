@@ -1,0 +1,12 @@
+using Amib.Threading;
+
+internal class CalculatorExpIncrease : EffectCalculator
+{
+    public CalculatorExpIncrease()
+    {
+    }
+
+    public override void Init(InGameEffectData data)
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Amib.Threading;
+using UnityEngine;
+
+internal class EffectUpGradeRank : InGameEffectBase
+{
+    private void HandleRankUp(ref int rank)
+    {
+    }
+}

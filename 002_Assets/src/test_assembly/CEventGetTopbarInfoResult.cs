@@ -1,0 +1,7 @@
+public class CEventGetTopbarInfoResult : ReplyMessage
+{
+	[BaseUtil.ProtoBuf(Index=1)]
+	public int nRet;
+	[BaseUtil.ProtoBuf(Index=2)]
+	public TopBarInfo result;
+}

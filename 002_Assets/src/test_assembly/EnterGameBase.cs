@@ -1,0 +1,9 @@
+public class EnterGameBase
+{
+	public virtual void EnterGame()
+	{
+	}
+	public virtual void OnExitBack()
+	{
+	}
+}

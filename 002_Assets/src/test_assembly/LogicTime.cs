@@ -1,0 +1,11 @@
+internal class LogicTime
+{
+	private static int mStartTick;
+	private static BaseUtil.time_t mCurTime;
+	public static BaseUtil.time_t CurTime
+	{
+		set
+		{
+		}
+	}
+}

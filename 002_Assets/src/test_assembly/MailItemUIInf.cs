@@ -1,0 +1,18 @@
+public class MailItemUIInf
+{
+	public long MailMsgId;
+	public string PlayerName;
+	public Gender PlayerSex;
+	public string HeadImage;
+	public long PlayerId;
+	public string MailContent;
+	public string MailGiftsIconName;
+	public BaseUtil.time_t MailTime;
+	public int MailGiftsCounts;
+	public MailType MailMsgType;
+	public int MailRewardType;
+	public int FdContactType;
+	public MailItemUIInf(MailItemMsg msg)
+	{
+	}
+}

@@ -1,0 +1,14 @@
+public class MailPanelInfo
+{
+	public int FriendsMailCount;
+	public int isNewNotice;
+	public int SysTemMailCounts;
+	public int staminaCounts;
+	public int GoldCounts;
+	public int DiamondsCounts;
+	public int FriendshipPoint;
+	public int FsPointMailNum;
+	public MailPanelInfo(MailPanelMsg msg)
+	{
+	}
+}

@@ -1,0 +1,7 @@
+public class MessageRegister
+{
+	private static bool sm_registered;
+	public static void RegisterEvents()
+	{
+	}
+}

@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class MyFriendPointMailsMsgResult
+{
+	public List<MailItemUIInf> mFriendPointMailMsgInfos;
+}

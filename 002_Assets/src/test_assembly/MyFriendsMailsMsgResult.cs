@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class MyFriendsMailsMsgResult
+{
+	public List<MailItemUIInf> mFriendsMailMsgInfos;
+}

@@ -1,0 +1,4 @@
+public class MyMailPanelInfosResult
+{
+	public MailPanelInfo mMailPanelInfos;
+}

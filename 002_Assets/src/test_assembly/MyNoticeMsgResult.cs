@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class MyNoticeMsgResult
+{
+	public List<NoticeItemUIInf> mNoticeMsgInfos;
+}

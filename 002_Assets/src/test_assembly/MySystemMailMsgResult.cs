@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class MySystemMailMsgResult
+{
+	public List<MailItemUIInf> mSystemMailMsgInfos;
+}

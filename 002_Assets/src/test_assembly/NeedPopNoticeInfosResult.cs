@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class NeedPopNoticeInfosResult
+{
+	public List<PopNoticeItemUIInf> mPopNoticeMsgInfos;
+}

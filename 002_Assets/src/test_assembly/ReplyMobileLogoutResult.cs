@@ -1,0 +1,5 @@
+public class ReplyMobileLogoutResult : ReplyMessage
+{
+	[BaseUtil.ProtoBuf(Index=1)]
+	public int nErr;
+}

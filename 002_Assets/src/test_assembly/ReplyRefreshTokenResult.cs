@@ -1,0 +1,5 @@
+public class ReplyRefreshTokenResult : ReplyMessage
+{
+	[BaseUtil.ProtoBuf(Index=1)]
+	public int nRet;
+}

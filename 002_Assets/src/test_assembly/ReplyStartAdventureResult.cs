@@ -1,0 +1,17 @@
+public class ReplyStartAdventureResult : ReplyMessage
+{
+	[BaseUtil.ProtoBuf(Index=1)]
+	public int Result;
+	[BaseUtil.ProtoBuf(Index=2)]
+	public int hp;
+	[BaseUtil.ProtoBuf(Index=3)]
+	public BaseUtil.time_t hpRecoverTime;
+	[BaseUtil.ProtoBuf(Index=4)]
+	public int Gold;
+	[BaseUtil.ProtoBuf(Index=5)]
+	public int Diamond;
+	[BaseUtil.ProtoBuf(Index=6)]
+	public int hpRecoverSpeed;
+	[BaseUtil.ProtoBuf(Index=7)]
+	public BaseUtil.time_t AntiCheatKey;
+}

@@ -1,0 +1,19 @@
+public class VersusListItemUIInf
+{
+	public long VersusId;
+	public string SelfName;
+	public int SelfScore;
+	public string SelfPhotoUrl;
+	public string SongName;
+	public int RewardType;
+	public string RivalName;
+	public int RivalScore;
+	public string RivalPhotoUrl;
+	public int IsFinished;
+	public int WinOrNot;
+	public long SelfPlayerId;
+	public long RivalPlayerId;
+	public VersusListItemUIInf(VersusListItemMsgInfo msg)
+	{
+	}
+}

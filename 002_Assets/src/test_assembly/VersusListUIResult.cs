@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class VersusListUIResult
+{
+	public List<VersusListItemUIInf> mVersusListItems;
+}

@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class VersusResultList
+{
+	public List<long> versusResultIdsInfos;
+}

@@ -1,0 +1,8 @@
+using System;
+using BaseUtil;
+
+public class ReplyAddFriendResponseResult : ReplyMessage
+{
+	[ProtoBuf(Index=1)]
+	public int nRet;
+}

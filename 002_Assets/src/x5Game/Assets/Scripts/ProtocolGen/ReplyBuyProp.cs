@@ -1,0 +1,21 @@
+using System;
+using BaseUtil;
+
+public class ReplyBuyProp : ReplyMessage
+{
+    //购买结果标识,如果为true,说明购买成功,如果为false,则说明购买失败
+    [ProtoBuf(Index = 1)]
+    public int BuyResult;
+
+    //道具标识
+    [ProtoBuf(Index = 2)]
+    public int Id;
+
+    //玩家最新总金币数
+    [ProtoBuf(Index = 3)]
+    public int TotalGold;
+
+    //玩家最新总钻石数
+    [ProtoBuf(Index = 4)]
+    public int TotalDiamond;
+}

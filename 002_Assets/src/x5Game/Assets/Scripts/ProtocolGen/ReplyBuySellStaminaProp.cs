@@ -1,0 +1,13 @@
+using System;
+using BaseUtil;
+
+public class ReplyBuySellStaminaProp : ReplyMessage
+{
+    //购买结果标识,如果为true,说明购买成功,如果为false,则说明购买失败
+    [ProtoBuf(Index = 1)]
+    public int BuyResult;
+
+    //上方条所需玩家信息数据
+    [ProtoBuf(Index = 2)]
+    public TopBarInfo info;
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using BaseUtil;
+
+public class ReplyGetSellBigHornScoreList : ReplyMessage
+{
+    //购买结果标识,如果为true,说明购买成功,如果为false,则说明购买失败
+    [ProtoBuf(Index = 1)]
+    public int ret;
+
+    //列表数据
+    [ProtoBuf(Index = 2)]
+    public List<SellPropInfo> PropInfoList;
+}

@@ -1,0 +1,8 @@
+using System;
+using BaseUtil;
+
+public class ReplyPlayerRelive : ReplyMessage
+{
+    [ProtoBuf(Index = 1)] 
+    public int ret;
+}
