@@ -31,3 +31,7 @@ public interface IActivityCenter
         //客户端向服务器请求每日活动的奖励
         void RequestGetDailyActivityReward(OnGetDailyActivityRewardCB cb, int activeValue);
 }
+
+public enum ActivityStatusType
+{
+}

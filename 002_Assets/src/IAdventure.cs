@@ -1,25 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-/// <summary>
-/// 获取冒险数据的结果
-/// </summary>
-public delegate void OnAdventureDataLoaded(OperationResultData_ForUI resultData, object param);
 
-/// <summary>
-/// 获取主线冒险各关卡信息的结果
-/// </summary>
-public delegate void OnMainStageInfoLoaded(
-    OperationResultData_ForUI result_data, 
-    int nStartIdx, 
-    int nEndIdx, 
-    List<BaseStageInfo> stages, 
-    List<NotchLevelItem> notchLevels);
 
-/// <summary>
-/// 开启冒险结果
-/// </summary>
-public delegate void OnStartAdventureResult(OperationResultData_ForUI resultData);
 
 /// <summary>
 /// 增加在线奖励，第二版活动，对话框关闭
@@ -35,25 +18,8 @@ public delegate void OnActionStageMainSceneWindowClosed(long now, long time);
 /// <param name="time"></param>
 public delegate void OnFallOffPrevCheckResult(int now, int time);
 
-/// <summary>
-/// 跳关的回调
-/// </summary>
-/// <param name="resultData"></param>
-/// <param name="skipResult"></param>
-public delegate void OnSkipStageResult(OperationResultData_ForUI resultData, SkipStageResult skipResult);
 
-/// <summary>
-/// 重置关卡的回调
-/// </summary>
-/// <param name="resultData"></param>
-public delegate void OnResetAdvResult(OperationResultData_ForUI resultData);
 
-/// <summary>
-/// 开酒箱的回调
-/// </summary>
-/// <param name="resultData"></param>
-/// <param name="rewards"></param>
-public delegate void OnOpenAdvPacksCallback(OperationResultData_ForUI resultData, List<AdvDropItem> rewards);
 
 /// <summary>
 /// 魅力值更新
@@ -72,19 +38,8 @@ public delegate void ChaFrdResultReply(OperationResultData_ForUI resultData);
 /// <param name="resultData"></param>
 public delegate void AcceptChaFrdResultReply(OperationResultData_ForUI resultData);
 
-/// <summary>
-/// 匹配对手结果回调
-/// </summary>
-/// <param name="resultData"></param>
-public delegate void OnWorldMatchPairingResult(OperationResultData_ForUI resultData);
 
-/// <summary>
-/// 挑战榜开始前的回调
-/// </summary>
-/// <param name="resultData"></param>
-public delegate void OnStartWorldMatchResult(OperationResultData_ForUI resultData);
 
-public delegate void OnUploadFileCallback(OperationResultData_ForUI result);
 
 /// <summary>
 /// 获取复活数据的回调
@@ -257,4 +212,18 @@ public interface IAdventure
     void SetSuccessQurryAdv(bool b);
 
     void RequestChaFrdSelectedSongPreCheck(RequestChaFrdEnterGame adventureData, ChaFrdSelectedSongResultReply callback);
+}
+
+public enum GameModeType
+{
+}
+
+public delegate void EnterLobbyInfoCall(CallCenter.ResultType result, ReplayEnterLobbyInfoResult reply, object param);
+
+public delegate void GameResultReply(CallCenter.ResultType result, ReplyGameResultReply reply);
+
+public delegate void ChaFrdSelectedSongResultReply(CallCenter.ResultType result, CEventChaFrdSelectedSongPreCheckResult reply);
+
+public class msdk_share_content_to_server
+{
 }

@@ -107,3 +107,15 @@ public interface IAstrology
     void DoDraw(DrawAstrologySendType drawType, AstrologyDrawCallBack_UI callback);
 
 }
+
+public enum AstrologyDrawType
+{
+}
+
+public enum DrawAstrologySendType
+{
+}
+
+public class AstrologyRareItemInfo
+{
+}

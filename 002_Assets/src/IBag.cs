@@ -28,3 +28,11 @@ public interface IBag
     /// </summary>
     void DoChangeAvt(List<ItemEquipParam> items, CallBack_ForUI<AvatarInfo> callback, object param);
 }
+
+public enum DressTagType
+{
+}
+
+public class BagItem
+{
+}

@@ -6,10 +6,6 @@ using System.Collections.Generic;
 /// </summary>
 public delegate void GetHornNumCallback(int nRet, int horn_num);
 
-/// <summary>
-/// 发送喇叭
-/// </summary>
-public delegate void SendHornMessageCallback(int ret, int unread_num);
 
 /// <summary>
 /// 处理大喇叭

@@ -35,3 +35,5 @@ public interface IChallenge
     void SendRespondChallengeResult(RespondChallengeResultReply callback, RespondChallengeResultDataToServer data);
     
 }
+
+public delegate void ChallengeGameResultReply(CallCenter.ResultType result, ReplayChallengeGameResultReply reply);

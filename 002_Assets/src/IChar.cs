@@ -7,3 +7,7 @@ public interface IChar
     void SetQQVIP(int qq_vip);
     void SetWXVIP(int wx_vip);   
 }
+
+public class CharInfoLogic
+{
+}

@@ -8,7 +8,6 @@ public delegate void ChangeSignCallBack(OperationResultData_ForUI opResult);
 
 public delegate void GetChatContentCallBack(OperationResultData_ForUI opResult);
 
-public delegate void SendMessageCallBack(OperationResultData_ForUI opResult);
 
 public interface IContact
 {
@@ -24,3 +23,5 @@ public interface IContact
 
     void RequestSendMiniMsg(long playerId, string msg, SendMessageCallBack callback, object param);
 }
+
+public delegate void AcceptHeartSeted(CallCenter.ResultType result, ReplySetAcceptHeartResult reply, object param);

@@ -27,3 +27,7 @@ public class PromoteItemData
 public delegate void OnGetAllEliminateScoreListCallback(List<PromoteItemData> itemInfos);
 
 public delegate void OnGetEliminateScoreListCallback(List<PromoteItemData> itemInfos);
+
+public class ClothBasicInfo
+{
+}

@@ -41,3 +41,11 @@ public interface IFreeMode
 }
 
 public delegate void GetFreeModeSongListCallback(FreeModeTag mode_tag, List<FreeModeSongInfo> song_list);
+
+public enum FreeModeTag
+{
+}
+
+public delegate void BuyUnlockFreeModeSongCallback(CallCenter.ResultType result, ReplyBuyUnlock reply);
+
+public delegate void GetFavoriteOperationResult(CallCenter.ResultType result, int errorCode);

@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 
 public delegate void GetFriendsLoginBonusInfoCallback(CallCenter.ResultType resultType, int errorCode, int pageNumber, List<FriendLoginBonusInfo> bonusInfo, bool isLastPage, int bonusGoldCoinCount, int remainReceiveBonusTimes);
-public delegate void InviteFriendLoginCallback(CallCenter.ResultType resultType, int errorCode, long acceptLoginFriend);
-public delegate void ReceiveFriendLoginBonusCallback(CallCenter.ResultType resultType, int errorCode, long friendId);
 
 public interface IFriendLoginBonus
 {

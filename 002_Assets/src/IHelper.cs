@@ -1,9 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// 客户端版本文件校验：Config.xml  接口回调
-/// </summary>
-public delegate void Md5VerificationResult(ServerMd5Response serverResponse, object param);
 
 public interface IHelper
 {

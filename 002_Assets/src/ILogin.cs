@@ -1,6 +1,5 @@
 using System.Net.Sockets;
 
-public delegate void LoginResultCallback(CallCenter.ResultType resultType, int errorCode, int roleStatus, int isNotifyUpgrade, object param);
 
 public interface ILogin
 {

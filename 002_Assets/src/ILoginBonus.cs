@@ -5,10 +5,6 @@ using System;
 /// </summary>
 public delegate void GetContinuousLoginBonusInfoCallback(CallCenter.ResultType resultType, int errorCode, ContinuousLoginBonusInfo bprivilegeInfo, ContinumousLoginBonusReSignInfo resignInfo);
 
-/// <summary>
-/// 领取连续登陆 和 补签奖励 
-/// </summary>
-public delegate void ReceiveLoginBonusCallback(CallCenter.ResultType resultType, int errorCode, int bonusType, bool isResign);
 
 public interface ILoginBonus
 {
@@ -32,4 +28,12 @@ public interface ILoginBonus
     /// </summary>
     /// <returns></returns>
     DateTime GetLastGetBonusInfoTime();
+}
+
+public class ContinuousLoginBonusInfo
+{
+}
+
+public class ContinumousLoginBonusReSignInfo
+{
 }

@@ -1,60 +1,16 @@
 using System.Collections.Generic;
 
-/// <summary>
-/// 请求婚礼的回调如下
-/// </summary>
-public delegate void OnRequestMarriageReply(OperationResultData_ForUI resultData, int nRet);
-
-/// <summary>
-/// 请求离婚的回调如下
-/// </summary>
-public delegate void OnRequestDivorceReply(OperationResultData_ForUI resultData, int nRet);
-
-/// <summary>
-/// 请求物品商店的回调如下
-/// </summary>
-public delegate void OnGetRingShopItemsReply(OperationResultData_ForUI resultData, int nRet);
-
-/// <summary>
-/// 请求购买物品的回调如下
-/// </summary>
-public delegate void OnBuyRingItemReply(OperationResultData_ForUI resultData, int nRet, int nLeftBalance);
-
-/// <summary>
-/// 查询婚礼信息的回调如下
-/// </summary>
-public delegate void OnQurryWeddingInfoReply(OperationResultData_ForUI resultData, int nRet);
-
-/// <summary>
-/// 请求进入婚礼的回调如下
-/// </summary>
-public delegate void OnEnterWeddingReply(OperationResultData_ForUI resultData, int nRet);
-
-/// <summary>
-/// 设置准备的回调如下
-/// </summary>
-public delegate void OnSetPrepareReply(OperationResultData_ForUI resultData, int nRet);
 
 
-/// <summary>
-/// 响应婚约的回调
-/// </summary>
-public delegate void ResponseMarriageCallback(OperationResultData_ForUI resultData, long sessionID, bool isAccept);
 
-/// <summary>
-/// 取消婚礼的回调如下
-/// </summary>
-public delegate void OnCancelWeddingReply(OperationResultData_ForUI resultData, int nRet);
 
-/// <summary>
-/// 请求设置隐藏的结果
-/// </summary>
-public delegate void OnSetHideMarriageReply(OperationResultData_ForUI resultData, int nRet);
 
-/// <summary>
-/// 上传情话
-/// </summary>
-public delegate void OnSetLoveNoteReply(OperationResultData_ForUI resultData, int nRet);
+
+
+
+
+
+
 
 public interface ILover
 {

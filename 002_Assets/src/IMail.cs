@@ -1,29 +1,9 @@
 using System.Collections.Generic;
 
-/// <summary>
-/// 获取所有邮件列表
-/// </summary>
-public delegate void OnRecvAllMailsPanelListCallback(OperationResultData_ForUI resultData, object param, bool load_gift = false);
 
-/// <summary>
-/// 获取活动公告列表
-/// </summary>
-public delegate void OnRecvActivityNoticePanelListCallback(OperationResultData_ForUI resultData, object param);
 
-/// <summary>
-/// 领取邮件附件
-/// </summary>
-public delegate void OnRecvMailRewardsCallBack(OperationResultData_ForUI resultData, object param);
 
-/// <summary>
-/// 获取需要弹出的活动公告列表
-/// </summary>
-public delegate void OnRecvAllNeedPopNoticesCallBack(OperationResultData_ForUI resultData, object param);
 
-/// <summary>
-/// 积分邮件
-/// </summary>
-public delegate void OnRecvLoadFriendPointNewCallback(OperationResultData_ForUI resultData, object param);
 
 public interface IMail
 {

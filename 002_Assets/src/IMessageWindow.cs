@@ -2,10 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine;
 
-/// <summary>
-/// 第一次请求预检的回调
-/// </summary>
-public delegate void PreAddFriendRequestCallback(CallCenter.ResultType resultType, int errorCode);
 
 public delegate void AddFriendRequestCallback(CallCenter.ResultType resultType, int errorCode, int settingAmount, int usedAmount, long peerAccid, int contactType);
 
@@ -50,3 +46,11 @@ public interface IMessageWindow
 }
 
 public delegate void GetNewMsgCountCallback(int nRet, int friend_reward_num, int friend_request_num, int chat_msg_num, int challenge_count, int system_msg_num);
+
+public class SocialUserBriefInfo
+{
+}
+
+public class SocialWeekChallengInfo
+{
+}

@@ -2,15 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 
-public delegate void OnGetUserInfoCallback(OperationResultData_ForUI resultData);
-public delegate void OnGetUserGiftsInfoCallback(OperationResultData_ForUI resultData);
-public delegate void OnSendGiftCallback(OperationResultData_ForUI resultData);
-public delegate void OnGetGiftsStoreCallback(OperationResultData_ForUI resultData);
-public delegate void OnGetChallListCallBack(OperationResultData_ForUI resultData);
-public delegate void OnGetChatNewMsgCallBack(OperationResultData_ForUI opResult);
-public delegate void OnSendChatCallBack(OperationResultData_ForUI opResult);
 public delegate void OnClearNewChatMsgCallBack(OperationResultData_ForUI opResult);
-public delegate void OnGetBuyChallengeCountCallback(OperationResultData_ForUI resultData);
 
 
 public interface INewUserCard

@@ -8,17 +8,12 @@ public delegate void GetRoleInfoSended(int nRet, MobileCharInfo char_info, objec
 
 public delegate void GetTopbarInfoSended(int nRet, TopBarInfo char_info, object param);
 
-public delegate void SendInviteFriendPlayGameSended(CallCenter.ResultType resultType, int errorCode);
 
 /// <summary>
 /// 创建角色
 /// </summary>
 public delegate void CreatRoleSended(int wRet, MobileCharInfo char_info, object param);
 
-/// <summary>
-/// 刷新角色钻石数量
-/// </summary>
-public delegate void RefreshDiamondAmountSended(bool success, int diamond, object param);
 
 public interface IPlayerInfo
 {
@@ -37,4 +32,8 @@ public interface IPlayerInfo
     void RefreshDiamondAmount(RefreshDiamondAmountSended callbak, object param);
 
     void SendInviteFriendPlayGame(SendInviteFriendPlayGameSended callback, object param);
+}
+
+public enum Gender
+{
 }

@@ -63,3 +63,7 @@ public interface IProp
     void RequestBuyWorldMatchScore(int currencyType, int price, int buyPropType, int buyNum, RequestBuyPropCallBack callback, object param);
     void RequestBuyBigHorn(int currencyType, int price, int buyPropType, int buyNum, RequestBuyPropCallBack callback, object param);
 }
+
+public class ItemResult
+{
+}

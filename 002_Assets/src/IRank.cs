@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine;
 
-public delegate void RankInfoLoaded(int nRet, List<UserRankInfo> topRankInfos, RankType type, GameModeType mode, int begin, int end, object param);
 
 public delegate void SongRankLoaded(int nRet, List<SongRankInfo> songRankInfos, SongRank type, SongRankSubType subType, int stageIndex, int diffcult);
 
@@ -12,13 +11,9 @@ public delegate void UserRankLoaded(int nRet, UserRankData ranks);
 
 public delegate void AdvStageRankLoaded(OperationResultData_ForUI resultData, int nRet);
 
-public delegate void QueryShowLastWeekRankLoaded(CallCenter.ResultType nResult, int nShowRank, int iSelfRank);
 
-public delegate void OnNewRankGet(CallCenter.ResultType resultType, int errorCode, int rankType, RankData ranks, int avatarIndexBegin, float scrollBarValue);
 
-public delegate void OnPlayerAvatarInfoGet(CallCenter.ResultType resultType, int errorCode, AvatarInfo avatarInfo);
 
-public delegate void OnLoverAvatarInfoGet(CallCenter.ResultType resultType, int errorCode, AvatarInfo maleAvatarInfo, AvatarInfo femaleAvatarInfo);
 
 public interface IRank
 {
@@ -77,4 +72,12 @@ public interface IRank
     void GetNewRank(RankType rank_type, bool is_friend_rank, int request_avatar_index, float scroll_bar_value, OnNewRankGet callback);
     void GetSpecifiedPlayerAvatarInfo(UnifiedRankData unified_rank_data, int sex, SimpleAvatarInfo simple_info, OnPlayerAvatarInfoGet callback);
     void GetSpecifiedLoverAvatarInfo(UnifiedRankData unified_rank_data, SimpleAvatarInfo male_avt, SimpleAvatarInfo female_avt, OnLoverAvatarInfoGet callback);
+}
+
+public enum SongRankSubType
+{
+}
+
+public class UserRankData
+{
 }

@@ -2,21 +2,16 @@ using System.Collections.Generic;
 using System.Collections;
 
 
-public delegate void OnGetRareBptListCallBack(OperationResultData_ForUI resultData,ArrayList rareBptList);
 
 public delegate void GetAllPromoteInfoCallback(OperationResultData_ForUI resultData, int id, object param);
 
 //升级
-public delegate void OnPromoteBptLevelCallback(OperationResultData_ForUI resultData);
 
 //升星
-public delegate void OnPromoteStarLevelCallback(OperationResultData_ForUI resultData);
 
 //加速升星
-public delegate void OnAccelPromoteStarLevelCallback(OperationResultData_ForUI resultData);
 
 //查询加速完成状态
-public delegate void OnQuerryPromoteStarLevelCallback(OperationResultData_ForUI resultData);
 
 public interface IRareBpt
 {

@@ -29,3 +29,11 @@ public interface IShop
     /// </summary>
     List<ShopItem> GetLocalShopItemList();
 }
+
+public class ShopItem
+{
+}
+
+public class BuyItemInfo
+{
+}

@@ -88,3 +88,5 @@ public interface ISocial
     void FriendBonus(long friendId, FriendBonusCallback callback);
     void InviteOnline(long friendId, InviteOnlineCallback callback);
 }
+
+public delegate void FriendBonusCallback(CallCenter.ResultType result, int errorCode);

@@ -6,3 +6,5 @@ public interface ITest
     void SendUnknownMessage(string s, Action<CallCenter.ResultType, ReplyMessage> cb);
     void SendIncorrectMessage(MessageDef msgId, string s, System.Action<CallCenter.ResultType, ReplyMessage> cb);
 }
+
+public delegate void EchoResultCallback(CallCenter.ResultType result, ReplyTestEcho reply);

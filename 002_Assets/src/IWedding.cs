@@ -1,7 +1,6 @@
 using UnityEngine;
 
 
-public delegate void OnStartWedding(OperationResultData_ForUI opResult);
 
 public interface IWedding
 {

@@ -2,21 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 
 
-public class WeeklyChallengeLevelInfo
-{
-    public WeeklyChallengeStarInfo StarInfo;
-    public WeeklyChallengeLevelBasicInfo BasicInfo;
-}
 
-/// <summary>
-/// 	武学大会关 挑战
-/// </summary>
-public delegate void OnGetRankAndLevelList(OperationResultData_ForUI resultData,bool newListExist, List<WeeklyChallengeLevelInfo> levels);
 
-/// <summary>
-///  武学大会 关 选曲
-/// </summary>
-public delegate void OnQureyChangeMusicLastTimeCallback(OperationResultData_ForUI resultData, int nResult, int nLastTime);
 
 
 

@@ -7,10 +7,6 @@ using System.Collections.Generic;
 /// </summary>
 public delegate void GetWorldMapInfoCallback(CallCenter.ResultType result, int ret, List<WorldMapStationDynamicInfo> stationDynamicInfos, int animationId, object param);
 
-/// <summary>
-/// 通知关卡动画已经播放完毕，为了避免一些特殊情况出现，每次退回到世界地图时都检测是否需要播放动画
-/// </summary>
-public delegate void NotifyWorldMapAnimationPlayedCallback(CallCenter.ResultType result, int ret);
 
 public interface IWorldMap
 {

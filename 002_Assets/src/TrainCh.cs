@@ -976,3 +976,11 @@ internal enum SendStatus
 	SEND_OFF,
 	SEND_COOLDOWN
 };
+
+public class StageInfo
+{
+}
+
+public class WeddingRoomPlayerInfo
+{
+}

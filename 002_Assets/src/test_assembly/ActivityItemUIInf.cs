@@ -15,3 +15,7 @@ public class ActivityItemUIInf
 	{
 	}
 }
+
+public enum ActivityTimeShowType
+{
+}

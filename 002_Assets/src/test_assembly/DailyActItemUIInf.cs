@@ -12,3 +12,7 @@ public class DailyActItemUIInf
 	{
 	}
 }
+
+public enum DailyActStatusType
+{
+}

@@ -19,3 +19,7 @@ public class MyChallengeMsgUIInf
 	{
 	}
 }
+
+public enum ChallengeStatus
+{
+}

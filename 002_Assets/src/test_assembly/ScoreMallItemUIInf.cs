@@ -11,3 +11,7 @@ public class ScoreMallItemUIInf
 	{
 	}
 }
+
+public enum ExchangeItemStatus
+{
+}

@@ -13,3 +13,7 @@ public class BagItemPriceInfo
 	[ProtoBuf(Index=3)]
 	public Dictionary<int, ItemPriceInfo> priceInfos;
 }
+
+public class ItemPriceInfo
+{
+}

@@ -1112,3 +1112,27 @@ public class RequestGetDailyActivityInfosMsg : RequestMessage {
 }
 
 #endregion
+
+public class UnifiedRankData
+{
+}
+
+public enum WeddingState
+{
+}
+
+public class WeddingInfo
+{
+}
+
+public class RingItemData
+{
+}
+
+public class MobileMarriageRecord
+{
+}
+
+public class TrumpetBroadcastContent
+{
+}

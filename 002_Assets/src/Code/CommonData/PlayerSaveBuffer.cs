@@ -63,3 +63,7 @@ public class PlayerSaveBuffer
     [ProtoBuf(Index = 4)]
     public SmallRecordOpDataSet small_op_data_set; //按每类做对应压缩 由后端结果产生统一的PlayerInfo
 };
+
+public class PlayerInfo
+{
+}

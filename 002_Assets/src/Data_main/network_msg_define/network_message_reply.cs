@@ -762,3 +762,11 @@ public class ReplyGetSpecifiedLoverAvatar : ReplyMessage
 	[ProtoBuf(Index = 3)]
 	public AvatarInfo female_avatar_info;
 };
+
+public class ChatMessage
+{
+}
+
+public class RecentChatMessage
+{
+}

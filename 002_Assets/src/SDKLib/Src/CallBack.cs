@@ -363,3 +363,7 @@ public enum MailType
 }
 
 public delegate void Md5VerificationResult(bool suc, string md5, object param);
+
+public class LevelBaseInfo
+{
+}

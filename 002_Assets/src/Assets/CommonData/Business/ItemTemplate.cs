@@ -144,3 +144,7 @@ public class ItemTemplate
         }
     }
 }
+
+public class DressUpgradeLevelInfo
+{
+}

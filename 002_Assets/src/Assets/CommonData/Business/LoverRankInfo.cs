@@ -19,3 +19,7 @@ public class LoverRankInfo
 	[ProtoBuf(Index = 7)]
 	public string lover_level_desc;
 }
+
+public class SimpleAvatarInfo
+{
+}

@@ -684,3 +684,9 @@ public class WorldMatchEnterGame : EnterGameBase
     }
 
 }
+
+public delegate void BtnClickCallBack(object param);
+
+public enum ChallengeType
+{
+}

@@ -82,3 +82,11 @@ public class ItemStarInfo
     [BaseUtil.ProtoBuf(Index=3)]
     public List<ItemLevelInfo> level_list;
 }
+
+public enum CurrencyType
+{
+}
+
+public enum DressItemType
+{
+}

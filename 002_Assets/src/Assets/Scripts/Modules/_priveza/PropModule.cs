@@ -250,3 +250,7 @@ public class PropModule : GameModule, IProp
 
     #endregion
 }
+
+public enum BuyPropType
+{
+}

@@ -81,3 +81,7 @@ public class ScoreMallModule : GameModule, IScoreMall
     }
     #endregion
 }
+
+public class ItemMsgData
+{
+}

@@ -206,3 +206,7 @@ public class SocialModule : GameModule, ISocial
     }
     #endregion
 }
+
+public enum FriendLoginBonusType
+{
+}

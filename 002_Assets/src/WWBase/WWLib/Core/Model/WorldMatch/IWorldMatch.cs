@@ -46,3 +46,7 @@ public interface IWorldMatch
     #endregion
     int reallyVslistCount { get; }
 }
+
+public enum WorldMatchDiffType
+{
+}

@@ -18,3 +18,5 @@ public interface IWorldMatchResult
     void GetVSResultFromServer(long versusId, long orderSequence, OnReceiveVersusResultFromServer callback, object param);
     void GetOrderSequenceFromServer(OnGetOrderSequenceCallback callback, object param);
 }
+
+public delegate void WorldVSResultReply(CallCenter.ResultType result, ReplyWorldVSResultReply reply);

@@ -1,0 +1,6 @@
+// 界面层回调的操作结果
+public class OperationResultData_ForUI
+{
+}
+
+public delegate void CallBack_ForUI<T>(CallCenter.ResultType result, int err, T data, object param);

@@ -1,0 +1,58 @@
+// Stand-in for the Unity engine (UnityEngine.dll): the game runs inside Unity, which can't be had here.
+// Only the types and members that the game's files call; whoever plays the host drives MonoBehaviours.
+using System;
+
+namespace UnityEngine
+{
+    public class Object
+    {
+        public string name;
+    }
+
+    public class Component : Object
+    {
+    }
+
+    public class Behaviour : Component
+    {
+        public bool enabled = true;
+    }
+
+    public class MonoBehaviour : Behaviour
+    {
+    }
+
+    public class Texture : Object
+    {
+    }
+
+    public class Texture2D : Texture
+    {
+    }
+
+    public class WWW
+    {
+    }
+
+    public static class Random
+    {
+    }
+
+    public static class Debug
+    {
+        public static void Log(object message)
+        {
+            Console.WriteLine(message);
+        }
+
+        public static void LogWarning(object message)
+        {
+            Console.WriteLine(message);
+        }
+
+        public static void LogError(object message)
+        {
+            Console.Error.WriteLine(message);
+        }
+    }
+}
