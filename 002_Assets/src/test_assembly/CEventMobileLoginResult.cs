@@ -44,4 +44,12 @@ public class CEventMobileLoginResult : ReplyMessage
 	public string new_server_ip;
 	[BaseUtil.ProtoBuf(Index=21)]
 	public int new_server_port;
+	[BaseUtil.ProtoBuf(Index=22)]
+	public long uin;
+	[BaseUtil.ProtoBuf(Index=23)]
+	public string nickname;
+	[BaseUtil.ProtoBuf(Index=24)]
+	public int roleLevel;
+	[BaseUtil.ProtoBuf(Index=25)]
+	public string headPicUrl;
 }

@@ -42,10 +42,6 @@ partial class Program
 
     public void OnLoginSuccess()
     {
-        Console.WriteLine("['" + current_login_name + 
-            "','" + current_login_name + "','" + current_login_name + "','" +
-            current_login_name + "'],");
-
         if (reconnect == false)
         {
             current_login_uin = roleInfo.uin;
@@ -56,6 +52,9 @@ partial class Program
                 authInfo.lUniqueKey++;
             }
         }
+        Console.WriteLine("['" + current_login_name + 
+            "','" + current_login_name + "','" + current_login_name + "','" +
+            current_login_name + "'],");
         reconnect = false;
     }
 
@@ -120,6 +119,7 @@ partial class Program
 
     public void LoginResult(CallCenter.ResultType res, ReplyMessage msg)
     {
+        loginResult = msg as CEventMobileLoginResult;
         logic.RoleLoginReq(_roleInfo.uin, RoleLoginResult);
     }
 
@@ -135,9 +135,12 @@ partial class Program
     }
     public void RoleLoginResult(CallCenter.ResultType res, ReplyMessage msg)
     {
-        if (res != CallCenter.ResultType.SUCCESS || msg == null ||
-            ((ReplyRoleLoginMsg)msg).result != 0)
+        if (res != CallCenter.ResultType.SUCCEED || msg == null ||
+            ((ReplyMobileRoleLoginResult)msg).nRet != 0)
         {
+            if (msg != null && ((ReplyMobileRoleLoginResult)msg).nRet == (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT)
+                HandleLoginOK(loginResult); //还没有角色: 取随机名字创建
+            else
             LoginGame();
         }
         else
@@ -148,8 +151,8 @@ partial class Program
 
     void onCreatRoleSended(bool needShow, MobileCharInfo char_info)
     {
-        logic.SendCreateRoleMsg(_roleInfo.uin, char_info.info.profession,
-            char_info.info.gender, char_info.info.nickName);
+        logic.SendCreateRoleMsg(_roleInfo.uin,
+            char_info.profile_sex, char_info.nick);
         OnLoginSuccess();
     }
 }

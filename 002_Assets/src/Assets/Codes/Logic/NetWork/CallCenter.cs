@@ -1,10 +1,26 @@
-public class CallCenter
+using System;
+using System.Collections.Generic;
+
+// 网络请求中心: 发送请求, 按序号把回复交给回调, 回调在调用 Update 的线程上执行
+public partial class CallCenter
 {
     public enum ResultType
     {
         SUCCEED,
         TIMEOUT,
         TASKFAILED,
+    }
+
+    public delegate void ReplyCallback(ResultType result, ReplyMessage msg, object param);
+
+    private class PendingRequest
+    {
+        public int seq;
+        public int replyId;
+        public ReplyCallback callback;
+        public object param;
+        public DateTime deadline;
+        public bool failed;
     }
 
     private static CallCenter sInstance;
@@ -16,5 +32,173 @@ public class CallCenter
                 sInstance = new CallCenter();
             return sInstance;
         }
+    }
+
+    // 等待回复的秒数, 超过则回调 TIMEOUT
+    public float RequestTimeout = 10f;
+
+    public event CallbackNv OnConnected;
+    public event CallbackNv OnConnectFailed;
+    public event CallbackNv OnDisconnected;
+
+    private NetConnection mConnection;
+    private int mNextSeq = 1;
+    private readonly Dictionary<int, PendingRequest> mPending = new Dictionary<int, PendingRequest>();
+    private readonly List<ResultMethod> mWaiters = new List<ResultMethod>();
+    private readonly List<GameModule> mModules = new List<GameModule>();
+
+    private CallCenter()
+    {
+        MessageRegister.RegisterEvents();
+        CreateModules();
+    }
+
+    public bool IsConnected
+    {
+        get { return mConnection != null && mConnection.State == NetConnection.ConnState.Connected; }
+    }
+
+    public bool IsProcessingRequest
+    {
+        get { return mPending.Count > 0; }
+    }
+
+    public void Connect(string ip, int port)
+    {
+        Close();
+        mConnection = new NetConnection();
+        mConnection.Connect(ip, port);
+    }
+
+    public void Close()
+    {
+        if (mConnection != null)
+        {
+            mConnection.Close();
+            mConnection = null;
+        }
+        FailAll(ResultType.TASKFAILED);
+    }
+
+    // 发送请求; 回复 (消息号 = 请求号 + 1) 到达、超时或连接断开时调用 callback
+    public void SendRequest(RequestMessage msg, ReplyCallback callback, object param)
+    {
+        int reqId = msg.MsgId != 0 ? msg.MsgId : MessageRegister.GetId(msg.GetType());
+        PendingRequest req = new PendingRequest();
+        req.seq = mNextSeq++;
+        req.replyId = reqId + 1;
+        req.callback = callback;
+        req.param = param;
+        req.deadline = DateTime.UtcNow.AddSeconds(RequestTimeout);
+        mPending[req.seq] = req;
+        if (!IsConnected || !mConnection.Send(reqId, req.seq, BaseUtil.ProtoBufSerializer.Serialize(msg)))
+            req.failed = true;      // 下次 Update 时回调 TASKFAILED
+    }
+
+    // 所有进行中的请求结束后调用 callback
+    public void Wait(ResultMethod callback)
+    {
+        if (!IsProcessingRequest)
+        {
+            if (callback != null)
+                callback();
+            return;
+        }
+        mWaiters.Add(callback);
+    }
+
+    public void Update()
+    {
+        if (mConnection != null)
+        {
+            NetConnection.Event ev;
+            while (mConnection != null && mConnection.Poll(out ev))
+                HandleEvent(ev);
+        }
+
+        DateTime now = DateTime.UtcNow;
+        List<PendingRequest> expired = null;
+        foreach (PendingRequest req in mPending.Values)
+        {
+            if (req.failed || req.deadline <= now)
+            {
+                if (expired == null)
+                    expired = new List<PendingRequest>();
+                expired.Add(req);
+            }
+        }
+        if (expired != null)
+        {
+            foreach (PendingRequest req in expired)
+            {
+                mPending.Remove(req.seq);
+                Finish(req, req.failed ? ResultType.TASKFAILED : ResultType.TIMEOUT, null);
+            }
+        }
+
+        for (int i = 0; i < mModules.Count; i++)
+            mModules[i].UpdateModule();
+    }
+
+    private void HandleEvent(NetConnection.Event ev)
+    {
+        switch (ev.type)
+        {
+            case NetConnection.EventType.Connected:
+                if (OnConnected != null)
+                    OnConnected();
+                break;
+            case NetConnection.EventType.ConnectFailed:
+                mConnection = null;
+                if (OnConnectFailed != null)
+                    OnConnectFailed();
+                break;
+            case NetConnection.EventType.Closed:
+                mConnection = null;
+                FailAll(ResultType.TASKFAILED);
+                if (OnDisconnected != null)
+                    OnDisconnected();
+                break;
+            case NetConnection.EventType.Message:
+                PendingRequest req;
+                if (!mPending.TryGetValue(ev.seq, out req))
+                    break;      // 已超时或服务器推送
+                mPending.Remove(ev.seq);
+                ReplyMessage reply = null;
+                Type type = MessageRegister.GetMessageType(ev.msgId);
+                if (ev.msgId == req.replyId && type != null)
+                    reply = (ReplyMessage)BaseUtil.ProtoBufSerializer.Deserialize(type, ev.body);
+                Finish(req, reply != null ? ResultType.SUCCEED : ResultType.TASKFAILED, reply);
+                break;
+        }
+    }
+
+    private void FailAll(ResultType result)
+    {
+        List<PendingRequest> all = new List<PendingRequest>(mPending.Values);
+        mPending.Clear();
+        foreach (PendingRequest req in all)
+            Finish(req, result, null);
+    }
+
+    private void Finish(PendingRequest req, ResultType result, ReplyMessage reply)
+    {
+        if (req.callback != null)
+            req.callback(result, reply, req.param);
+        if (!IsProcessingRequest && mWaiters.Count > 0)
+        {
+            List<ResultMethod> waiters = new List<ResultMethod>(mWaiters);
+            mWaiters.Clear();
+            foreach (ResultMethod w in waiters)
+            {
+                if (w != null)
+                    w();
+            }
+        }
+    }
+
+    // 客户端模块: 创建一次, 由 Update 驱动
+    private void CreateModules()
+    {
     }
 }

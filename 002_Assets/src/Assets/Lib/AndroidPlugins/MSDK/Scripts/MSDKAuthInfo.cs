@@ -19,5 +19,25 @@ namespace MSDK
 			return "type=" + nType + "&openid_type=" + nOpenIdType + "&unique_key=" + lUniqueKey
 				+ "&nickname=" + strNickName + "&pic_url=" + strPicUrl;
 		}
+
+		// ToString 的逆过程
+		public static MSDKAuthInfo Parse (string text)
+		{
+			MSDKAuthInfo info = new MSDKAuthInfo ();
+			foreach (string pair in text.Split ('&')) {
+				int eq = pair.IndexOf ('=');
+				if (eq < 0)
+					continue;
+				string value = pair.Substring (eq + 1);
+				switch (pair.Substring (0, eq)) {
+				case "type": info.nType = int.Parse (value); break;
+				case "openid_type": info.nOpenIdType = int.Parse (value); break;
+				case "unique_key": info.lUniqueKey = long.Parse (value); break;
+				case "nickname": info.strNickName = value; break;
+				case "pic_url": info.strPicUrl = value; break;
+				}
+			}
+			return info;
+		}
 	}
 }
