@@ -14,6 +14,10 @@ public class ActivityCenterModule : GameModule, IActivityCenter
         
     public MyActivityUIInfosResult MyActivityInfosMsg
     {
+        get
+        {
+            return mActivityInfosMsg;
+        }
         set
         {
         }
@@ -21,6 +25,10 @@ public class ActivityCenterModule : GameModule, IActivityCenter
 
     public MyDailyActUIInfosResult MyDailyActInfosMsg
     {
+        get
+        {
+            return mDailyActInfosMsg;
+        }
         set
         {
         }
@@ -71,6 +79,11 @@ public class ActivityCenterModule : GameModule, IActivityCenter
     {
     }
 
+    public ReplyGetDailyActivityInfosResultMsg GetDailyActivityInfos()
+    {
+        return mDailyActivityInfosResult;
+    }
+
     private void OnGetDailyAcitivityInfosRec(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
 
@@ -107,6 +120,10 @@ public partial class AdventureModule : GameModule, IAdventure
 
     public EnterGameBase EnterGameClass
     {
+        get
+        {
+            return mEnterGameClass;
+        }
         set
         {
         }
@@ -116,6 +133,10 @@ public partial class AdventureModule : GameModule, IAdventure
 
     public bool SwitchStateDataLoaded
     {
+        get
+        {
+            return mSwitchStateDataLoaded;
+        }
         set
         {
         }
@@ -147,6 +168,45 @@ public partial class AdventureModule : GameModule, IAdventure
     #endregion
 
     public void SetSuccessQurryAdv(bool b) {
+    }
+
+    public bool IsSuccessQurryAdv()
+    {
+        return SuccessQurryAdv;
+    }
+
+    public MainAdventureData GetMainData()
+    {
+        return mMainData;
+    }
+
+    public LimitedAdventureData GetLimitedData(int advID)
+    {
+        return null;
+    }
+
+    public List<RewardInfo> GetRewardInfoList()
+    {
+        return mGiftRewardList;
+    }
+
+    public Dictionary<long, AvatarInfo> GetPreCheckedPartnerAvatarInfo()
+    {
+        return m_preCheckedAvatarInfoMap;
+    }
+
+    public CacheMainStageInfoData GetMainAdventureStageInfo()
+    {
+        return cacheMainStageInfoData;
+    }
+
+    public bool IsMainAdventureFinished()
+    {
+        return isFinishedAdv;
+    }
+
+    public static void ClearLoadingProgress(int cache)
+    {
     }
 
     /* @anchor ShareToOne

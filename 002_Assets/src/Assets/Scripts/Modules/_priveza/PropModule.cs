@@ -39,6 +39,11 @@ public class PropModule : GameModule, IProp
             
     }
 
+    public List<PropInfo> GetPlayerBoughtPropsInfo()
+    {
+        return propInfos;
+    }
+
     void GetPropsInfoFromServer(GetPropsInfoCallback callback, object param)
     {
 

@@ -144,20 +144,28 @@ public class RankModule : GameModule, IRank
     #region 排行榜排行信息列表
     public int CurrentRankState
     {
+        get { return mCurrentRankState; }
         set { mCurrentRankState = value; }
     }
     public int CurrentRankSubState
     {
+        get { return mCurrentRankSubState; }
         set { mCurrentRankSubState = value; }
     }
     public int CurrentRankSelectIndex
     {
+        get { return mCurrentRankSelectIndex; }
         set { mCurrentRankSelectIndex = value; }
     }
 
     public float CurrentScrollBarValue
     {
+        get { return mCurrentScrollBarValue; }
         set { mCurrentScrollBarValue = value; }
+    }
+    public int RankNameLen
+    {
+        get { return mRankNameLen; }
     }
     #endregion
 
@@ -266,6 +274,11 @@ public class RankModule : GameModule, IRank
       
     }
 
+    public ReplyAdvStageRankResult GetCurAdvStageRankResult()
+    {
+        return mAdvStageRankResult;
+    }
+
     public void ResetAdvStageRankStatus()
     {
        
@@ -310,10 +323,30 @@ public class RankModule : GameModule, IRank
 
     }
 
+    public bool IsAcceptHeart()
+    {
+        return false;
+    }
+
     public void SetAcceptHeart(bool val)
     {
         if (ModelManager.Instance.Get_playerInfo_byID(AccountManager.Instance.AccountId) != null)
             ModelManager.Instance.Get_playerInfo_byID(AccountManager.Instance.AccountId).IsAcceptHeart = val;
+    }
+
+    public int getSelfLevel()
+    {
+        return 0;
+    }
+
+    public RankInfo GetSelfRank()
+    {
+        return selfWeekRankInfo;
+    }
+
+    public FriendChallengeInfo GetPlayerChaInfo()
+    {
+        return frdChaInfo;
     }
 
     public void SetSelfNewWeekRank(int rank)

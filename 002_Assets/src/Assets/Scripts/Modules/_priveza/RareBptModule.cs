@@ -28,7 +28,43 @@ public class RareBptModule : GameModule, IRareBpt
 
     public bool BreakThroFinished
     {
+        get { return mBreakThroFinished; }
         set { mBreakThroFinished = value; }
+    }
+
+    public ArrayList RareBptList
+    {
+        get { return mRareBptList; }
+    }
+
+    public bool IsRareBpt
+    {
+        get { return m_isRareBpt; }
+    }
+
+    public List<RareBptData> ItemDescList
+    {
+        get { return mItemDescList; }
+    }
+
+    public int LastRequestItemId
+    {
+        get { return mLastRequestItemId; }
+    }
+
+    public int LastRequestItemLevel
+    {
+        get { return mLastRequestItemLevel; }
+    }
+
+    public int LastRequestItemStarLevel
+    {
+        get { return mLastRequestItemStarLevel; }
+    }
+
+    public ReplyAllPromoteInfo LastAllPromoteInfo
+    {
+        get { return mReplyAllPromoteInfo; }
     }
     
     #region 获取传说装备列表
@@ -135,6 +171,31 @@ public class RareBptModule : GameModule, IRareBpt
     }
     #endregion
 
+
+    public RareBptData MakeRareBptData(Item item, ItemTemplate template)
+    {
+        return null;
+    }
+
+    public List<RareBptData> GetPromoteStarUIInfo(int id)
+    {
+        return null;
+    }
+
+    public List<RareBptData> GetPromoteLevelUIInfo(int id)
+    {
+        return null;
+    }
+
+    public int GetCurrentRareBptId()
+    {
+        return mLastRequestItemId;
+    }
+
+    public int GetCurStarLevel()
+    {
+        return mLastRequestItemStarLevel;
+    }
 
     #region 记录上次操作的信息
     public void SetLastRequestItemId(int id)

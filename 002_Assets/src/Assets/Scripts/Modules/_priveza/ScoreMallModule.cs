@@ -16,6 +16,7 @@ public class ScoreMallModule : GameModule, IScoreMall
 
     public MyScoreMallUIResult MyScoreMallInfosMsg
     {
+        get { return mScoreMallInfosMsg; }
         set { mScoreMallInfosMsg = value; }
     }
 
@@ -34,7 +35,6 @@ public class ScoreMallModule : GameModule, IScoreMall
     #endregion
 
     #region 显示积分商店UI列表，附带请求
-    public delegate void OnRecvScoreMallInfosCallback(int result, MyScoreMallUIResult cacheData, object param);
 
     public void GetScoreMallInfosList(OnRecvScoreMallInfosCallback callback, object param)
     {
@@ -48,7 +48,6 @@ public class ScoreMallModule : GameModule, IScoreMall
     #endregion
 
     #region 兑换服务器请求
-    public delegate void OnRecvExchangeScoreCallback(int result, ItemMsgData item, object param);
     /// <summary>
     /// 兑换某个积分道具
     /// </summary>
@@ -68,7 +67,6 @@ public class ScoreMallModule : GameModule, IScoreMall
 
 
     #region 积分抽奖接口
-    public delegate void OnRecvRaffleReplyCallback(int result, List<int> alottedOrder, object param);
 
     public void ScoreRaffle(OnRecvRaffleReplyCallback callback, object param)
     {

@@ -59,6 +59,11 @@ public class ShopModule : GameModule, IShop
     {
 
     }
+
+    public List<ShopItem> GetLocalShopItemList()
+    {
+        return mShopAllItemList;
+    }
     #endregion
 
     #region 购物接口
