@@ -2,6 +2,9 @@ using System.Collections.Generic;
 
 internal class UISwitchCmd_BigHorn : UISwitchCmd
 {
+	public UISwitchCmd_BigHorn(MainStateManagerImpl.OpType type, MainStateManagerImpl.DoChangeStateDelegate callback) : base(type, callback)
+	{
+	}
 	public override void SendRequest(MainStateManagerImpl.ReadyToSwitchDelegate callback)
 	{
 	}

@@ -1,5 +1,8 @@
 internal class UISwitchCmd_Wedding : UISwitchCmd
 {
+	public UISwitchCmd_Wedding(MainStateManagerImpl.OpType type, MainStateManagerImpl.DoChangeStateDelegate callback) : base(type, callback)
+	{
+	}
 	public override void SendRequest(MainStateManagerImpl.ReadyToSwitchDelegate callback)
 	{
 	}

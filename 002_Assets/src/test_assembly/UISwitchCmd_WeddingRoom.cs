@@ -1,5 +1,8 @@
 internal class UISwitchCmd_WeddingRoom : UISwitchCmd
 {
+	public UISwitchCmd_WeddingRoom(MainStateManagerImpl.OpType type, MainStateManagerImpl.DoChangeStateDelegate callback) : base(type, callback)
+	{
+	}
 	public override void SendRequest(MainStateManagerImpl.ReadyToSwitchDelegate callback)
 	{
 	}
