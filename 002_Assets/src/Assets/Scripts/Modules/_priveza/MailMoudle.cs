@@ -15,6 +15,7 @@ public class MailMoudle : GameModule, IMail
     #region friendpoint mail  
     public MyFriendPointMailsMsgResult MyFriendPointMailsMsg
     {
+        get { return mMyFriendPointMailsMsg; }
         set { mMyFriendPointMailsMsg = value; }
     }
 
@@ -35,6 +36,7 @@ public class MailMoudle : GameModule, IMail
     #region friend mail
     public MyFriendsMailsMsgResult MyFriendsMailsMsg
     {
+        get { return mMyFriendsMailsMsg; }
         set { mMyFriendsMailsMsg = value; }
     }
     /// <summary>
@@ -58,6 +60,7 @@ public class MailMoudle : GameModule, IMail
     #region system mail
     public MySystemMailMsgResult MySystemMailsMsg
     {
+        get { return mMySystemMailsMsg; }
         set { mMySystemMailsMsg = value; }
     }
     /// <summary>
@@ -81,17 +84,20 @@ public class MailMoudle : GameModule, IMail
     #region notice
     public MyNoticeMsgResult MyNoticesMsg
     {
+        get { return mNoticesMsg; }
         set { mNoticesMsg = value; }
     }
     #endregion
 
     public MyMailPanelInfosResult MyMailPanelInfosMsg
     {
+        get { return mMailPanelInfosMsg; }
         set { mMailPanelInfosMsg = value; }
     }
 
     public NeedPopNoticeInfosResult MyNeedPopNoticeMsg
     {
+        get { return mNeedPopNoticesMsg; }
         set { mNeedPopNoticesMsg = value; }
     }
 
@@ -101,7 +107,6 @@ public class MailMoudle : GameModule, IMail
     /// <summary>
     /// 获取新的好友点数据结果
     /// </summary>
-    public delegate void OnRecvLoadFriendPointNewCallback(int result, long friend_point, bool isFriend, object param);
 
     /// <summary>
     /// 获取新的好友点数据
@@ -132,7 +137,6 @@ public class MailMoudle : GameModule, IMail
     /// <summary>
     /// 获取邮件或公告结果
     /// </summary>
-    public delegate void OnRecvAllMailsPanelListCallback(int result, MyMailPanelInfosResult cacheData, object param, float curScroll);
     /// <summary>
     /// 请求获取邮件或公告模块数据
     /// </summary>
@@ -150,7 +154,6 @@ public class MailMoudle : GameModule, IMail
     /// <summary>
     /// 获取新公告消息
     /// </summary>
-    public delegate void OnRecvActivityNoticePanelListCallback(int result, MyNoticeMsgResult cacheData, object param, float curScroll);
     /// <summary>
     /// 请求获取新公告信息
     /// </summary>
@@ -170,8 +173,6 @@ public class MailMoudle : GameModule, IMail
     /// 请求获取邮件奖励回调
     /// </summary>
     /// <param name="param"></param>
-    public delegate void OnRecvMailRewardsCallBack(int result, long rItemId, int rItem_num, long gold, long diamond,
-        List<long> mail_ids, object param);
     /// <summary>
     /// 获取邮件奖励
     /// </summary>
@@ -194,7 +195,6 @@ public class MailMoudle : GameModule, IMail
     /// 获取所有弹出公告的信息回调
     /// </summary>
     /// <param name="param"></param>
-    public delegate void OnRecvAllNeedPopNoticesCallBack(int result, NeedPopNoticeInfosResult cacheData, object param);
     /// <summary>
     /// 获取所有需要弹出的公告
     /// </summary>

@@ -16,6 +16,16 @@ public class MessageWindowModule : GameModule, IMessageWindow
 
     public override void UpdateModule() { }
 
+    public int MsgChatMaxNum { get { return mMsgChatMaxNum; } }
+    public int MsgChallengeMaxNum { get { return mMsgChallengeMaxNum; } }
+    public int MsgFriendRewardMaxNum { get { return mMsgFriendRewardMaxNum; } }
+
+    //生成最近聊天对象列表
+    public List<RecentChatMessage> GetRecentChatMessageList()
+    {
+        return recent_messages;
+    }
+
     #region 生成好友请求的ID
     // 预先生成添加好友请求
     public void PreAddFriendRequest(PreAddFriendRequestCallback callback)
@@ -99,6 +109,7 @@ public class MessageWindowModule : GameModule, IMessageWindow
 
     public WeekChaMsgListInfo MyFWeekChaMsgList
     {
+        get { return myWeekChaMsgListInfo; }
         set { myWeekChaMsgListInfo = value; }
     }
     public void GetWeekChaMsgList(WeekChaMsgListGot callback)

@@ -13,14 +13,24 @@ public class NewUserCardModule : GameModule, INewUserCard
 
     public override void UpdateModule() { }
 
+    public ReplyCardInfoResult CardInfoReply { get { return mCardInfoReply; } }
+
+    // 名片主人是否为游戏好友 (contact_type: 0 无关系, 1 好友, 2 偶像)
+    public bool IsFrd { get { return mCardInfoReply != null && mCardInfoReply.cardInfo != null && mCardInfoReply.cardInfo.contact_type == 1; } }
+
+    // 平台好友来自 MSDK, 名片数据里没有
+    public bool IsPlatformFrd { get { return false; } }
+
     //Dirty Hack
     public bool ShowSingle
     {
+        get { return mShowSingle; }
         set { mShowSingle = value; }
     }
 
     public bool IsCloseToSingle
     {
+        get { return mIsCloseToSingle; }
         set { mIsCloseToSingle = value; }
     }
 
@@ -36,6 +46,7 @@ public class NewUserCardModule : GameModule, INewUserCard
 
     public bool IsHideMarriageExpired
     {
+        get { return mIsHideMarriageExpired; }
         set { mIsHideMarriageExpired = value; }
     }
 
@@ -84,6 +95,7 @@ public class NewUserCardModule : GameModule, INewUserCard
     #region 挑战列表
     public long PlayerID
     {
+        get { return player_id; }
         set { player_id = value; }
     }
 
@@ -95,6 +107,11 @@ public class NewUserCardModule : GameModule, INewUserCard
     private void OnGetChallList(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
 
+    }
+
+    public List<UserCardChallengeInfo> GetChallList()
+    {
+        return mResult != null ? mResult.user_card_challenge_info : null;
     }
     #endregion
 

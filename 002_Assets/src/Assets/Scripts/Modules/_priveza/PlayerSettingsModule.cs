@@ -9,8 +9,14 @@ public class PlayerSettingsModule : GameModule, IPlayerSettings
     public override void UpdateModule() { }
 
 
+    public int MusicCount
+    {
+        get { return mMusicCount; }
+    }
+
     public int SelfWholeScore
     {
+        get { return mSelfWholeScore; }
         set { mSelfWholeScore = value; }
     }
 
