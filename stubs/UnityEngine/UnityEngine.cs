@@ -9,7 +9,7 @@ namespace UnityEngine
         public string name;
     }
 
-    public class Component : Object
+    public partial class Component : Object
     {
     }
 
@@ -19,14 +19,6 @@ namespace UnityEngine
     }
 
     public class MonoBehaviour : Behaviour
-    {
-    }
-
-    public class Texture : Object
-    {
-    }
-
-    public class Texture2D : Texture
     {
     }
 

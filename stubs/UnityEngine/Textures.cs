@@ -1,0 +1,131 @@
+// Stand-in for the Unity engine: textures, colours, game objects, renderer, time — only what the game's files call.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public struct Color32
+    {
+        public byte r;
+        public byte g;
+        public byte b;
+        public byte a;
+
+        public Color32(byte r, byte g, byte b, byte a)
+        {
+            this.r = r;
+            this.g = g;
+            this.b = b;
+            this.a = a;
+        }
+
+        public override string ToString()
+        {
+            return string.Format("RGBA({0}, {1}, {2}, {3})", r, g, b, a);
+        }
+    }
+
+    public class Texture : Object
+    {
+        public int width { get; protected set; }
+        public int height { get; protected set; }
+    }
+
+    // Pixels run row by row from the bottom row up, as in Unity.
+    public class Texture2D : Texture
+    {
+        private Color32[] m_Pixels;
+
+        public Texture2D(int width, int height)
+        {
+            this.width = width;
+            this.height = height;
+            m_Pixels = new Color32[width * height];
+        }
+
+        public void SetPixels32(Color32[] colors)
+        {
+            if (colors.Length < m_Pixels.Length)
+                throw new ArgumentException("SetPixels32: array is smaller than the texture");
+            Array.Copy(colors, m_Pixels, m_Pixels.Length);
+        }
+
+        public Color32[] GetPixels32()
+        {
+            return (Color32[])m_Pixels.Clone();
+        }
+
+        // Unity uploads the pixels to the GPU here; a plain texture has nothing to upload.
+        public void Apply()
+        {
+        }
+    }
+
+    public class Material : Object
+    {
+        public Texture mainTexture;
+    }
+
+    public class Renderer : Component
+    {
+        public Material material = new Material();
+    }
+
+    public partial class Component
+    {
+        public GameObject gameObject { get; internal set; }
+
+        public Renderer renderer
+        {
+            get { return gameObject == null ? null : gameObject.GetComponent<Renderer>(); }
+        }
+    }
+
+    // Holds components; the host drives them by message name, as Unity calls Start and Update.
+    public sealed class GameObject : Object
+    {
+        private readonly List<Component> m_Components = new List<Component>();
+
+        public GameObject(string name)
+        {
+            this.name = name;
+        }
+
+        public T AddComponent<T>() where T : Component, new()
+        {
+            T component = new T();
+            component.gameObject = this;
+            m_Components.Add(component);
+            return component;
+        }
+
+        public T GetComponent<T>() where T : Component
+        {
+            foreach (Component c in m_Components)
+            {
+                T t = c as T;
+                if (t != null)
+                    return t;
+            }
+            return null;
+        }
+
+        public void SendMessage(string methodName)
+        {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DoNotWrapExceptions;
+            foreach (Component c in m_Components.ToArray())
+            {
+                MethodInfo m = c.GetType().GetMethod(methodName, flags, null, Type.EmptyTypes, null);
+                if (m != null)
+                    m.Invoke(c, null);
+            }
+        }
+    }
+
+    public static class Time
+    {
+        // Seconds since the last frame; set by whoever plays the host before each Update.
+        public static float deltaTime;
+    }
+}
