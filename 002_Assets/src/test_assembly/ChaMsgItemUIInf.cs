@@ -14,5 +14,20 @@ public class ChaMsgItemUIInf
 	public MyChallengeMsgUIInf msgChaInfo;
 	public ChaMsgItemUIInf(WeekChaMsgInfo msg)
 	{
+		WeekSelfScore = msg.WeekSelfScore;
+		WeekRivalScore = msg.WeekRivalScore;
+		ChaSongDifRatio = msg.ChaSongDifRatio;
+		ChaTimeInfo = msg.ChaTimeInfo;
+		ChaResultType = msg.ChaResultType;
+		FdContactType = msg.FdContactType;
+		if (msg.myChaMsgData != null)
+		{
+			msgChaInfo = new MyChallengeMsgUIInf(msg.myChaMsgData);
+			RivalPlayerId = msg.myChaMsgData.PlayerId;
+			RivalName = msg.myChaMsgData.PlayerName;
+			RivalHeadImgUrl = msg.myChaMsgData.HeadImage;
+			ChaSongName = msg.myChaMsgData.SongName;
+			ChallengeId = msg.myChaMsgData.ChallengeMsgId;
+		}
 	}
 }

@@ -14,5 +14,17 @@ public class MailItemUIInf
 	public int FdContactType;
 	public MailItemUIInf(MailItemMsg msg)
 	{
+		MailMsgId = msg.MailMsgId;
+		PlayerName = msg.PlayerName;
+		PlayerSex = (Gender)msg.PlayerSex;
+		HeadImage = msg.HeadImage;
+		PlayerId = msg.PlayerId;
+		MailContent = msg.MailContent;
+		MailGiftsIconName = msg.MailGiftsIconName;
+		MailTime = msg.mailReceiveTime;
+		MailGiftsCounts = msg.MailGiftsCounts;
+		MailMsgType = (MailType)msg.MailItemType;
+		MailRewardType = msg.MailRewardType;
+		FdContactType = msg.FdContactType;
 	}
 }

@@ -10,5 +10,13 @@ public class MailPanelInfo
 	public int FsPointMailNum;
 	public MailPanelInfo(MailPanelMsg msg)
 	{
+		FriendsMailCount = msg.FriendsMailCount;
+		isNewNotice = msg.isNewNotice;
+		SysTemMailCounts = msg.SysTemMailCounts;
+		staminaCounts = msg.staminaCounts;
+		GoldCounts = msg.GoldCounts;
+		DiamondsCounts = msg.DiamondsCounts;
+		FriendshipPoint = msg.FriendshipPoint;
+		FsPointMailNum = msg.FsPointMailNum;
 	}
 }

@@ -17,6 +17,21 @@ public class MyChallengeMsgUIInf
 	public int RivalFriendSpPoint;
 	public MyChallengeMsgUIInf(MyChallengeMsg msg)
 	{
+		ChallengeMsgId = msg.ChallengeMsgId;
+		PlayerName = msg.PlayerName;
+		PlayerSex = (Gender)msg.PlayerSex;
+		HeadImage = msg.HeadImage;
+		ChallengeScore = msg.ChallengeScore;
+		SongName = msg.SongName;
+		Difficulty = (SongDif)msg.Difficulty;
+		ChallengeStatus = (ChallengeStatus)msg.ChallengeStatus;
+		PlayerId = msg.PlayerId;
+		FriendShipPoint = msg.FriendShipPoint;
+		RivalChallengeScore = msg.RivalChallengeScore;
+		SelfGameRank = msg.SelfGameRank;
+		RivalGameRank = msg.RivalGameRank;
+		Gold = msg.Gold;
+		RivalFriendSpPoint = msg.RivalFriendSpPoint;
 	}
 }
 

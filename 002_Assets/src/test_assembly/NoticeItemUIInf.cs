@@ -7,5 +7,10 @@ public class NoticeItemUIInf
 	public PopingNoticeMsg PopingWindowinfo;
 	public NoticeItemUIInf(NoticeItemMsg msg)
 	{
+		NoticeId = msg.NoticeId;
+		NoticeTitle = msg.NoticeTitle;
+		NoticeContent = msg.NoticeContent;
+		IsNeedLoginPop = msg.IsNeedLoginPop;
+		PopingWindowinfo = msg.PopingWindowinfo;
 	}
 }

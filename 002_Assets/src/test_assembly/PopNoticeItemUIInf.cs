@@ -8,5 +8,15 @@ public class PopNoticeItemUIInf
 	public string linkUrl;
 	public PopNoticeItemUIInf(NoticeItemMsg msg)
 	{
+		title = msg.NoticeTitle;
+		contents = msg.NoticeContent;
+		if (msg.PopingWindowinfo != null)
+		{
+			noticeType = msg.PopingWindowinfo.noticeType;
+			contents = msg.PopingWindowinfo.contents;
+			assignDown = msg.PopingWindowinfo.assignDown;
+			textureUrl = msg.PopingWindowinfo.textureUrl;
+			linkUrl = msg.PopingWindowinfo.linkUrl;
+		}
 	}
 }

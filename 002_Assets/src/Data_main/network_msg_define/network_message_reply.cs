@@ -765,8 +765,26 @@ public class ReplyGetSpecifiedLoverAvatar : ReplyMessage
 
 public class ChatMessage
 {
+	[ProtoBuf(Index = 1)]
+	public long						msg_id;			// 消息唯一ID
+	[ProtoBuf(Index = 2)]
+	public long						from_accid;
+	[ProtoBuf(Index = 3)]
+	public long						to_accid;
+	[ProtoBuf(Index = 4)]
+	public string					text;
+	[ProtoBuf(Index = 5)]
+	public time_t					send_time;
 }
 
 public class RecentChatMessage
 {
+	[ProtoBuf(Index = 1)]
+	public long						peer_accid;		// 聊天对象
+	[ProtoBuf(Index = 2)]
+	public string					peer_nick;
+	[ProtoBuf(Index = 3)]
+	public ChatMessage				last_message;
+	[ProtoBuf(Index = 4)]
+	public int						new_msg_num;	// 未读数
 }

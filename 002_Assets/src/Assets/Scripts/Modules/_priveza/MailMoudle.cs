@@ -21,7 +21,8 @@ public class MailMoudle : GameModule, IMail
 
     public void RemoveFriendPointMailsFromLocal(long mailId)
     {
-
+        if (mMyFriendPointMailsMsg != null && mMyFriendPointMailsMsg.mFriendPointMailMsgInfos != null)
+            mMyFriendPointMailsMsg.mFriendPointMailMsgInfos.RemoveAll(m => m.MailMsgId == mailId);
     }
 
     /// <summary>
@@ -29,7 +30,8 @@ public class MailMoudle : GameModule, IMail
     /// </summary>
     public void RemoveAllFriendPointMails()
     {
-
+        if (mMyFriendPointMailsMsg != null && mMyFriendPointMailsMsg.mFriendPointMailMsgInfos != null)
+            mMyFriendPointMailsMsg.mFriendPointMailMsgInfos.Clear();
     }
     #endregion
 
@@ -45,7 +47,8 @@ public class MailMoudle : GameModule, IMail
     /// <param name="mailId"></param>
     public void RemoveFriendsMailsFromLocal(long mailId)
     {
-
+        if (mMyFriendsMailsMsg != null && mMyFriendsMailsMsg.mFriendsMailMsgInfos != null)
+            mMyFriendsMailsMsg.mFriendsMailMsgInfos.RemoveAll(m => m.MailMsgId == mailId);
     }
 
     /// <summary>
@@ -53,7 +56,8 @@ public class MailMoudle : GameModule, IMail
     /// </summary>
     public void RemoveAllFriendMails()
     {
-
+        if (mMyFriendsMailsMsg != null && mMyFriendsMailsMsg.mFriendsMailMsgInfos != null)
+            mMyFriendsMailsMsg.mFriendsMailMsgInfos.Clear();
     }
     #endregion
 
@@ -69,7 +73,8 @@ public class MailMoudle : GameModule, IMail
     /// <param name="mailId"></param>
     public void RemoveSystemMailsFromLocal(long mailId)
     {
-
+        if (mMySystemMailsMsg != null && mMySystemMailsMsg.mSystemMailMsgInfos != null)
+            mMySystemMailsMsg.mSystemMailMsgInfos.RemoveAll(m => m.MailMsgId == mailId);
     }
 
     /// <summary>
@@ -77,7 +82,8 @@ public class MailMoudle : GameModule, IMail
     /// </summary>
     public void RemoveAllSystemMails()
     {
-
+        if (mMySystemMailsMsg != null && mMySystemMailsMsg.mSystemMailMsgInfos != null)
+            mMySystemMailsMsg.mSystemMailMsgInfos.Clear();
     }
     #endregion
 
@@ -101,6 +107,14 @@ public class MailMoudle : GameModule, IMail
         set { mNeedPopNoticesMsg = value; }
     }
 
+    private void SetMailPanel(MailPanelMsg panel)
+    {
+        if (panel == null)
+            return;
+        mMailPanelInfosMsg = new MyMailPanelInfosResult();
+        mMailPanelInfosMsg.mMailPanelInfos = new MailPanelInfo(panel);
+    }
+
 
     #region [function] 获取好友点
 
@@ -114,7 +128,7 @@ public class MailMoudle : GameModule, IMail
     /// <param name="callback"></param>
     public void LoadFriendPointNew(OnRecvLoadFriendPointNewCallback callback, object param)
     {
-
+        CallCenter.Instance.SendRequest(new RequestLoadFriendPointNewMsg(), OnRecvLoadFriendPointNew, new object[] { callback, param });
     }
 
     /// <summary>
@@ -125,7 +139,11 @@ public class MailMoudle : GameModule, IMail
     /// <param name="param"></param>
     void OnRecvLoadFriendPointNew(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        object[] args = (object[])param;
+        OnRecvLoadFriendPointNewCallback callback = (OnRecvLoadFriendPointNewCallback)args[0];
+        ReplyLoadFriendPointNewMsg reply = msg as ReplyLoadFriendPointNewMsg;
+        if (callback != null)
+            callback(res, 0, reply != null ? reply.num : 0, args[1]);
     }
 
     #endregion
@@ -144,12 +162,48 @@ public class MailMoudle : GameModule, IMail
     /// <param name="param"></param>
     public void GetAllMailsPanelList(MailType mail_type, OnRecvAllMailsPanelListCallback callback, object param, bool load_gift = false)
     {
-
+        RequestGetAllMailsMsg req = new RequestGetAllMailsMsg();
+        req.mail_type = (int)mail_type;
+        req.load_gift = load_gift;
+        CallCenter.Instance.SendRequest(req, OnRecvAllMailsPanelList, new object[] { callback, param, mail_type });
     }
 
     private void OnRecvAllMailsPanelList(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        object[] args = (object[])param;
+        OnRecvAllMailsPanelListCallback callback = (OnRecvAllMailsPanelListCallback)args[0];
+        MailType type = (MailType)args[2];
+        ReplyAllMailsMsg reply = msg as ReplyAllMailsMsg;
+        if (reply == null || reply.Ret != 0)
+        {
+            if (callback != null)
+                callback(res, reply != null ? reply.Ret : -1, null, mMailPanelInfosMsg, type, args[1]);
+            return;
+        }
+        List<MailItemUIInf> mails = new List<MailItemUIInf>();
+        if (reply.AllMailsList != null)
+        {
+            foreach (MailItemMsg item in reply.AllMailsList)
+                mails.Add(new MailItemUIInf(item));
+        }
+        switch (type)
+        {
+            case MailType.MAILTYPE_FRIEND_OLD:
+                mMyFriendsMailsMsg = new MyFriendsMailsMsgResult();
+                mMyFriendsMailsMsg.mFriendsMailMsgInfos = mails;
+                break;
+            case MailType.MAILTYPE_SYSTEM:
+                mMySystemMailsMsg = new MySystemMailMsgResult();
+                mMySystemMailsMsg.mSystemMailMsgInfos = mails;
+                break;
+            case MailType.MAILTYPE_FRIEND_POINT:
+                mMyFriendPointMailsMsg = new MyFriendPointMailsMsgResult();
+                mMyFriendPointMailsMsg.mFriendPointMailMsgInfos = mails;
+                break;
+        }
+        SetMailPanel(reply.mailPanle_data);
+        if (callback != null)
+            callback(res, reply.Ret, mails, mMailPanelInfosMsg, type, args[1]);
     }
     /// <summary>
     /// 获取新公告消息
@@ -161,12 +215,30 @@ public class MailMoudle : GameModule, IMail
     /// <param name="param"></param>
     public void GetActivityNoticesPanelList(OnRecvActivityNoticePanelListCallback callback, object param)
     {
-
+        CallCenter.Instance.SendRequest(new RequestGetActivityNoticesMsg(), OnRecvActivityNoticePanelList, new object[] { callback, param });
     }
 
     private void OnRecvActivityNoticePanelList(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        object[] args = (object[])param;
+        OnRecvActivityNoticePanelListCallback callback = (OnRecvActivityNoticePanelListCallback)args[0];
+        ReplyActivityNoticesMsg reply = msg as ReplyActivityNoticesMsg;
+        if (reply == null || reply.Ret != 0)
+        {
+            if (callback != null)
+                callback(res, reply != null ? reply.Ret : -1, null, mMailPanelInfosMsg, args[1]);
+            return;
+        }
+        mNoticesMsg = new MyNoticeMsgResult();
+        mNoticesMsg.mNoticeMsgInfos = new List<NoticeItemUIInf>();
+        if (reply.NoticesList != null)
+        {
+            foreach (NoticeItemMsg item in reply.NoticesList)
+                mNoticesMsg.mNoticeMsgInfos.Add(new NoticeItemUIInf(item));
+        }
+        SetMailPanel(reply.mailPanle_data);
+        if (callback != null)
+            callback(res, reply.Ret, mNoticesMsg.mNoticeMsgInfos, mMailPanelInfosMsg, args[1]);
     }
 
     /// <summary>
@@ -181,12 +253,37 @@ public class MailMoudle : GameModule, IMail
     /// <param name="param"></param>
     public void GetMailRewards(MailType type, List<long> mail_ids, OnRecvMailRewardsCallBack callback, object param)
     {
-
+        RequestGetMailRewardMsg req = new RequestGetMailRewardMsg();
+        req.mail_type = (int)type;
+        req.mail_ids = mail_ids;
+        CallCenter.Instance.SendRequest(req, OnRecvMailRewards, new object[] { callback, param, type, mail_ids });
     }
 
     private void OnRecvMailRewards(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        object[] args = (object[])param;
+        OnRecvMailRewardsCallBack callback = (OnRecvMailRewardsCallBack)args[0];
+        MailType type = (MailType)args[2];
+        ReplyMailRewardMsg reply = msg as ReplyMailRewardMsg;
+        if (reply == null || reply.Ret != 0)
+        {
+            if (callback != null)
+                callback(res, reply != null ? reply.Ret : -1, mMailPanelInfosMsg, 0, type, args[1]);
+            return;
+        }
+        // 已领取的邮件从本地缓存移除
+        foreach (long mailId in (List<long>)args[3])
+        {
+            switch (type)
+            {
+                case MailType.MAILTYPE_FRIEND_OLD: RemoveFriendsMailsFromLocal(mailId); break;
+                case MailType.MAILTYPE_SYSTEM: RemoveSystemMailsFromLocal(mailId); break;
+                case MailType.MAILTYPE_FRIEND_POINT: RemoveFriendPointMailsFromLocal(mailId); break;
+            }
+        }
+        SetMailPanel(reply.mailPanle_data);
+        if (callback != null)
+            callback(res, reply.Ret, mMailPanelInfosMsg, reply.mail_id, (MailType)reply.mail_type, args[1]);
     }
     #endregion
 
@@ -202,11 +299,32 @@ public class MailMoudle : GameModule, IMail
     /// <param name="param"></param>
     public void GetAllNeedPopNoticeList(OnRecvAllNeedPopNoticesCallBack callback, object param)
     {
-
+        // 没有单独的消息: 需要弹出的公告来自活动公告列表 (IsNeedLoginPop)
+        CallCenter.Instance.SendRequest(new RequestGetActivityNoticesMsg(), OnRecvAllNeedPopNotice, new object[] { callback, param });
     }
     private void OnRecvAllNeedPopNotice(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        object[] args = (object[])param;
+        OnRecvAllNeedPopNoticesCallBack callback = (OnRecvAllNeedPopNoticesCallBack)args[0];
+        ReplyActivityNoticesMsg reply = msg as ReplyActivityNoticesMsg;
+        if (reply == null || reply.Ret != 0)
+        {
+            if (callback != null)
+                callback(res, reply != null ? reply.Ret : -1, null, args[1]);
+            return;
+        }
+        mNeedPopNoticesMsg = new NeedPopNoticeInfosResult();
+        mNeedPopNoticesMsg.mPopNoticeMsgInfos = new List<PopNoticeItemUIInf>();
+        if (reply.NoticesList != null)
+        {
+            foreach (NoticeItemMsg item in reply.NoticesList)
+            {
+                if (item.IsNeedLoginPop != 0)
+                    mNeedPopNoticesMsg.mPopNoticeMsgInfos.Add(new PopNoticeItemUIInf(item));
+            }
+        }
+        if (callback != null)
+            callback(res, reply.Ret, mNeedPopNoticesMsg, args[1]);
     }
     #endregion
 }

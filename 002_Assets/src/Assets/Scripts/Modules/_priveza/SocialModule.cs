@@ -175,109 +175,223 @@ public class SocialModule : GameModule, ISocial
 
     public void SetShowType(SocialShowType showType)
     {
-       
+        mShowType = showType;
     }
 
     public void RankPeopleAround(SocialRankType srt)
     {
-        switch (srt)
+        mRankType = srt;
+        foreach (List<SocialUserItem> list in mPeopleArroundList)
         {
-            case SocialRankType.Level:
-
-                break;
-            case SocialRankType.Tree:
-
-                break;
-            case SocialRankType.Diamond:
-
-                break;
-            case SocialRankType.Gold:
-
-                break;
+            if (list == null)
+                continue;
+            switch (srt)
+            {
+                case SocialRankType.SRT_DIS:
+                    list.Sort((a, b) => a.Distance.CompareTo(b.Distance));
+                    break;
+                case SocialRankType.SRT_HOT:
+                    list.Sort((a, b) => b.Hot.CompareTo(a.Hot));
+                    break;
+            }
         }
     }
 
     // 请求用户数据列表
     public void GetUserInfoListFromServer(SocialDataType sdt, SocialGenderType sgt, int startId, int length, GetUserInfoListFromServerCallback callback)
     {
-      
+        Request_GetContacts req = new Request_GetContacts();
+        req.from = startId;
+        req.count = length;
+        req.sex = (int)sgt;
+        req.contact_type = 0;   // 0.好友 1.偶像
+        CallCenter.Instance.SendRequest(req, OnGetUserInfoListFromServer, new object[] { sdt, sgt, startId, callback });
     }
 
     private void OnGetUserInfoListFromServer(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        object[] args = (object[])param;
+        SocialDataType sdt = (SocialDataType)args[0];
+        SocialGenderType sgt = (SocialGenderType)args[1];
+        int startId = (int)args[2];
+        GetUserInfoListFromServerCallback callback = (GetUserInfoListFromServerCallback)args[3];
+        ReplyGetContactsResult reply = msg as ReplyGetContactsResult;
+        if (reply == null || reply.nRet != 0)
+        {
+            if (callback != null)
+                callback(startId, 0, null);
+            return;
+        }
+        List<SocialUserItem>[] lists = GetListsOf(sdt);
+        if (startId == 0 || lists[(int)sgt] == null)
+            lists[(int)sgt] = new List<SocialUserItem>();
+        if (reply.Contacts != null)
+        {
+            foreach (ContactInfo c in reply.Contacts)
+            {
+                SocialUserItem item = new SocialUserItem();
+                item.Id = c.accid;
+                item.Name = c.nick;
+                item.HeadImageUrl = c.head_img;
+                item.UserInfo = c.avatar_info;
+                item.BonusType = c.login_bonus_type;
+                item.IsAcceptHeart = c.is_accept_heart;
+                item.NextSendHeartTime = c.next_send_heart_time;
+                item.FriendType = c.contact_type;
+                lists[(int)sgt].Add(item);
+            }
+        }
+        mStartId = startId + (reply.Contacts != null ? reply.Contacts.Count : 0);
+        mLastUpdateTime = DateTime.Now;
+        mIsFriendDataChanged[(int)sdt] = false;
+        mIsChanged = true;
+        if (callback != null)
+            callback(startId, reply.TotalCount, reply.Contacts);
     }
 
     // 请求附近的人列表
     public void GetPeopleAroundFromServer(List<string> openidList, GetPeopleAroundListFromServerCallback callback)
     {
-
+        RequestGetNearbyPlayerInfo req = new RequestGetNearbyPlayerInfo();
+        req.openid_list = openidList;
+        CallCenter.Instance.SendRequest(req, OnGetPeopleAroundFromServer, callback);
     }
 
     private void OnGetPeopleAroundFromServer(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        GetPeopleAroundListFromServerCallback callback = (GetPeopleAroundListFromServerCallback)param;
+        ReplyGetNearbyPlayerInfo reply = msg as ReplyGetNearbyPlayerInfo;
+        List<SocialPeopleAround> players = reply != null && reply.nRet == 0 ? reply.playerList : null;
+        if (players != null)
+        {
+            mPeopleArroundList[(int)SocialGenderType.SGT_ALL] = new List<SocialUserItem>();
+            foreach (SocialPeopleAround p in players)
+                mPeopleArroundList[(int)SocialGenderType.SGT_ALL].Add(MakeItem(p.qq, p.nick, p.head_img, p.avatar_info, p.frdContactType, p.charm));
+        }
+        if (callback != null)
+            callback(players);
     }
 
     // 请求缘分的人列表
     public void GetPeopleInFateFromServer(GetPeopleInFateListFromServerCallback callback)
     {
-       
+        CallCenter.Instance.SendRequest(new RequestGetRandomPlayerInfo(), OnGetPeopleInFateFromServer, callback);
     }
 
     private void OnGetPeopleInFateFromServer(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        GetPeopleInFateListFromServerCallback callback = (GetPeopleInFateListFromServerCallback)param;
+        ReplyGetRandomPlayerInfo reply = msg as ReplyGetRandomPlayerInfo;
+        List<SocialPeopleInFate> players = reply != null && reply.nRet == 0 ? reply.playerList : null;
+        if (players != null)
+        {
+            mPeopleInFateList[(int)SocialGenderType.SGT_ALL] = new List<SocialUserItem>();
+            foreach (SocialPeopleInFate p in players)
+                mPeopleInFateList[(int)SocialGenderType.SGT_ALL].Add(MakeItem(p.qq, p.nick, p.head_img, p.avatar_info, p.frdContactType, 0));
+        }
+        if (callback != null)
+            callback(players, reply != null ? reply.boxInfo : null);
     }
 
     public override void UpdateModule() { }
+
+    private static SocialUserItem MakeItem(long id, string name, string headImg, AvatarInfo avatar, int friendType, int hot)
+    {
+        SocialUserItem item = new SocialUserItem();
+        item.Id = id;
+        item.Name = name;
+        item.HeadImageUrl = headImg;
+        item.UserInfo = avatar;
+        item.FriendType = friendType;
+        item.Hot = hot;
+        return item;
+    }
+
+    // 缓存中这个玩家的全部条目
+    private IEnumerable<SocialUserItem> FindItems(long id)
+    {
+        foreach (List<SocialUserItem>[] lists in new List<SocialUserItem>[][] { mPlatformFriendList, mGameFriendList, mPeopleArroundList, mPeopleInFateList })
+        {
+            foreach (List<SocialUserItem> list in lists)
+            {
+                if (list == null)
+                    continue;
+                foreach (SocialUserItem item in list)
+                {
+                    if (item.Id == id)
+                        yield return item;
+                }
+            }
+        }
+    }
     private void SetCoolDown(long id, BaseUtil.time_t nextTime)
     {
-
+        foreach (SocialUserItem item in FindItems(id))
+            item.NextSendHeartTime = nextTime;
     }
 
     private void SetBonusType(long id, FriendLoginBonusType type)
     {
-
+        foreach (SocialUserItem item in FindItems(id))
+            item.BonusType = (int)type;
     }
 
     #region 送心
     public void SendHeart(long friendId, SendHeartCallback callback)
     {
-
+        RequestSendHeart req = new RequestSendHeart();
+        req.FriendAccid = friendId;
+        CallCenter.Instance.SendRequest(req, OnHeartSended, callback);
     }
 
     private void OnHeartSended(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        ReplySendHeartResult reply = msg as ReplySendHeartResult;
+        if (reply != null && reply.nRet == 0)
+            SetCoolDown(reply.FriendAccid, reply.NextTime);
+        SendHeartCallback callback = (SendHeartCallback)param;
+        if (callback != null)
+            callback(res, reply);
     }
     #endregion
 
     #region 领取奖励
     public void FriendBonus(long friendId, FriendBonusCallback callback)
     {
-
+        RequestReceiveFriendLoginBonus req = new RequestReceiveFriendLoginBonus();
+        req.FriendId = friendId;
+        CallCenter.Instance.SendRequest(req, OnReceiveFriendOnlineBonus, callback);
     }
 
     protected void OnReceiveFriendOnlineBonus(CallCenter.ResultType result, ReplyMessage msg, object param)
     {
-
+        ReplyReceiveFriendLoginBonus reply = msg as ReplyReceiveFriendLoginBonus;
+        if (reply != null && reply.ReceiveResult == 0)
+            SetBonusType(reply.FriendId, FriendLoginBonusType.None);   // 已领取
+        FriendBonusCallback callback = (FriendBonusCallback)param;
+        if (callback != null)
+            callback(result, reply != null ? reply.ReceiveResult : -1);
     }
     #endregion
 
     #region 邀请上线
     public void InviteOnline(long friendId, InviteOnlineCallback callback)
     {
-
+        RequestInviteFriendLogin req = new RequestInviteFriendLogin();
+        req.FriendId = friendId;
+        CallCenter.Instance.SendRequest(req, OnInviteFriendOnline, callback);
     }
 
     protected void OnInviteFriendOnline(CallCenter.ResultType result, ReplyMessage msg, object param)
     {
-
+        InviteOnlineCallback callback = (InviteOnlineCallback)param;
+        if (callback != null)
+            callback(result, msg as ReplyInviteFriendLogin);
     }
     #endregion
 }
 
 public enum FriendLoginBonusType
 {
+    None,
 }
