@@ -80,4 +80,10 @@ public enum SongRankSubType
 
 public class UserRankData
 {
+    public RankType type;
+    public List<RankInfo> ranks;
+    public int userRank;
+    public uint totalCount;
+    public BaseUtil.time_t timeLeft;
+    public FriendChallengeInfo chaInfo;
 }

@@ -66,4 +66,5 @@ public class PlayerSaveBuffer
 
 public class PlayerInfo
 {
+    public bool IsAcceptHeart;
 }
