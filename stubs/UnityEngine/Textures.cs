@@ -67,7 +67,7 @@ namespace UnityEngine
         public Texture mainTexture;
     }
 
-    public class Renderer : Component
+    public partial class Renderer : Component
     {
         public Material material = new Material();
     }
@@ -83,7 +83,7 @@ namespace UnityEngine
     }
 
     // Holds components; the host drives them by message name, as Unity calls Start and Update.
-    public sealed class GameObject : Object
+    public sealed partial class GameObject : Object
     {
         private readonly List<Component> m_Components = new List<Component>();
 

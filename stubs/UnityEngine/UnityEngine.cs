@@ -4,7 +4,7 @@ using System;
 
 namespace UnityEngine
 {
-    public class Object
+    public partial class Object
     {
         public string name;
     }
@@ -26,7 +26,7 @@ namespace UnityEngine
     {
     }
 
-    public static class Random
+    public static partial class Random
     {
     }
 

@@ -2,6 +2,14 @@ using UnityEngine;
 
 namespace IxteTra
 {
+    // 公告板面片的朝向方式
+    public enum QUAD_MODE
+    {
+        QUAD_SIMPLE,
+        QUAD_SINGLE,
+        QUAD_AXIS,
+    }
+
     public abstract class BillBoard
     {
         protected float mWidth;
@@ -22,6 +30,11 @@ namespace IxteTra
 
     public partial class BillBoardSimple : BillBoard
     {
+        public override QUAD_MODE GetQuadMode()
+        {
+            return QUAD_MODE.QUAD_SIMPLE;
+        }
+
         public override void UpdateBillBoard(Camera cam, Transform trans)
         {
         }
@@ -29,6 +42,11 @@ namespace IxteTra
 
     public partial class BillBoardSingle : BillBoard
     {
+        public override QUAD_MODE GetQuadMode()
+        {
+            return QUAD_MODE.QUAD_SINGLE;
+        }
+
         private GameObject mBillBoardObj;
         private Transform mBillBoardParent;
 
@@ -39,6 +57,11 @@ namespace IxteTra
 
     public partial class BillBoardAxis : BillBoard
     {
+        public override QUAD_MODE GetQuadMode()
+        {
+            return QUAD_MODE.QUAD_AXIS;
+        }
+
         public override void UpdateBillBoard(Camera cam, Transform trans)
         {
         }

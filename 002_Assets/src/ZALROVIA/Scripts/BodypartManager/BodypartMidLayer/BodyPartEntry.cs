@@ -48,6 +48,11 @@ namespace IxteTra
     {
         protected Material mStockMaterial;
 
+        public SockingEntry(List<BodyPartChr> chrs, int _side, int _len, int _fat)
+            : base(chrs, _side, _len, _fat)
+        {
+        }
+
         public override void Release()
         {
         }

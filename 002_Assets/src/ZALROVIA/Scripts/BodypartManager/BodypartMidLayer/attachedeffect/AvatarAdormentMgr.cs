@@ -4,6 +4,11 @@ namespace IxteTra
 {
     public partial class AdormentImpl:AttachedSpeObj, IAdorment
     {
+        public AdormentImpl(string name, GameObject obj)
+            : base(name, obj)
+        {
+        }
+
         public void SetVisible(bool isVisible)
         {
             // 骨骼裁剪和非裁剪模式需要不同处理
@@ -55,6 +60,16 @@ namespace IxteTra
             if (mShareSkeleton)
             {
                 PlayAnimation(anim_name);
+            }
+        }
+
+        // 在饰品自身的动画上播放
+        protected void PlayAnimation(string anim_name)
+        {
+            Animation animation = mEffectObj.GetComponent<Animation>();
+            if (animation != null)
+            {
+                animation.Play(anim_name);
             }
         }
 

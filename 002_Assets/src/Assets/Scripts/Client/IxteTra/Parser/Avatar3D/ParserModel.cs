@@ -18,5 +18,10 @@ namespace IxteTra {
     partial class ParsedRendererMaterialDescComper : System.Collections.Generic.IComparer<ParsedRendererMaterialDesc> {
         public ParsedRendererMaterialDescComper() {
         }
+
+        // 按材质序号排列
+        public int Compare(ParsedRendererMaterialDesc x, ParsedRendererMaterialDesc y) {
+            return x.mIndex.CompareTo(y.mIndex);
+        }
     }
 }

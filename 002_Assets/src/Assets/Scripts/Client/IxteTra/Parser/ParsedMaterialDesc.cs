@@ -1,0 +1,6 @@
+namespace IxteTra {
+    public class ParsedMaterialDesc : ParsedResourceDesc {
+        public ParsedMaterialDesc(string _name) : base(_name) {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace IxteTra
+{
+    // 饰品类型
+    public enum AdornmentType
+    {
+        ADORN_GLASSES,
+        ADORN_HAIRPIN,
+        ADORN_EAR,
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxteTra
+{
+    // Bundle加载器
+    public class BundleLoader
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace IxteTra
+{
+    // 中间层资源对象
+    public interface IMidLayerObj
+    {
+        void Release();
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxteTra
+{
+    // 资源加载器
+    public interface IResourceLoader
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace IxteTra
+{
+    // 挂接在角色上的特效
+    public interface IAttachedEffect
+    {
+        void Release();
+        void Attach(GameObject fig);
+    }
+}

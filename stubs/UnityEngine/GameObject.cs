@@ -1,0 +1,43 @@
+// Stand-in for the Unity engine's GameObject: its Transform and the components of its children.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public sealed partial class GameObject
+    {
+        // Every GameObject has a Transform, as in Unity.
+        public Transform transform
+        {
+            get
+            {
+                Transform t = GetComponent<Transform>();
+                return t != null ? t : AddComponent<Transform>();
+            }
+        }
+
+        // The components of type T of this object and of every object below it.
+        public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component
+        {
+            List<T> found = new List<T>();
+            CollectComponents(transform, found);
+            return found.ToArray();
+        }
+
+        private static void CollectComponents<T>(Transform node, List<T> found) where T : Component
+        {
+            foreach (Component c in node.gameObject.m_Components)
+            {
+                T t = c as T;
+                if (t != null)
+                    found.Add(t);
+            }
+            for (int i = 0; i < node.childCount; i++)
+                CollectComponents(node.GetChild(i), found);
+        }
+
+        internal void RemoveComponent(Component component)
+        {
+            m_Components.Remove(component);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the Unity engine's Random: only what the game's files call.
+namespace UnityEngine
+{
+    public static partial class Random
+    {
+        private static readonly System.Random s_Random = new System.Random();
+
+        // A float in [min, max], as Unity's Random.Range(float, float).
+        public static float Range(float min, float max)
+        {
+            return min + (float)s_Random.NextDouble() * (max - min);
+        }
+    }
+}
