@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's AnimationState: only what the game's files call.
+// Stand-in for the Unity engine: only the members the game's files call.
 namespace UnityEngine
 {
     public class AnimationState

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's Component: only what the game's files call.
+// Stand-in for the Unity engine: only the members the game's files call.
 namespace UnityEngine
 {
     public partial class Component
@@ -6,6 +6,11 @@ namespace UnityEngine
         public Transform transform
         {
             get { return gameObject == null ? null : gameObject.transform; }
+        }
+
+        public T GetComponent<T>() where T : Component
+        {
+            return gameObject == null ? null : gameObject.GetComponent<T>();
         }
     }
 }

@@ -1,18 +1,48 @@
-// Stand-in for the Unity engine's GameObject: its Transform and the components of its children.
+// Stand-in for the Unity engine: only the members the game's files call.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
     public sealed partial class GameObject
     {
-        // Every GameObject has a Transform, as in Unity.
+        private Transform m_Transform;
+        private bool m_Active = true;
+
+        public int layer;
+
+        public GameObject()
+        {
+        }
+
+        // Every GameObject has a Transform, made with it on first use.
         public Transform transform
         {
             get
             {
-                Transform t = GetComponent<Transform>();
-                return t != null ? t : AddComponent<Transform>();
+                if (m_Transform == null)
+                    m_Transform = AddComponent<Transform>();
+                return m_Transform;
             }
+        }
+
+        public bool activeSelf
+        {
+            get { return m_Active; }
+        }
+
+        public void SetActive(bool value)
+        {
+            m_Active = value;
+        }
+
+        internal void RemoveComponent(Component component)
+        {
+            m_Components.Remove(component);
+        }
+
+        public GameObject gameObject
+        {
+            get { return this; }
         }
 
         // The components of type T of this object and of every object below it.
@@ -33,11 +63,6 @@ namespace UnityEngine
             }
             for (int i = 0; i < node.childCount; i++)
                 CollectComponents(node.GetChild(i), found);
-        }
-
-        internal void RemoveComponent(Component component)
-        {
-            m_Components.Remove(component);
         }
     }
 }

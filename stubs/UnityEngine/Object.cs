@@ -1,8 +1,22 @@
-// Stand-in for the Unity engine's Object: instantiating and destroying, and the "exists" test.
+// Stand-in for the Unity engine: only the members the game's files call.
 namespace UnityEngine
 {
     public partial class Object
     {
+        // A destroyed component leaves its GameObject; a destroyed GameObject leaves the hierarchy.
+        public static void Destroy(Object obj)
+        {
+            GameObject go = obj as GameObject;
+            if (go != null)
+            {
+                go.transform.parent = null;
+                return;
+            }
+            Component c = obj as Component;
+            if (c != null && c.gameObject != null)
+                c.gameObject.RemoveComponent(c);
+        }
+
         // A copy of the original; a GameObject's copy is a new object of the same name ("(Clone)") placed at
         // the position, without the original's components (a plain stand-in has no prefab to copy them from).
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
@@ -17,21 +31,7 @@ namespace UnityEngine
             return copy;
         }
 
-        // A GameObject leaves the hierarchy; a component leaves its GameObject.
-        public static void Destroy(Object obj)
-        {
-            GameObject go = obj as GameObject;
-            if (go != null)
-            {
-                go.transform.parent = null;
-                return;
-            }
-
-            Component component = obj as Component;
-            if (component != null && component.gameObject != null)
-                component.gameObject.RemoveComponent(component);
-        }
-
+        // "if (obj)": the object exists.
         public static implicit operator bool(Object exists)
         {
             return !ReferenceEquals(exists, null);

@@ -1,17 +1,18 @@
-// Stand-in for the Unity engine's Transform: the parent/child hierarchy and the local position, rotation and scale.
+// Stand-in for the Unity engine: only the members the game's files call.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
+    // Position and place in the hierarchy of a GameObject; nothing is computed from them.
     public class Transform : Component
     {
         private Transform m_Parent;
-        private readonly List<Transform> m_Children = new List<Transform>();
+        internal readonly List<Transform> children = new List<Transform>();
 
-        public Vector3 localPosition = Vector3.zero;
+        public Vector3 localPosition;
         public Quaternion localRotation = Quaternion.identity;
         public Vector3 localScale = Vector3.one;
-        public Vector3 localEulerAngles = Vector3.zero;
+        public Vector3 localEulerAngles;
 
         public Transform parent
         {
@@ -19,41 +20,43 @@ namespace UnityEngine
             set
             {
                 if (m_Parent != null)
-                    m_Parent.m_Children.Remove(this);
+                    m_Parent.children.Remove(this);
                 m_Parent = value;
                 if (m_Parent != null)
-                    m_Parent.m_Children.Add(this);
+                    m_Parent.children.Add(this);
             }
         }
 
         public int childCount
         {
-            get { return m_Children.Count; }
+            get { return children.Count; }
         }
 
         public Transform GetChild(int index)
         {
-            return m_Children[index];
+            return children[index];
         }
 
-        // A child by name, or a descendant by a path of names separated by '/'; null if there is none.
-        public Transform Find(string name)
+        // The direct child whose GameObject has this name, or null.
+        public Transform FindChild(string name)
+        {
+            foreach (Transform child in children)
+            {
+                if (child.gameObject != null && child.gameObject.name == name)
+                    return child;
+            }
+            return null;
+        }
+
+        // A descendant by a path of names separated by '/' ("a/b/c"), or null.
+        public Transform Find(string path)
         {
             Transform current = this;
-            foreach (string part in name.Split('/'))
+            foreach (string name in path.Split('/'))
             {
-                Transform next = null;
-                foreach (Transform child in current.m_Children)
-                {
-                    if (child.gameObject != null && child.gameObject.name == part)
-                    {
-                        next = child;
-                        break;
-                    }
-                }
-                if (next == null)
+                current = current.FindChild(name);
+                if (current == null)
                     return null;
-                current = next;
             }
             return current;
         }

@@ -226,9 +226,9 @@ public partial class TianTianActor : MidAvatar
                 continue;
 
             // 存储avatar信息
-            if (m_AvatarInfo.ContainsKey(UIItem.ITEMCLASS_TO_POSITION(DetailInfo.Class)))
+            if (m_AvatarInfo.ContainsKey(UIItem.ITEMCLASS_TO_POSITION(DetailInfo.class_type)))
             {
-                m_AvatarInfo.Remove(UIItem.ITEMCLASS_TO_POSITION(DetailInfo.Class));
+                m_AvatarInfo.Remove(UIItem.ITEMCLASS_TO_POSITION(DetailInfo.class_type));
             }
         }
 
@@ -250,12 +250,12 @@ public partial class TianTianActor : MidAvatar
                 continue;
 
             // 存储avatar信息
-            if (m_AvatarInfo.ContainsKey(UIItem.ITEMCLASS_TO_POSITION(DetailInfo.Class)))
+            if (m_AvatarInfo.ContainsKey(UIItem.ITEMCLASS_TO_POSITION(DetailInfo.class_type)))
             {
-                m_AvatarInfo.Remove(UIItem.ITEMCLASS_TO_POSITION(DetailInfo.Class));
+                m_AvatarInfo.Remove(UIItem.ITEMCLASS_TO_POSITION(DetailInfo.class_type));
             }
 
-            m_AvatarInfo.Add(UIItem.ITEMCLASS_TO_POSITION(DetailInfo.Class), DetailInfo);
+            m_AvatarInfo.Add(UIItem.ITEMCLASS_TO_POSITION(DetailInfo.class_type), DetailInfo);
         }
 
         DressBodyPart(AvatarInfo.ToBodyPartDataMap(m_AvatarInfo));

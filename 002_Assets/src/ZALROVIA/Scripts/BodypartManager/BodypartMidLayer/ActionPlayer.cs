@@ -42,6 +42,21 @@ namespace IxteTra
         {
 
         }
+        // 在通道(动画层)channel上播放动作
+        public void PlayAction(string actionName, int channel)
+        {
+            AnimationState state = m_animComponent[actionName];
+            if (state == null)
+            {
+                DebugConsole.LogError("Action LOST! " + actionName);
+                return;
+            }
+            state.layer = channel;
+            m_animComponent.Play(actionName);
+            m_dominatingAction = state;
+            m_lastActionLayer = channel;
+        }
+
         public void RewindAnimation(string actionName)
         {
             AnimationState state = m_animComponent[actionName];

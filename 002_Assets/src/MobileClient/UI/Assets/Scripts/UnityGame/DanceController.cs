@@ -63,6 +63,11 @@ public class DanceController
 		}
 	}
 
+	// 每帧调用: 跳舞时按动作的根骨骼偏移调整角色
+	public void UpdateOffsetRoot(float abstime, float dtime)
+	{
+	}
+
 	void PlayerDoAction(int index)
 	{
 		if(m_Actions.Count == 0)

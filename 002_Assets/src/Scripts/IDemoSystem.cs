@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+// 系统接口: 声音等系统服务
+public class IDemoSystem
+{
+    public static IDemoSystem mSystemInterface = new IDemoSystem();
+
+    public DemoSoundSystem soundSystem = new DemoSoundSystem();
+}
+
+public class DemoSoundSystem
+{
+    private HashSet<string> mLoadedMusic = new HashSet<string>();
+
+    public void unloadMusic(string music_path)
+    {
+        mLoadedMusic.Remove(music_path);
+    }
+}
