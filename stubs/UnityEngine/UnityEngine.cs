@@ -18,7 +18,7 @@ namespace UnityEngine
         public bool enabled = true;
     }
 
-    public class MonoBehaviour : Behaviour
+    public partial class MonoBehaviour : Behaviour
     {
     }
 

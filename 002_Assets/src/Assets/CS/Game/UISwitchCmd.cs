@@ -23,7 +23,7 @@ using UnityEngine;
 		{
 			if (mReadyToSwitchCallback != null)
 			{
-				mReadyToSwitchCallback(mOpType, this);
+				mReadyToSwitchCallback(mOpType, SwitchOpFinishHandler);
 			}
 			else
 			{

@@ -6,6 +6,8 @@ using UnityEngine;
 	{
 		public override void SendRequest(MainStateManagerImpl.ReadyToSwitchDelegate callback)
 		{
+			mReadyToSwitchCallback = callback;
+			TriggerReadyToSwitchCallback();
 		}
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)

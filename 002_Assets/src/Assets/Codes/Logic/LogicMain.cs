@@ -156,5 +156,7 @@ public class LogicMain
         RoleInfo.nickName = info.nick;
         RoleInfo.platRoleLevel = info.level;
         RoleInfo.headPicUrl = info.profile_pic_sm;
+        DataManager.Instance.UserInfo.AccountID = info.accid;
+        DataManager.Instance.CharInfo = info;
     }
 }

@@ -40,26 +40,73 @@ using UnityEngine;
 
         static public void SwitchStateSendEvent(MainStateManager.State destState, OnSwitchResult onSwitchResultCallback, bool _Ani = true)
         {
+            bPushOld = false;
+            bAni = _Ani;
+            SwitchState(destState, onSwitchResultCallback);
         }
 
         static public void SwitchStateAndPushOld(MainStateManager.State destState, OnSwitchResult onSwitchResultCallback, bool doSwitch = true)
         {
+            bPushOld = true;
+            bAni = true;
+            SwitchState(destState, onSwitchResultCallback, doSwitch);
         }
 
         static public void SwitchStateImm(MainStateManager.State destState, bool isPushOld)
         {
+            if (isPushOld)
+            {
+                MainStateManager.Instance.PushState();
+            }
+            MainStateManager.Instance.SwitchState(destState);
         }
 
-        static public void SwitchState(MainStateManager.State destState, OnSwitchResult onSwitchResultCallback, bool doSwitch = true)
+        static public void SwitchState(MainStateManager.State destState, OnSwitchResult onSwitchResultCallback, bool doSwitch = true, object param = null)
         {
+            if (onSwitchResultCallback != null)
+            {
+                mOnSwitchResultCallback = onSwitchResultCallback;
+            }
+            if (doSwitch)
+            {
+                SwitchToState(destState, param);
+            }
         }
 
-        static void SwitchToState(MainStateManager.State destState)
+        // 有专门流程的状态先走自己的请求, 其余的执行该状态的切换命令
+        static void SwitchToState(MainStateManager.State destState, object param = null)
         {
+            if (bPushOld)
+            {
+                MainStateManager.Instance.PushState();
+                bPushOld = false;
+            }
+            switch (destState)
+            {
+                case MainStateManager.State.WorldMap: SwitchToWorldMap(); break;
+                case MainStateManager.State.BuyInGamePropUI: SwitchToBuyInGameProp(); break;
+                case MainStateManager.State.BeginChallenge: SwitchToBeginChallenge(); break;
+                case MainStateManager.State.PassedAdventureListUI: SwitchToPassedAdventureList(); break;
+                case MainStateManager.State.BuyProp: SwitchToBuyProp(); break;
+                case MainStateManager.State.PrepareUI: SwitchToPrepareUI(); break;
+                case MainStateManager.State.UserInfo: SwitchToUserInfo(); break;
+                case MainStateManager.State.ChatContent: SwitchToChatWindow(param); break;
+                default: OriginSwitch(destState); break;
+            }
         }
 
+        // 执行目标状态的切换命令: 命令的请求就绪后切换, 并报告结果
         static void OriginSwitch(MainStateManager.State dest)
         {
+            UISwitchCmd cmd = UISwitchCmdFactory.CreateCmd(dest, MainStateManagerImpl.OpType.None, delegate()
+            {
+                MainStateManager.Instance.SwitchState(dest);
+                ReportNetResult(CallCenter.ResultType.SUCCEED, 0);
+            });
+            cmd.SendRequest(delegate(MainStateManagerImpl.OpType type, MainStateManagerImpl.SwitchOpFinishDelegate finish)
+            {
+                finish();
+            });
         }
 
         #region Stage逻辑
@@ -371,6 +418,7 @@ using UnityEngine;
 
         static void SwitchToPrepareUI()
         {
+            OnInviteListGeted("", null, null, null);
         }
 
         static void OnInviteListGeted(string tips, List<MobilePlayerInvitePartnerInfo> data, CachInvitePartnerData cach_data, object param)
@@ -433,7 +481,7 @@ using UnityEngine;
 
         #endregion
 
-        static void SwitchToChatWindow()
+        static void SwitchToChatWindow(object param)
         {
             CallCenter.Instance.UnreadMessageBoxCount = 0;
             MessageBox.refreshAcount = true;

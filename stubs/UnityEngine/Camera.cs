@@ -1,0 +1,7 @@
+// Stand-in for the Unity engine: a camera (no rendering).
+namespace UnityEngine
+{
+    public class Camera : Behaviour
+    {
+    }
+}
