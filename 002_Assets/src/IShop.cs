@@ -32,8 +32,18 @@ public interface IShop
 
 public class ShopItem
 {
+    public Commodity commodity;
+    public ItemTemplate template;
+
+    public ShopItem(Commodity commodity, ItemTemplate template)
+    {
+        this.commodity = commodity;
+        this.template = template;
+    }
 }
 
 public class BuyItemInfo
 {
+    public int ItemType;
+    public int Count;
 }

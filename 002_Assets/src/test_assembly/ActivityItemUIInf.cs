@@ -13,6 +13,15 @@ public class ActivityItemUIInf
 	public string ActPictureUrl;
 	public ActivityItemUIInf(ActivityItemInfoData msg)
 	{
+		ActivityId = msg.ActivityId;
+		ActivityStatus = (ActivityStatusType)msg.ActivityStatus;
+		ActivityTimeType = (ActivityTimeShowType)msg.ActivityTimeType;
+		ActivityTitle = msg.ActivityTitle;
+		ActivityContents = msg.ActivityContents;
+		ActivityTimeInfo = msg.ActivityTimeInfo;
+		ActivitySchedule = msg.ActivitySchedule;
+		ActivityRewardInfos = msg.ActivityRewardInfos;
+		ActPictureUrl = msg.ActPictureUrl;
 	}
 }
 

@@ -10,6 +10,12 @@ public class DailyActItemUIInf
 	public List<LotteryRewardInfo> ActivityRewardInfos;
 	public DailyActItemUIInf(DailyActivityItemInfoData msg)
 	{
+		ActivityId = msg.ActivityId;
+		ActivityStatus = (DailyActStatusType)msg.ActivityStatus;
+		ActivityName = msg.ActivityName;
+		ActivityDescribe = msg.ActivityDescribe;
+		ActivitySchedule = msg.ActivitySchedule;
+		ActivityRewardInfos = msg.ActivityRewardInfos;
 	}
 }
 

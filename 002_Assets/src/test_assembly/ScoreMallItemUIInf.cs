@@ -9,6 +9,13 @@ public class ScoreMallItemUIInf
 	public ItemTemplate item_data;
 	public ScoreMallItemUIInf(ScoreExchangeCommodity msg)
 	{
+		index = msg.index;
+		expireTime = msg.expireTime;
+		exchangeCost = msg.exchangeCost;
+		status = (ExchangeItemStatus)msg.status;
+		star = msg.star;
+		level = msg.level;
+		item_data = msg.item_data;
 	}
 }
 

@@ -24,13 +24,14 @@ public class ScoreMallModule : GameModule, IScoreMall
     //注册获得魔法神灯奖励的反馈消息
     public void RegistGetRareItemCallback(GetRareItemCallback_MagicLamp callback)
     {
-       
+        m_magic_lamp_callback = callback;
     }
 
     //捕获获得魔法神灯奖励消息
     private void TriggerMagicLampCallback(List<TheMagicLampInfo> info)
     {
-
+        if (m_magic_lamp_callback != null && info != null && info.Count > 0)
+            m_magic_lamp_callback(info);
     }
     #endregion
 
@@ -38,12 +39,29 @@ public class ScoreMallModule : GameModule, IScoreMall
 
     public void GetScoreMallInfosList(OnRecvScoreMallInfosCallback callback, object param)
     {
-
+        CallCenter.Instance.SendRequest(new RequestGetScoreMallInfoMsg(), OnRecvScoreMallInfos, new object[] { callback, param });
     }
 
     private void OnRecvScoreMallInfos(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        object[] args = (object[])param;
+        OnRecvScoreMallInfosCallback callback = (OnRecvScoreMallInfosCallback)args[0];
+        ReplyScoreMallResultMsg reply = msg as ReplyScoreMallResultMsg;
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        {
+            MyScoreMallUIResult result = new MyScoreMallUIResult();
+            result.selfScore = reply.score;
+            result.raffleCost = reply.raffleCost;
+            result.mScoreMallItems = new List<ScoreMallItemUIInf>();
+            if (reply.ScoreMallItemList != null)
+            {
+                foreach (ScoreExchangeCommodity c in reply.ScoreMallItemList)
+                    result.mScoreMallItems.Add(new ScoreMallItemUIInf(c));
+            }
+            mScoreMallInfosMsg = result;
+        }
+        if (callback != null)
+            callback(res, reply != null ? reply.Ret : -1, mScoreMallInfosMsg, args[1]);
     }
     #endregion
 
@@ -56,12 +74,26 @@ public class ScoreMallModule : GameModule, IScoreMall
     /// <param name="param"></param>
     public void ExchangeScoreMallItem(int itemIndex, OnRecvExchangeScoreCallback callback, object param)
     {
-
+        RequestExchangeShopItemMsg req = new RequestExchangeShopItemMsg();
+        req.exchangeIndex = itemIndex;
+        CallCenter.Instance.SendRequest(req, OnRecvExchangeResult, callback);
     }
 
     private void OnRecvExchangeResult(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        OnRecvExchangeScoreCallback callback = (OnRecvExchangeScoreCallback)param;
+        ReplyExchangeShopItemResultMsg reply = msg as ReplyExchangeShopItemResultMsg;
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0 && mScoreMallInfosMsg != null)
+        {
+            // 更新缓存的积分和兑换过的物品
+            mScoreMallInfosMsg.selfScore = reply.score;
+            mScoreMallInfosMsg.raffleCost = reply.raffleCost;
+            ScoreMallItemUIInf item = mScoreMallInfosMsg.mScoreMallItems.Find(i => i.index == reply.exchangeIndex);
+            if (item != null)
+                item.status = (ExchangeItemStatus)1;
+        }
+        if (callback != null)
+            callback(res, reply != null ? reply.Ret : -1, reply);
     }
     #endregion
 
@@ -70,12 +102,24 @@ public class ScoreMallModule : GameModule, IScoreMall
 
     public void ScoreRaffle(OnRecvRaffleReplyCallback callback, object param)
     {
-
+        CallCenter.Instance.SendRequest(new RequestScoreRaffleMsg(), OnRecvScoreRaffleInfos, callback);
     }
 
     private void OnRecvScoreRaffleInfos(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        OnRecvRaffleReplyCallback callback = (OnRecvRaffleReplyCallback)param;
+        ReplyScoreRaffleResultMsg reply = msg as ReplyScoreRaffleResultMsg;
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        {
+            if (mScoreMallInfosMsg != null)
+            {
+                mScoreMallInfosMsg.selfScore = reply.score;
+                mScoreMallInfosMsg.raffleCost = reply.raffleCost;
+            }
+            TriggerMagicLampCallback(reply.magic_lamp_info_list);
+        }
+        if (callback != null)
+            callback(res, reply != null ? reply.Ret : -1, reply);
     }
     #endregion
 }
