@@ -20,6 +20,7 @@ public class ActivityCenterModule : GameModule, IActivityCenter
         }
         set
         {
+            mActivityInfosMsg = value;
         }
     }
 
@@ -31,52 +32,120 @@ public class ActivityCenterModule : GameModule, IActivityCenter
         }
         set
         {
+            mDailyActInfosMsg = value;
         }
     }
     //获取活动详细信息列表
     public void ChangeActivityInfosStatus(int activityId, ActivityStatusType statusType)
     {
+        if (mActivityInfosMsg == null || mActivityInfosMsg.mMyActivityUIInfos == null)
+            return;
+        foreach (ActivityItemUIInf info in mActivityInfosMsg.mMyActivityUIInfos)
+        {
+            if (info.ActivityId == activityId)
+                info.ActivityStatus = statusType;
+        }
     }
     public void GetAllActivityInfosList(OnRecvActivityInfosCallback callback, object param)
     {
+        CallCenter.Instance.SendRequest(new RequestGetActivityInfosMsg(), OnRecvAllActivityInfos, new object[] { callback, param });
     }
 
     private void OnRecvAllActivityInfos(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        ReplyGetActivityInfosMsg reply = msg as ReplyGetActivityInfosMsg;
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        {
+            MyActivityUIInfosResult result = new MyActivityUIInfosResult();
+            result.mMyActivityUIInfos = new List<ActivityItemUIInf>();
+            if (reply.ActivityInfosList != null)
+            {
+                foreach (ActivityItemInfoData data in reply.ActivityInfosList)
+                    result.mMyActivityUIInfos.Add(new ActivityItemUIInf(data));
+            }
+            result.DailyTaskRewardNum = reply.DailyTaskRewardNum;
+            result.CanReceiveDailyActivityCount = reply.CanReceiveDailyActivityCount;
+            mActivityInfosMsg = result;
+        }
+        OnRecvActivityInfosCallback callback = (OnRecvActivityInfosCallback)args[0];
+        if (callback != null)
+            callback(res, reply != null ? reply.Ret : -1, mActivityInfosMsg, args[1]);
     }
 
     public void GetActivityReward(int activity_id, OnRecvGetActivityRewardCallback callback, object param)
     {
+        RequestGetActivityRewardsMsg req = new RequestGetActivityRewardsMsg();
+        req.activity_id = activity_id;
+        CallCenter.Instance.SendRequest(req, OnRecvActivityReward, new object[] { activity_id, callback, param });
     }
 
     private void OnRecvActivityReward(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-       
+        object[] args = (object[])param;
+        ReplyGetActivityRewardsMsg reply = msg as ReplyGetActivityRewardsMsg;
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+            ChangeActivityInfosStatus((int)args[0], (ActivityStatusType)reply.nowActivityStatus);
+        OnRecvGetActivityRewardCallback callback = (OnRecvGetActivityRewardCallback)args[1];
+        if (callback != null)
+            callback(res, reply != null ? reply.Ret : -1, reply, args[2]);
     }
 
     //日常
     public void GetAllDailyActInfosList(OnRecvDailyActInfosCallback callback, object param)
     {
+        CallCenter.Instance.SendRequest(new RequestGetDailyActInfosMsg(), OnRecvAllDailyActInfos, new object[] { callback, param });
     }
 
     private void OnRecvAllDailyActInfos(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        ReplyGetDailyActInfosMsg reply = msg as ReplyGetDailyActInfosMsg;
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        {
+            MyDailyActUIInfosResult result = new MyDailyActUIInfosResult();
+            result.mMyDailyActUIInfos = new List<DailyActItemUIInf>();
+            if (reply.ActivityInfosList != null)
+            {
+                foreach (DailyActivityItemInfoData data in reply.ActivityInfosList)
+                    result.mMyDailyActUIInfos.Add(new DailyActItemUIInf(data));
+            }
+            result.CanReceiveActCount = reply.CanReciveActivityCount;
+            result.CanReceiveDailyActivityCount = reply.CanReciveDailyActivityCount;
+            mDailyActInfosMsg = result;
+        }
+        OnRecvDailyActInfosCallback callback = (OnRecvDailyActInfosCallback)args[0];
+        if (callback != null)
+            callback(res, reply != null ? reply.Ret : -1, mDailyActInfosMsg, args[1]);
     }
 
     public void GetDailyActReward(int activity_id, OnRecvGetDailyActRewardCallback callback, object param)
     {
-
+        RequestGetDailyActRewardMsg req = new RequestGetDailyActRewardMsg();
+        req.activity_id = activity_id;
+        CallCenter.Instance.SendRequest(req, OnRecvDailyActReward, new object[] { activity_id, callback, param });
     }
 
     private void OnRecvDailyActReward(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-       
+        object[] args = (object[])param;
+        ReplyGetDailyActRewardMsg reply = msg as ReplyGetDailyActRewardMsg;
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0 && mDailyActInfosMsg != null)
+        {
+            DailyActItemUIInf item = mDailyActInfosMsg.mMyDailyActUIInfos.Find(i => i.ActivityId == (int)args[0]);
+            if (item != null)
+                item.ActivityStatus = (DailyActStatusType)reply.nowActivityStatus;
+        }
+        OnRecvGetDailyActRewardCallback callback = (OnRecvGetDailyActRewardCallback)args[1];
+        if (callback != null)
+            callback(res, reply != null ? reply.Ret : -1, reply, args[2]);
     }
 
     //daily activity
 
     public void RequestGetDailyActivityInfos(OnGetDailyActivityInfosCB cb)
     {
+        CallCenter.Instance.SendRequest(new RequestGetDailyActivityInfosMsg(), OnGetDailyAcitivityInfosRec, cb);
     }
 
     public ReplyGetDailyActivityInfosResultMsg GetDailyActivityInfos()
@@ -86,16 +155,28 @@ public class ActivityCenterModule : GameModule, IActivityCenter
 
     private void OnGetDailyAcitivityInfosRec(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        ReplyGetDailyActivityInfosResultMsg reply = msg as ReplyGetDailyActivityInfosResultMsg;
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+            mDailyActivityInfosResult = reply;
+        OnGetDailyActivityInfosCB cb = (OnGetDailyActivityInfosCB)param;
+        if (cb != null)
+            cb();
     }
 
     public void RequestGetDailyActivityReward(OnGetDailyActivityRewardCB cb, int activeValue)
     {
-      
+        RequestGetDailyActivityRewardMsg req = new RequestGetDailyActivityRewardMsg();
+        req.activityValue = activeValue;
+        CallCenter.Instance.SendRequest(req, OnGetDailyActivityRewardRec, new object[] { cb, activeValue });
     }
 
     private void OnGetDailyActivityRewardRec(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        ReplyGetDailyActivityRewardResultMsg reply = msg as ReplyGetDailyActivityRewardResultMsg;
+        OnGetDailyActivityRewardCB cb = (OnGetDailyActivityRewardCB)args[0];
+        if (cb != null)
+            cb(res != CallCenter.ResultType.SUCCEED ? -1 : reply.Ret, (int)args[1]);
     }
 }
 
@@ -126,6 +207,7 @@ public partial class AdventureModule : GameModule, IAdventure
         }
         set
         {
+            mEnterGameClass = value;
         }
     }
 
@@ -139,6 +221,7 @@ public partial class AdventureModule : GameModule, IAdventure
         }
         set
         {
+            mSwitchStateDataLoaded = value;
         }
     }
 
@@ -168,6 +251,7 @@ public partial class AdventureModule : GameModule, IAdventure
     #endregion
 
     public void SetSuccessQurryAdv(bool b) {
+        SuccessQurryAdv = b;
     }
 
     public bool IsSuccessQurryAdv()
@@ -182,7 +266,10 @@ public partial class AdventureModule : GameModule, IAdventure
 
     public LimitedAdventureData GetLimitedData(int advID)
     {
-        return null;
+        LimitedAdventureData data = null;
+        if (mLimitedDataDic != null)
+            mLimitedDataDic.TryGetValue(advID, out data);
+        return data;
     }
 
     public List<RewardInfo> GetRewardInfoList()
@@ -207,6 +294,19 @@ public partial class AdventureModule : GameModule, IAdventure
 
     public static void ClearLoadingProgress(int cache)
     {
+    }
+
+    // 取订单号的回复: 失败时以错误码回调 OnStartAdventureResult
+    private static bool OrderFailed(CallCenter.ResultType res, ReplyMessage msg, object[] args, out long order)
+    {
+        ReplyOrderSequenceResult reply = msg as ReplyOrderSequenceResult;
+        order = reply != null ? reply.orderSequence : 0;
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+            return false;
+        OnStartAdventureResult callback = (OnStartAdventureResult)args[1];
+        if (callback != null)
+            callback(reply != null ? reply.nRet : -1, (StartAdventureEnterGame)args[0], null);
+        return true;
     }
 
     /* @anchor ShareToOne
@@ -241,6 +341,10 @@ public partial class AdventureModule : GameModule, IAdventure
     ///</summary>
     public void RequestAdventureInfo(GameModeType type, bool saveSeeLimitAdvTime, OnAdventureDataLoaded callback, object param)
     {
+        RequestGetAdvInfo req = new RequestGetAdvInfo();
+        req.gameModeType = (int)type;
+        req.saveSeeLimitAdvTime = saveSeeLimitAdvTime;
+        CallCenter.Instance.SendRequest(req, OnGetAdvInfo, new object[] { callback, param });
     }
 
     ///<summary>
@@ -248,6 +352,32 @@ public partial class AdventureModule : GameModule, IAdventure
     ///</summary>
     private void OnGetAdvInfo(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        OnAdventureDataLoaded callback = (OnAdventureDataLoaded)args[0];
+        ReplyAdvInfoResult reply = msg as ReplyAdvInfoResult;
+        bool ok = res == CallCenter.ResultType.SUCCEED && reply.Ret == 0;
+        SuccessQurryAdv = ok;
+        if (ok)
+        {
+            mMainData = reply.main_data;
+            mLimitedDataDic = new Dictionary<int, LimitedAdventureData>();
+            if (reply.limited_list != null)
+            {
+                foreach (LimitedAdventureData data in reply.limited_list)
+                    mLimitedDataDic[data.ID] = data;
+            }
+            if (mMainData != null)
+            {
+                isFinishedAdv = mMainData.Finished;
+                curAdvName = mMainData.AdvName;
+            }
+        }
+        if (callback == null)
+            return;
+        if (reply == null)
+            callback(res, -1, null, null, null, args[1]);
+        else
+            callback(res, reply.Ret, reply.main_data, reply.limited_list ?? new List<LimitedAdventureData>(), reply.rank_data, args[1]);
     }
 
     ///<summary>
@@ -256,10 +386,27 @@ public partial class AdventureModule : GameModule, IAdventure
 	private int curStageIndex = 0;
     public void RequestMainStageInfo(GameModeType type, int begin, int end, OnMainStageInfoLoaded callback)
     {
+        curStageIndex = begin;
+        RequestGetMainAdventureStageInfo req = new RequestGetMainAdventureStageInfo();
+        req.BeginIndex = begin;
+        req.EndIndex = end;
+        req.GameModeType = (int)type;
+        CallCenter.Instance.SendRequest(req, OnStageInfoGet, callback);
     }
 
     private void OnStageInfoGet(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        ReplyMainAdventureStageInfoResult reply = msg as ReplyMainAdventureStageInfoResult;
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        {
+            RankInfos = reply.RankInfos ?? new List<MainStageDesc>();
+            cacheMainStageInfoData = new CacheMainStageInfoData();
+            cacheMainStageInfoData.stage_data = RankInfos;
+            cacheMainStageInfoData.passedCount = reply.nPassedCount;
+        }
+        OnMainStageInfoLoaded callback = (OnMainStageInfoLoaded)param;
+        if (callback != null)
+            callback(res, reply != null ? reply.Ret : -1);
     }
 
     /// <summary>
@@ -269,7 +416,15 @@ public partial class AdventureModule : GameModule, IAdventure
     /// </summary>
     private void StartAdventureUpdateCharInfo(int ret, int stamina, System.DateTime lastGrowthTime, int money, int diamonds, long staminaGrowTime)
     {
-   
+        // 客户端还没有角色数据的存放处: 新的体力/金币/钻石随回复交给 StartAdventureEnterGame
+        if (mEnterGameClass is StartAdventureEnterGame && ret == 0)
+        {
+            StartAdventureEnterGame data = (StartAdventureEnterGame)mEnterGameClass;
+            if (stamina >= 0) data.oldStamina = stamina;
+            if (money >= 0) data.oldMoney = money;
+            if (diamonds >= 0) data.oldDiamonds = diamonds;
+            data.oldStaminaGrowTime = staminaGrowTime;
+        }
     }
 
     ///<summary>
@@ -277,18 +432,42 @@ public partial class AdventureModule : GameModule, IAdventure
     ///</summary>
     public void StartAdventurePreCheck(StartAdventureEnterGame adventureData, OnStartAdventureResult callback)
     {
+        CallCenter.Instance.SendRequest(new RequestOrderSequence(), OnPreCheckRecvGetOrderSequence, new object[] { adventureData, callback });
     }
 
     private void OnPreCheckRecvGetOrderSequence(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        long order;
+        if (OrderFailed(res, msg, args, out order))
+            return;
+        StartAdventurePreCheckWithOrder(order, (StartAdventureEnterGame)args[0], (OnStartAdventureResult)args[1]);
     }
 
     public void StartAdventurePreCheckWithOrder(long orderSequence, StartAdventureEnterGame adventureData, OnStartAdventureResult callback)
     {
+        mPreCheckOrder = orderSequence;
+        RequestStartAdventurePreCheck req = new RequestStartAdventurePreCheck();
+        req.Items = adventureData.start_items;
+        req.GameMode = (int)adventureData.type;
+        req.partners = adventureData.partners;
+        CallCenter.Instance.SendRequest(req, OnStartAdventurePreCheckResult, new object[] { adventureData, callback });
     }
 
     private void OnStartAdventurePreCheckResult(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        ReplyStartAdventurePreCheckResult reply = msg as ReplyStartAdventurePreCheckResult;
+        int ret = res != CallCenter.ResultType.SUCCEED ? -1 : reply.Result;
+        if (ret == 0)
+        {
+            m_preCheckedAvatarInfoMap = reply.partnerInvitedMap ?? new Dictionary<long, AvatarInfo>();
+            mEnterGameClass = (StartAdventureEnterGame)args[0];
+            StartAdventureUpdateCharInfo(ret, reply.hp, System.DateTime.UtcNow, reply.Gold, reply.Diamond, reply.hpRecoverTime != null ? reply.hpRecoverTime.ToSeconds() : 0);
+        }
+        OnStartAdventureResult callback = (OnStartAdventureResult)args[1];
+        if (callback != null)
+            callback(ret, (StartAdventureEnterGame)args[0], m_preCheckedAvatarInfoMap);
     }
 
     ///<summary>
@@ -296,18 +475,46 @@ public partial class AdventureModule : GameModule, IAdventure
     ///</summary>
     public void StartAdventure(StartAdventureEnterGame adventureData, OnStartAdventureResult callback)
     {
+        CallCenter.Instance.SendRequest(new RequestOrderSequence(), OnRecvGetOrderSequence, new object[] { adventureData, callback });
     }
 
     private void OnRecvGetOrderSequence(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        long order;
+        if (OrderFailed(res, msg, args, out order))
+            return;
+        StartAdventureWithOrder(order, (StartAdventureEnterGame)args[0], (OnStartAdventureResult)args[1]);
     }
 
     public void StartAdventureWithOrder(long orderSequence, StartAdventureEnterGame adventureData, OnStartAdventureResult callback)
     {
+        mOrder = orderSequence;
+        RequestStartAdventure req = new RequestStartAdventure();
+        req.Items = adventureData.start_items;
+        req.GameMode = (int)adventureData.type;
+        req.partners = adventureData.partners;
+        req.cost_list = adventureData.cost_list;
+        req.request_id = adventureData.request_id;
+        req.stage_index = adventureData.stage_index;
+        req.adventure_id = adventureData.adventure_id;
+        CallCenter.Instance.SendRequest(req, OnStartAdventureResult, new object[] { adventureData, callback });
     }
 
     private void OnStartAdventureResult(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        ReplyStartAdventureResult reply = msg as ReplyStartAdventureResult;
+        int ret = res != CallCenter.ResultType.SUCCEED ? -1 : reply.Result;
+        StartAdventureEnterGame data = (StartAdventureEnterGame)args[0];
+        if (ret == 0)
+        {
+            mEnterGameClass = data;
+            StartAdventureUpdateCharInfo(ret, reply.hp, System.DateTime.UtcNow, reply.Gold, reply.Diamond, reply.hpRecoverTime != null ? reply.hpRecoverTime.ToSeconds() : 0);
+        }
+        OnStartAdventureResult callback = (OnStartAdventureResult)args[1];
+        if (callback != null)
+            callback(ret, data, m_preCheckedAvatarInfoMap);
     }
 
     /// <summary>
@@ -328,14 +535,36 @@ public partial class AdventureModule : GameModule, IAdventure
     /// </summary>
     public void SkipStage(GameModeType type, OnSkipStageResult callback, int advID, int stageIndex)
     {
+        RequestSkipStage req = new RequestSkipStage();
+        req.AdvID = advID;
+        req.StageIndex = stageIndex;
+        req.GameMode = (int)type;
+        CallCenter.Instance.SendRequest(req, OnSkipStageReply, callback);
     }
 
     private void FixSkipStageData(ReplySkipStageResult result)
     {
+        if (mMainData != null && result.Ret == 0)
+        {
+            mMainData.CurStageIndex = result.AfterStage;
+            mMainData.Finished = result.LastStagePass;
+            isFinishedAdv = result.LastStagePass;
+        }
     }
 
     private void OnSkipStageReply(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        ReplySkipStageResult reply = msg as ReplySkipStageResult;
+        OnSkipStageResult callback = (OnSkipStageResult)param;
+        if (reply == null)
+        {
+            if (callback != null)
+                callback(res, -1, false, false, 0, 0, 0, false);
+            return;
+        }
+        FixSkipStageData(reply);
+        if (callback != null)
+            callback(res, reply.Ret, reply.LastStagePass, reply.IsGoGift, reply.AfterStage, reply.FinishStageCount, reply.StationStar, reply.stationFinish);
     }
 
     /// <summary>
@@ -344,10 +573,17 @@ public partial class AdventureModule : GameModule, IAdventure
     /// </summary>
     public void ResetAdv(OnResetAdvResult callback, int advID)
     {
+        RequestResetAdv req = new RequestResetAdv();
+        req.AdvID = advID;
+        CallCenter.Instance.SendRequest(req, OnResetAdvReply, callback);
     }
 
     private void OnResetAdvReply(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        ReplyResetAdvResult reply = msg as ReplyResetAdvResult;
+        OnResetAdvResult callback = (OnResetAdvResult)param;
+        if (callback != null)
+            callback(res != CallCenter.ResultType.SUCCEED ? -1 : reply.Ret);
     }
 
 
@@ -357,22 +593,36 @@ public partial class AdventureModule : GameModule, IAdventure
     /// </summary>
     public void OpenAdvPacks(OnOpenAdvPacksCallback callback, int adv_id, int stage_id, GameModeType game_mode, long gift_mail_id)
     {
-
+        RequestOpenAdvPacks req = new RequestOpenAdvPacks();
+        req.gift_mail_id = gift_mail_id;
+        CallCenter.Instance.SendRequest(req, OnOpenAdvPacks, callback);
     }
 
     private void OnOpenAdvPacks(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        ReplyOpenAdvPacksResult reply = msg as ReplyOpenAdvPacksResult;
+        if (reply != null && reply.Result == 0)
+            mGiftRewardList = reply.reward_list ?? new List<RewardInfo>();
+        OnOpenAdvPacksCallback callback = (OnOpenAdvPacksCallback)param;
+        if (callback != null)
+            callback(res, reply != null ? reply.Result : -1, reply != null ? reply.reward_list : null);
     }
 
     public void OpenRankPacks(OnOpenAdvPacksCallback callback, GameModeType game_mode)
     {
-
+        RequestOpenRankPacks req = new RequestOpenRankPacks();
+        req.GameMode = (int)game_mode;
+        CallCenter.Instance.SendRequest(req, OnOpenRankPacks, callback);
     }
 
     private void OnOpenRankPacks(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        ReplyOpenRankPacksResult reply = msg as ReplyOpenRankPacksResult;
+        if (reply != null && reply.Result == 0)
+            mGiftRewardList = reply.reward_list ?? new List<RewardInfo>();
+        OnOpenAdvPacksCallback callback = (OnOpenAdvPacksCallback)param;
+        if (callback != null)
+            callback(res, reply != null ? reply.Result : -1, reply != null ? reply.reward_list : null);
     }
 
     /* @anchor RequestChaFrdPreCheck
@@ -518,18 +768,34 @@ public partial class AdventureModule : GameModule, IAdventure
 
     public void AddInvitePartner(long playerId, InvitePartnerAdded callback, object param)
     {
+        RequestAddInvitePartner req = new RequestAddInvitePartner();
+        req.accid = playerId;
+        CallCenter.Instance.SendRequest(req, OnInvitePartnerAdded, new object[] { callback, param });
     }
 
     private void OnInvitePartnerAdded(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        ReplyAddInvitePartnerResult reply = msg as ReplyAddInvitePartnerResult;
+        InvitePartnerAdded callback = (InvitePartnerAdded)args[0];
+        if (callback != null)
+            callback(res != CallCenter.ResultType.SUCCEED ? -1 : reply.nRet, args[1]);
     }
 
     public void DeleteInvitePartner(long playerId, InvitePartnerDeleted callback, object param)
     {
+        RequestDelInvitePartner req = new RequestDelInvitePartner();
+        req.accid = playerId;
+        CallCenter.Instance.SendRequest(req, OnInvitePartnerDeleted, new object[] { callback, param });
     }
 
     private void OnInvitePartnerDeleted(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        ReplyDelInvitePartnerResult reply = msg as ReplyDelInvitePartnerResult;
+        InvitePartnerDeleted callback = (InvitePartnerDeleted)args[0];
+        if (callback != null)
+            callback(res != CallCenter.ResultType.SUCCEED ? -1 : reply.nRet, args[1]);
     }
 
     #endregion
@@ -560,10 +826,17 @@ public partial class AdventureModule : GameModule, IAdventure
 
     public void SetAcceptChallenge(bool isaccept, SetAcceptChallengeReplyed callback, object param)
     {
+        RequestSetAcceptChallenge req = new RequestSetAcceptChallenge();
+        req.accept_challenge = isaccept;
+        CallCenter.Instance.SendRequest(req, OnSetAcceptChallengeReplyed, callback);
     }
 
     private void OnSetAcceptChallengeReplyed(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        ReplaySetAcceptChallengeReply reply = msg as ReplaySetAcceptChallengeReply;
+        SetAcceptChallengeReplyed callback = (SetAcceptChallengeReplyed)param;
+        if (callback != null)
+            callback(res != CallCenter.ResultType.SUCCEED ? -1 : reply.nRet, reply != null && reply.accept_challenge);
     }
 
     #endregion
@@ -571,24 +844,40 @@ public partial class AdventureModule : GameModule, IAdventure
     #region relive
     public void SendGetReliveData(GetReliveDataReply callback)
     {
+        CallCenter.Instance.SendRequest(new RequestGetReliveData(), OnGetReliveDataReply, callback);
     }
 
     private void OnGetReliveDataReply(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        ReplyGetReliveData reply = msg as ReplyGetReliveData;
+        GetReliveDataReply callback = (GetReliveDataReply)param;
+        if (callback != null)
+            callback(reply != null && reply.ret == 0 ? reply.relive_data : null);
     }
 
     public void SendPlayerRelive(PlayerReliveReply callback, int relive_count)
     {
+        RequestPlayerRelive req = new RequestPlayerRelive();
+        req.relive_count = relive_count;
+        CallCenter.Instance.SendRequest(req, OnPlayerReliveReply, callback);
     }
 
     private void OnPlayerReliveReply(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        ReplyPlayerRelive reply = msg as ReplyPlayerRelive;
+        PlayerReliveReply callback = (PlayerReliveReply)param;
+        if (callback != null)
+            callback(res != CallCenter.ResultType.SUCCEED ? -1 : reply.ret);
     }
     #endregion
 
     #region PacksInfo
     public void GetPacksInfo(GetPacksInfoReply callback, int game_mode, int adv_id)
     {
+        RequestGetPacksInfo req = new RequestGetPacksInfo();
+        req.game_mode = game_mode;
+        req.adv_id = adv_id;
+        CallCenter.Instance.SendRequest(req, OnGetPacksInfo, callback);
     }
 
     private void FixPacksInfo(ReplyGetPacksInfo result)
@@ -597,11 +886,22 @@ public partial class AdventureModule : GameModule, IAdventure
 
     private void OnGetPacksInfo(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        ReplyGetPacksInfo reply = msg as ReplyGetPacksInfo;
+        GetPacksInfoReply callback = (GetPacksInfoReply)param;
+        if (callback == null)
+            return;
+        if (reply == null)
+            callback(res, -1, 0, 0, null, null);
+        else
+            callback(res, reply.nRet, reply.stage_id, reply.packs_distance, reply.rank_data, null);
     }
     #endregion
 
     public void SendUsedItem(List<InGameEffectData> used_items_list)
     {
+        RequestSendUsedItems req = new RequestSendUsedItems();
+        req.UsedEffectItems = used_items_list;
+        CallCenter.Instance.SendRequest(req, OnSendUsedItemReply, null);
     }
 
     private void OnSendUsedItemReply(CallCenter.ResultType res, ReplyMessage msg, object param)

@@ -200,5 +200,6 @@ public partial class CallCenter
     // 客户端模块: 创建一次, 由 Update 驱动
     private void CreateModules()
     {
+        CreateModules2();
     }
 }
