@@ -34,6 +34,7 @@ public partial class GameServer
         MessageRegister.RegisterEvents();
         LoadData();
         RegisterLogin();
+        RegisterModules2();
     }
 
     public void On<T>(Func<Session, T, ReplyMessage> handler) where T : RequestMessage

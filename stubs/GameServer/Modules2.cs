@@ -1,0 +1,398 @@
+// Stand-in for the game's server: rank, props, shop, score mall, rare clothes, activities and adventure,
+// answered from what the server keeps for each account (seeded from ServerData.json). Payment stays unpaid.
+using System;
+using System.Collections.Generic;
+using System.Text.Json;
+
+public partial class Account
+{
+    public Dictionary<int, int> Props = new Dictionary<int, int>();     // 道具 id -> 数量
+    public List<CartCommodity> Bought = new List<CartCommodity>();      // 商城买到的物品
+    public int Score;                                                   // 积分商城的积分
+    public List<int> Exchanged = new List<int>();                       // 已兑换的积分商品
+    public List<Item> RareClothes = new List<Item>();
+    public Dictionary<int, int> ActivityStatus = new Dictionary<int, int>();   // 0 进行中 1 可领取 2 已领取
+    public int StageIndex = 1;                                          // 主线冒险进行到的关卡
+    public long PendingPack;                                            // 未打开的宝箱 (0 没有)
+}
+
+public partial class GameServer
+{
+    public const int ERROR_NOT_ENOUGH_GOLD = 2;
+    public const int ERROR_NOT_ENOUGH_SCORE = 3;
+    public const int ERROR_NOT_FOUND = 4;
+    public const int ERROR_ALREADY_DONE = 5;
+    public const int ERROR_NOT_ENOUGH_STAMINA = 6;
+
+    private static readonly JsonSerializerOptions sJson = new JsonSerializerOptions { IncludeFields = true };
+    private long mNextOrder = 1;
+
+    private T Read<T>(params string[] path)
+    {
+        JsonElement e = Data;
+        foreach (string p in path)
+            e = e.GetProperty(p);
+        return JsonSerializer.Deserialize<T>(e.GetRawText(), sJson);
+    }
+
+    // 扣金币: 角色还没创建或不够时返回 false
+    private static bool Pay(Account a, int price)
+    {
+        if (a == null || a.Role == null || a.Role.game_money < price)
+            return false;
+        a.Role.game_money -= price;
+        return true;
+    }
+
+    private TopBarInfo TopBar(Account a)
+    {
+        TopBarInfo info = new TopBarInfo();
+        info.m_money = a.Role.game_money;
+        info.m_diamond = a.Role.diamond;
+        info.m_hp = a.Role.hp;
+        return info;
+    }
+
+    private void RegisterModules2()
+    {
+        mSeeders.Add(delegate(Account a)
+        {
+            a.Score = Data.GetProperty("score_mall").GetProperty("score").GetInt32();
+            foreach (JsonElement c in Data.GetProperty("rare_clothes").EnumerateArray())
+            {
+                Item item = new Item();
+                item.type_id = c.GetProperty("type_id").GetInt32();
+                item.level = c.GetProperty("level").GetInt32();
+                item.star = c.GetProperty("star").GetInt32();
+                a.RareClothes.Add(item);
+            }
+            foreach (JsonElement act in Data.GetProperty("activities").EnumerateArray())
+                a.ActivityStatus[act.GetProperty("ActivityId").GetInt32()] = act.GetProperty("ActivityStatus").GetInt32();
+        });
+
+        // 订单号: 只是递增的序号, 不是支付
+        On<RequestOrderSequence>((s, req) => new ReplyOrderSequenceResult { orderSequence = mNextOrder++ });
+        RegisterRankAndProps();
+        RegisterShopAndMall();
+        RegisterRareAndActivities();
+        RegisterAdventure();
+    }
+
+    private void RegisterRankAndProps()
+    {
+        On<RequestGetPlayerRank>(delegate(Session s, RequestGetPlayerRank req)
+        {
+            List<RankInfo> ranks = Read<List<RankInfo>>("rank");
+            if (s.Account.Role != null)
+            {
+                RankInfo self = new RankInfo();
+                self.PlayerID = s.Account.AccountId;
+                self.PlayerName = s.Account.Role.nick;
+                ranks.Add(self);
+            }
+            for (int i = 0; i < ranks.Count; i++)
+                ranks[i].Ranking = i + 1;
+            if (req.CountPerPage > 0 && ranks.Count > req.CountPerPage)
+                ranks = ranks.GetRange(0, req.CountPerPage);
+            CEventMobilePlayerRankResult r = new CEventMobilePlayerRankResult();
+            r.RankInfos = ranks;
+            r.RankType = req.RankType;
+            r.TotalCount = ranks.Count;
+            r.TimeLeft = new BaseUtil.time_t(DateTime.UtcNow.AddDays(3));
+            r.UserRank = s.Account.Role != null ? ranks.Count : 0;
+            r.result = new FriendChallengeInfo();
+            return r;
+        });
+        On<RequestGetRankInfo>(delegate(Session s, RequestGetRankInfo req)
+        {
+            List<RankInfo> ranks = Read<List<RankInfo>>("rank");
+            List<RankInfo> page = new List<RankInfo>();
+            for (int i = 0; i < ranks.Count; i++)
+            {
+                ranks[i].Ranking = i + 1;
+                if (i + 1 >= req.BeginRank && i + 1 <= req.EndRank)
+                    page.Add(ranks[i]);
+            }
+            return new CEventMobileRankInfoResult { RankInfos = page, RankType = req.RankType, TotalCount = ranks.Count, TimeLeft = new BaseUtil.time_t(DateTime.UtcNow.AddDays(3)) };
+        });
+        On<RequestGetMusicRank>(delegate(Session s, RequestGetMusicRank req)
+        {
+            List<SongRankInfo> list = new List<SongRankInfo>();
+            foreach (RankInfo r in Read<List<RankInfo>>("rank"))
+                list.Add(new SongRankInfo { Rank = list.Count + 1, PlayerID = r.PlayerID, PlayerName = r.PlayerName, PlayerScore = r.Score / 10 });
+            return new ReplyMusicRankResult { RankInfos = list, RankType = req.RankType, songId = req.stageIndex, difficulty = req.difficulty, gameModuleType = req.gameMode };
+        });
+        On<RequestGetAdvStageRank>((s, req) => new ReplyAdvStageRankResult { RankInfos = new List<AdvStageRankInfo>() });
+        On<RequestQueryNeedShowLastWeekRank>((s, req) => new ReplyQueryNeedShowLastWeekRankResult());
+        On<RequestGetNewRankInfo>((s, req) => new ReplyGetNewRankInfo { avatar_index = req.avatar_to_get, rank_datas = new List<UnifiedRankData>() });
+        On<RequestGetSpecifiedPlayerAvatar>((s, req) => new ReplyGetSpecifiedPlayerAvatar { avatar = new AvatarInfo { Sex = req.sex } });
+        On<RequestGetSpecifiedLoverAvatar>((s, req) => new ReplyGetSpecifiedLoverAvatar { male_avatar_info = new AvatarInfo { Sex = 1 }, female_avatar_info = new AvatarInfo { Sex = 2 } });
+
+        // 道具: 列表里带上账号拥有的数量
+        On<RequestGetPropsInfo>(delegate(Session s, RequestGetPropsInfo req)
+        {
+            List<PropInfo> props = Read<List<PropInfo>>("props");
+            foreach (PropInfo p in props)
+            {
+                int n;
+                p.Num = s.Account.Props.TryGetValue(p.Id, out n) ? n : 0;
+            }
+            return new ReplyGetPropsInfo { PropsInfo = props };
+        });
+        On<RequestBuyProp>(delegate(Session s, RequestBuyProp req)
+        {
+            ReplyBuyProp r = new ReplyBuyProp { Id = req.PropId };
+            PropInfo prop = Read<List<PropInfo>>("props").Find(p => p.Id == req.PropId);
+            if (prop == null)
+                r.BuyResult = ERROR_NOT_FOUND;
+            else if (!Pay(s.Account, prop.Price))
+                r.BuyResult = ERROR_NOT_ENOUGH_GOLD;
+            else
+            {
+                int n;
+                s.Account.Props.TryGetValue(prop.Id, out n);
+                s.Account.Props[prop.Id] = n + 1;
+            }
+            if (s.Account.Role != null)
+            {
+                r.TotalGold = s.Account.Role.game_money;
+                r.TotalDiamond = s.Account.Role.diamond;
+            }
+            return r;
+        });
+        On<RequestBuyRandomProp>((s, req) => new ReplyBuyRandomProp { BuyResult = ERROR_NOT_FOUND });
+        On<RequestGetSellGoldPropList>((s, req) => new ReplyGetSellGoldPropList { PropData = new GoldPropData { PropInfoList = Read<List<SellPropInfo>>("sell_props", "gold") } });
+        On<RequestGetSellStaminaPropList>((s, req) => new ReplyGetSellStaminaPropList { PropData = new StaminaPropData { PropInfoList = Read<List<SellPropInfo>>("sell_props", "stamina") } });
+        On<RequestGetSellWorldMatchScoreList>((s, req) => new ReplyGetSellWorldMatchScoreList { PropData = new WorldMatchScorePropData { PropInfoList = Read<List<SellPropInfo>>("sell_props", "world_match") } });
+        On<RequestGetSellBigHornScoreList>((s, req) => new ReplyGetSellBigHornScoreList { PropInfoList = Read<List<SellPropInfo>>("sell_props", "big_horn") });
+        // 用金币买的出售道具扣金币; 用钻石(真钱)买的一律未支付
+        On<RequestBuySellStaminaProp>(delegate(Session s, RequestBuySellStaminaProp req)
+        {
+            int ret = req.info == null || req.info.CurrencyType != 1 ? ERROR_NOT_ENOUGH_GOLD : (Pay(s.Account, req.info.Price) ? 0 : ERROR_NOT_ENOUGH_GOLD);
+            if (ret == 0)
+                s.Account.Role.hp += req.info.Num;
+            return new ReplyBuySellStaminaProp { BuyResult = ret, info = TopBar(s.Account) };
+        });
+        On<RequestBuySellGoldProp>((s, req) => new ReplyBuySellGoldProp { BuyResult = ERROR_NOT_ENOUGH_GOLD, info = TopBar(s.Account) });
+        On<RequestBuyWorldMatchScore>((s, req) => new ReplyOnBuyWorldMatchScore { ret = Pay(s.Account, req.info.Price) ? 0 : ERROR_NOT_ENOUGH_GOLD, info = TopBar(s.Account) });
+        On<RequestBuyBigHorn>((s, req) => new ReplyOnBuyBigHorn { ret = Pay(s.Account, req.info.Price) ? 0 : ERROR_NOT_ENOUGH_GOLD, info = TopBar(s.Account) });
+    }
+
+    private void RegisterShopAndMall()
+    {
+        On<RequestGetCommodityList>(delegate(Session s, RequestGetCommodityList req)
+        {
+            ReplyGetCommodityListResult r = new ReplyGetCommodityListResult { itemList = new List<Commodity>(), itemTemplateList = new List<ItemTemplate>() };
+            foreach (JsonElement g in Data.GetProperty("shop").EnumerateArray())
+            {
+                if (req.tagType != 0 && g.GetProperty("tag").GetInt32() != req.tagType)
+                    continue;
+                int id = g.GetProperty("item_type_id").GetInt32();
+                r.itemList.Add(new Commodity { item_type_id = id, price_list = new List<CommodityPrice> { new CommodityPrice { count = 1, currency_type = 1, price = g.GetProperty("price").GetInt32() } } });
+                r.itemTemplateList.Add(new ItemTemplate { type_id = id, name = g.GetProperty("name").GetString() });
+            }
+            r.totalNum = r.itemList.Count;
+            return r;
+        });
+        On<RequestPurchase>(delegate(Session s, RequestPurchase req)
+        {
+            int total = 0;
+            foreach (CartCommodity c in req.Cart.CommodityList)
+            {
+                foreach (JsonElement g in Data.GetProperty("shop").EnumerateArray())
+                {
+                    if (g.GetProperty("item_type_id").GetInt32() == c.ItemType)
+                        total += g.GetProperty("price").GetInt32() * c.Count;
+                }
+            }
+            Reply_PurchaseResult r = new Reply_PurchaseResult();
+            if (Pay(s.Account, total))
+                s.Account.Bought.AddRange(req.Cart.CommodityList);
+            else
+                r.nRet = ERROR_NOT_ENOUGH_GOLD;
+            r.GameMoney = s.Account.Role != null ? s.Account.Role.game_money : 0;
+            return r;
+        });
+
+        On<RequestGetScoreMallInfoMsg>(delegate(Session s, RequestGetScoreMallInfoMsg req)
+        {
+            List<ScoreExchangeCommodity> items = Read<List<ScoreExchangeCommodity>>("score_mall", "items");
+            foreach (ScoreExchangeCommodity c in items)
+                c.status = s.Account.Exchanged.Contains(c.index) ? 1 : 0;
+            return new ReplyScoreMallResultMsg { score = s.Account.Score, raffleCost = Data.GetProperty("score_mall").GetProperty("raffleCost").GetInt32(), ScoreMallItemList = items };
+        });
+        On<RequestExchangeShopItemMsg>(delegate(Session s, RequestExchangeShopItemMsg req)
+        {
+            ReplyExchangeShopItemResultMsg r = new ReplyExchangeShopItemResultMsg { exchangeIndex = req.exchangeIndex };
+            ScoreExchangeCommodity item = Read<List<ScoreExchangeCommodity>>("score_mall", "items").Find(c => c.index == req.exchangeIndex);
+            if (item == null)
+                r.Ret = ERROR_NOT_FOUND;
+            else if (s.Account.Exchanged.Contains(item.index))
+                r.Ret = ERROR_ALREADY_DONE;
+            else if (s.Account.Score < item.exchangeCost)
+                r.Ret = ERROR_NOT_ENOUGH_SCORE;
+            else
+            {
+                s.Account.Score -= item.exchangeCost;
+                s.Account.Exchanged.Add(item.index);
+            }
+            r.score = s.Account.Score;
+            r.raffleCost = Data.GetProperty("score_mall").GetProperty("raffleCost").GetInt32();
+            return r;
+        });
+        On<RequestScoreRaffleMsg>((s, req) => new ReplyScoreRaffleResultMsg { Ret = ERROR_NOT_FOUND, score = s.Account.Score });
+    }
+
+    private void RegisterRareAndActivities()
+    {
+        On<RequestRareBptList>(delegate(Session s, RequestRareBptList req)
+        {
+            List<ItemTemplate> templates = new List<ItemTemplate>();
+            foreach (JsonElement c in Data.GetProperty("rare_clothes").EnumerateArray())
+                templates.Add(new ItemTemplate { type_id = c.GetProperty("type_id").GetInt32(), name = c.GetProperty("name").GetString(), is_rare_dress = true, max_star = c.GetProperty("max_star").GetInt32(), max_star_level = c.GetProperty("max_star_level").GetInt32() });
+            return new ReplyRareBptList { item_list = s.Account.RareClothes, item_template_list = templates };
+        });
+        On<RequestAllPromoteInfo>(delegate(Session s, RequestAllPromoteInfo req)
+        {
+            Item item = s.Account.RareClothes.Find(i => i.type_id == req.id);
+            if (item == null)
+                return new ReplyAllPromoteInfo { nRet = ERROR_NOT_FOUND };
+            return new ReplyAllPromoteInfo { item = item, item_template = new ItemTemplate { type_id = item.type_id }, item_star_info_list = new List<ItemStarInfo>() };
+        });
+        // 升级: 每级花 level_price 金币
+        On<RequestPromoteBptLevel>(delegate(Session s, RequestPromoteBptLevel req)
+        {
+            ReplyPromoteBptLevel r = new ReplyPromoteBptLevel();
+            Item item = s.Account.RareClothes.Find(i => i.type_id == req.id);
+            JsonElement data = default(JsonElement);
+            foreach (JsonElement c in Data.GetProperty("rare_clothes").EnumerateArray())
+            {
+                if (c.GetProperty("type_id").GetInt32() == req.id)
+                    data = c;
+            }
+            if (item == null)
+                r.nRet = ERROR_NOT_FOUND;
+            else if (req.destLevel <= item.level || req.destLevel > data.GetProperty("max_star_level").GetInt32())
+                r.nRet = ERROR_ALREADY_DONE;
+            else if (!Pay(s.Account, (req.destLevel - item.level) * data.GetProperty("level_price").GetInt32()))
+                r.nRet = ERROR_NOT_ENOUGH_GOLD;
+            else
+                item.level = req.destLevel;
+            r.item = item;
+            r.is_max_rank_level = item != null && item.level == data.GetProperty("max_star_level").GetInt32();
+            r.game_money = s.Account.Role != null ? s.Account.Role.game_money : 0;
+            return r;
+        });
+
+        On<RequestGetActivityInfosMsg>(delegate(Session s, RequestGetActivityInfosMsg req)
+        {
+            List<ActivityItemInfoData> list = Read<List<ActivityItemInfoData>>("activities");
+            foreach (ActivityItemInfoData a in list)
+                a.ActivityStatus = s.Account.ActivityStatus[a.ActivityId];
+            return new ReplyGetActivityInfosMsg { ActivityInfosList = list };
+        });
+        On<RequestGetActivityRewardsMsg>(delegate(Session s, RequestGetActivityRewardsMsg req)
+        {
+            ReplyGetActivityRewardsMsg r = new ReplyGetActivityRewardsMsg();
+            int status;
+            if (!s.Account.ActivityStatus.TryGetValue(req.activity_id, out status))
+                r.Ret = ERROR_NOT_FOUND;
+            else if (status != 1)
+                r.Ret = ERROR_ALREADY_DONE;
+            else
+            {
+                s.Account.ActivityStatus[req.activity_id] = 2;
+                foreach (JsonElement a in Data.GetProperty("activities").EnumerateArray())
+                {
+                    if (a.GetProperty("ActivityId").GetInt32() == req.activity_id && s.Account.Role != null)
+                        s.Account.Role.game_money += a.GetProperty("reward_gold").GetInt32();
+                }
+            }
+            r.nowActivityStatus = s.Account.ActivityStatus.ContainsKey(req.activity_id) ? s.Account.ActivityStatus[req.activity_id] : 0;
+            r.money = s.Account.Role != null ? s.Account.Role.game_money : 0;
+            return r;
+        });
+        On<RequestGetDailyActInfosMsg>((s, req) => new ReplyGetDailyActInfosMsg { ActivityInfosList = new List<DailyActivityItemInfoData>() });
+        On<RequestGetDailyActRewardMsg>((s, req) => new ReplyGetDailyActRewardMsg { Ret = ERROR_NOT_FOUND });
+        On<RequestGetDailyActivityInfosMsg>((s, req) => new ReplyGetDailyActivityInfosResultMsg());
+        On<RequestGetDailyActivityRewardMsg>((s, req) => new ReplyGetDailyActivityRewardResultMsg { Ret = ERROR_NOT_FOUND });
+    }
+
+    private void RegisterAdventure()
+    {
+        On<RequestGetAdvInfo>(delegate(Session s, RequestGetAdvInfo req)
+        {
+            List<MainStageDesc> stages = Read<List<MainStageDesc>>("adventure", "stages");
+            MainAdventureData main = new MainAdventureData();
+            main.AdvName = Data.GetProperty("adventure").GetProperty("AdvName").GetString();
+            main.CurStageIndex = s.Account.StageIndex;
+            main.Finished = s.Account.StageIndex > stages.Count;
+            return new ReplyAdvInfoResult { main_data = main, limited_list = new List<LimitedAdventureData>(), rank_data = new CumulativeRankData() };
+        });
+        On<RequestGetMainAdventureStageInfo>(delegate(Session s, RequestGetMainAdventureStageInfo req)
+        {
+            List<MainStageDesc> stages = Read<List<MainStageDesc>>("adventure", "stages");
+            return new ReplyMainAdventureStageInfoResult { RankInfos = stages.FindAll(d => d.StageIndex >= req.BeginIndex && d.StageIndex <= req.EndIndex), nPassedCount = s.Account.StageIndex - 1 };
+        });
+        On<RequestStartAdventurePreCheck>(delegate(Session s, RequestStartAdventurePreCheck req)
+        {
+            int cost = Data.GetProperty("adventure").GetProperty("stamina_cost").GetInt32();
+            ReplyStartAdventurePreCheckResult r = new ReplyStartAdventurePreCheckResult { partnerInvitedMap = new Dictionary<long, AvatarInfo>() };
+            r.Result = s.Account.Role != null && s.Account.Role.hp >= cost ? 0 : ERROR_NOT_ENOUGH_STAMINA;
+            if (s.Account.Role != null)
+            {
+                r.hp = s.Account.Role.hp;
+                r.Gold = s.Account.Role.game_money;
+            }
+            return r;
+        });
+        // 开始关卡: 扣体力; 过关后(这里即开始时)留下一个宝箱
+        On<RequestStartAdventure>(delegate(Session s, RequestStartAdventure req)
+        {
+            int cost = Data.GetProperty("adventure").GetProperty("stamina_cost").GetInt32();
+            ReplyStartAdventureResult r = new ReplyStartAdventureResult();
+            if (s.Account.Role == null || s.Account.Role.hp < cost)
+                r.Result = ERROR_NOT_ENOUGH_STAMINA;
+            else if (req.stage_index > s.Account.StageIndex)
+                r.Result = ERROR_NOT_FOUND;
+            else
+            {
+                s.Account.Role.hp -= cost;
+                if (req.stage_index == s.Account.StageIndex)
+                    s.Account.StageIndex++;
+                s.Account.PendingPack = mNextOrder++;
+            }
+            if (s.Account.Role != null)
+            {
+                r.hp = s.Account.Role.hp;
+                r.Gold = s.Account.Role.game_money;
+            }
+            return r;
+        });
+        // 宝箱只能打开一次
+        On<RequestOpenAdvPacks>(delegate(Session s, RequestOpenAdvPacks req)
+        {
+            if (s.Account.PendingPack == 0 || (req.gift_mail_id != 0 && req.gift_mail_id != s.Account.PendingPack))
+                return new ReplyOpenAdvPacksResult { Result = ERROR_ALREADY_DONE, reward_list = new List<RewardInfo>() };
+            s.Account.PendingPack = 0;
+            List<RewardInfo> rewards = Read<List<RewardInfo>>("adventure", "pack_rewards");
+            foreach (RewardInfo ri in rewards)
+                s.Account.Role.game_money += ri.Count;
+            return new ReplyOpenAdvPacksResult { reward_list = rewards, gameMoney = s.Account.Role.game_money, stamina = s.Account.Role.hp };
+        });
+        On<RequestOpenRankPacks>((s, req) => new ReplyOpenRankPacksResult { Result = ERROR_ALREADY_DONE, reward_list = new List<RewardInfo>() });
+        On<RequestResetAdv>(delegate(Session s, RequestResetAdv req)
+        {
+            s.Account.StageIndex = 1;
+            return new ReplyResetAdvResult { mGameMoney = s.Account.Role != null ? s.Account.Role.game_money : 0 };
+        });
+        On<RequestSkipStage>((s, req) => new ReplySkipStageResult { Ret = ERROR_NOT_ENOUGH_GOLD, AfterStage = s.Account.StageIndex });
+        On<RequestGetPacksInfo>((s, req) => new ReplyGetPacksInfo { stage_id = s.Account.StageIndex, rank_data = new CumulativeRankData() });
+        On<RequestGetReliveData>((s, req) => new ReplyGetReliveData { relive_data = new ReliveData() });
+        On<RequestPlayerRelive>((s, req) => new ReplyPlayerRelive { ret = ERROR_NOT_ENOUGH_GOLD });
+        On<RequestSetAcceptChallenge>((s, req) => new ReplaySetAcceptChallengeReply { accept_challenge = req.accept_challenge });
+        On<RequestSendUsedItems>((s, req) => new ReplySendUsedItem());
+        On<RequestAddInvitePartner>((s, req) => new ReplyAddInvitePartnerResult { nRet = FindAccount(req.accid) != null ? 0 : ERROR_NOT_FOUND });
+        On<RequestDelInvitePartner>((s, req) => new ReplyDelInvitePartnerResult());
+    }
+}
