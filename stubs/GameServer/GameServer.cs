@@ -35,6 +35,7 @@ public partial class GameServer
         LoadData();
         RegisterLogin();
         RegisterModules1();
+        RegisterModules2();
     }
 
     public void On<T>(Func<Session, T, ReplyMessage> handler) where T : RequestMessage

@@ -201,5 +201,6 @@ public partial class CallCenter
     private void CreateModules()
     {
         CreateModules1();
+        CreateModules2();
     }
 }
