@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Xunit;
+
+// 排行/道具/商城/积分商城/传说服装/活动/冒险 模块对着服务器替身
+[Collection("server")]
+public class Modules2Tests : IDisposable
+{
+    readonly GameServer mServer = new GameServer();
+
+    public Modules2Tests()
+    {
+        mServer.Start(0);
+        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
+    }
+
+    public void Dispose()
+    {
+        CallCenter.Instance.Close();
+        mServer.Stop();
+    }
+
+    // CallCenter 持有的模块
+    static T Module<T>()
+    {
+        foreach (FieldInfo f in typeof(CallCenter).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+        {
+            if (f.FieldType == typeof(T))
+                return (T)f.GetValue(CallCenter.Instance);
+        }
+        throw new InvalidOperationException(typeof(T).Name);
+    }
+
+    [Fact]
+    public void RankListAndPlayerAvatar()
+    {
+        List<RankInfo> ranks = null;
+        CallCenter.Instance.GetRankList((nRet, type, rank, list, total, left, cha) => ranks = list);
+        TestClient.PumpUntil(() => ranks != null);
+        Assert.Equal("Star", ranks[0].PlayerName);
+        Assert.Equal(ranks.Count, Module<RankModule>().GetSelfRank().Ranking);
+
+        AvatarInfo avatar = null;
+        Module<RankModule>().GetSpecifiedPlayerAvatarInfo(null, 2, null, (nRet, a, d) => avatar = a);
+        TestClient.PumpUntil(() => avatar != null);
+        Assert.Equal(2, avatar.Sex);
+    }
+
+    [Fact]
+    public void SongRankIsServedFromCacheUntilReset()
+    {
+        RankModule rank = Module<RankModule>();
+        int ret = -2;
+        SongRankLoaded done = (nRet, infos, t, st, stage, diff) => ret = nRet;
+        rank.GetSongRank(default(GameModeType), SongRank.SongRankGlobal, default(SongRankSubType), 101, 1, done);
+        TestClient.PumpUntil(() => ret != -2);
+        Assert.Equal(0, ret);
+
+        mServer.ForcedErrors[typeof(RequestGetMusicRank)] = 9;
+        ret = -2;
+        rank.GetSongRank(default(GameModeType), SongRank.SongRankGlobal, default(SongRankSubType), 101, 1, done);
+        Assert.Equal(0, ret);       // 缓存, 没有请求
+
+        rank.ResetNeedQuerryMusicRank(new SongRankIdentifier((int)SongRank.SongRankGlobal, 101, 1, 0, 0));
+        ret = -2;
+        rank.GetSongRank(default(GameModeType), SongRank.SongRankGlobal, default(SongRankSubType), 101, 1, done);
+        TestClient.PumpUntil(() => ret != -2);
+        Assert.Equal(9, ret);
+    }
+
+    [Fact]
+    public void BuyPropTakesGoldAndShowsInNextList()
+    {
+        PropModule prop = Module<PropModule>();
+        int err = -1, amount = -1;
+        prop.BuyProp(1, (res, e, id, n, item) => { err = e; amount = n; }, null);
+        TestClient.PumpUntil(() => err != -1);
+        Assert.Equal(0, err);
+
+        List<PropInfo> props = null;
+        prop.ForceExpired();
+        prop.GetPropsInfo((res, e, list) => props = list, null);
+        TestClient.PumpUntil(() => props != null);
+        Assert.Equal(1, props.Find(p => p.Id == 1).Num);
+
+        // 1000 - 300 金币, 不够买 5000 的道具: 回调收到回复的错误码
+        CallCenter.ResultType result = CallCenter.ResultType.TIMEOUT;
+        err = -1;
+        prop.BuyProp(2, (res, e, id, n, item) => { result = res; err = e; }, null);
+        TestClient.PumpUntil(() => err != -1);
+        Assert.Equal(CallCenter.ResultType.SUCCEED, result);
+        Assert.Equal(GameServer.ERROR_NOT_ENOUGH_GOLD, err);
+    }
+
+    [Fact]
+    public void ShopListByTagRefetchesOnlyWhenDue()
+    {
+        ShopModule shop = Module<ShopModule>();
+        List<ShopItem> items = null;
+        shop.GetShopItem((DressTagType)2, 0, (res, err, list, p) => items = list, null);
+        TestClient.PumpUntil(() => items != null);
+        Assert.Equal(2001, Assert.Single(items).commodity.item_type_id);
+
+        mServer.ForcedErrors[typeof(RequestGetCommodityList)] = 9;
+        int error = -1;
+        shop.GetShopItem((DressTagType)2, 0, (res, err, list, p) => error = err, null);
+        Assert.Equal(0, error);     // 未到期: 本地列表
+        shop.GetShopItem((DressTagType)1, 0, (res, err, list, p) => error = err, null);
+        TestClient.PumpUntil(() => error == 9);     // 另一个标签从未获取: 请求
+
+        CacheTimer timer = new CacheTimer();
+        Assert.True(timer.NeedQuerry);
+        timer.UpdateLastQuerryTm();
+        Assert.False(timer.NeedQuerry);
+        timer.NeedQuerry = true;
+        Assert.True(timer.NeedQuerry);
+    }
+
+    [Fact]
+    public void ScoreMallExchangeTakesScore()
+    {
+        MyScoreMallUIResult mall = null;
+        CallCenter.Instance.GetMyScoreMall((res, err, r, p) => mall = r, null);
+        TestClient.PumpUntil(() => mall != null);
+        Assert.Equal(500, mall.selfScore);
+
+        ReplyExchangeShopItemResultMsg reply = null;
+        Module<ScoreMallModule>().ExchangeScoreMallItem(1, (res, err, r) => reply = r, null);
+        TestClient.PumpUntil(() => reply != null);
+        Assert.Equal(300, reply.score);
+        Assert.Equal(300, Module<ScoreMallModule>().MyScoreMallInfosMsg.selfScore);
+    }
+
+    [Fact]
+    public void RareClothListAndLevelUp()
+    {
+        bool listed = false;
+        CallCenter.Instance.GetNPCBPList(() => listed = true);
+        TestClient.PumpUntil(() => listed);
+        RareBptModule rare = Module<RareBptModule>();
+        RareBptData cloth = (RareBptData)rare.RareBptList[0];
+        Assert.Equal("Phoenix dress", cloth.name);
+
+        int level = 0, error = -1;
+        rare.RequestPromoteBptLevel(cloth.id, 3, (res, err, cur, list, p) => { error = err; level = cur; }, null);
+        TestClient.PumpUntil(() => error != -1);
+        Assert.Equal(0, error);
+        Assert.Equal(3, level);
+        Assert.Equal(3, cloth.cur_bpt_level);
+    }
+
+    [Fact]
+    public void ActivityRewardIsClaimedOnce()
+    {
+        ActivityCenterModule center = Module<ActivityCenterModule>();
+        MyActivityUIInfosResult acts = null;
+        center.GetAllActivityInfosList((res, err, r, p) => acts = r, null);
+        TestClient.PumpUntil(() => acts != null);
+        Assert.Equal(2, acts.mMyActivityUIInfos.Count);
+
+        List<int> errors = new List<int>();
+        center.GetActivityReward(1, (res, err, r, p) => errors.Add(err), null);
+        center.GetActivityReward(1, (res, err, r, p) => errors.Add(err), null);
+        TestClient.PumpUntil(() => errors.Count == 2);
+        Assert.Equal(new[] { 0, GameServer.ERROR_ALREADY_DONE }, errors);
+        Assert.Equal(2, (int)acts.mMyActivityUIInfos[0].ActivityStatus);
+    }
+
+    [Fact]
+    public void AdventureStartAndPackOpensOnce()
+    {
+        AdventureModule adv = Module<AdventureModule>();
+        int got = -1;
+        adv.RequestAdventureInfo(default(GameModeType), false, (res, err, main, limited, rank, p) => got = err, null);
+        TestClient.PumpUntil(() => got != -1);
+        Assert.Equal(1, adv.GetMainData().CurStageIndex);
+
+        StartAdventureEnterGame stage = new StartAdventureEnterGame();
+        stage.stage_index = 1;
+        int started = -1;
+        adv.StartAdventure(stage, (ret, data, partners) => started = ret);
+        TestClient.PumpUntil(() => started != -1);
+        Assert.Equal(0, started);
+
+        List<int> errors = new List<int>();
+        CallCenter.Instance.OpenAdvPacks((res, err, rewards) => errors.Add(err));
+        CallCenter.Instance.OpenAdvPacks((res, err, rewards) => errors.Add(err));
+        TestClient.PumpUntil(() => errors.Count == 2);
+        Assert.Equal(new[] { 0, GameServer.ERROR_ALREADY_DONE }, errors);
+        Assert.Equal(300, adv.GetRewardInfoList()[0].Count);
+    }
+}
