@@ -979,6 +979,8 @@ internal enum SendStatus
 
 public class StageInfo
 {
+    public int ID;
+    public int CourseID;
 }
 
 public class WeddingRoomPlayerInfo

@@ -295,6 +295,8 @@ public class FriendChallengeInfo {
     public int m_newNotices; //新公告
     [ProtoBuf(Index = 9)]
     public string m_nationalShowTips; //全国巡演Tips
+    [ProtoBuf(Index = 10)]
+    public int CurrentStageId; //当前挑战的关卡
 }
 
 #region 用户登陆

@@ -337,6 +337,16 @@ using UnityEngine;
 
         }
 
+        static void OnCannotPlayCallback(object param)
+        {
+        }
+
+        // 体力不足: 去道具商店
+        static void OnEnergyNotEnoughCallback(object param)
+        {
+            SwitchState(MainStateManager.State.ItemShopUI, null);
+        }
+
         #endregion
 
         static void SwitchToGiftBag()

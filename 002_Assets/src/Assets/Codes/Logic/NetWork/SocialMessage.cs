@@ -4,6 +4,25 @@ using System.Collections.Generic;
 
 public class UserInfoData
 {
+    public UserInfoData()
+    {
+    }
+
+    // 本地玩家的名片(服务器没有名片时)
+    public UserInfoData(UserInfo user)
+    {
+        playerID = user.AccountID;
+    }
+
+    public UserInfoData(ReplyCardInfoResult reply)
+    {
+        if (reply.cardInfo == null)
+            return;
+        foreach (System.Reflection.FieldInfo field in typeof(UserInfoData).GetFields())
+            field.SetValue(this, field.GetValue(reply.cardInfo));
+    }
+
+    public VipInfo vip_info;
     [ProtoBuf(Index=1)]
     public long playerID;
     [ProtoBuf(Index=2)]
