@@ -30,10 +30,13 @@ public enum RewardType
 
 public enum PopupMsgBoxType
 {
-    Ok,
-    OkCancel,
-    OkCancelClose,
-    OkClose,
+    PPMB_Ok,
+    PPMB_OkCancel,
+    PPMB_OkCancelClose,
+    PPMB_OkClose,
+    PPMB_2OkCancel,
+    PPMB_NoticeOk,
+    PPMB_NoticeOkCancel,
 }
 
 public enum PopupStatus

@@ -16,4 +16,5 @@ using UnityEngine;
 
 		public delegate void ReadyToSwitchDelegate(OpType type, UISwitchCmd cmd);
 		public delegate void DoChangeStateDelegate();
+		public delegate void SwitchOpFinishDelegate();
 	}

@@ -1,6 +1,5 @@
 using DataConfig;
 using VelneVia.Services;
-using CallCenter;
 
 public class PassCondition
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using CallCenter;
 using VelneVia.Services;
 using DataConfig;
 using Core;
@@ -44,7 +43,7 @@ public class GameLogic : MonoBehaviour
     {
     }
 
-    void OnGameResultReply(ResultType result, int errorCode, ReplyGameResultReply gameResult)
+    void OnGameResultReply(CallCenter.ResultType result, int errorCode, ReplyGameResultReply gameResult)
     {
     }
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using CallCenter;
 using VelneVia.Services;
 using DataConfig;
 

@@ -4,8 +4,11 @@ using System.Collections.Generic;
 using UnityEngine;
 using MSDK;
 
-using CallCenter;
 using DataConfig;
+
+public delegate void BeforeTakePhotoCallback();
+public delegate void AfterTakePhotoCallback();
+public delegate void DisableShareBtnCallback();
 
 public class ShareSrc : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using CallCenter;
 using VelneVia.Services;
 using DataConfig;
 
@@ -61,7 +60,7 @@ public class TheMagicLampQuerry : MonoBehaviour
     {
     }
 
-    private void GetMagicLampInfoListCallback(ResultType resultType, int errorCode, List<TheMagicLampInfo> lampInfoList, object param)
+    private void GetMagicLampInfoListCallback(CallCenter.ResultType resultType, int errorCode, List<TheMagicLampInfo> lampInfoList, object param)
     {
     }
 

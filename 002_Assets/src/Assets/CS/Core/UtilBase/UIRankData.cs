@@ -1,0 +1,4 @@
+// 排行榜列表项的数据
+public class UIRankData
+{
+}
