@@ -109,5 +109,4 @@ using UnityEngine;
 		public delegate void SwitchOpFinishDelegate();
 		public delegate void ReadyToSwitchDelegate(OpType type, SwitchOpFinishDelegate finish);
 		public delegate void DoChangeStateDelegate();
-		public delegate void SwitchOpFinishDelegate();
 	}

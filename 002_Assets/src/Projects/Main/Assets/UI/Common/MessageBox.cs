@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 public class MessageBox : MonoBehaviour
@@ -20,6 +21,12 @@ public class MessageBox : MonoBehaviour
 	public UILabel sigleLabel;
 	public UILabel txtTitle;
     private GameObject RingNameLabel;
+
+	// 切换到消息界面时带来的数据
+	public static List<ContactRequestInfo> contactRequestInfoList;
+	public static string specialAction = "";
+	public static long specialParm;
+	public static bool refreshAcount;
 
 	internal static bool mShowBox = false;
 	private static bool _isInvoke;
@@ -104,6 +111,15 @@ public class MessageBox : MonoBehaviour
 	{
 
 	}
+	public static void Show(Msg msg)
+	{
+		Msg.Button ok = msg.buttons.Find(b => b.type == MSGBTN_TYPE.MBT_YES);
+		Msg.Button cancle = msg.buttons.Find(b => b.type == MSGBTN_TYPE.MBT_NO);
+		MessageBox.Alert(msg.msgType, msg.text,
+			ok != null ? ok.text : null, ok != null ? ok.callback : null, ok != null ? ok.param : null,
+			cancle != null ? cancle.text : null, cancle != null ? cancle.callback : null, cancle != null ? cancle.param : null);
+	}
+
 	public static void SetShow(bool bShow)
 	{
 
