@@ -1,5 +1,5 @@
 // Stand-in for the namespaces of outside libraries that the game's files import but take nothing from
-// (SimpleJson, the CSProtocol generated protocol, Mimemex, BaseServer, ClientServiceCommon, DataConfig, VelneVia, HRS, ...): they only have to exist.
+// (SimpleJson, the CSProtocol generated protocol, Mimemex, BaseServer, ClientServiceCommon, MiniJSON, DataConfig, VelneVia, HRS, ...): they only have to exist.
 namespace SimpleJson { }
 namespace CSProtocol { }
 namespace Mimemex { }
@@ -15,3 +15,4 @@ namespace HRS.Message { }
 namespace HRS.Report { }
 namespace hrs { }
 namespace UsSpecialEvent.StoryMain { }
+namespace MiniJSON { }

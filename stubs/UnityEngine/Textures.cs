@@ -67,7 +67,7 @@ namespace UnityEngine
         public Texture mainTexture;
     }
 
-    public class Renderer : Component
+    public partial class Renderer : Component
     {
         public Material material = new Material();
     }
