@@ -6,3 +6,9 @@ namespace Mimemex { }
 namespace Mimemex.Msg { }
 namespace BaseServer { }
 namespace ClientServiceCommon { }
+namespace UnityEngine.SceneManagement { }
+namespace Common.Plugins { }
+namespace High { }
+namespace BaseUtilV2 { }
+namespace DynamicScroll { }
+namespace libx { }

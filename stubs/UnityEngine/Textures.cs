@@ -83,7 +83,7 @@ namespace UnityEngine
     }
 
     // Holds components; the host drives them by message name, as Unity calls Start and Update.
-    public sealed class GameObject : Object
+    public sealed partial class GameObject : Object
     {
         private readonly List<Component> m_Components = new List<Component>();
 

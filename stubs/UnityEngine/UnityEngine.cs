@@ -4,7 +4,7 @@ using System;
 
 namespace UnityEngine
 {
-    public class Object
+    public partial class Object
     {
         public string name;
     }
@@ -18,7 +18,7 @@ namespace UnityEngine
         public bool enabled = true;
     }
 
-    public class MonoBehaviour : Behaviour
+    public partial class MonoBehaviour : Behaviour
     {
     }
 

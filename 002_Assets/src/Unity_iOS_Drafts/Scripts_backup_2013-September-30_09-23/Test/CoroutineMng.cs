@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 public delegate bool ConditionMethod();
-public delegate void ResultMethod();
 public delegate void ErrorHandler();
 
 public class CoroutineMng : MonoBehaviour

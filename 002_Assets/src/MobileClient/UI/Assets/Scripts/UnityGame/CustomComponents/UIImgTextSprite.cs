@@ -159,4 +159,18 @@ public partial class UIImgTextSprite : MonoBehaviour
 			}
 		}
 	}
+
+	// 精灵宽度：按映射到该精灵的字符取 mCharWidth，没有则为 0
+	protected int GetSpriteWidth(string spriteName)
+	{
+		foreach(KeyValuePair<char,string> kv in mCharSprite)
+		{
+			int width;
+			if(kv.Value == spriteName && mCharWidth.TryGetValue(kv.Key, out width))
+			{
+				return width;
+			}
+		}
+		return 0;
+	}
 }

@@ -20,6 +20,7 @@ public partial class UIPageControlComp : MonoBehaviour
 	
 	public PageHasChanged pageChangeHandler;
 	Dictionary<int, ArrayList> itemDic;
+	private PageChangeTo mPageChangeState;
 
     public ArrayList pageData
     {
@@ -188,6 +189,11 @@ public partial class UIPageControlComp : MonoBehaviour
 		}
 	}
 	
+	private void SetPageChangeState(PageChangeTo state)
+	{
+		mPageChangeState = state;
+	}
+
 	private void PageChange(PageChangeTo state)
 	{
 		int firstPage = mPageCurIndex;
@@ -250,7 +256,7 @@ public partial class UIPageControlComp : MonoBehaviour
 			}
 			if (t != null)
 			{
-				UITween tween = t.GetComponent<UITween>();
+				UITweener tween = t.GetComponent<UITweener>();
 				tween.enabled = (true);
 				if (state != PageChangeTo.init)
 				{

@@ -1,0 +1,5 @@
+public enum WorldMatchUIState
+{
+    Round,
+    CheckIn,
+}

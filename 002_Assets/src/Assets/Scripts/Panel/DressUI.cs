@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class DressUI : MonoBehaviour
+{
+    public enum DressUIState
+    {
+    }
+}

@@ -1,0 +1,1 @@
+public delegate void AssetBundleCallback(string name, string res, bool suc, object param);

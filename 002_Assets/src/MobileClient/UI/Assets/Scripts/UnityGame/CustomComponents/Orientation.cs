@@ -1,0 +1,5 @@
+public enum Orientation
+{
+	Up,
+	Down,
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class UIPageContent : MonoBehaviour
+{
+	public int Page;
+	public Orientation sonDirection;
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class MessageMainWindow : MonoBehaviour
+{
+    public enum ToggleTagsState
+    {
+    }
+}

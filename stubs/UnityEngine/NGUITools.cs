@@ -1,0 +1,14 @@
+// Stand-in for NGUI (the Unity UI library): only the members the game's files call.
+using System.Collections.Generic;
+using UnityEngine;
+
+public static class NGUITools
+{
+    public static List<Transform> GetChildren(Transform trans)
+    {
+        List<Transform> list = new List<Transform>();
+        for (int i = 0; i < trans.childCount; ++i)
+            list.Add(trans.GetChild(i));
+        return list;
+    }
+}

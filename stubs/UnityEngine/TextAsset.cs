@@ -1,0 +1,13 @@
+// Stand-in for the Unity engine: only the members the game's files call.
+namespace UnityEngine
+{
+    public class TextAsset : Object
+    {
+        public string text;
+
+        public override string ToString()
+        {
+            return text;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the Unity engine: only the members the game's files call.
+namespace UnityEngine
+{
+    public sealed class WaitForSeconds
+    {
+        public float seconds;
+
+        public WaitForSeconds(float seconds)
+        {
+            this.seconds = seconds;
+        }
+    }
+}
