@@ -16,3 +16,9 @@ namespace HRS.Report { }
 namespace hrs { }
 namespace UsSpecialEvent.StoryMain { }
 namespace MiniJSON { }
+namespace UnityEngine.SceneManagement { }
+namespace Common.Plugins { }
+namespace High { }
+namespace BaseUtilV2 { }
+namespace DynamicScroll { }
+namespace libx { }

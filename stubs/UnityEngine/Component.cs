@@ -7,5 +7,10 @@ namespace UnityEngine
         {
             get { return gameObject == null ? null : gameObject.transform; }
         }
+
+        public T GetComponent<T>() where T : Component
+        {
+            return gameObject == null ? null : gameObject.GetComponent<T>();
+        }
     }
 }

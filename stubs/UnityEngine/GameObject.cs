@@ -5,7 +5,25 @@ namespace UnityEngine
 {
     public sealed partial class GameObject
     {
+        private Transform m_Transform;
         private bool m_Active = true;
+
+        public int layer;
+
+        public GameObject()
+        {
+        }
+
+        // Every GameObject has a Transform, made with it on first use.
+        public Transform transform
+        {
+            get
+            {
+                if (m_Transform == null)
+                    m_Transform = AddComponent<Transform>();
+                return m_Transform;
+            }
+        }
 
         public bool activeSelf
         {
@@ -15,16 +33,6 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             m_Active = value;
-        }
-
-        // Every GameObject has a Transform, as in Unity.
-        public Transform transform
-        {
-            get
-            {
-                Transform t = GetComponent<Transform>();
-                return t != null ? t : AddComponent<Transform>();
-            }
         }
 
         // The components of type T of this object and of every object below it.

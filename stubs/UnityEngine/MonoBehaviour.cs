@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: MonoBehaviour coroutines. The host steps them; nothing here runs them by itself.
+// Stand-in for the Unity engine: only the members the game's files call.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -6,16 +6,14 @@ namespace UnityEngine
 {
     public partial class MonoBehaviour
     {
-        private readonly List<IEnumerator> mCoroutines = new List<IEnumerator>();
+        private readonly List<IEnumerator> m_Coroutines = new List<IEnumerator>();
 
+        // As in Unity, the routine runs at once up to its first yield; the rest is kept for whoever plays the host.
         public Coroutine StartCoroutine(IEnumerator routine)
         {
-            mCoroutines.Add(routine);
+            if (routine.MoveNext())
+                m_Coroutines.Add(routine);
             return new Coroutine();
         }
-    }
-
-    public class Coroutine
-    {
     }
 }

@@ -6,7 +6,7 @@ namespace UnityEngine
     public class Transform : Component
     {
         private Transform m_Parent;
-        private readonly List<Transform> m_Children = new List<Transform>();
+        internal readonly List<Transform> children = new List<Transform>();
 
         public Vector3 localPosition = Vector3.zero;
         public Quaternion localRotation = Quaternion.identity;
@@ -19,21 +19,21 @@ namespace UnityEngine
             set
             {
                 if (m_Parent != null)
-                    m_Parent.m_Children.Remove(this);
+                    m_Parent.children.Remove(this);
                 m_Parent = value;
                 if (m_Parent != null)
-                    m_Parent.m_Children.Add(this);
+                    m_Parent.children.Add(this);
             }
         }
 
         public int childCount
         {
-            get { return m_Children.Count; }
+            get { return children.Count; }
         }
 
         public Transform GetChild(int index)
         {
-            return m_Children[index];
+            return children[index];
         }
 
         // A child by name, or a descendant by a path of names separated by '/'; null if there is none.
@@ -43,7 +43,7 @@ namespace UnityEngine
             foreach (string part in name.Split('/'))
             {
                 Transform next = null;
-                foreach (Transform child in current.m_Children)
+                foreach (Transform child in current.children)
                 {
                     if (child.gameObject != null && child.gameObject.name == part)
                     {
@@ -56,6 +56,17 @@ namespace UnityEngine
                 current = next;
             }
             return current;
+        }
+
+        // The direct child whose GameObject has this name, or null.
+        public Transform FindChild(string name)
+        {
+            foreach (Transform child in children)
+            {
+                if (child.gameObject != null && child.gameObject.name == name)
+                    return child;
+            }
+            return null;
         }
     }
 }

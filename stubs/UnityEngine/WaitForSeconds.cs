@@ -1,7 +1,7 @@
-// Stand-in for the Unity engine: a coroutine's wait instruction.
+// Stand-in for the Unity engine: only the members the game's files call.
 namespace UnityEngine
 {
-    public class WaitForSeconds
+    public sealed class WaitForSeconds
     {
         public float seconds;
 
