@@ -229,15 +229,10 @@ public class SocialModule : GameModule, ISocial
         {
             foreach (ContactInfo c in reply.Contacts)
             {
-                SocialUserItem item = new SocialUserItem();
-                item.Id = c.accid;
-                item.Name = c.nick;
-                item.HeadImageUrl = c.head_img;
-                item.UserInfo = c.avatar_info;
+                SocialUserItem item = MakeItem(c.accid, c.nick, c.head_img, c.avatar_info, c.contact_type, c.charm);
                 item.BonusType = c.login_bonus_type;
                 item.IsAcceptHeart = c.is_accept_heart;
                 item.NextSendHeartTime = c.next_send_heart_time;
-                item.FriendType = c.contact_type;
                 lists[(int)sgt].Add(item);
             }
         }
