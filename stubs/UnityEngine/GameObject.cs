@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only the members the game's files call.
+// Stand-in for the Unity engine: the GameObject members the game's files call beyond those in Textures.cs.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -35,11 +35,6 @@ namespace UnityEngine
             m_Active = value;
         }
 
-        internal void RemoveComponent(Component component)
-        {
-            m_Components.Remove(component);
-        }
-
         public GameObject gameObject
         {
             get { return this; }
@@ -63,6 +58,11 @@ namespace UnityEngine
             }
             for (int i = 0; i < node.childCount; i++)
                 CollectComponents(node.GetChild(i), found);
+        }
+
+        internal void RemoveComponent(Component component)
+        {
+            m_Components.Remove(component);
         }
     }
 }

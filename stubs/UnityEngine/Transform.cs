@@ -3,16 +3,15 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    // Position and place in the hierarchy of a GameObject; nothing is computed from them.
     public class Transform : Component
     {
         private Transform m_Parent;
         internal readonly List<Transform> children = new List<Transform>();
 
-        public Vector3 localPosition;
+        public Vector3 localPosition = Vector3.zero;
         public Quaternion localRotation = Quaternion.identity;
         public Vector3 localScale = Vector3.one;
-        public Vector3 localEulerAngles;
+        public Vector3 localEulerAngles = Vector3.zero;
 
         public Transform parent
         {
@@ -37,6 +36,28 @@ namespace UnityEngine
             return children[index];
         }
 
+        // A child by name, or a descendant by a path of names separated by '/'; null if there is none.
+        public Transform Find(string name)
+        {
+            Transform current = this;
+            foreach (string part in name.Split('/'))
+            {
+                Transform next = null;
+                foreach (Transform child in current.children)
+                {
+                    if (child.gameObject != null && child.gameObject.name == part)
+                    {
+                        next = child;
+                        break;
+                    }
+                }
+                if (next == null)
+                    return null;
+                current = next;
+            }
+            return current;
+        }
+
         // The direct child whose GameObject has this name, or null.
         public Transform FindChild(string name)
         {
@@ -46,19 +67,6 @@ namespace UnityEngine
                     return child;
             }
             return null;
-        }
-
-        // A descendant by a path of names separated by '/' ("a/b/c"), or null.
-        public Transform Find(string path)
-        {
-            Transform current = this;
-            foreach (string name in path.Split('/'))
-            {
-                current = current.FindChild(name);
-                if (current == null)
-                    return null;
-            }
-            return current;
         }
     }
 }
