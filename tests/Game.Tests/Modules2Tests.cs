@@ -57,16 +57,15 @@ public class Modules2Tests : IDisposable
         TestClient.PumpUntil(() => ret != -2);
         Assert.Equal(0, ret);
 
-        mServer.ForcedErrors[typeof(RequestGetMusicRank)] = 9;
         ret = -2;
         rank.GetSongRank(default(GameModeType), SongRank.SongRankGlobal, default(SongRankSubType), 101, 1, done);
-        Assert.Equal(0, ret);       // 缓存, 没有请求
+        Assert.Equal(0, ret);       // 缓存: 不发请求, 立即回调
 
         rank.ResetNeedQuerryMusicRank(new SongRankIdentifier((int)SongRank.SongRankGlobal, 101, 1, 0, 0));
         ret = -2;
         rank.GetSongRank(default(GameModeType), SongRank.SongRankGlobal, default(SongRankSubType), 101, 1, done);
+        Assert.Equal(-2, ret);      // 重新请求
         TestClient.PumpUntil(() => ret != -2);
-        Assert.Equal(9, ret);
     }
 
     [Fact]

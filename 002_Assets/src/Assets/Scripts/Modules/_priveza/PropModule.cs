@@ -24,6 +24,11 @@ public class PropModule : GameModule, IProp
 
     public override void UpdateModule() { }
 
+    public PropModule()
+    {
+        InitTimer();
+    }
+
     void InitTimer()
     {
         // 道具信息缓存 5 分钟后过期, 过期后重新向服务器获取
