@@ -116,7 +116,7 @@ public class Modules1Tests : IDisposable
     }
 
     // Request_GetContacts 的类名带下划线, MessageRegister 还没有为它登记消息号
-    [Fact(Skip = "Request_GetContacts is not registered by MessageRegister (class name keeps its underscore)")]
+    [Fact]
     public void SocialListPages()
     {
         ISocial social = Held<ISocial>("mSocialModule");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using BaseUtil;
 using Xunit;
@@ -12,7 +13,7 @@ public class ServerCollection
 [Collection("server")]
 public class ProtocolTests
 {
-    // 控制台客户端: 第一次登录创建角色并打印, 第二次找到同一个角色
+    // 控制台客户端 (Game 程序本身): 第一次登录创建角色并打印, 第二次找到同一个角色
     [Fact]
     public void ConsoleClientCreatesRoleThenFindsIt()
     {
@@ -22,44 +23,42 @@ public class ProtocolTests
         Directory.CreateDirectory(Path.Combine(dir, "Data"));
         File.WriteAllText(Path.Combine(dir, "Data", "AuthConfig.txt"),
             "unique_key=777\nnickname=tester\nstrPicUrl=\nserver_ip=127.0.0.1\nserver_port=" + server.Port + "\n");
-        string oldDir = Directory.GetCurrentDirectory();
-        TextWriter oldOut = Console.Out;
         try
         {
-            Directory.SetCurrentDirectory(dir);
-            string first = RunProgram();
-            string second = RunProgram();
+            string first = RunProgram(dir);
+            string second = RunProgram(dir);
             Assert.Matches(@"^\['(\w+)','\1','\1','\1'\],$", first);
             Assert.Equal(first, second);
         }
         finally
         {
-            Console.SetOut(oldOut);
-            Directory.SetCurrentDirectory(oldDir);
-            CallCenter.Instance.Close();
             server.Stop();
         }
     }
 
-    static string RunProgram()
+    static string RunProgram(string dir)
     {
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
-        Program program = new Program();
-        program.Start();
-        string row = null;
-        TestClient.PumpUntil(() =>
+        ProcessStartInfo start = new ProcessStartInfo("dotnet", "exec \"" + typeof(Program).Assembly.Location + "\"");
+        start.WorkingDirectory = dir;
+        start.RedirectStandardOutput = true;
+        using (Process process = Process.Start(start))
+        using (new System.Threading.Timer(_ => process.Kill(), null, 20000, -1))
         {
-            program.Update();
-            foreach (string line in output.ToString().Split('\n'))
+            try
             {
-                if (line.StartsWith("['"))
-                    row = line.Trim();
+                string line;
+                while ((line = process.StandardOutput.ReadLine()) != null)
+                {
+                    if (line.StartsWith("['"))
+                        return line.Trim();
+                }
+                return null;
             }
-            return row != null;
-        });
-        CallCenter.Instance.Close();
-        return row;
+            finally
+            {
+                process.Kill();
+            }
+        }
     }
 
     public enum Kind
@@ -155,8 +154,8 @@ public class ProtocolTests
             TestClient.LoginAs(server, 501);
             CallCenter.Instance.RequestTimeout = 0.3f;
             CallCenter.ResultType? result = null;
-            // 服务器替身没有回声请求的处理, 不回复
-            CallCenter.Instance.SendRequest(new RequestTestEcho(), (res, msg, p) => result = res, null);
+            // 没有类的消息号: 服务器替身不回复
+            CallCenter.Instance.SendRequest(new Test.IncorrectMessage(MessageDef.Request_MobileLogout), (res, msg, p) => result = res, null);
             Assert.True(CallCenter.Instance.IsProcessingRequest);
             TestClient.PumpUntil(() => result != null);
             Assert.Equal(CallCenter.ResultType.TIMEOUT, result);
@@ -178,7 +177,7 @@ public class ProtocolTests
         TestClient.LoginAs(server, 502);
         CallCenter.ResultType? result = null;
         bool waited = false;
-        CallCenter.Instance.SendRequest(new RequestTestEcho(), (res, msg, p) => result = res, null);
+        CallCenter.Instance.SendRequest(new Test.IncorrectMessage(MessageDef.Request_MobileLogout), (res, msg, p) => result = res, null);
         CallCenter.Instance.Wait(() => waited = true);
         server.Stop();
         TestClient.PumpUntil(() => result != null);

@@ -145,7 +145,7 @@ public class MessageRegister
 			if (type.IsAbstract || !(typeof(RequestMessage).IsAssignableFrom(type) || typeof(ReplyMessage).IsAssignableFrom(type)))
 				continue;
 			MessageDef def;
-			if (!sm_otherNames.TryGetValue(type, out def) && !byName.TryGetValue(type.Name.ToLowerInvariant(), out def))
+			if (!sm_otherNames.TryGetValue(type, out def) && !byName.TryGetValue(type.Name.Replace("_", "").ToLowerInvariant(), out def))
 				continue;
 			sm_ids[type] = (int)def;
 			sm_types[(int)def] = type;

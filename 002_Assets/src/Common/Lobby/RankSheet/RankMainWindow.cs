@@ -5,6 +5,27 @@ using UnityEngine;
 
 public class RankMainWindow : MonoBehaviour {
 
+	// 周挑战排行的请求参数和取回的数据
+	public class WeekRankData
+	{
+		public int AddSum;
+		public int RewardType;
+		public List<UnifiedRankData> mRankDatas;
+		public int mRequestedAvatarIndex;
+		public AvatarInfo mRequestedAvatarInfo;
+		public float mScrollBarValue;
+		public AvatarInfo mWomanAvatarInfo;
+	}
+
+	public static RankMainWindow Instance;
+	public int nIndex;
+	public WeekRankData mWeekRankData = new WeekRankData();
+
+	void Awake()
+	{
+		Instance = this;
+	}
+
 	public UIToggle[] topToggleTags;
     public UISprite menuTop0SelectSpr;
     public UILabel menuTop0SelectLabel;

@@ -80,10 +80,16 @@ public partial class CallCenter
         FailAll(ResultType.TASKFAILED);
     }
 
-    // 发送请求; 回复 (消息号 = 请求号 + 1) 到达、超时或连接断开时调用 callback
+    // 发送请求; 回复 (消息号 = 请求号 + 1) 到达、超时或连接断开时调用 callback; 没有 callback 的请求不等回复
     public void SendRequest(RequestMessage msg, ReplyCallback callback, object param)
     {
         int reqId = msg.MsgId != 0 ? msg.MsgId : MessageRegister.GetId(msg.GetType());
+        if (callback == null)
+        {
+            if (IsConnected)
+                mConnection.Send(reqId, mNextSeq++, BaseUtil.ProtoBufSerializer.Serialize(msg));
+            return;
+        }
         PendingRequest req = new PendingRequest();
         req.seq = mNextSeq++;
         req.replyId = reqId + 1;
