@@ -3,4 +3,7 @@ using UnityEngine;
 
 public class UIInput : MonoBehaviour
 {
+    public bool isSelected;
+    public string value;
+    public string text;
 }

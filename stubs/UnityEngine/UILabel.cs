@@ -3,4 +3,5 @@ using UnityEngine;
 
 public class UILabel : UIWidget
 {
+    public string text;
 }

@@ -3,4 +3,5 @@ using UnityEngine;
 
 public class UIWidget : MonoBehaviour
 {
+    public int depth;
 }

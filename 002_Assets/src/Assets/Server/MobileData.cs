@@ -1115,6 +1115,20 @@ public class RequestGetDailyActivityInfosMsg : RequestMessage {
 
 public class UnifiedRankData
 {
+    [ProtoBuf(Index = 1)]
+    public string sName;
+    [ProtoBuf(Index = 2)]
+    public string sPartnerName;         // 情侣榜：伴侣的名字
+    [ProtoBuf(Index = 3)]
+    public int activity_sheet_type;     // 1: 个人榜 其他: 情侣榜
+    [ProtoBuf(Index = 4)]
+    public int nLevel;
+    [ProtoBuf(Index = 5)]
+    public int nRank;
+    [ProtoBuf(Index = 6)]
+    public string sAvatar;              // 头像地址
+    [ProtoBuf(Index = 7)]
+    public string sPartnerAvatar;
 }
 
 public enum WeddingState

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-// 大厅窗口通用顶栏
 public class CommonTopBar : MonoBehaviour
 {
 }

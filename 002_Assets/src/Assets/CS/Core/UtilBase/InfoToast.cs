@@ -1,6 +1,5 @@
 using UnityEngine;
 
-// 提示信息浮窗
 public class InfoToast : MonoBehaviour
 {
 }

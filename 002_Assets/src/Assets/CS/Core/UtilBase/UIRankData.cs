@@ -1,4 +1,3 @@
-// 排行榜列表项的数据
 public class UIRankData
 {
 }

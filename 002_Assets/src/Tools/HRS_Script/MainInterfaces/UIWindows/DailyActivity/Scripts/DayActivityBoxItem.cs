@@ -57,6 +57,13 @@ public class DayActivityBoxItem : MonoBehaviourClicker
     {
     }
 
+    public LotteryRewardInfo GetLotteryRewardInfo()
+    {
+        if (rewardsInfos == null || rewardsInfos.Count == 0)
+            return null;
+        return rewardsInfos[0];
+    }
+
     public override void OnClick_Lock()
     {
     }

@@ -1,0 +1,7 @@
+// 下载资源的本地路径缓存
+public static class PathCachManager
+{
+    public static void ClearCache()
+    {
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the Unity engine: only the members the game's files call.
+namespace UnityEngine
+{
+    public partial class Component
+    {
+        public Transform transform
+        {
+            get { return gameObject == null ? null : gameObject.transform; }
+        }
+
+        public T GetComponent<T>() where T : Component
+        {
+            return gameObject == null ? null : gameObject.GetComponent<T>();
+        }
+    }
+}
