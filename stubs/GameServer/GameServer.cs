@@ -34,6 +34,8 @@ public partial class GameServer
         MessageRegister.RegisterEvents();
         LoadData();
         RegisterLogin();
+        RegisterModules1();
+        RegisterModules2();
     }
 
     public void On<T>(Func<Session, T, ReplyMessage> handler) where T : RequestMessage

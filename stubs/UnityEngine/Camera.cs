@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only the members the game's files call.
+// Stand-in for the Unity engine: a camera (no rendering).
 namespace UnityEngine
 {
     public class Camera : Behaviour
