@@ -1,0 +1,4 @@
+// 过关条件的类型
+public enum ConditionType
+{
+}
