@@ -17,7 +17,6 @@ namespace hrs { }
 namespace UsSpecialEvent.StoryMain { }
 namespace MiniJSON { }
 namespace UnityEngine.SceneManagement { }
-namespace Common.Plugins { }
 namespace High { }
 namespace BaseUtilV2 { }
 namespace DynamicScroll { }
