@@ -25,6 +25,11 @@ namespace UnityEngine
             }
         }
 
+        public GameObject gameObject
+        {
+            get { return this; }
+        }
+
         public bool activeSelf
         {
             get { return m_Active; }
