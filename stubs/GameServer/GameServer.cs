@@ -36,6 +36,7 @@ public partial class GameServer
         RegisterLogin();
         RegisterModules1();
         RegisterModules2();
+        RegisterSwitch();
     }
 
     public void On<T>(Func<Session, T, ReplyMessage> handler) where T : RequestMessage

@@ -25,24 +25,26 @@ static class TestClient
         PumpUntil(() => connected);
         CallCenter.Instance.OnConnected -= onConnected;
 
-        EventMobileLogin login = new EventMobileLogin();
-        login.login_info = new MSDK.MSDKAuthInfo();
-        login.login_info.lUniqueKey = uniqueKey;
-        login.login_info.strNickName = "tester" + uniqueKey;
-        Send(login);
-        ReplyMobileRoleLoginResult role = (ReplyMobileRoleLoginResult)Send(new RequestMobileRoleLogin());
-        if (role.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT)
-        {
-            Send(new GetRoleInfoMsg());
-            Send(new CreateRoleMsg());
-        }
-    }
-
-    static ReplyMessage Send(RequestMessage msg)
-    {
+        // 与控制台客户端相同的登录: LogicMain 登录账号和角色, 没有角色时取随机名字创建
+        LogicMain logic = LogicMain.getInstance("Data/");
+        MSDK.MSDKAuthInfo auth = new MSDK.MSDKAuthInfo();
+        auth.lUniqueKey = uniqueKey;
+        auth.strNickName = "tester" + uniqueKey;
+        LoginReqInfo info = new LoginReqInfo();
+        info.LOGIN_KEY = LogicMain.MSDK_AUTH_HEADER + auth.ToString();
         ReplyMessage reply = null;
-        CallCenter.Instance.SendRequest(msg, (res, r, p) => reply = r, null);
+        logic.LoginReq(info, (res, r) => reply = r);
         PumpUntil(() => reply != null);
-        return reply;
+        reply = null;
+        logic.RoleLoginReq(0, (res, r) => reply = r);
+        PumpUntil(() => reply != null);
+        if (((ReplyMobileRoleLoginResult)reply).nRet == (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT)
+        {
+            MobileCharInfo name = null;
+            logic.RequestRandomCharName((ok, c) => name = c);
+            PumpUntil(() => name != null);
+            logic.SendCreateRoleMsg(0, 0, name.nick);
+            PumpUntil(() => DataManager.Instance.CharInfo != null && DataManager.Instance.CharInfo.nick == name.nick);
+        }
     }
 }

@@ -15,5 +15,18 @@ public class VersusListItemUIInf
 	public long RivalPlayerId;
 	public VersusListItemUIInf(VersusListItemMsgInfo msg)
 	{
+		VersusId = msg.VersusId;
+		SelfName = msg.SelfName;
+		SelfScore = msg.SelfScore;
+		SelfPhotoUrl = msg.SelfPhotoUrl;
+		SongName = msg.SongName;
+		RewardType = msg.RewardType;
+		RivalName = msg.RivalName;
+		RivalScore = msg.RivalScore;
+		RivalPhotoUrl = msg.RivalPhotoUrl;
+		IsFinished = msg.IsFinished;
+		WinOrNot = msg.WinOrNot;
+		SelfPlayerId = msg.SelfPlayerId;
+		RivalPlayerId = msg.RivalPlayerId;
 	}
 }

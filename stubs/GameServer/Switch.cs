@@ -1,0 +1,100 @@
+// Stand-in for the game's server: the requests the client sends before switching screens (echo, world map,
+// world match types and versus list, weekly challenge levels, chat history, astrology fragments, friendship
+// rewards), answered from what the server keeps (seeded from ServerData.json).
+using System;
+using System.Collections.Generic;
+
+public partial class GameServer
+{
+    private void RegisterSwitch()
+    {
+        On<RequestTestEcho>(delegate(Session s, RequestTestEcho req)
+        {
+            ReplyTestEcho reply = new ReplyTestEcho();
+            reply.message = req.message;
+            return reply;
+        });
+
+        On<RequestGetWorldMapInfo>(delegate(Session s, RequestGetWorldMapInfo req)
+        {
+            ReplyGetWorldMapInfo reply = new ReplyGetWorldMapInfo();
+            reply.Stations = Read<List<WorldMapStationDynamicInfo>>("world_map");
+            return reply;
+        });
+
+        On<RequestGetWorldMatchTypeInfoMsg>(delegate(Session s, RequestGetWorldMatchTypeInfoMsg req)
+        {
+            ReplyWorldMatchTypeResultMsg reply = new ReplyWorldMatchTypeResultMsg();
+            reply.newbiePlayerCount = mAccounts.Count;
+            return reply;
+        });
+
+        On<RequestGetVersusListMsg>(delegate(Session s, RequestGetVersusListMsg req)
+        {
+            ReplyVersusListResultMsg reply = new ReplyVersusListResultMsg();
+            reply.VersusListInfos = Read<List<VersusListItemMsgInfo>>("versus_list");
+            foreach (VersusListItemMsgInfo v in reply.VersusListInfos)
+            {
+                if (s.Account != null && s.Account.Role != null)
+                {
+                    v.SelfName = s.Account.Role.nick;
+                    v.SelfPlayerId = s.Account.AccountId;
+                }
+            }
+            return reply;
+        });
+
+        On<RequestWeeklyChallengeLevelList>(delegate(Session s, RequestWeeklyChallengeLevelList req)
+        {
+            ReplyWeeklyChallengeLevelList reply = new ReplyWeeklyChallengeLevelList();
+            reply.levels = Read<List<WeeklyChallengeLevelInfo>>("weekly_challenge");
+            return reply;
+        });
+
+        On<RequestWeeklyChalMusicListLastTime>(delegate(Session s, RequestWeeklyChalMusicListLastTime req)
+        {
+            ReplyWeeklyChalMusicListLastTime reply = new ReplyWeeklyChalMusicListLastTime();
+            reply.levels = Read<List<WeeklyChallengeLevelInfo>>("weekly_challenge");
+            return reply;
+        });
+
+        // 与某人的聊天记录
+        On<RequestGetPlayerChat>(delegate(Session s, RequestGetPlayerChat req)
+        {
+            ReplyGetPlayerChatResult reply = new ReplyGetPlayerChatResult();
+            if (s.Account == null)
+            {
+                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
+                return reply;
+            }
+            reply.contentList = new List<ChatContentInfo>();
+            foreach (ChatMessage m in Conversation(s.Account.AccountId, req.PlayerId))
+            {
+                ChatContentInfo c = new ChatContentInfo();
+                c.PlayerId = m.from_accid;
+                c.Text = m.text;
+                reply.contentList.Add(c);
+            }
+            Account peer = FindAccount(req.PlayerId);
+            if (peer != null && peer.Role != null)
+            {
+                reply.avata = peer.Role.avt;
+                reply.clothRank = peer.Role.clothRank;
+            }
+            return reply;
+        });
+
+        On<RequestGetAstrologyFragmentList>(delegate(Session s, RequestGetAstrologyFragmentList req)
+        {
+            return new ReplyGetAstroloyFragmentList();
+        });
+
+        On<RequestGetFriendShipRewardList>(delegate(Session s, RequestGetFriendShipRewardList req)
+        {
+            Reply_GetFriendShipRewardList reply = new Reply_GetFriendShipRewardList();
+            reply.Open = 1;
+            reply.FriendShipPoint = s.Account != null && s.Account.Role != null ? s.Account.Role.friendship_point : 0;
+            return reply;
+        });
+    }
+}

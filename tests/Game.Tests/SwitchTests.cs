@@ -1,0 +1,88 @@
+using System;
+using System.Reflection;
+using Xunit;
+
+// 界面切换: 目标状态的请求回复之后才切换
+[Collection("server")]
+public class SwitchTests : IDisposable
+{
+    readonly GameServer mServer = new GameServer();
+
+    public SwitchTests()
+    {
+        mServer.Start(0);
+        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
+    }
+
+    public void Dispose()
+    {
+        CallCenter.Instance.Close();
+        mServer.Stop();
+    }
+
+    static MainStateManager.State Current
+    {
+        get { return MainStateManager.Instance.CurState.state; }
+    }
+
+    [Fact]
+    public void SwitchesOnlyAfterThePreRequestReplies()
+    {
+        MainStateManager.State[] dests = { MainStateManager.State.ScoreMall, MainStateManager.State.RankPanel,
+            MainStateManager.State.WorldMatchList, MainStateManager.State.UserInfo, MainStateManager.State.ChatContent };
+        foreach (MainStateManager.State dest in dests)
+        {
+            MainStateManager.State before = Current;
+            CallCenter.ResultType? result = null;
+            if (dest == MainStateManager.State.ChatContent)
+                SwitchStateHelper.SwitchState(dest, (res, ret) => result = res, true, 900002L);
+            else
+                SwitchStateHelper.SwitchStateAndPushOld(dest, (res, ret) => result = res);
+            Assert.Equal(before, Current);
+            TestClient.PumpUntil(() => result != null && Current == dest);
+            Assert.Equal(CallCenter.ResultType.SUCCEED, result);
+        }
+        Assert.Equal(MainStateManager.State.WorldMatchList, MainStateManager.Instance.OldStates[0].state);
+        Assert.NotNull(DataManager.Instance.VersusListUI.mVersusListItems[0].RivalName);
+    }
+
+    [Fact]
+    public void FailedPreRequestKeepsTheStateAndReportsTheError()
+    {
+        MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
+        mServer.ForcedErrors[typeof(RequestGetScoreMallInfoMsg)] = GameServer.ERROR_NOT_FOUND;
+        mServer.ForcedErrors[typeof(RequestGetContactCardInfo)] = GameServer.ERROR_NOT_FOUND;
+
+        bool called = false;
+        SwitchStateHelper.SwitchState(MainStateManager.State.ScoreMall, (res, ret) => called = true);
+        TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
+        Assert.False(called);
+
+        int err = 0;
+        DataManager.Instance.reload_userinfo = true;
+        SwitchStateHelper.SwitchState(MainStateManager.State.UserInfo, (res, ret) => err = ret);
+        TestClient.PumpUntil(() => err != 0);
+        Assert.Equal(GameServer.ERROR_NOT_FOUND, err);
+        Assert.Equal(MainStateManager.State.Lobby, Current);
+    }
+
+    [Fact]
+    public void ReportNetResultOnFailureAndTimeout()
+    {
+        CallCenter.ResultType? result = null;
+        SwitchStateHelper.SwitchState(MainStateManager.State.WorldMap, (res, ret) => result = res);
+        CallCenter.Instance.Close();
+        Assert.Equal(CallCenter.ResultType.TASKFAILED, result);
+
+        // 超时时还有请求在处理: 先不报告
+        MethodInfo report = typeof(SwitchStateHelper).GetMethod("ReportNetResult", BindingFlags.NonPublic | BindingFlags.Static);
+        result = null;
+        SwitchStateHelper.SwitchStateAndPushOldWithoutAni(MainStateManager.State.Lobby, (res, ret) => result = res, false);
+        CallCenter.Instance.SendRequest(new Test.IncorrectMessage(MessageDef.Request_MobileLogout), (res, msg, p) => { }, null);
+        report.Invoke(null, new object[] { CallCenter.ResultType.TIMEOUT, 0 });
+        Assert.Null(result);
+        TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
+        report.Invoke(null, new object[] { CallCenter.ResultType.TIMEOUT, 0 });
+        Assert.Equal(CallCenter.ResultType.TIMEOUT, result);
+    }
+}
