@@ -40,11 +40,6 @@ namespace UnityEngine
             m_Active = value;
         }
 
-        public GameObject gameObject
-        {
-            get { return this; }
-        }
-
         // The components of type T of this object and of every object below it.
         public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component
         {
