@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -76,7 +77,7 @@ public static partial class UILocker
             s_Lockers.Remove(locker);
             if (s_Lockers.Count <= 0)
             {
-                sUnlockCall = new SimpleCall();
+                sUnlockCall = new SimpleCall(delegate { });
                 TaskList.Add(NetCoroutine.NetCorotineTask(sUnlockCall, OnUnlockCallDone));
                 PushUnlockMsgs();
             }
@@ -93,7 +94,7 @@ public static partial class UILocker
             s_Lockers.Clear();
         }
         UILocker.UnlockUI(ButtonMessageLock);
-        sUnlockCall = new SimpleCall();
+        sUnlockCall = new SimpleCall(delegate { });
         TaskList.Add(NetCoroutine.NetCorotineTask(sUnlockCall, OnUnlockCallDone));
         PushUnlockMsgs();
     }
@@ -102,5 +103,18 @@ public static partial class UILocker
     {
         sUnlocking = true;
         TaskList.Add(Run((SimpleCall)obj));
+    }
+
+    static void PushUnlockMsgs()
+    {
+    }
+
+    static IEnumerator Run(SimpleCall call)
+    {
+        if (call != null)
+        {
+            call(null);
+        }
+        yield break;
     }
 }

@@ -1,0 +1,4 @@
+public enum GAMESTATE
+{
+    GAME_STATE_LOGIN,
+}
