@@ -1,7 +1,25 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 public class ResourceManager : MonoBehaviour
 {
+    private static ResourceManager sInstance;
+
+    // 已提交、尚未加载完成的资源请求（路径 -> 回调）
+    private Dictionary<string, ResCallback> mResRequests = new Dictionary<string, ResCallback>();
+    private Dictionary<string, KeyValuePair<AssetBundleCallback, object>> mBundleRequests = new Dictionary<string, KeyValuePair<AssetBundleCallback, object>>();
+    private Dictionary<string, WWW> mWWWs = new Dictionary<string, WWW>();
+
+    public static ResourceManager Instance
+    {
+        get
+        {
+            if (sInstance == null)
+                sInstance = new GameObject("ResourceManager").AddComponent<ResourceManager>();
+            return sInstance;
+        }
+    }
+
     public ResourceManager()
     {
     }
@@ -12,5 +30,22 @@ public class ResourceManager : MonoBehaviour
 
     private void Update()
     {
+    }
+
+    public void CreateResource(string res, ResCallback callback)
+    {
+        mResRequests[res] = callback;
+    }
+
+    public void CreateResource(string res, AssetBundleCallback callback, object param)
+    {
+        mBundleRequests[res] = new KeyValuePair<AssetBundleCallback, object>(callback, param);
+    }
+
+    public WWW GetWWW(string path)
+    {
+        WWW www;
+        mWWWs.TryGetValue(path, out www);
+        return www;
     }
 }
