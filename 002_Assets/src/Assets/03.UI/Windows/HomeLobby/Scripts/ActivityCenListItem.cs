@@ -49,11 +49,11 @@ public class ActivityCenListItem : MonoBehaviour
     {
         mMsgData = msgData;
         ui_instance = ins;
-        activityTitle.text = mMsgData.activityTitleStr;
-        activityContent.text = mMsgData.activityContentStr;
+        activityTitle.text = mMsgData.ActivityTitle;
+        activityContent.text = mMsgData.ActivityContents;
 
-        switchTimeShow((ActivityTimeShowType)msgData.activityTimeShowType, mMsgData.time_t);
-        switchActivityStatus((ActivityStatusType)msgData.statusType, mMsgData.activityFinishSchedule);
+        switchTimeShow((ActivityTimeShowType)msgData.ActivityTimeType, mMsgData.ActivityTimeInfo);
+        switchActivityStatus((ActivityStatusType)msgData.ActivityStatus, mMsgData.ActivitySchedule);
 
         setRewardList();
         setActUrlPic();
