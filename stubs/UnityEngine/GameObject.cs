@@ -1,4 +1,6 @@
-// Stand-in for the Unity engine: only the members the game's files call.
+// Stand-in for the Unity engine: the GameObject members the game's files call beyond those in Textures.cs.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
     public sealed partial class GameObject
@@ -31,6 +33,26 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             m_Active = value;
+        }
+
+        // The components of type T of this object and of every object below it.
+        public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component
+        {
+            List<T> found = new List<T>();
+            CollectComponents(transform, found);
+            return found.ToArray();
+        }
+
+        private static void CollectComponents<T>(Transform node, List<T> found) where T : Component
+        {
+            foreach (Component c in node.gameObject.m_Components)
+            {
+                T t = c as T;
+                if (t != null)
+                    found.Add(t);
+            }
+            for (int i = 0; i < node.childCount; i++)
+                CollectComponents(node.GetChild(i), found);
         }
 
         internal void RemoveComponent(Component component)

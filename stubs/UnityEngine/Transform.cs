@@ -3,15 +3,15 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    // Position and place in the hierarchy of a GameObject; nothing is computed from them.
     public class Transform : Component
     {
         private Transform m_Parent;
         internal readonly List<Transform> children = new List<Transform>();
 
-        public Vector3 localPosition;
+        public Vector3 localPosition = Vector3.zero;
         public Quaternion localRotation = Quaternion.identity;
         public Vector3 localScale = Vector3.one;
+        public Vector3 localEulerAngles = Vector3.zero;
 
         public Transform parent
         {
@@ -34,6 +34,28 @@ namespace UnityEngine
         public Transform GetChild(int index)
         {
             return children[index];
+        }
+
+        // A child by name, or a descendant by a path of names separated by '/'; null if there is none.
+        public Transform Find(string name)
+        {
+            Transform current = this;
+            foreach (string part in name.Split('/'))
+            {
+                Transform next = null;
+                foreach (Transform child in current.children)
+                {
+                    if (child.gameObject != null && child.gameObject.name == part)
+                    {
+                        next = child;
+                        break;
+                    }
+                }
+                if (next == null)
+                    return null;
+                current = next;
+            }
+            return current;
         }
 
         // The direct child whose GameObject has this name, or null.

@@ -26,7 +26,7 @@ namespace UnityEngine
     {
     }
 
-    public static class Random
+    public static partial class Random
     {
     }
 
