@@ -51,6 +51,8 @@ using UnityEngine;
 		{
 			public State state;
 			public object param;
+			public string uiname;
+			public GAMESTATE GameStateType;
 		}
 
 		private static MainStateManager sInstance;
@@ -96,6 +98,13 @@ using UnityEngine;
 		public void PushState()
 		{
 			mOldStates.Push(mCurState);
+		}
+
+		private string mExistActionSeqConfig;
+
+		public void LoadExistActionSeqConfig(string config)
+		{
+			mExistActionSeqConfig = config;
 		}
 	}
 
