@@ -6,3 +6,5 @@ namespace Mimemex { }
 namespace Mimemex.Msg { }
 namespace BaseServer { }
 namespace ClientServiceCommon { }
+namespace Amib.Threading { }
+namespace Ixlarel.Assets { }

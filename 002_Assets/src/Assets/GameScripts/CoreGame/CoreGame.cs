@@ -193,6 +193,51 @@ public abstract class CoreGame : IGame
     public void NoticeCharmPanelTweenEnd()
     {
     }
+
+    public bool IsGamePause()
+    {
+        return m_IsPause;
+    }
+
+    public string DebugInfo()
+    {
+        return debug_info == null ? "" : string.Join("\n", debug_info);
+    }
+
+    public float GetGameCurTime()
+    {
+        return m_LevelCountTime;
+    }
+
+    public bool IsGameOver()
+    {
+        return IsOver;
+    }
+
+    public bool isChallengeMode()
+    {
+        return m_is_challenge_mode;
+    }
+
+    public TencentGameEndData GetTencentEndData()
+    {
+        return null;
+    }
+
+    public int GetSongScore()
+    {
+        return 0;
+    }
+
+    public int GetLevelScore()
+    {
+        return 0;
+    }
+
+    public List<byte> GetFTT()
+    {
+        return FTimeData;
+    }
 }
 
 internal class RandomAction
@@ -209,5 +254,10 @@ internal partial class RandomActionCompare : IComparer<RandomAction>
 {
     public RandomActionCompare()
     {
+    }
+
+    public int Compare(RandomAction x, RandomAction y)
+    {
+        return x.random.CompareTo(y.random);
     }
 }

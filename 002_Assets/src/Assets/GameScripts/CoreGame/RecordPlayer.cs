@@ -130,12 +130,22 @@ internal partial class RecordDataCompare : IComparer<RecordOpData>
     public RecordDataCompare()
     {
     }
+
+    public int Compare(RecordOpData x, RecordOpData y)
+    {
+        return x.time.CompareTo(y.time);
+    }
 }
 
 internal partial class SmallRecordOpDataCompare : IComparer<SmallRecordOpData>
 {
     public SmallRecordOpDataCompare()
     {
+    }
+
+    public int Compare(SmallRecordOpData x, SmallRecordOpData y)
+    {
+        return x.time.CompareTo(y.time);
     }
 }
 

@@ -3,6 +3,16 @@ using UnityEngine;
 
 internal class EffectComboScoreIncrease : InGameEffectBase
 {
+    public EffectComboScoreIncrease(CoreGame game, InGameEffectMng mng)
+        : base(InGameEffectType.ComboScoreIncrease, game, mng)
+    {
+    }
+
+    protected override EffectCalculator CreateCalculator(InGameEffectSource source)
+    {
+        return new CalculatorComboScoreIncrease();
+    }
+
     private void handleComboRatio(ref float ratio)
     {
     }

@@ -3,6 +3,16 @@ using UnityEngine;
 
 internal class EffectGreatScoreIncrease : InGameEffectBase
 {
+    public EffectGreatScoreIncrease(CoreGame game, InGameEffectMng mng)
+        : base(InGameEffectType.GreatScoreIncrease, game, mng)
+    {
+    }
+
+    protected override EffectCalculator CreateCalculator(InGameEffectSource source)
+    {
+        return new CalculatorGreatScoreIncrease();
+    }
+
     private void handleGreatScore(ref int score)
     {
     }

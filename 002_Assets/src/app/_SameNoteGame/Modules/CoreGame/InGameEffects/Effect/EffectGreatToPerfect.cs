@@ -3,6 +3,16 @@ using UnityEngine;
 
 public class EffectGreatToPerfect : InGameEffectBase
 {
+    public EffectGreatToPerfect(CoreGame game, InGameEffectMng mng)
+        : base(InGameEffectType.NoteResultGreatToPerfect, game, mng)
+    {
+    }
+
+    protected override EffectCalculator CreateCalculator(InGameEffectSource source)
+    {
+        return new CalculatorGreatToPerfect();
+    }
+
     private void HandleNoteResult(ref NoteResult result)
     {
     }

@@ -3,6 +3,16 @@ using UnityEngine;
 
 internal class EffectMissNotReduceBlood : InGameEffectBase
 {
+    public EffectMissNotReduceBlood(CoreGame game, InGameEffectMng mng)
+        : base(InGameEffectType.MissNotReduceBlood, game, mng)
+    {
+    }
+
+    protected override EffectCalculator CreateCalculator(InGameEffectSource source)
+    {
+        return new CalculatorMissNoReduceBlood();
+    }
+
     private void HandleLoseBlood(ref float lose_blood)
     {
     }

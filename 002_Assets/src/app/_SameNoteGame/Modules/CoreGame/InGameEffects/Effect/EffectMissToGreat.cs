@@ -3,6 +3,16 @@ using UnityEngine;
 
 public class EffectMissToGreat : InGameEffectBase
 {
+    public EffectMissToGreat(CoreGame game, InGameEffectMng mng)
+        : base(InGameEffectType.NoteResultMissToGreat, game, mng)
+    {
+    }
+
+    protected override EffectCalculator CreateCalculator(InGameEffectSource source)
+    {
+        return new CalculatorMissToGreat();
+    }
+
     private void HandleNoteResult(ref NoteResult result)
     {
     }

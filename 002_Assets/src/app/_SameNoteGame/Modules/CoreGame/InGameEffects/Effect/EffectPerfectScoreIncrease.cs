@@ -3,6 +3,16 @@ using UnityEngine;
 
 internal class EffectPerfectScoreIncrease : InGameEffectBase
 {
+    public EffectPerfectScoreIncrease(CoreGame game, InGameEffectMng mng)
+        : base(InGameEffectType.PerfectScoreIncrease, game, mng)
+    {
+    }
+
+    protected override EffectCalculator CreateCalculator(InGameEffectSource source)
+    {
+        return new CalculatorPerfectScoreIncrease();
+    }
+
     private void HandlePerfectScore(ref int score)
     {
     }

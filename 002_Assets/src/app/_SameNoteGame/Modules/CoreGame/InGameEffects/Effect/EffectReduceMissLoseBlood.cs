@@ -3,6 +3,16 @@ using UnityEngine;
 
 internal class EffectReduceMissLoseBlood : InGameEffectBase
 {
+    public EffectReduceMissLoseBlood(CoreGame game, InGameEffectMng mng)
+        : base(InGameEffectType.MissLoseBloodReduceX, game, mng)
+    {
+    }
+
+    protected override EffectCalculator CreateCalculator(InGameEffectSource source)
+    {
+        return new CalculatorReduceMissLoseBlood();
+    }
+
     private void hanldeLoseBlood(ref float lose_blood)
     {
     }

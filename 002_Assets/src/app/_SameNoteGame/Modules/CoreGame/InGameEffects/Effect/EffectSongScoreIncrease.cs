@@ -3,6 +3,16 @@ using UnityEngine;
 
 public class EffectSongScoreIncrease : InGameEffectBase
 {
+    public EffectSongScoreIncrease(CoreGame game, InGameEffectMng mng)
+        : base(InGameEffectType.SongScoreIncrease, game, mng)
+    {
+    }
+
+    protected override EffectCalculator CreateCalculator(InGameEffectSource source)
+    {
+        return new SongScoreCal(m_Game);
+    }
+
     private void handleScore(ref int score)
     {
     }

@@ -3,6 +3,16 @@ using UnityEngine;
 
 internal class EffectUpGradeRank : InGameEffectBase
 {
+    public EffectUpGradeRank(CoreGame game, InGameEffectMng mng)
+        : base(InGameEffectType.UpGradeRank, game, mng)
+    {
+    }
+
+    protected override EffectCalculator CreateCalculator(InGameEffectSource source)
+    {
+        return new CalculatorUpGradeRank();
+    }
+
     private void HandleRankUp(ref int rank)
     {
     }

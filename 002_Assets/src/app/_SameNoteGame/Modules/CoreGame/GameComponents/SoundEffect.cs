@@ -1,0 +1,6 @@
+namespace GameSound
+{
+    public class SoundEffect
+    {
+    }
+}
