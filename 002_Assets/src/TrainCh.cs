@@ -30,10 +30,13 @@ public enum RewardType
 
 public enum PopupMsgBoxType
 {
-    Ok,
-    OkCancel,
-    OkCancelClose,
-    OkClose,
+    PPMB_Ok,
+    PPMB_OkCancel,
+    PPMB_OkCancelClose,
+    PPMB_OkClose,
+    PPMB_2OkCancel,
+    PPMB_NoticeOk,
+    PPMB_NoticeOkCancel,
 }
 
 public enum PopupStatus
@@ -979,6 +982,8 @@ internal enum SendStatus
 
 public class StageInfo
 {
+    public int ID;
+    public int CourseID;
 }
 
 public class WeddingRoomPlayerInfo

@@ -3,4 +3,11 @@ using UnityEngine;
 
 public class UISprite : UIWidget
 {
+    public UIAtlas atlas;
+    public string spriteName;
+
+    // NGUI sizes the widget to its sprite here; a plain widget has no size.
+    public void MakePixelPerfect()
+    {
+    }
 }
