@@ -21,3 +21,5 @@ namespace High { }
 namespace BaseUtilV2 { }
 namespace DynamicScroll { }
 namespace libx { }
+namespace Amib.Threading { }
+namespace Ixlarel.Assets { }
