@@ -3,5 +3,6 @@ namespace UnityEngine
 {
     public class Camera : Behaviour
     {
+        public float depth;
     }
 }
