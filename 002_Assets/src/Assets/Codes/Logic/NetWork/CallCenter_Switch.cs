@@ -58,35 +58,28 @@ public partial class CallCenter
 
     public void GetAstrolgyFragmentList(object param, ResultMethod callback)
     {
-        SendRequest(new RequestGetAstrologyFragmentList(), delegate(ResultType result, ReplyMessage reply, object p)
-        {
-            if (callback != null)
-                callback();
-        }, param);
+        SendAndNotify(new RequestGetAstrologyFragmentList(), callback, param);
     }
 
     public void GetWorldMatchInfo(object param, ResultMethod callback)
     {
-        SendRequest(new RequestGetWorldMatchTypeInfoMsg(), delegate(ResultType result, ReplyMessage reply, object p)
-        {
-            if (callback != null)
-                callback();
-        }, param);
+        SendAndNotify(new RequestGetWorldMatchTypeInfoMsg(), callback, param);
     }
 
     public void GetMyWeeklyChallenge(ResultMethod callback, object param)
     {
-        RequestWeeklyChallengeLevelList(callback, param);
+        SendAndNotify(new RequestWeeklyChallengeLevelList(), callback, param);
     }
 
     public void GetAllLevelList(ResultMethod callback, object param)
     {
-        RequestWeeklyChallengeLevelList(callback, param);
+        SendAndNotify(new RequestWeeklyChallengeLevelList(), callback, param);
     }
 
-    private void RequestWeeklyChallengeLevelList(ResultMethod callback, object param)
+    // 回复到达(或失败)后调用无参的回调
+    private void SendAndNotify(RequestMessage msg, ResultMethod callback, object param)
     {
-        SendRequest(new RequestWeeklyChallengeLevelList(), delegate(ResultType result, ReplyMessage reply, object p)
+        SendRequest(msg, delegate(ResultType result, ReplyMessage reply, object p)
         {
             if (callback != null)
                 callback();
