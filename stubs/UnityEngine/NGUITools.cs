@@ -11,4 +11,16 @@ public static class NGUITools
             list.Add(trans.GetChild(i));
         return list;
     }
+
+    // A copy of the prefab made a child of parent, on the parent's layer.
+    public static GameObject AddChild(GameObject parent, GameObject prefab)
+    {
+        GameObject go = (GameObject)Object.Instantiate(prefab, Vector3.zero, Quaternion.identity);
+        if (parent != null)
+        {
+            go.transform.parent = parent.transform;
+            go.layer = parent.layer;
+        }
+        return go;
+    }
 }

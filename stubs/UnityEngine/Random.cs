@@ -10,5 +10,11 @@ namespace UnityEngine
         {
             return min + (float)s_Random.NextDouble() * (max - min);
         }
+
+        // An int in [min, max), as Unity's Random.Range(int, int); min when max <= min.
+        public static int Range(int min, int max)
+        {
+            return max <= min ? min : s_Random.Next(min, max);
+        }
     }
 }

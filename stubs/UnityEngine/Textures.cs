@@ -123,7 +123,7 @@ namespace UnityEngine
         }
     }
 
-    public static class Time
+    public static partial class Time
     {
         // Seconds since the last frame; set by whoever plays the host before each Update.
         public static float deltaTime;

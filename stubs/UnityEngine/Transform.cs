@@ -12,6 +12,8 @@ namespace UnityEngine
         public Quaternion localRotation = Quaternion.identity;
         public Vector3 localScale = Vector3.one;
         public Vector3 localEulerAngles = Vector3.zero;
+        public Vector3 position = Vector3.zero;
+        public Quaternion rotation = Quaternion.identity;
 
         public Transform parent
         {

@@ -31,6 +31,9 @@ public partial class TianTianActor : MidAvatar
     // avatar信息记录
     public Dictionary<int, ItemTemplate> m_AvatarInfo; // 详细装备的信息
 
+    // 角色数据: 动作, 界面中的位置
+    public ActorData mData = new ActorData();
+
 
     public delegate void AvatarFinishedEventHandler();
     public delegate void BodypartLoadedCallback(Gender gender);
@@ -63,6 +66,14 @@ public partial class TianTianActor : MidAvatar
         public void CancelBptData(int pos)
         {
         }
+    }
+
+    /// <summary>
+    /// 加载角色模型: 标记角色待加载
+    /// </summary>
+    public void Load(bool fastLoad, EntityType type)
+    {
+        WillLoadRole = true;
     }
 
     public override void Release()

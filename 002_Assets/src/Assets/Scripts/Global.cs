@@ -3,6 +3,7 @@ using UnityEngine;
 
 public class Global : MonoBehaviour
 {
+    public static GameSoundCtl m_gmSoundCtl = new GameSoundCtl();
     public Transform widgetsRoot;
     public AudioSource[] musics;
     public Transform[] textures;

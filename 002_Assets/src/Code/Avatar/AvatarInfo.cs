@@ -93,10 +93,17 @@ public class AvatarInfo
 	public int KnifeMisc;
 	public int HairMisc;
 	public int PonyTailMisc;
+	public int mChacType;							// 职业, CHAC_TYPE
+	public LegendaryClothSoundMap mSoundEffect;	// 穿着传说服装时的展示音效, 没有时为null
 
 	public Shape ShapeType
 	{
 		get { return new Shape { SexV0 = Sex, FatV1 = Fat, ImpTmpID2 = ImpTmpID }; }
+	}
+
+	public LegendaryClothSoundMap GetSoundEffect()
+	{
+		return mSoundEffect;
 	}
 
 	// 各部位穿戴的部件

@@ -42,6 +42,12 @@ public class ResourceManager : MonoBehaviour
         mBundleRequests[res] = new KeyValuePair<AssetBundleCallback, object>(callback, param);
     }
 
+    // 按职业创建角色, 之后由调用者换装并加载
+    public TianTianActor LoadActorFromChachType(UnitType type, int pos, EntityType entity, ActorCacheType cache)
+    {
+        return new GameObject(type.ToString()).AddComponent<TianTianActor>();
+    }
+
     public WWW GetWWW(string path)
     {
         WWW www;

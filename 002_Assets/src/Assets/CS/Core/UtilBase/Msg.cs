@@ -3,6 +3,7 @@ using System.Collections.Generic;
 public enum MSG_TYPE
 {
     MT_NORMAL,
+    MSG_TYPE_TEXT,      // 聊天内容: 文字
 }
 
 public enum MSGBTN_TYPE

@@ -45,4 +45,17 @@ public class ChatContentInfo
     public long PlayerId;
     [ProtoBuf(Index=2)]
     public string Text;
+
+    // 以下不在协议中: 聊天界面的叫法, 发送者即PlayerId, 内容即一段文字Text
+    public uint mSourceUid { get { return (uint)PlayerId; } set { PlayerId = value; } }
+    public MsgContentInfo[] mContentChild
+    {
+        get { return new MsgContentInfo[] { new MsgContentInfo { mType = (int)MSG_TYPE.MSG_TYPE_TEXT, mText = Text } }; }
+        set { Text = value.Length > 0 ? value[0].mText : null; }
+    }
+    public uint mTargetUid;
+    public int mSendTime;
+    public int mReceiveTime;
+    public long mId;
+    public int mContentType;
 }

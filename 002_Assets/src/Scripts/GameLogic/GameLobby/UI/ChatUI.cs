@@ -181,11 +181,11 @@ public class ChatUI : MonoBehaviour
     private void AddTheirTalkContent(string text)
     {
         FriendsInfo friend = LD.ChatPlayer;
-        ChatContentInfo info;
+        ChatContentInfo info = new ChatContentInfo();
         info.mSendTime = (int)TimeUtils.GetTimeStamp();
         info.mReceiveTime = 0;
         info.mId = 0;
-        info.mTargetUid = (uint)(LD.AccountInfo.Uid == friend.mUid ? friend.mUid : LD.AccountInfo.Uid);
+        info.mTargetUid = (uint)(LD.AccountInfo.AccountID == friend.mUid ? friend.mUid : LD.AccountInfo.AccountID);
         info.mSourceUid = (uint)friend.mUid;
         info.mContentType = 0;
         MsgContentInfo[] contents = new MsgContentInfo[1];
@@ -248,7 +248,7 @@ public class ChatUI : MonoBehaviour
 
             if (act.IsSingleAction || act.Type == ClothAct.ACT_COMMON)
             {
-                mPlayerActor.SetActState(actions[i].Name);
+                mPlayerActor.PlayAction(actions[i].Name, 0);
                 lastDoActionTm = Time.time;
             }
         }
@@ -260,8 +260,8 @@ public class ChatUI : MonoBehaviour
         int characterUIPos = 2;
         int characterPos = 0;
 
-        mPlayerActor = TTClient.ResourceManager.Instance.LoadActorFromChachType((UnitType)mAvatar.mChacType, characterPos, EntityType.ENTITY_TYPE_LOCALPLAYER, ActorCacheType.ACTOR_UI);
-        mPlayerActor.SetAvatarInfo(mAvatar);
+        mPlayerActor = ResourceManager.Instance.LoadActorFromChachType((UnitType)mAvatar.mChacType, characterPos, EntityType.ENTITY_TYPE_LOCALPLAYER, ActorCacheType.ACTOR_UI);
+        mPlayerActor.SetAvatar(mAvatar);
         /// UI模型不使用快速加载
         mPlayerActor.Load(false, EntityType.ENTITY_TYPE_LOCALPLAYER);
         mPlayerActor.mData.UIlayerPos = characterUIPos;
@@ -318,7 +318,7 @@ public class ChatUI : MonoBehaviour
     {
         if (mPlayerActor != null)
         {
-            mPlayerActor.GetTransform().rotation *= Quaternion.Euler(0, -0.3f * delta.x, 0);
+            mPlayerActor.transform.rotation *= Quaternion.Euler(0, -0.3f * delta.x, 0);
         }
     }
 }

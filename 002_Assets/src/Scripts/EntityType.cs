@@ -1,0 +1,5 @@
+// 实体类型
+public enum EntityType
+{
+    ENTITY_TYPE_LOCALPLAYER,        // 本地玩家
+}

@@ -1,0 +1,6 @@
+// 好友
+public class FriendsInfo
+{
+    public int mUid;
+    public string mNickName;
+}

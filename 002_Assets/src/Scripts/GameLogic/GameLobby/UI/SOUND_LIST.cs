@@ -1,0 +1,5 @@
+// 音效列表
+public enum SOUND_LIST
+{
+    SOUND_GAMESHOW,         // 展示
+}
