@@ -1,0 +1,4 @@
+// 背景音乐的播放
+public class BGMManager
+{
+}
