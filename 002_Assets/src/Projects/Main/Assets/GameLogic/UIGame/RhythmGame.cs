@@ -14,6 +14,21 @@ public class RhythmGame : CoreGame
     {
     }
 
+    protected override CoreGameCameraMng CreateCameraMng()
+    {
+        return new SingleGameCameraMng(this);
+    }
+
+    protected override CoreGameNoteManager CreateNoteMng()
+    {
+        return new RhythmNoteMng(this);
+    }
+
+    protected override CoreGameSoundEffectMng CreateSoundEffectMng()
+    {
+        return new RhythmSoundEffectMng(this);
+    }
+
     public override void Update(float t)
     {
 	}
@@ -24,7 +39,7 @@ public class RhythmGame : CoreGame
     
     public override void Pause()
     {
-        if (!run_state)
+        if (m_IsPause || IsOver)
             return;
 
         base.Pause();

@@ -7,6 +7,11 @@ public class BallNoteMng : CoreGameNoteManager
     protected Dictionary<int, GameNote> m_TouchNotes = null;
     protected List<int> m_EmptyTouchs = null;
 
+    public BallNoteMng(CoreGame game)
+        : base(game)
+    {
+    }
+
     public override void LateUpdateComponent(int dtms, int timeStamp = 0)
     {
     }
@@ -54,6 +59,21 @@ public class SingleGame : CoreGame
 
     public override void Init()
     { }
+
+    protected override CoreGameCameraMng CreateCameraMng()
+    {
+        return new SingleGameCameraMng(this);
+    }
+
+    protected override CoreGameNoteManager CreateNoteMng()
+    {
+        return new BallNoteMng(this);
+    }
+
+    protected override CoreGameSoundEffectMng CreateSoundEffectMng()
+    {
+        return new BallSoundEffectMng();
+    }
 
     public override void Update(float t)
     {

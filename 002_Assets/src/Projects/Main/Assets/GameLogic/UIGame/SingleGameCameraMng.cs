@@ -5,6 +5,12 @@ using VelneVia.Services;
 
 public class SingleGameCameraMng : CoreGameCameraMng
 {
+    public SingleGameCameraMng(CoreGame game)
+        : base(game)
+    {
+        m_Game = game;
+    }
+
     void initChallengeSingleGameCameraData()
     {
     }
