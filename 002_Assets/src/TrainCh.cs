@@ -961,6 +961,10 @@ public enum SocialRankType
 {
     SRT_DIS = 0,
     SRT_HOT,
+    Level,          // 附近的人按等级、树、钻石、金币排序 (列表项还没有这些数据)
+    Tree,
+    Diamond,
+    Gold,
     NUM,
 };
 public enum SocialCallbackType

@@ -193,6 +193,18 @@ public class SocialModule : GameModule, ISocial
                 case SocialRankType.SRT_HOT:
                     list.Sort((a, b) => b.Hot.CompareTo(a.Hot));
                     break;
+                case SocialRankType.Level:
+
+                    break;
+                case SocialRankType.Tree:
+
+                    break;
+                case SocialRankType.Diamond:
+
+                    break;
+                case SocialRankType.Gold:
+
+                    break;
             }
         }
     }
