@@ -57,6 +57,8 @@ public class SwitchTests : IDisposable
         SwitchStateHelper.SwitchState(MainStateManager.State.ScoreMall, (res, ret) => called = true);
         TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
         Assert.False(called);
+        SwitchStateHelper.SwitchState(MainStateManager.State.PrepareUI, null);     // 米大师未支付: 不进准备界面
+        Assert.Empty(DataManager.Instance.PA_payment_status);
 
         int err = 0;
         DataManager.Instance.reload_userinfo = true;

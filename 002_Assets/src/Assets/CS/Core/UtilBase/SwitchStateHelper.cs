@@ -88,7 +88,6 @@ using UnityEngine;
                 case MainStateManager.State.BeginChallenge: SwitchToBeginChallenge(); break;
                 case MainStateManager.State.PassedAdventureListUI: SwitchToPassedAdventureList(); break;
                 case MainStateManager.State.BuyProp: SwitchToBuyProp(); break;
-                case MainStateManager.State.PrepareUI: SwitchToPrepareUI(); break;
                 case MainStateManager.State.UserInfo: SwitchToUserInfo(); break;
                 case MainStateManager.State.ChatContent: SwitchToChatWindow(param); break;
                 default: OriginSwitch(destState); break;
@@ -428,7 +427,6 @@ using UnityEngine;
 
         static void SwitchToPrepareUI()
         {
-            OnInviteListGeted("", null, null, null);
         }
 
         static void OnInviteListGeted(string tips, List<MobilePlayerInvitePartnerInfo> data, CachInvitePartnerData cach_data, object param)
