@@ -120,6 +120,8 @@ public class MessageRegister
 		{ typeof(RequestGetBagItemPriceInfo), MessageDef.Reques_GetCommodity },
 		{ typeof(RequestGetMainAdventureStageInfo), MessageDef.Request_GetMainAdventureInfo },
 		{ typeof(RequestGetPlayerChat), MessageDef.Request_ReadMiniMsg },
+		{ typeof(RequestMD5VerificationMsg), MessageDef.Request_MD5Check },
+		{ typeof(ReplyMD5VerificationMsg), MessageDef.Reply_MD5Check },
 		{ typeof(RequestMiniMsgList), MessageDef.Request_NearbyMiniMsgList },
 		{ typeof(RequestModifyLoveNote), MessageDef.CEventMobileSetLoveTestimony },
 		{ typeof(RequestSendMiniMessage), MessageDef.Request_SendMiniMsg },
