@@ -144,6 +144,19 @@ public class ProtocolTests
         Assert.Equal(new List<string> { "", "z" }, back.strings);
     }
 
+    // 每个消息类 (测试用的 Test 命名空间除外) 都登记了自己的消息号
+    [Fact]
+    public void EveryMessageClassHasItsId()
+    {
+        MessageRegister.RegisterEvents();
+        foreach (Type t in typeof(MessageRegister).Assembly.GetTypes())
+        {
+            if (t.Namespace != "Test" && t.BaseType != null && t.BaseType != typeof(object)
+                && (typeof(RequestMessage).IsAssignableFrom(t) || typeof(ReplyMessage).IsAssignableFrom(t)) && t != typeof(ServerPushMessage))
+                Assert.Equal(t, MessageRegister.GetMessageType(MessageRegister.GetId(t)));
+        }
+    }
+
     [Fact]
     public void ReplyThatNeverComesEndsInTimeout()
     {
