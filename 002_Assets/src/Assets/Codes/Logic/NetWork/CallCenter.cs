@@ -39,7 +39,6 @@ public partial class CallCenter
 
     public event CallbackNv OnConnected;
     public event CallbackNv OnConnectFailed;
-    public event CallbackNv OnDisconnected;
 
     private NetConnection mConnection;
     private int mNextSeq = 1;
@@ -162,8 +161,6 @@ public partial class CallCenter
             case NetConnection.EventType.Closed:
                 mConnection = null;
                 FailAll(ResultType.TASKFAILED);
-                if (OnDisconnected != null)
-                    OnDisconnected();
                 break;
             case NetConnection.EventType.Message:
                 PendingRequest req;
