@@ -43,5 +43,8 @@ public class AccountManager
         }
     }
 
-    public long AccountId;
+    public long AccountId
+    {
+        get { return DataManager.Instance.UserInfo.AccountID; }
+    }
 }
