@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using Xunit;
 
 // 邮件/消息窗口/名片/社交/玩家信息/玩家设置 模块对着服务器替身
@@ -22,12 +21,6 @@ public class Modules1Tests : IDisposable
         mServer.Stop();
     }
 
-    // CallCenter 持有的模块 (按字段名)
-    static T Held<T>(string field)
-    {
-        return (T)typeof(CallCenter).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(CallCenter.Instance);
-    }
-
     List<MailItemUIInf> ListMails(IMail mail, MailType type)
     {
         List<MailItemUIInf> got = null;
@@ -39,7 +32,7 @@ public class Modules1Tests : IDisposable
     [Fact]
     public void MailsOfEachTypeClaimTwoAndListAgain()
     {
-        IMail mail = Held<IMail>("mMailModule");
+        IMail mail = CallCenter.Instance.GetModule<IMail>();
         foreach (MailType type in Enum.GetValues(typeof(MailType)))
             Assert.All(ListMails(mail, type), m => Assert.Equal(type, m.MailMsgType));
         List<MailItemUIInf> system = ListMails(mail, MailType.MAILTYPE_SYSTEM);
@@ -59,7 +52,7 @@ public class Modules1Tests : IDisposable
     [Fact]
     public void ErrorCodeReachesTheCallbackAndTheCacheIsEditedLocally()
     {
-        IMail mail = Held<IMail>("mMailModule");
+        IMail mail = CallCenter.Instance.GetModule<IMail>();
         Assert.Equal(2, ListMails(mail, MailType.MAILTYPE_FRIEND_OLD).Count);
         mail.RemoveFriendsMailsFromLocal(mail.MyFriendsMailsMsg.mFriendsMailMsgInfos[0].MailMsgId);
         Assert.Single(mail.MyFriendsMailsMsg.mFriendsMailMsgInfos);
@@ -81,11 +74,11 @@ public class Modules1Tests : IDisposable
         TestClient.LoginAs(mServer, mKey);
 
         List<ChatMessage> sent = null;
-        Held<INewUserCard>("mNewUserCardModule").SendChatMsg(other, "hello there", (ret, msgs) => sent = msgs);
+        CallCenter.Instance.GetModule<INewUserCard>().SendChatMsg(other, "hello there", (ret, msgs) => sent = msgs);
         TestClient.PumpUntil(() => sent != null);
         Assert.Equal("hello there", sent[sent.Count - 1].text);
 
-        IMessageWindow window = Held<IMessageWindow>("mMessageWindowModule");
+        IMessageWindow window = CallCenter.Instance.GetModule<IMessageWindow>();
         int ret1 = -1;
         window.ChatGetRecentMsg((res, err, a, b) => ret1 = err);
         TestClient.PumpUntil(() => ret1 != -1);
@@ -96,7 +89,7 @@ public class Modules1Tests : IDisposable
 
         TestClient.LoginAs(mServer, mKey + 1);
         List<ChatMessage> received = null;
-        Held<INewUserCard>("mNewUserCardModule").GetNewChatMsgInfoList(me, msgs => received = msgs);
+        CallCenter.Instance.GetModule<INewUserCard>().GetNewChatMsgInfoList(me, msgs => received = msgs);
         TestClient.PumpUntil(() => received != null);
         Assert.Equal("hello there", Assert.Single(received).text);
         List<ContactRequestInfo> requests = null;
@@ -112,14 +105,14 @@ public class Modules1Tests : IDisposable
         CallCenter.Instance.NCGetUserInfo(900003, (ret, reply) => card = reply, null);
         TestClient.PumpUntil(() => card != null);
         Assert.Equal("Tutu", card.cardInfo.name);
-        Assert.True(Held<INewUserCard>("mNewUserCardModule").IsFrd);
+        Assert.True(CallCenter.Instance.GetModule<INewUserCard>().IsFrd);
     }
 
     // Request_GetContacts 的类名带下划线, MessageRegister 还没有为它登记消息号
     [Fact]
     public void SocialListPages()
     {
-        ISocial social = Held<ISocial>("mSocialModule");
+        ISocial social = CallCenter.Instance.GetModule<ISocial>();
         social.CurrentDataType = SocialDataType.SDT_GAME_FRIEND;
         social.PageCapacity = 3;
         int total = -1;
@@ -134,7 +127,7 @@ public class Modules1Tests : IDisposable
     public void PlayerTopBarAndSongList()
     {
         TopBarInfo bar = null;
-        Held<IPlayerInfo>("mPlayerInfoModule").SendGetTopBarInfo((ret, info, p) => bar = info, null);
+        CallCenter.Instance.GetModule<IPlayerInfo>().SendGetTopBarInfo((ret, info, p) => bar = info, null);
         TestClient.PumpUntil(() => bar != null);
         Assert.Equal(1000, bar.m_money);
 
@@ -143,7 +136,7 @@ public class Modules1Tests : IDisposable
         CallCenter.Instance.GetUserIDCheckModMusic(() => counted = true);
         CallCenter.Instance.GetCompletedMusicListFromServer(list => songs = list);
         TestClient.PumpUntil(() => counted && songs != null);
-        Assert.Equal(3, Held<IPlayerSettings>("mPlayerSettingsModule").MusicCount);
+        Assert.Equal(3, CallCenter.Instance.GetModule<IPlayerSettings>().MusicCount);
         Assert.Equal(3, songs.Count);
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using Xunit;
 
 // 排行/道具/商城/积分商城/传说服装/活动/冒险 模块对着服务器替身
@@ -21,17 +20,6 @@ public class Modules2Tests : IDisposable
         mServer.Stop();
     }
 
-    // CallCenter 持有的模块
-    static T Module<T>()
-    {
-        foreach (FieldInfo f in typeof(CallCenter).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
-        {
-            if (f.FieldType == typeof(T))
-                return (T)f.GetValue(CallCenter.Instance);
-        }
-        throw new InvalidOperationException(typeof(T).Name);
-    }
-
     [Fact]
     public void RankListAndPlayerAvatar()
     {
@@ -39,10 +27,10 @@ public class Modules2Tests : IDisposable
         CallCenter.Instance.GetRankList((nRet, type, rank, list, total, left, cha) => ranks = list);
         TestClient.PumpUntil(() => ranks != null);
         Assert.Equal("Star", ranks[0].PlayerName);
-        Assert.Equal(ranks.Count, Module<RankModule>().GetSelfRank().Ranking);
+        Assert.Equal(ranks.Count, CallCenter.Instance.GetModule<IRank>().GetSelfRank().Ranking);
 
         AvatarInfo avatar = null;
-        Module<RankModule>().GetSpecifiedPlayerAvatarInfo(null, 2, null, (nRet, a, d) => avatar = a);
+        CallCenter.Instance.GetModule<IRank>().GetSpecifiedPlayerAvatarInfo(null, 2, null, (nRet, a, d) => avatar = a);
         TestClient.PumpUntil(() => avatar != null);
         Assert.Equal(2, avatar.Sex);
     }
@@ -50,7 +38,7 @@ public class Modules2Tests : IDisposable
     [Fact]
     public void SongRankIsServedFromCacheUntilReset()
     {
-        RankModule rank = Module<RankModule>();
+        IRank rank = CallCenter.Instance.GetModule<IRank>();
         int ret = -2;
         SongRankLoaded done = (nRet, infos, t, st, stage, diff) => ret = nRet;
         rank.GetSongRank(default(GameModeType), SongRank.SongRankGlobal, default(SongRankSubType), 101, 1, done);
@@ -71,7 +59,7 @@ public class Modules2Tests : IDisposable
     [Fact]
     public void BuyPropTakesGoldAndShowsInNextList()
     {
-        PropModule prop = Module<PropModule>();
+        IProp prop = CallCenter.Instance.GetModule<IProp>();
         int err = -1, amount = -1;
         prop.BuyProp(1, (res, e, id, n, item) => { err = e; amount = n; }, null);
         TestClient.PumpUntil(() => err != -1);
@@ -95,7 +83,7 @@ public class Modules2Tests : IDisposable
     [Fact]
     public void ShopListByTagRefetchesOnlyWhenDue()
     {
-        ShopModule shop = Module<ShopModule>();
+        IShop shop = CallCenter.Instance.GetModule<IShop>();
         List<ShopItem> items = null;
         shop.GetShopItem((DressTagType)2, 0, (res, err, list, p) => items = list, null);
         TestClient.PumpUntil(() => items != null);
@@ -125,10 +113,10 @@ public class Modules2Tests : IDisposable
         Assert.Equal(500, mall.selfScore);
 
         ReplyExchangeShopItemResultMsg reply = null;
-        Module<ScoreMallModule>().ExchangeScoreMallItem(1, (res, err, r) => reply = r, null);
+        CallCenter.Instance.GetModule<IScoreMall>().ExchangeScoreMallItem(1, (res, err, r) => reply = r, null);
         TestClient.PumpUntil(() => reply != null);
         Assert.Equal(300, reply.score);
-        Assert.Equal(300, Module<ScoreMallModule>().MyScoreMallInfosMsg.selfScore);
+        Assert.Equal(300, CallCenter.Instance.GetModule<IScoreMall>().MyScoreMallInfosMsg.selfScore);
     }
 
     [Fact]
@@ -137,7 +125,7 @@ public class Modules2Tests : IDisposable
         bool listed = false;
         CallCenter.Instance.GetNPCBPList(() => listed = true);
         TestClient.PumpUntil(() => listed);
-        RareBptModule rare = Module<RareBptModule>();
+        IRareBpt rare = CallCenter.Instance.GetModule<IRareBpt>();
         RareBptData cloth = (RareBptData)rare.RareBptList[0];
         Assert.Equal("Phoenix dress", cloth.name);
 
@@ -152,7 +140,7 @@ public class Modules2Tests : IDisposable
     [Fact]
     public void ActivityRewardIsClaimedOnce()
     {
-        ActivityCenterModule center = Module<ActivityCenterModule>();
+        IActivityCenter center = CallCenter.Instance.GetModule<IActivityCenter>();
         MyActivityUIInfosResult acts = null;
         center.GetAllActivityInfosList((res, err, r, p) => acts = r, null);
         TestClient.PumpUntil(() => acts != null);
@@ -169,7 +157,7 @@ public class Modules2Tests : IDisposable
     [Fact]
     public void AdventureStartAndPackOpensOnce()
     {
-        AdventureModule adv = Module<AdventureModule>();
+        IAdventure adv = CallCenter.Instance.GetModule<IAdventure>();
         int got = -1;
         adv.RequestAdventureInfo(default(GameModeType), false, (res, err, main, limited, rank, p) => got = err, null);
         TestClient.PumpUntil(() => got != -1);

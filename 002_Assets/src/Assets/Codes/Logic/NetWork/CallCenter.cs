@@ -206,4 +206,16 @@ public partial class CallCenter
         CreateModules1();
         CreateModules2();
     }
+
+    // 界面取模块的唯一入口, 按模块的接口取: CallCenter.Instance.GetModule<IMail>()
+    public T GetModule<T>() where T : class
+    {
+        foreach (GameModule module in mModules)
+        {
+            T found = module as T;
+            if (found != null)
+                return found;
+        }
+        return null;
+    }
 }
