@@ -18,7 +18,8 @@ namespace UnityEngine
         }
 
         // A copy of the original; a GameObject's copy is a new object of the same name ("(Clone)") placed at
-        // the position, without the original's components (a plain stand-in has no prefab to copy them from).
+        // the position, carrying the same component types, their fields made anew as a prefab's would be; as in
+        // Unity, the copy's Awake and OnEnable run at once (Start, Update… are left to whoever plays the host).
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             GameObject go = original as GameObject;
@@ -28,7 +29,19 @@ namespace UnityEngine
             GameObject copy = new GameObject(go.name + "(Clone)");
             copy.transform.localPosition = position;
             copy.transform.localRotation = rotation;
+            foreach (Component c in go.Components)
+            {
+                if (!(c is Transform))
+                    copy.AddComponent(c.GetType());
+            }
+            copy.SendMessage("Awake");
+            copy.SendMessage("OnEnable");
             return copy;
+        }
+
+        public static Object Instantiate(Object original)
+        {
+            return Instantiate(original, Vector3.zero, Quaternion.identity);
         }
 
         // "if (obj)": the object exists.

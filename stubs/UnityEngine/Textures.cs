@@ -94,10 +94,52 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new()
         {
-            T component = new T();
+            return (T)AddComponent(typeof(T));
+        }
+
+        // As a deserialised prefab would, each public Component or GameObject field of the new component gets a
+        // blank object of that type, a child of this one named after the field.
+        [ThreadStatic]
+        private static List<Type> sFilling;
+
+        public Component AddComponent(Type type)
+        {
+            Component component = (Component)Activator.CreateInstance(type);
             component.gameObject = this;
             m_Components.Add(component);
+            if (type == typeof(Transform))
+                return component;
+            if (sFilling == null)
+                sFilling = new List<Type>();
+            sFilling.Add(type);
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public))
+            {
+                Type ft = field.FieldType;
+                if (field.GetValue(component) != null || field.IsInitOnly || ft.IsAbstract || ft.ContainsGenericParameters)
+                    continue;
+                if (ft != typeof(GameObject) && (!typeof(Component).IsAssignableFrom(ft) || ft.GetConstructor(Type.EmptyTypes) == null || sFilling.Contains(ft)))
+                    continue;
+                GameObject child = new GameObject(field.Name);
+                child.transform.parent = transform;
+                field.SetValue(component, ft == typeof(GameObject) ? (object)child : child.GetComponent(ft) ?? child.AddComponent(ft));
+            }
+            sFilling.RemoveAt(sFilling.Count - 1);
             return component;
+        }
+
+        public Component GetComponent(Type type)
+        {
+            foreach (Component c in m_Components)
+            {
+                if (type.IsInstanceOfType(c))
+                    return c;
+            }
+            return null;
+        }
+
+        internal IEnumerable<Component> Components
+        {
+            get { return m_Components; }
         }
 
         public T GetComponent<T>() where T : Component
@@ -109,6 +151,28 @@ namespace UnityEngine
                     return t;
             }
             return null;
+        }
+
+        // As Unity's: each component's method of that name taking no parameter, or one that the value fits.
+        public void SendMessage(string methodName, object value)
+        {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DoNotWrapExceptions;
+            foreach (Component c in m_Components.ToArray())
+            {
+                foreach (MethodInfo m in c.GetType().GetMethods(flags))
+                {
+                    ParameterInfo[] ps = m.GetParameters();
+                    if (m.Name != methodName || ps.Length > 1)
+                        continue;
+                    if (ps.Length == 0)
+                        m.Invoke(c, null);
+                    else if (ps[0].ParameterType.IsInstanceOfType(value))
+                        m.Invoke(c, new object[] { value });
+                    else
+                        continue;
+                    break;
+                }
+            }
         }
 
         public void SendMessage(string methodName)

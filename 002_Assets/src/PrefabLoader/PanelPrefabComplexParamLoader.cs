@@ -8,9 +8,17 @@ public class PanelPrefabComplexParamLoader : MonoBehaviour
 
     public void OnEnterUI()
     {
+        GameObject panel = NGUITools.AddChild(uiRoot.gameObject, (GameObject)Resources.Load(panelResPath));
+        mDynmiacPanel = panel.transform;
+        panel.SendMessage("OnEnterUI", this);
     }
 
     public void OnLeaveUI()
     {
+        if (mDynmiacPanel == null)
+            return;
+        mDynmiacPanel.gameObject.SendMessage("OnLeaveUI");
+        Destroy(mDynmiacPanel.gameObject);
+        mDynmiacPanel = null;
     }
 }

@@ -8,9 +8,17 @@ public class PanelPrefabLoader : MonoBehaviour
 
     private void OnEnterUI()
     {
+        GameObject panel = NGUITools.AddChild(uiRoot.gameObject, (GameObject)Resources.Load(panelResPath));
+        mDynmiacPanel = panel.transform;
+        panel.SendMessage("OnEnterUI", uiRoot.gameObject);
     }
 
     private void OnLeaveUI()
     {
+        if (mDynmiacPanel == null)
+            return;
+        mDynmiacPanel.gameObject.SendMessage("OnLeaveUI");
+        Destroy(mDynmiacPanel.gameObject);
+        mDynmiacPanel = null;
     }
 }
