@@ -23,4 +23,9 @@ public static class NGUITools
         }
         return go;
     }
+
+    // NGUI plays the clip here; there is no sound here.
+    public static void PlaySound(AudioClip clip)
+    {
+    }
 }

@@ -175,12 +175,15 @@ namespace UnityEngine
             }
         }
 
+        // As Unity's, a private method of a base class counts too (an NGUI click reaches MonoBehaviourClicker.OnClick).
         public void SendMessage(string methodName)
         {
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DoNotWrapExceptions;
             foreach (Component c in m_Components.ToArray())
             {
-                MethodInfo m = c.GetType().GetMethod(methodName, flags, null, Type.EmptyTypes, null);
+                MethodInfo m = null;
+                for (Type t = c.GetType(); t != null && m == null; t = t.BaseType)
+                    m = t.GetMethod(methodName, flags, null, Type.EmptyTypes, null);
                 if (m != null)
                     m.Invoke(c, null);
             }

@@ -6,7 +6,13 @@ public abstract class MonoBehaviourClicker : MonoBehaviour
     {
     }
 
+    // NGUI 的点击: 界面锁住时丢弃, 否则交给 OnClick_Lock
     private void OnClick()
     {
+        if (UILocker.IsLocked)
+        {
+            return;
+        }
+        OnClick_Lock();
     }
 }

@@ -105,8 +105,16 @@ public static partial class UILocker
         TaskList.Add(Run((SimpleCall)obj));
     }
 
+    // 全部解锁后撤下锁定时盖上的截屏背景
     static void PushUnlockMsgs()
     {
+        UICaptureScreen.Instance.gameObject.SetActive(false);
+    }
+
+    // 还有锁没解开: 界面不接受点击
+    public static bool IsLocked
+    {
+        get { return s_Lockers != null && s_Lockers.Count > 0; }
     }
 
     static IEnumerator Run(SimpleCall call)

@@ -1,0 +1,7 @@
+// Stand-in for the Unity engine: only the members the game's files call.
+namespace UnityEngine
+{
+    public class AudioClip : Object
+    {
+    }
+}
