@@ -6,6 +6,11 @@ namespace UnityEngine
 {
     public static class Resources
     {
+        // Unity frees the asset's memory here; a plain asset has none to free.
+        public static void UnloadAsset(Object assetToUnload)
+        {
+        }
+
         public static Object Load(string path)
         {
             string name = path.Substring(path.LastIndexOf('/') + 1);

@@ -10,7 +10,11 @@ public class SetZ0 : MonoBehaviour
     {
     }
 
+    // 动画之后把 z 归零
     void LateUpdate()
     {
+        Vector3 pos = transform.localPosition;
+        pos.z = 0;
+        transform.localPosition = pos;
     }
 }

@@ -6,5 +6,9 @@ public class ForceUnloadTexture : MonoBehaviour
 
     private void Start()
     {
+        foreach (Texture tex in textureToUnload)
+        {
+            Resources.UnloadAsset(tex);
+        }
     }
 }

@@ -39,7 +39,7 @@ public partial class UIImgTextSprite : MonoBehaviour
 
 	private void Awake()
 	{
-
+		UpdateText();
 	}
 
 	private void Update()

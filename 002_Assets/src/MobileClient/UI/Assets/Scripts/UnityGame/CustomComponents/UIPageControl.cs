@@ -19,7 +19,7 @@ public partial class UIPageControlComp : MonoBehaviour
 	private bool mPageDownEnable;
 	
 	public PageHasChanged pageChangeHandler;
-	Dictionary<int, ArrayList> itemDic;
+	Dictionary<int, ArrayList> itemDic = new Dictionary<int, ArrayList>();
 	private PageChangeTo mPageChangeState;
 
     public ArrayList pageData

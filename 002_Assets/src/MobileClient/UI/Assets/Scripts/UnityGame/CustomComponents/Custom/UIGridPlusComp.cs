@@ -32,7 +32,7 @@ public class UIGridPlusComp : MonoBehaviour
 
     public bool animateSmoothly = false;
 
-    public bool repositionNow { set { } }
+    public bool repositionNow { set { if (value) mReposition = true; } }
 
     void Start()
     {
@@ -49,6 +49,11 @@ public class UIGridPlusComp : MonoBehaviour
 
     void Update()
     {
+        if (mReposition)
+        {
+            mReposition = false;
+            Reposition();
+        }
     }
 
     [ContextMenu("Execute")]

@@ -12,8 +12,12 @@ public class FixNoticeBack : MonoBehaviour {
 
     public void Init()
     {
+        spr = GetComponent<UISprite>();
     }
 	// Update is called once per frame
+	// 背景与参照部件同大小, 让出页签按钮的宽度
 	void Update () {
+        Vector3 size = widget.transform.localScale;
+        spr.transform.localScale = new Vector3(size.x - tabButtonWidth, size.y, 1f);
 	}
 }
