@@ -53,14 +53,15 @@ public class SwitchTests : IDisposable
         mServer.ForcedErrors[typeof(RequestGetScoreMallInfoMsg)] = GameServer.ERROR_NOT_FOUND;
         mServer.ForcedErrors[typeof(RequestGetContactCardInfo)] = GameServer.ERROR_NOT_FOUND;
 
-        bool called = false;
-        SwitchStateHelper.SwitchState(MainStateManager.State.ScoreMall, (res, ret) => called = true);
-        TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
-        Assert.False(called);
-        SwitchStateHelper.SwitchState(MainStateManager.State.PrepareUI, null);     // 米大师未支付: 不进准备界面
-        Assert.Empty(DataManager.Instance.PA_payment_status);
-
         int err = 0;
+        SwitchStateHelper.SwitchState(MainStateManager.State.ScoreMall, (res, ret) => err = ret);
+        TestClient.PumpUntil(() => err != 0);
+        Assert.Equal(GameServer.ERROR_NOT_FOUND, err);
+        SwitchStateHelper.SwitchState(MainStateManager.State.PrepareUI, null);     // 米大师未支付: 不进准备界面
+        SwitchStateHelper.SwitchStateImm(MainStateManager.State.PrepareUI, false);
+        Assert.Equal(MainStateManager.State.Lobby, Current);
+
+        err = 0;
         DataManager.Instance.reload_userinfo = true;
         SwitchStateHelper.SwitchState(MainStateManager.State.UserInfo, (res, ret) => err = ret);
         TestClient.PumpUntil(() => err != 0);

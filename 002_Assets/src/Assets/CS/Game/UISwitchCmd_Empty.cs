@@ -112,6 +112,7 @@ using UnityEngine;
 		{
 			if (result != CallCenter.ResultType.SUCCEED || err != 0)
 			{
+				SwitchStateHelper.ReportNetResult(result, err);
 				return;
 			}
 
@@ -195,6 +196,7 @@ using UnityEngine;
 		{
 			if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
 			{
+				SwitchStateHelper.ReportNetResult(result, errorCode);
 				return;
 			}
 	        
@@ -257,6 +259,7 @@ using UnityEngine;
 		{
 			if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
 			{
+				SwitchStateHelper.ReportNetResult(result, errorCode);
 				return;
 			}
 
@@ -289,9 +292,11 @@ using UnityEngine;
 				else
 				{
 					Debug.LogError("Got an error: " + errorCode);
+					SwitchStateHelper.ReportNetResult(result, errorCode);
 					return;
 				}
 			}
+			SwitchStateHelper.ReportNetResult(result, errorCode);
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
@@ -377,6 +382,11 @@ using UnityEngine;
 
 		void GetAllPromoteInfoCallback(CallCenter.ResultType res, int errorCode, object param)
 		{
+			if (res != CallCenter.ResultType.SUCCEED || errorCode != 0)
+			{
+				SwitchStateHelper.ReportNetResult(res, errorCode);
+				return;
+			}
 			TriggerReadyToSwitchCallback();
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
@@ -394,6 +404,11 @@ using UnityEngine;
 
 		void GetAllPromoteInfoCallback(CallCenter.ResultType res, int errorCode, object param)
 		{
+			if (res != CallCenter.ResultType.SUCCEED || errorCode != 0)
+			{
+				SwitchStateHelper.ReportNetResult(res, errorCode);
+				return;
+			}
 			TriggerReadyToSwitchCallback();
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
@@ -442,6 +457,10 @@ using UnityEngine;
 				DataManager.Instance.FriendRankingState = DataManager.Instance.fr_challege_rank_msg.mRankingType;
 				TriggerReadyToSwitchCallback();
 			}
+			else
+			{
+				SwitchStateHelper.ReportNetResult(CallCenter.ResultType.SUCCEED, nRet);
+			}
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
@@ -462,6 +481,7 @@ using UnityEngine;
 			{
 				Debug.LogWarning(string.Format("ContactGetRequest fail, ErrorCode {0}", nRet));
 				ECMsgBox.Instance.Show(string.Format("AbendMessageBox{0}", nRet), null, null);
+				SwitchStateHelper.ReportNetResult(CallCenter.ResultType.SUCCEED, nRet);
 				return;
 			}
 			else
@@ -512,6 +532,7 @@ using UnityEngine;
 
 			if (ret != 0)
 			{
+				SwitchStateHelper.ReportNetResult(CallCenter.ResultType.SUCCEED, ret);
 				return;
 			}
 
@@ -578,6 +599,7 @@ using UnityEngine;
 				{
 					if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
 					{
+						SwitchStateHelper.ReportNetResult(result, errorCode);
 						return;
 					}
 					TriggerReadyToSwitchCallback();

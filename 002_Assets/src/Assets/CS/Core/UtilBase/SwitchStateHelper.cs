@@ -58,6 +58,11 @@ using UnityEngine;
             {
                 MainStateManager.Instance.PushState();
             }
+            if (destState == MainStateManager.State.PrepareUI)
+            {
+                SwitchToPrepareUI();     // 准备界面的支付检查不能跳过
+                return;
+            }
             MainStateManager.Instance.SwitchState(destState);
         }
 
@@ -138,7 +143,7 @@ using UnityEngine;
 
         static void OnLoadAdventureAndWorldMapConfigErrorConfirm(object param)
         {
-
+            LoadAdventureAndWorldMapConfigErrorCallback();
         }
 
         static void SwitchToBuyInGameProp()
@@ -153,6 +158,7 @@ using UnityEngine;
                 return;
             }
             MainStateManager.Instance.SwitchState(MainStateManager.State.BuyInGamePropUI);
+            ReportNetResult(result, errorCode);
         }
 
         static ConditionMethod adventureInfoReady = () => DataManager.Instance.AdventureInfo != null;
@@ -161,7 +167,7 @@ using UnityEngine;
 
         static void SwitchToSelectAdventure()
         {
-
+            CallCenter.Instance.GetModule<IAdventure>().RequestAdventureInfo(default(GameModeType), false, OnAdventureDataLoaded, null);
         }
 
         static void OnAdventureDataLoaded1(CallCenter.ResultType result, int errorCode, MainAdventureData main_data, List<LimitedAdventureData> limited_list, CumulativeRankData rank_data, object param)
@@ -178,7 +184,7 @@ using UnityEngine;
 
         static void SwitchToAdventureInfo()
         {
-
+            CallCenter.Instance.GetModule<IAdventure>().GetPacksInfo(SwitchToAdventureInfoCallback, 0, CallCenter.Instance.GetSelectionAdventure());
         }
 
         static void OnGetWorldMapInfo(CallCenter.ResultType result, int ret, List<WorldMapStationDynamicInfo> stationDynamicInfos, int animationId, object param)
@@ -198,7 +204,7 @@ using UnityEngine;
             TaskManager.Instance.DispatchTask(adventureInfoReady, requestAdventureInfo, adventureInfoMissing);
         }
 
-        static void ReportNetResult(CallCenter.ResultType result, int nRet)
+        internal static void ReportNetResult(CallCenter.ResultType result, int nRet)
         {
             if (result == CallCenter.ResultType.SUCCEED)
             {
@@ -333,11 +339,14 @@ using UnityEngine;
 
         static void OnStageLoadFailed(object param)
         {
-
+            Debug.LogError("Stage not found: " + param);
+            OnLoadAdventureAndWorldMapConfigErrorConfirm(param);
         }
 
+        // 没有次数不能玩: 回大厅
         static void OnCannotPlayCallback(object param)
         {
+            SwitchStateWithoutAni(MainStateManager.State.Lobby, null);
         }
 
         // 体力不足: 去道具商店
@@ -350,10 +359,18 @@ using UnityEngine;
 
         static void SwitchToGiftBag()
         {
+            CallCenter.Instance.OpenAdvPacks(OnOpenAdvPacks);
         }
 
         static void OnOpenAdvPacks(CallCenter.ResultType result, int errorCode, List<RewardInfo> reward_list)
         {
+            ReportNetResult(result, errorCode);
+            if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+            {
+                return;
+            }
+            CallCenter.Instance.AdventurePackList(CallCenter.Instance.GetSelectionAdventure(), true);
+            MainStateManager.Instance.SwitchState(MainStateManager.State.GiftBag);
         }
 
         static void OnGetPropsInfo(CallCenter.ResultType result, int errorCode, List<PropInfo> propsInfo)
@@ -368,6 +385,7 @@ using UnityEngine;
         static void SwitchToBeginChallenge()
         {
             MainStateManager.Instance.SwitchState(MainStateManager.State.BeginChallenge);
+            ReportNetResult(CallCenter.ResultType.SUCCEED, 0);
         }
         #endregion
 
@@ -380,6 +398,7 @@ using UnityEngine;
             }
 
             MainStateManager.Instance.SwitchState(MainStateManager.State.PassedAdventureListUI);
+            ReportNetResult(CallCenter.ResultType.SUCCEED, 0);
         }
         static void PassedAdventureListUI(CallCenter.ResultType result, int errorCode)
         {
@@ -404,6 +423,7 @@ using UnityEngine;
         {
             if (result != CallCenter.ResultType.SUCCEED)
             {
+                ReportNetResult(result, errorCode);
                 return;
             }
             else
@@ -414,6 +434,7 @@ using UnityEngine;
 
         static void OnSellListGeted2(CallCenter.ResultType result, int errorCode, List<SellPropInfo> sellProps, object param)
         {
+            ReportNetResult(result, errorCode);
             if (result != CallCenter.ResultType.SUCCEED)
             {
                 return;
@@ -427,6 +448,7 @@ using UnityEngine;
 
         static void SwitchToPrepareUI()
         {
+            OriginSwitch(MainStateManager.State.PrepareUI);
         }
 
         static void OnInviteListGeted(string tips, List<MobilePlayerInvitePartnerInfo> data, CachInvitePartnerData cach_data, object param)
@@ -461,6 +483,7 @@ using UnityEngine;
             else
             {
                 MainStateManager.Instance.SwitchState(MainStateManager.State.UserInfo, cached_data);
+                ReportNetResult(CallCenter.ResultType.SUCCEED, 0);
             }
         }
 
@@ -473,6 +496,7 @@ using UnityEngine;
                 fake_data.vip_info = new VipInfo();
                 fake_data.vip_info.effective_vip_exp = DataManager.Instance.UserInfo.EffectiveVipExp;
                 MainStateManager.Instance.SwitchState(MainStateManager.State.UserInfo, fake_data);
+                ReportNetResult(CallCenter.ResultType.SUCCEED, 0);
                 return;
             }
 
@@ -504,6 +528,7 @@ using UnityEngine;
             {
                 MainStateManager.Instance.SwitchState(MainStateManager.State.ChatContent, new object[] { cached_data, cachedAvatas[peer_accid], cachedClothRank[peer_accid], peer_accid });
                 DataCenter.Set("CHAT_TARGETPLAYER_RANK", cachedClothRank[peer_accid]);
+                ReportNetResult(CallCenter.ResultType.SUCCEED, 0);
             }
         }
 

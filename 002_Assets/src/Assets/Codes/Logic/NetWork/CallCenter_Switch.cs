@@ -76,12 +76,14 @@ public partial class CallCenter
         SendAndNotify(new RequestWeeklyChallengeLevelList(), callback, param);
     }
 
-    // 回复到达(或失败)后调用无参的回调
+    // 回复到达后调用无参的回调; 超时或失败报告给切换的回调
     private void SendAndNotify(RequestMessage msg, ResultMethod callback, object param)
     {
         SendRequest(msg, delegate(ResultType result, ReplyMessage reply, object p)
         {
-            if (callback != null)
+            if (result != ResultType.SUCCEED)
+                SwitchStateHelper.ReportNetResult(result, 0);
+            else if (callback != null)
                 callback();
         }, param);
     }

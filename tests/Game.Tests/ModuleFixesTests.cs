@@ -1,0 +1,42 @@
+using System;
+using Xunit;
+
+// 模块、切换和服务器替身的修正
+[Collection("server")]
+public class ModuleFixesTests : IDisposable
+{
+    readonly GameServer mServer = new GameServer();
+
+    public ModuleFixesTests()
+    {
+        mServer.Start(0);
+        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
+    }
+
+    public void Dispose()
+    {
+        CallCenter.Instance.Close();
+        mServer.Stop();
+    }
+
+    [Fact]
+    public void FailedPreRequestReportsItsErrorToItsOwnCallbackOnly()
+    {
+        MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
+        mServer.ForcedErrors[typeof(RequestGetScoreMallInfoMsg)] = GameServer.ERROR_NOT_FOUND;
+        int calls = 0;
+        int err = 0;
+        SwitchStateHelper.SwitchState(MainStateManager.State.ScoreMall, delegate(CallCenter.ResultType res, int ret)
+        {
+            calls++;
+            err = ret;
+        });
+        TestClient.PumpUntil(() => calls > 0);
+        Assert.Equal(MainStateManager.State.Lobby, MainStateManager.Instance.CurState.state);
+
+        SwitchStateHelper.SwitchState(MainStateManager.State.WorldMatchList, null);
+        TestClient.PumpUntil(() => MainStateManager.Instance.CurState.state == MainStateManager.State.WorldMatchList);
+        Assert.Equal(1, calls);
+        Assert.Equal(GameServer.ERROR_NOT_FOUND, err);
+    }
+}
