@@ -39,4 +39,19 @@ public class ModuleFixesTests : IDisposable
         Assert.Equal(1, calls);
         Assert.Equal(GameServer.ERROR_NOT_FOUND, err);
     }
+
+    [Fact]
+    public void WalletShowsWhatTheServerHoldsAfterABuy()
+    {
+        int err = -1;
+        CallCenter.Instance.GetModule<IProp>().BuyProp(1, delegate(CallCenter.ResultType res, int e, int id, int n, ItemResult item)
+        {
+            err = e;
+        }, null);
+        TestClient.PumpUntil(() => err != -1);
+        Assert.Equal(0, err);
+        MobileCharInfo held = mServer.FindAccount(DataManager.Instance.UserInfo.AccountID).Role;
+        Assert.Equal(held.game_money, DataManager.Instance.CharInfo.game_money);
+        Assert.True(held.game_money < mServer.Data.GetProperty("role").GetProperty("game_money").GetInt32());
+    }
 }

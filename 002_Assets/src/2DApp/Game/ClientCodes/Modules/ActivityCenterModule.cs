@@ -86,6 +86,8 @@ public class ActivityCenterModule : GameModule, IActivityCenter
         ReplyGetActivityRewardsMsg reply = msg as ReplyGetActivityRewardsMsg;
         if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
             ChangeActivityInfosStatus((int)args[0], (ActivityStatusType)reply.nowActivityStatus);
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+            PropModule.UpdateCharMoney(reply.money, reply.diamond);
         OnRecvGetActivityRewardCallback callback = (OnRecvGetActivityRewardCallback)args[1];
         if (callback != null)
             callback(res, reply != null ? reply.Ret : -1, reply, args[2]);
@@ -136,6 +138,8 @@ public class ActivityCenterModule : GameModule, IActivityCenter
             if (item != null)
                 item.ActivityStatus = (DailyActStatusType)reply.nowActivityStatus;
         }
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+            PropModule.UpdateCharMoney(reply.money, reply.diamond);
         OnRecvGetDailyActRewardCallback callback = (OnRecvGetDailyActRewardCallback)args[1];
         if (callback != null)
             callback(res, reply != null ? reply.Ret : -1, reply, args[2]);
@@ -174,6 +178,8 @@ public class ActivityCenterModule : GameModule, IActivityCenter
     {
         object[] args = (object[])param;
         ReplyGetDailyActivityRewardResultMsg reply = msg as ReplyGetDailyActivityRewardResultMsg;
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+            PropModule.UpdateCharMoney(reply.gameMoney, reply.diamond);
         OnGetDailyActivityRewardCB cb = (OnGetDailyActivityRewardCB)args[0];
         if (cb != null)
             cb(res != CallCenter.ResultType.SUCCEED ? -1 : reply.Ret, (int)args[1]);
@@ -416,7 +422,9 @@ public partial class AdventureModule : GameModule, IAdventure
     /// </summary>
     private void StartAdventureUpdateCharInfo(int ret, int stamina, System.DateTime lastGrowthTime, int money, int diamonds, long staminaGrowTime)
     {
-        // 客户端还没有角色数据的存放处: 新的体力/金币/钻石随回复交给 StartAdventureEnterGame
+        if (ret == 0)
+            PropModule.UpdateCharMoney(money, diamonds);
+        // 新的体力/金币/钻石也随回复交给 StartAdventureEnterGame
         if (mEnterGameClass is StartAdventureEnterGame && ret == 0)
         {
             StartAdventureEnterGame data = (StartAdventureEnterGame)mEnterGameClass;
@@ -544,6 +552,8 @@ public partial class AdventureModule : GameModule, IAdventure
 
     private void FixSkipStageData(ReplySkipStageResult result)
     {
+        if (result.Ret == 0)
+            PropModule.UpdateCharMoney(result.money, -1);
         if (mMainData != null && result.Ret == 0)
         {
             mMainData.CurStageIndex = result.AfterStage;
@@ -581,6 +591,8 @@ public partial class AdventureModule : GameModule, IAdventure
     private void OnResetAdvReply(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyResetAdvResult reply = msg as ReplyResetAdvResult;
+        if (reply != null && reply.Ret == 0)
+            PropModule.UpdateCharMoney(reply.mGameMoney, -1);
         OnResetAdvResult callback = (OnResetAdvResult)param;
         if (callback != null)
             callback(res != CallCenter.ResultType.SUCCEED ? -1 : reply.Ret);
@@ -603,6 +615,8 @@ public partial class AdventureModule : GameModule, IAdventure
         ReplyOpenAdvPacksResult reply = msg as ReplyOpenAdvPacksResult;
         if (reply != null && reply.Result == 0)
             mGiftRewardList = reply.reward_list ?? new List<RewardInfo>();
+        if (reply != null && reply.Result == 0)
+            PropModule.UpdateCharMoney(reply.gameMoney, reply.Diamond);
         OnOpenAdvPacksCallback callback = (OnOpenAdvPacksCallback)param;
         if (callback != null)
             callback(res, reply != null ? reply.Result : -1, reply != null ? reply.reward_list : null);
@@ -620,6 +634,8 @@ public partial class AdventureModule : GameModule, IAdventure
         ReplyOpenRankPacksResult reply = msg as ReplyOpenRankPacksResult;
         if (reply != null && reply.Result == 0)
             mGiftRewardList = reply.reward_list ?? new List<RewardInfo>();
+        if (reply != null && reply.Result == 0)
+            PropModule.UpdateCharMoney(reply.gameMoney, reply.Diamond);
         OnOpenAdvPacksCallback callback = (OnOpenAdvPacksCallback)param;
         if (callback != null)
             callback(res, reply != null ? reply.Result : -1, reply != null ? reply.reward_list : null);

@@ -158,6 +158,8 @@ public class MessageWindowModule : GameModule, IMessageWindow
     {
         BuyContactNumCallback callback = (BuyContactNumCallback)param;
         ReplyBuyContactNumResult reply = msg as ReplyBuyContactNumResult;
+        if (reply != null && reply.nRet == 0)
+            PropModule.UpdateCharMoney(-1, reply.curr_diamond);
         OperationResultData_ForUI result = new OperationResultData_ForUI();
         result.result = res;
         result.errorCode = reply != null ? reply.nRet : FailedCode;

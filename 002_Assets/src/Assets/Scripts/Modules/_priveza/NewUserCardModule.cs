@@ -69,6 +69,8 @@ public class NewUserCardModule : GameModule, INewUserCard
     {
         OnGetBuyChallengeCountCallback callback = (OnGetBuyChallengeCountCallback)param;
         ReplyBuyChallengeCount reply = msg as ReplyBuyChallengeCount;
+        if (reply != null && reply.nRet == 0)
+            PropModule.UpdateCharMoney(reply.game_money, -1);
         if (callback != null)
             callback(res, reply != null ? reply.nRet : FailedCode);
     }
@@ -117,6 +119,8 @@ public class NewUserCardModule : GameModule, INewUserCard
     {
         OnSendGiftCallback cb = (OnSendGiftCallback)param;
         ReplySendGift reply = msg as ReplySendGift;
+        if (reply != null && reply.nRet == 0)
+            PropModule.UpdateCharMoney(reply.player_gold_count, reply.player_diamond_count);
         if (cb != null)
             cb(reply != null ? reply.nRet : FailedCode, reply);
     }

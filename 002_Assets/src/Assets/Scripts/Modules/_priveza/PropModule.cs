@@ -216,8 +216,16 @@ public class PropModule : GameModule, IProp
         isExpired = true;
     }
 
-    void UpdateCharMoney(int totalGold, int totalDiamond)
+    // 回复带回的金币/钻石写入角色数据; -1 不变
+    public static void UpdateCharMoney(int totalGold, int totalDiamond)
     {
+        MobileCharInfo info = DataManager.Instance.CharInfo;
+        if (info == null)
+            return;
+        if (totalGold >= 0)
+            info.game_money = totalGold;
+        if (totalDiamond >= 0)
+            info.diamond = totalDiamond;
     }
 
     #region 获取出售道具列表
@@ -305,6 +313,8 @@ public class PropModule : GameModule, IProp
         RequestBuyPropCallBack callback = (RequestBuyPropCallBack)args[0];
         if (callback == null)
             return;
+        if (result == CallCenter.ResultType.SUCCEED && errorCode == 0 && info != null)
+            UpdateCharMoney(info.m_money, info.m_diamond);
         if (result != CallCenter.ResultType.SUCCEED)
             callback(result, -1, 0, 0, 0, args[1]);
         else

@@ -177,6 +177,8 @@ public class RareBptModule : GameModule, IRareBpt
     private void OnPromoteBptLevelGeted(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyPromoteBptLevel reply = msg as ReplyPromoteBptLevel;
+        if (reply != null && reply.nRet == 0)
+            PropModule.UpdateCharMoney(reply.game_money, reply.diamond);
         Item item = reply != null ? reply.item : null;
         OnPromoted(res, reply != null ? reply.nRet : -1, item, reply != null ? reply.item_temp : null, param, true);
     }
@@ -206,6 +208,8 @@ public class RareBptModule : GameModule, IRareBpt
     private void OnPromoteStarLevelGeted(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyPromoteStarLevel reply = msg as ReplyPromoteStarLevel;
+        if (reply != null && reply.nRet == 0)
+            PropModule.UpdateCharMoney(reply.game_money, reply.diamond);
         OnPromoted(res, reply != null ? reply.nRet : -1, reply != null ? reply.item : null, null, param, false);
     }
     #endregion
@@ -222,6 +226,8 @@ public class RareBptModule : GameModule, IRareBpt
     private void OnAccelPromoteStarLevelGeted(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyAccelPromoteStarLevel reply = msg as ReplyAccelPromoteStarLevel;
+        if (reply != null && reply.nRet == 0)
+            PropModule.UpdateCharMoney(reply.game_money, reply.diamond);
         OnPromoted(res, reply != null ? reply.nRet : -1, reply != null ? reply.item : null, null, param, false);
     }
 

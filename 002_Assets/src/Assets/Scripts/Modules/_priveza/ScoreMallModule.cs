@@ -116,6 +116,7 @@ public class ScoreMallModule : GameModule, IScoreMall
                 mScoreMallInfosMsg.selfScore = reply.score;
                 mScoreMallInfosMsg.raffleCost = reply.raffleCost;
             }
+            PropModule.UpdateCharMoney(reply.gameMoney, reply.diamonds);
             TriggerMagicLampCallback(reply.magic_lamp_info_list);
         }
         if (callback != null)

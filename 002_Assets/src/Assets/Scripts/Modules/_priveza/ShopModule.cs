@@ -190,6 +190,8 @@ public class ShopModule : GameModule, IShop
         object[] args = (object[])param;
         CallBack_ForUI<object> callback = (CallBack_ForUI<object>)args[0];
         Reply_PurchaseResult reply = msg as Reply_PurchaseResult;
+        if (reply != null && reply.nRet == 0)
+            PropModule.UpdateCharMoney(reply.GameMoney, reply.Diamond);
         if (callback != null)
             callback(res, res != CallCenter.ResultType.SUCCEED ? -1 : reply.nRet, reply, args[1]);
     }
