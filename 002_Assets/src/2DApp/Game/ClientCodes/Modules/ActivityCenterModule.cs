@@ -298,8 +298,28 @@ public partial class AdventureModule : GameModule, IAdventure
         return isFinishedAdv;
     }
 
+    // 进游戏失败: 丢掉为这次挑战缓存的加载
     public static void ClearLoadingProgress(int cache)
     {
+        if (cache == 1)
+            Game.TEMP_CHALLENGE_CAHE = 0;
+    }
+
+    // 界面回调用的结果: 请求失败时错误码为 -1
+    private static OperationResultData_ForUI ResultData(CallCenter.ResultType res, int errorCode)
+    {
+        OperationResultData_ForUI data = new OperationResultData_ForUI();
+        data.result = res;
+        data.errorCode = res != CallCenter.ResultType.SUCCEED ? -1 : errorCode;
+        return data;
+    }
+
+    // 取订单号的回复: 成功返回订单号, 失败返回 -1 和错误码
+    private static long OrderOf(CallCenter.ResultType res, ReplyMessage msg, out int errorCode)
+    {
+        ReplyOrderSequenceResult reply = msg as ReplyOrderSequenceResult;
+        errorCode = reply != null ? reply.nRet : -1;
+        return res == CallCenter.ResultType.SUCCEED && reply.nRet == 0 ? reply.orderSequence : -1;
     }
 
     // 取订单号的回复: 失败时以错误码回调 OnStartAdventureResult
@@ -530,10 +550,24 @@ public partial class AdventureModule : GameModule, IAdventure
     /// </summary>
     public void SendGameResult(GameResultReply callback, GameResultDataToServer data)
     {
+        RequestSendGameResult req = new RequestSendGameResult();
+        req.Result = data;
+        CallCenter.Instance.SendRequest(req, OnGameResultReply, callback);
     }
 
+    // 结算: 主线进度和新的金币以回复为准
     private void OnGameResultReply(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        ReplyGameResultReply reply = msg as ReplyGameResultReply;
+        if (res == CallCenter.ResultType.SUCCEED && reply.Result == 0)
+        {
+            PropModule.UpdateCharMoney(reply.refresh_gold, -1);
+            if (mMainData != null && reply.IsAdventureComplete)
+                mMainData.Finished = isFinishedAdv = true;
+        }
+        GameResultReply callback = (GameResultReply)param;
+        if (callback != null)
+            callback(res, reply);
     }
 
     /// <summary>
@@ -646,41 +680,104 @@ public partial class AdventureModule : GameModule, IAdventure
      */
     private void RequestChaFrdUpdateCharInfo(int ret, long staminaGrowTime, int stamina)
     {
+        // 新的体力随回复交给 RequestChaFrdEnterGame
+        if (mEnterGameClass is RequestChaFrdEnterGame && ret == 0)
+        {
+            RequestChaFrdEnterGame data = (RequestChaFrdEnterGame)mEnterGameClass;
+            data.oldStamina = stamina;
+            data.oldStaminaGrowTime = staminaGrowTime;
+        }
     }
 
 
     /*选曲改写部分开始*/
     public void RequestChaFrdSelectedSongPreCheck(RequestChaFrdEnterGame adventureData, ChaFrdSelectedSongResultReply callback)
     {
+        CallCenter.Instance.SendRequest(new RequestOrderSequence(), OnPreCheckRecvChaFrdSelectedSongGetOrderSequence, new object[] { adventureData, callback });
     }
     public void RequestChaFrdPreCheck(RequestChaFrdEnterGame adventureData, ChaFrdResultReply callback)
     {
+        CallCenter.Instance.SendRequest(new RequestOrderSequence(), OnPreCheckRecvChaFrdGetOrderSequence, new object[] { adventureData, callback });
     }
 
 
     private void OnPreCheckRecvChaFrdSelectedSongGetOrderSequence(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        int err;
+        long order = OrderOf(res, msg, out err);
+        ChaFrdSelectedSongResultReply callback = (ChaFrdSelectedSongResultReply)args[1];
+        if (order >= 0)
+            RequestChaFrdSelectedSongPreCheckWithOrder(order, (RequestChaFrdEnterGame)args[0], callback);
+        else if (callback != null)
+            callback(res, new CEventChaFrdSelectedSongPreCheckResult { nRet = err });
     }
 
     private void OnPreCheckRecvChaFrdGetOrderSequence(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        int err;
+        long order = OrderOf(res, msg, out err);
+        ChaFrdResultReply callback = (ChaFrdResultReply)args[1];
+        if (order >= 0)
+            RequestChaFrdPreCheckWithOrder(order, (RequestChaFrdEnterGame)args[0], callback);
+        else if (callback != null)
+            callback(ResultData(res, err));
     }
 
     public void RequestChaFrdPreCheckWithOrder(long orderSequence, RequestChaFrdEnterGame adventureData, ChaFrdResultReply callback)
     {
+        mPreCheckChaFrdOrder = orderSequence;
+        RequestChaFrdPreCheckMsg req = new RequestChaFrdPreCheckMsg();
+        req.rivalID = adventureData.rivalId;
+        req.difficulty = adventureData.difficulty;
+        req.request_id = adventureData.request_id;
+        CallCenter.Instance.SendRequest(req, OnRequestChaFrdPreCheckResult, new object[] { adventureData, callback });
     }
 
     public void RequestChaFrdSelectedSongPreCheckWithOrder(long orderSequence, RequestChaFrdEnterGame adventureData, ChaFrdSelectedSongResultReply callback)
     {
+        mPreCheckChaFrdOrder = orderSequence;
+        RequestChaFrdSelectedSongPreCheckMsg req = new RequestChaFrdSelectedSongPreCheckMsg();
+        req.rivalID = adventureData.rivalId;
+        req.song_id = adventureData.song_id;
+        req.difficulty = adventureData.difficulty;
+        req.request_id = adventureData.request_id;
+        req.partnerList = adventureData.partners;
+        CallCenter.Instance.SendRequest(req, OnRequestChaFrdSelectedSongPreCheckResult, new object[] { adventureData, callback });
     }
 
     private void OnRequestChaFrdSelectedSongPreCheckResult(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        CEventChaFrdSelectedSongPreCheckResult reply = msg as CEventChaFrdSelectedSongPreCheckResult;
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        {
+            mEnterGameClass = (RequestChaFrdEnterGame)args[0];
+            m_preCheckedAvatarInfoMap = reply.m_partner_avatar ?? new Dictionary<long, AvatarInfo>();
+            RequestChaFrdUpdateCharInfo(reply.nRet, reply.lastRecover != null ? reply.lastRecover.ToSeconds() : 0, reply.stamina);
+        }
+        ChaFrdSelectedSongResultReply callback = (ChaFrdSelectedSongResultReply)args[1];
+        if (callback != null)
+            callback(res, reply);
     }
 
 
     private void OnRequestChaFrdPreCheckResult(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        CEventChaFrdPreCheckResult reply = msg as CEventChaFrdPreCheckResult;
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        {
+            RequestChaFrdEnterGame data = (RequestChaFrdEnterGame)args[0];
+            mEnterGameClass = data;
+            data.song_id = reply.SongId;
+            data.songName = reply.songName;
+            RequestChaFrdUpdateCharInfo(reply.nRet, reply.lastRecover != null ? reply.lastRecover.ToSeconds() : 0, reply.stamina);
+        }
+        ChaFrdResultReply callback = (ChaFrdResultReply)args[1];
+        if (callback != null)
+            callback(ResultData(res, reply != null ? reply.nRet : -1));
     }
 
 
@@ -688,67 +785,159 @@ public partial class AdventureModule : GameModule, IAdventure
     // @brief 请求挑战好友
     public void RequestChaFrd(RequestChaFrdEnterGame adventureData, ChaFrdResultReply callback)
     {
+        CallCenter.Instance.SendRequest(new RequestOrderSequence(), OnRecvChaFrdGetOrderSequence, new object[] { adventureData, callback });
     }
 
     private void OnRecvChaFrdGetOrderSequence(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        int err;
+        long order = OrderOf(res, msg, out err);
+        ChaFrdResultReply callback = (ChaFrdResultReply)args[1];
+        if (order >= 0)
+            RequestChaFrdWithOrder(order, (RequestChaFrdEnterGame)args[0], callback);
+        else if (callback != null)
+            callback(ResultData(res, err));
     }
 
     public void RequestChaFrdWithOrder(long orderSequence, RequestChaFrdEnterGame adventureData, ChaFrdResultReply callback)
     {
+        mChaFrdOrder = orderSequence;
+        RequestChaFrdMsg req = new RequestChaFrdMsg();
+        req.rivalID = adventureData.rivalId;
+        req.songId = adventureData.song_id;
+        req.difficulty = adventureData.difficulty;
+        req.request_id = adventureData.request_id;
+        req.partnerList = adventureData.partners;
+        CallCenter.Instance.SendRequest(req, OnRequestChaFrdResult, new object[] { adventureData, callback });
     }
 
+    // 挑战的回复交给挑战数据进游戏, 结果交给界面
     private void OnRequestChaFrdResult(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        CEventChaFrdResult reply = msg as CEventChaFrdResult;
+        RequestChaFrdEnterGame data = (RequestChaFrdEnterGame)args[0];
+        int ret = res != CallCenter.ResultType.SUCCEED ? -1 : reply.nRet;
+        if (ret == 0)
+        {
+            mEnterGameClass = data;
+            RequestChaFrdUpdateCharInfo(ret, reply.lastRecover != null ? reply.lastRecover.ToSeconds() : 0, reply.stamina);
+            PropModule.UpdateCharMoney(reply.game_money, reply.diamond);
+            data.OnStartAdvResult(default(ChallengeType), ret, reply.SongId, data.songName, reply.rivalInfo, reply.stamina, reply.lastRecover, data);
+        }
+        ChaFrdResultReply callback = (ChaFrdResultReply)args[1];
+        if (callback != null)
+            callback(ResultData(res, ret));
     }
 
     /* @anchor RequestAcceptChaFrdPreCheck
      * @brief 请求接受挑战预检查*/
     public void RequestAcceptChaFrdPreCheck(RequestAcceptChaFrdEnterGame adventureData, AcceptChaFrdResultReply callback)
     {
-
+        CallCenter.Instance.SendRequest(new RequestOrderSequence(), OnPreCheckRecvAcceptChaFrdGetOrderSequence, new object[] { adventureData, callback });
     }
 
 
     private void OnPreCheckRecvAcceptChaFrdGetOrderSequence(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        int err;
+        long order = OrderOf(res, msg, out err);
+        AcceptChaFrdResultReply callback = (AcceptChaFrdResultReply)args[1];
+        if (order >= 0)
+            RequestAcceptChaFrdPreCheckWithOrder(order, (RequestAcceptChaFrdEnterGame)args[0], callback);
+        else if (callback != null)
+            callback(ResultData(res, err));
     }
 
     public void RequestAcceptChaFrdPreCheckWithOrder(long orderSequence, RequestAcceptChaFrdEnterGame adventureData, AcceptChaFrdResultReply callback)
     {
+        mPreCheckAcceptChaFrdOrder = orderSequence;
+        RequestAcceptChaFrdPreCheckMsg req = new RequestAcceptChaFrdPreCheckMsg();
+        req.rivalID = adventureData.rivalId;
+        req.request_id = adventureData.request_id;
+        CallCenter.Instance.SendRequest(req, OnRequestAcceptChaFrdPreCheckResult, new object[] { adventureData, callback });
     }
 
     private void OnRequestAcceptChaFrdPreCheckResult(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        object[] args = (object[])param;
+        CEventAcceptChaFrdPreCheckResult reply = msg as CEventAcceptChaFrdPreCheckResult;
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        {
+            RequestAcceptChaFrdEnterGame data = (RequestAcceptChaFrdEnterGame)args[0];
+            mEnterGameClass = data;
+            data.difficulty = reply.difficulty;
+        }
+        AcceptChaFrdResultReply callback = (AcceptChaFrdResultReply)args[1];
+        if (callback != null)
+            callback(ResultData(res, reply != null ? reply.nRet : -1));
     }
 
     // @brief 请求接受挑战好友
     public void RequestAcceptChaFrd(RequestAcceptChaFrdEnterGame adventureData, AcceptChaFrdResultReply callback)
     {
+        CallCenter.Instance.SendRequest(new RequestOrderSequence(), OnRecvAcceptChaFrdGetOrderSequence, new object[] { adventureData, callback });
     }
 
     private void OnRecvAcceptChaFrdGetOrderSequence(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        int err;
+        long order = OrderOf(res, msg, out err);
+        AcceptChaFrdResultReply callback = (AcceptChaFrdResultReply)args[1];
+        if (order >= 0)
+            RequestAcceptChaFrdWithOrder(order, (RequestAcceptChaFrdEnterGame)args[0], callback);
+        else if (callback != null)
+            callback(ResultData(res, err));
     }
 
     public void RequestAcceptChaFrdWithOrder(long orderSequence, RequestAcceptChaFrdEnterGame adventureData, AcceptChaFrdResultReply callback)
     {
+        mAcceptChaFrdOrder = orderSequence;
+        RequestAcceptChaFrdMsg req = new RequestAcceptChaFrdMsg();
+        req.rivalID = adventureData.rivalId;
+        req.request_id = adventureData.request_id;
+        CallCenter.Instance.SendRequest(req, OnRequestAcceptChaFrdResult, new object[] { adventureData, callback });
     }
 
     private void OnRequestAcceptChaFrdResult(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
-
+        object[] args = (object[])param;
+        CEventAcceptChaFrdResult reply = msg as CEventAcceptChaFrdResult;
+        RequestAcceptChaFrdEnterGame data = (RequestAcceptChaFrdEnterGame)args[0];
+        int ret = res != CallCenter.ResultType.SUCCEED ? -1 : reply.nRet;
+        if (ret == 0)
+        {
+            mEnterGameClass = data;
+            data.OnStartAdvResult(default(ChallengeType), ret, reply.SongId, reply.rivalInfo, reply.playerSaveBufferBinary, reply.difficulty, reply.SongName, data);
+        }
+        AcceptChaFrdResultReply callback = (AcceptChaFrdResultReply)args[1];
+        if (callback != null)
+            callback(ResultData(res, ret));
     }
 
     #region world match
 
     public void RequestWorldMatchPairing(WorldMatchEnterGame adventureData, OnWorldMatchPairingResult pairingResultCallback)
     {
+        RequestWorldMatchPairing req = new RequestWorldMatchPairing();
+        req.Difficulty = adventureData.difficulty;
+        req.RewardType = adventureData.RewardType;
+        req.partners = adventureData.partners;
+        CallCenter.Instance.SendRequest(req, OnWorldMatchPairingResult, new object[] { adventureData, pairingResultCallback });
     }
 
     public void OnWorldMatchPairingResult(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        ReplyWorldMatchPairingResult reply = msg as ReplyWorldMatchPairingResult;
+        if (reply != null && reply.Result == 0)
+            PropModule.UpdateCharMoney(reply.Gold, reply.Diamond);
+        OnWorldMatchPairingResult callback = (OnWorldMatchPairingResult)args[1];
+        if (callback != null)
+            callback(reply, (WorldMatchEnterGame)args[0]);
     }
 
 
@@ -756,18 +945,42 @@ public partial class AdventureModule : GameModule, IAdventure
      * @brief  请求开始世界赛*/
     public void RequestStartWorldMatch(WorldMatchEnterGame adventureData, OnStartWorldMatchResult startWorldMatchResultCallback)
     {
+        CallCenter.Instance.SendRequest(new RequestOrderSequence(), OnRecvGetWorldMatchOrderSequence, new object[] { adventureData, startWorldMatchResultCallback });
     }
 
     private void OnRecvGetWorldMatchOrderSequence(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        int err;
+        long order = OrderOf(res, msg, out err);
+        OnStartWorldMatchResult callback = (OnStartWorldMatchResult)args[1];
+        if (order >= 0)
+            StartWorldMatchWithOrder(order, (WorldMatchEnterGame)args[0], callback);
+        else if (callback != null)
+            callback(err, null);
     }
 
     public void StartWorldMatchWithOrder(long orderSequence, WorldMatchEnterGame adventureData, OnStartWorldMatchResult startWorldMatchResultCallback)
     {
+        mStartWorldMatchOrder = orderSequence;
+        RequestStartWorldMatch req = new RequestStartWorldMatch();
+        req.partners = adventureData.partners;
+        CallCenter.Instance.SendRequest(req, OnStartWorldMatchResult, new object[] { adventureData, startWorldMatchResultCallback });
     }
 
     private void OnStartWorldMatchResult(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        ReplyStartWorldMatchResult reply = msg as ReplyStartWorldMatchResult;
+        int ret = res != CallCenter.ResultType.SUCCEED ? -1 : reply.Result;
+        if (ret == 0)
+        {
+            mEnterGameClass = (WorldMatchEnterGame)args[0];
+            PropModule.UpdateCharMoney(reply.gold, reply.diamond);
+        }
+        OnStartWorldMatchResult callback = (OnStartWorldMatchResult)args[1];
+        if (callback != null)
+            callback(ret, reply);
     }
 
     #endregion
@@ -776,10 +989,29 @@ public partial class AdventureModule : GameModule, IAdventure
 
     public void GetPreparePlayerList(int page_id, PlayerListGeted callback, object param)
     {
+        RequestQueryInvitePartner req = new RequestQueryInvitePartner();
+        req.page_id = page_id;
+        CallCenter.Instance.SendRequest(req, OnPlayerListGeted, new object[] { callback, param });
     }
 
+    // 伙伴列表缓存在 cachedTips / cachedList / cachedInviteData
     private void OnPlayerListGeted(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        ReplyQueryInvitePartner reply = msg as ReplyQueryInvitePartner;
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        {
+            cachedTips = reply.tips;
+            cachedList = reply.playerList ?? new List<MobilePlayerInvitePartnerInfo>();
+            cachedInviteData.cur_page_id = reply.cur_page_id;
+            cachedInviteData.total_pages = reply.total_pages;
+            cachedInviteData.invite_cd_cost = reply.invite_cd_cost ?? new List<InvitePartnerCostInfo>();
+            cachedInviteData.invite_normal_cost = reply.invite_normal_cost ?? new List<InvitePartnerCostInfo>();
+            cachedInviteData.invite_cd = reply.invite_cd;
+        }
+        PlayerListGeted callback = (PlayerListGeted)args[0];
+        if (callback != null)
+            callback(cachedTips, cachedList, cachedInviteData, args[1]);
     }
 
     public void AddInvitePartner(long playerId, InvitePartnerAdded callback, object param)
@@ -822,20 +1054,37 @@ public partial class AdventureModule : GameModule, IAdventure
     * @brief 进入大厅时间*/
     public void QueryEnterLobbyInfo(int gameMode, EnterLobbyInfoCall callback, object param)
     {
+        RequestEnterLobbyInfo req = new RequestEnterLobbyInfo();
+        req.gameMode = gameMode;
+        CallCenter.Instance.SendRequest(req, OnEnterLobbyInfoGeted, new object[] { callback, param });
     }
 
     private void OnEnterLobbyInfoGeted(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        ReplayEnterLobbyInfoResult reply = msg as ReplayEnterLobbyInfoResult;
+        if (reply != null && reply.nRet == 0 && reply.mSimpleAdvInfo != null)
+            isFinishedAdv = reply.mSimpleAdvInfo.isFinishedMainAdventure;
+        EnterLobbyInfoCall callback = (EnterLobbyInfoCall)args[0];
+        if (callback != null)
+            callback(res, reply, args[1]);
     }
 
     #endregion
 
 
+    // 腾讯数据上报: 只发不收
     public void SendTencentStartData(TencentGameStartData data)
     {
+        TencentGameStartDataMsg req = new TencentGameStartDataMsg();
+        req.data = data;
+        CallCenter.Instance.SendRequest(req, null, null);
     }
     public void SendTencentEndData(TencentGameEndData data)
     {
+        TencentGameEndDataMsg req = new TencentGameEndDataMsg();
+        req.data = data;
+        CallCenter.Instance.SendRequest(req, null, null);
     }
 
     #region set can challenge
@@ -896,8 +1145,11 @@ public partial class AdventureModule : GameModule, IAdventure
         CallCenter.Instance.SendRequest(req, OnGetPacksInfo, callback);
     }
 
+    // 没有排行礼包数据时给空的
     private void FixPacksInfo(ReplyGetPacksInfo result)
     {
+        if (result.rank_data == null)
+            result.rank_data = new CumulativeRankData();
     }
 
     private void OnGetPacksInfo(CallCenter.ResultType res, ReplyMessage msg, object param)
@@ -909,7 +1161,10 @@ public partial class AdventureModule : GameModule, IAdventure
         if (reply == null)
             callback(res, -1, 0, 0, null, null);
         else
+        {
+            FixPacksInfo(reply);
             callback(res, reply.nRet, reply.stage_id, reply.packs_distance, reply.rank_data, null);
+        }
     }
     #endregion
 
@@ -917,11 +1172,17 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         RequestSendUsedItems req = new RequestSendUsedItems();
         req.UsedEffectItems = used_items_list;
-        CallCenter.Instance.SendRequest(req, OnSendUsedItemReply, null);
+        CallCenter.Instance.SendRequest(req, OnSendUsedItemReply, used_items_list);
     }
 
+    // 用掉的道具: 成功后道具数量以服务器为准, 失败时记下没上报的道具
     private void OnSendUsedItemReply(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        ReplySendUsedItem reply = msg as ReplySendUsedItem;
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+            CallCenter.Instance.GetModule<IProp>().ForceExpired();
+        else
+            Debug.LogWarning("used items not reported: " + ((List<InGameEffectData>)param).Count);
     }
 
 }
@@ -959,17 +1220,27 @@ public class StartAdventureEnterGame : EnterGameBase
     private bool LoadingDoneLock = false;
     public override void EnterGame()
     {
+        CallCenter.Instance.GetModule<IAdventure>().StartAdventure(this, OnStartAdvResult);
     }
 
 
     //进游戏要执行的逻辑
     public void OnStartAdvResult(int ret, StartAdventureEnterGame adventureData, Dictionary<long, AvatarInfo> invitePartnerAvatarInfoList)
     {
+        if (ret != 0)
+        {
+            failCb(ret);
+            return;
+        }
+        if (LoadingDoneLock)
+            return;
+        LoadingDoneLock = true;
+        cb(adventureData);
     }
     // 退出回来 重新设置 timer
     public override void OnExitBack()
     {
-
+        LoadingDoneLock = false;
     }
 }
 
@@ -986,6 +1257,7 @@ public class RequestChaFrdEnterGame : EnterGameBase
     public List<long> partners;
     public override void EnterGame()
     {
+        CallCenter.Instance.GetModule<IAdventure>().RequestChaFrd(this, null);
     }
     private bool LoadingDoneLock = false;
 
@@ -994,11 +1266,18 @@ public class RequestChaFrdEnterGame : EnterGameBase
         PlayerInfo rivalInfo, int newStamina, BaseUtil.time_t lastRecover,
         RequestChaFrdEnterGame adventureData)
     {
+        if (nRet != 0 || LoadingDoneLock)
+            return;
+        LoadingDoneLock = true;
+        song_id = songId;
+        this.songName = songName;
+        oldStamina = newStamina;
+        oldStaminaGrowTime = lastRecover != null ? lastRecover.ToSeconds() : 0;
     }
 
     public override void OnExitBack()
     {
-
+        LoadingDoneLock = false;
     }
 }
 
@@ -1017,6 +1296,7 @@ public class RequestAcceptChaFrdEnterGame : EnterGameBase
     private bool LoadingDoneLock = false;
     public override void EnterGame()
     {
+        CallCenter.Instance.GetModule<IAdventure>().RequestAcceptChaFrd(this, null);
     }
 
 
@@ -1025,11 +1305,16 @@ public class RequestAcceptChaFrdEnterGame : EnterGameBase
         PlayerInfo rivalInfo, byte[] buffer,
         int difficulty, string song_name, RequestAcceptChaFrdEnterGame adventureData)
     {
+        if (nRet != 0 || LoadingDoneLock)
+            return;
+        LoadingDoneLock = true;
+        this.difficulty = difficulty;
+        cb(adventureData);
     }
 
     public override void OnExitBack()
     {
-
+        LoadingDoneLock = false;
     }
 }
 
@@ -1047,16 +1332,23 @@ public class WorldMatchEnterGame : EnterGameBase
 
     public override void EnterGame()
     {
+        CallCenter.Instance.GetModule<IAdventure>().RequestStartWorldMatch(this, OnStartWorldMatchResult);
     }
     private bool LoadingDoneLock = false;
 
     public void OnStartWorldMatchResult(int nRet, ReplyStartWorldMatchResult result)
     {
+        if (nRet != 0)
+        {
+            failCb(nRet);
+            return;
+        }
+        LoadingDoneLock = true;
     }
 
     public override void OnExitBack()
     {
-
+        LoadingDoneLock = false;
     }
 
 }
