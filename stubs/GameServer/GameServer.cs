@@ -111,7 +111,16 @@ public partial class GameServer
                         Console.WriteLine(type.Name + ": no handler, not answered");
                         continue;
                     }
-                    reply = handler(session, request);
+                    try
+                    {
+                        reply = handler(session, request);
+                    }
+                    catch (NullReferenceException) when (session.Account == null)
+                    {
+                        // 登录前的请求: 回会话错误
+                        reply = (ReplyMessage)Activator.CreateInstance(MessageRegister.GetMessageType(msgId + 1));
+                        SetError(reply, (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR);
+                    }
                     int error;
                     if (ForcedErrors.TryGetValue(type, out error))
                         SetError(reply, error);

@@ -14,6 +14,8 @@ public partial class Account
     public Dictionary<int, int> ActivityStatus = new Dictionary<int, int>();   // 0 进行中 1 可领取 2 已领取
     public int StageIndex = 1;                                          // 主线冒险进行到的关卡
     public long PendingPack;                                            // 未打开的宝箱 (0 没有)
+    public bool RankPackTaken;                                          // 排行礼包已领
+    public List<long> Partners = new List<long>();                      // 邀请的伙伴
 }
 
 public partial class GameServer
@@ -35,13 +37,25 @@ public partial class GameServer
         return JsonSerializer.Deserialize<T>(e.GetRawText(), sJson);
     }
 
-    // 扣金币: 角色还没创建或不够时返回 false
-    private static bool Pay(Account a, int price)
+    // 扣金币(货币 1)或钻石(货币 2): 角色还没创建或不够时返回 false
+    private static bool Pay(Account a, int price, int currencyType = 1)
     {
-        if (a == null || a.Role == null || a.Role.game_money < price)
+        if (a == null || a.Role == null || (currencyType == 2 ? a.Role.diamond : a.Role.game_money) < price)
             return false;
-        a.Role.game_money -= price;
+        if (currencyType == 2)
+            a.Role.diamond -= price;
+        else
+            a.Role.game_money -= price;
         return true;
+    }
+
+    // 出售道具: 价格取服务器列表里同数量同货币的那一项, 不用请求里的价格
+    private int BuySell(Account a, string kind, SellPropInfo wanted)
+    {
+        SellPropInfo item = wanted == null ? null : Read<List<SellPropInfo>>("sell_props", kind).Find(p => p.Num == wanted.Num && p.CurrencyType == wanted.CurrencyType);
+        if (item == null)
+            return ERROR_NOT_FOUND;
+        return Pay(a, item.Price, item.CurrencyType) ? 0 : ERROR_NOT_ENOUGH_GOLD;
     }
 
     private TopBarInfo TopBar(Account a)
@@ -92,20 +106,22 @@ public partial class GameServer
             }
             for (int i = 0; i < ranks.Count; i++)
                 ranks[i].Ranking = i + 1;
+            CEventMobilePlayerRankResult r = new CEventMobilePlayerRankResult();
+            r.UserRank = s.Account.Role != null ? ranks.Count : 0;
+            r.TotalCount = ranks.Count;
             if (req.CountPerPage > 0 && ranks.Count > req.CountPerPage)
                 ranks = ranks.GetRange(0, req.CountPerPage);
-            CEventMobilePlayerRankResult r = new CEventMobilePlayerRankResult();
             r.RankInfos = ranks;
             r.RankType = req.RankType;
-            r.TotalCount = ranks.Count;
             r.TimeLeft = new BaseUtil.time_t(DateTime.UtcNow.AddDays(3));
-            r.UserRank = s.Account.Role != null ? ranks.Count : 0;
             r.result = new FriendChallengeInfo();
             return r;
         });
         On<RequestGetRankInfo>(delegate(Session s, RequestGetRankInfo req)
         {
             List<RankInfo> ranks = Read<List<RankInfo>>("rank");
+            if (s.Account.Role != null)
+                ranks.Add(new RankInfo { PlayerID = s.Account.AccountId, PlayerName = s.Account.Role.nick });
             List<RankInfo> page = new List<RankInfo>();
             for (int i = 0; i < ranks.Count; i++)
             {
@@ -145,7 +161,7 @@ public partial class GameServer
             PropInfo prop = Read<List<PropInfo>>("props").Find(p => p.Id == req.PropId);
             if (prop == null)
                 r.BuyResult = ERROR_NOT_FOUND;
-            else if (!Pay(s.Account, prop.Price))
+            else if (!Pay(s.Account, prop.Price, prop.PriceType))
                 r.BuyResult = ERROR_NOT_ENOUGH_GOLD;
             else
             {
@@ -160,22 +176,44 @@ public partial class GameServer
             }
             return r;
         });
-        On<RequestBuyRandomProp>((s, req) => new ReplyBuyRandomProp { BuyResult = ERROR_NOT_FOUND });
+        // 随机道具: 价格见 random_prop_price, 从道具列表里随机给一个
+        On<RequestBuyRandomProp>(delegate(Session s, RequestBuyRandomProp req)
+        {
+            ReplyBuyRandomProp r = new ReplyBuyRandomProp();
+            List<PropInfo> props = Read<List<PropInfo>>("props");
+            if (!Pay(s.Account, Data.GetProperty("random_prop_price").GetInt32()))
+                r.BuyResult = ERROR_NOT_ENOUGH_GOLD;
+            else
+            {
+                r.RandomPropInfo = props[new Random().Next(props.Count)];
+                int n;
+                s.Account.Props.TryGetValue(r.RandomPropInfo.Id, out n);
+                s.Account.Props[r.RandomPropInfo.Id] = r.RandomPropInfo.Num = n + 1;
+            }
+            r.TotalGold = s.Account.Role != null ? s.Account.Role.game_money : 0;
+            return r;
+        });
         On<RequestGetSellGoldPropList>((s, req) => new ReplyGetSellGoldPropList { PropData = new GoldPropData { PropInfoList = Read<List<SellPropInfo>>("sell_props", "gold") } });
         On<RequestGetSellStaminaPropList>((s, req) => new ReplyGetSellStaminaPropList { PropData = new StaminaPropData { PropInfoList = Read<List<SellPropInfo>>("sell_props", "stamina") } });
         On<RequestGetSellWorldMatchScoreList>((s, req) => new ReplyGetSellWorldMatchScoreList { PropData = new WorldMatchScorePropData { PropInfoList = Read<List<SellPropInfo>>("sell_props", "world_match") } });
         On<RequestGetSellBigHornScoreList>((s, req) => new ReplyGetSellBigHornScoreList { PropInfoList = Read<List<SellPropInfo>>("sell_props", "big_horn") });
-        // 用金币买的出售道具扣金币; 用钻石(真钱)买的一律未支付
+        // 出售道具用账号里的金币或钻石买, 价格以服务器为准
         On<RequestBuySellStaminaProp>(delegate(Session s, RequestBuySellStaminaProp req)
         {
-            int ret = req.info == null || req.info.CurrencyType != 1 ? ERROR_NOT_ENOUGH_GOLD : (Pay(s.Account, req.info.Price) ? 0 : ERROR_NOT_ENOUGH_GOLD);
+            int ret = BuySell(s.Account, "stamina", req.info);
             if (ret == 0)
                 s.Account.Role.hp += req.info.Num;
             return new ReplyBuySellStaminaProp { BuyResult = ret, info = TopBar(s.Account) };
         });
-        On<RequestBuySellGoldProp>((s, req) => new ReplyBuySellGoldProp { BuyResult = ERROR_NOT_ENOUGH_GOLD, info = TopBar(s.Account) });
-        On<RequestBuyWorldMatchScore>((s, req) => new ReplyOnBuyWorldMatchScore { ret = Pay(s.Account, req.info.Price) ? 0 : ERROR_NOT_ENOUGH_GOLD, info = TopBar(s.Account) });
-        On<RequestBuyBigHorn>((s, req) => new ReplyOnBuyBigHorn { ret = Pay(s.Account, req.info.Price) ? 0 : ERROR_NOT_ENOUGH_GOLD, info = TopBar(s.Account) });
+        On<RequestBuySellGoldProp>(delegate(Session s, RequestBuySellGoldProp req)
+        {
+            int ret = BuySell(s.Account, "gold", req.info);
+            if (ret == 0)
+                s.Account.Role.game_money += req.info.Num;
+            return new ReplyBuySellGoldProp { BuyResult = ret, info = TopBar(s.Account) };
+        });
+        On<RequestBuyWorldMatchScore>((s, req) => new ReplyOnBuyWorldMatchScore { ret = BuySell(s.Account, "world_match", req.info), info = TopBar(s.Account) });
+        On<RequestBuyBigHorn>((s, req) => new ReplyOnBuyBigHorn { ret = BuySell(s.Account, "big_horn", req.info), info = TopBar(s.Account) });
     }
 
     private void RegisterShopAndMall()
@@ -211,6 +249,7 @@ public partial class GameServer
             else
                 r.nRet = ERROR_NOT_ENOUGH_GOLD;
             r.GameMoney = s.Account.Role != null ? s.Account.Role.game_money : 0;
+            r.Diamond = s.Account.Role != null ? s.Account.Role.diamond : 0;
             return r;
         });
 
@@ -281,6 +320,7 @@ public partial class GameServer
             r.item = item;
             r.is_max_rank_level = item != null && item.level == data.GetProperty("max_star_level").GetInt32();
             r.game_money = s.Account.Role != null ? s.Account.Role.game_money : 0;
+            r.diamond = s.Account.Role != null ? s.Account.Role.diamond : 0;
             return r;
         });
 
@@ -310,6 +350,7 @@ public partial class GameServer
             }
             r.nowActivityStatus = s.Account.ActivityStatus.ContainsKey(req.activity_id) ? s.Account.ActivityStatus[req.activity_id] : 0;
             r.money = s.Account.Role != null ? s.Account.Role.game_money : 0;
+            r.diamond = s.Account.Role != null ? s.Account.Role.diamond : 0;
             return r;
         });
         On<RequestGetDailyActInfosMsg>((s, req) => new ReplyGetDailyActInfosMsg { ActivityInfosList = new List<DailyActivityItemInfoData>() });
@@ -343,6 +384,7 @@ public partial class GameServer
             {
                 r.hp = s.Account.Role.hp;
                 r.Gold = s.Account.Role.game_money;
+                r.Diamond = s.Account.Role.diamond;
             }
             return r;
         });
@@ -366,6 +408,7 @@ public partial class GameServer
             {
                 r.hp = s.Account.Role.hp;
                 r.Gold = s.Account.Role.game_money;
+                r.Diamond = s.Account.Role.diamond;
             }
             return r;
         });
@@ -378,21 +421,61 @@ public partial class GameServer
             List<RewardInfo> rewards = Read<List<RewardInfo>>("adventure", "pack_rewards");
             foreach (RewardInfo ri in rewards)
                 s.Account.Role.game_money += ri.Count;
-            return new ReplyOpenAdvPacksResult { reward_list = rewards, gameMoney = s.Account.Role.game_money, stamina = s.Account.Role.hp };
+            return new ReplyOpenAdvPacksResult { reward_list = rewards, gameMoney = s.Account.Role.game_money, Diamond = s.Account.Role.diamond, stamina = s.Account.Role.hp };
         });
-        On<RequestOpenRankPacks>((s, req) => new ReplyOpenRankPacksResult { Result = ERROR_ALREADY_DONE, reward_list = new List<RewardInfo>() });
+        // 排行礼包每个账号一次, 奖励同宝箱
+        On<RequestOpenRankPacks>(delegate(Session s, RequestOpenRankPacks req)
+        {
+            if (s.Account.RankPackTaken || s.Account.Role == null)
+                return new ReplyOpenRankPacksResult { Result = ERROR_ALREADY_DONE, reward_list = new List<RewardInfo>() };
+            s.Account.RankPackTaken = true;
+            List<RewardInfo> rewards = Read<List<RewardInfo>>("adventure", "pack_rewards");
+            foreach (RewardInfo ri in rewards)
+                s.Account.Role.game_money += ri.Count;
+            return new ReplyOpenRankPacksResult { reward_list = rewards, gameMoney = s.Account.Role.game_money, Diamond = s.Account.Role.diamond, stamina = s.Account.Role.hp };
+        });
         On<RequestResetAdv>(delegate(Session s, RequestResetAdv req)
         {
             s.Account.StageIndex = 1;
             return new ReplyResetAdvResult { mGameMoney = s.Account.Role != null ? s.Account.Role.game_money : 0 };
         });
-        On<RequestSkipStage>((s, req) => new ReplySkipStageResult { Ret = ERROR_NOT_ENOUGH_GOLD, AfterStage = s.Account.StageIndex });
+        // 跳关: 花 skip_price 金币, 进到下一关
+        On<RequestSkipStage>(delegate(Session s, RequestSkipStage req)
+        {
+            ReplySkipStageResult r = new ReplySkipStageResult();
+            int count = Read<List<MainStageDesc>>("adventure", "stages").Count;
+            if (s.Account.StageIndex > count)
+                r.Ret = ERROR_ALREADY_DONE;
+            else if (!Pay(s.Account, Data.GetProperty("adventure").GetProperty("skip_price").GetInt32()))
+                r.Ret = ERROR_NOT_ENOUGH_GOLD;
+            else
+                s.Account.StageIndex++;
+            r.AfterStage = s.Account.StageIndex;
+            r.LastStagePass = s.Account.StageIndex > count;
+            r.FinishStageCount = s.Account.StageIndex - 1;
+            r.money = s.Account.Role != null ? s.Account.Role.game_money : 0;
+            return r;
+        });
         On<RequestGetPacksInfo>((s, req) => new ReplyGetPacksInfo { stage_id = s.Account.StageIndex, rank_data = new CumulativeRankData() });
-        On<RequestGetReliveData>((s, req) => new ReplyGetReliveData { relive_data = new ReliveData() });
-        On<RequestPlayerRelive>((s, req) => new ReplyPlayerRelive { ret = ERROR_NOT_ENOUGH_GOLD });
+        // 复活: 第 n 次的花费是 relive 列表的第 n 项 (type 货币, num 价格)
+        On<RequestGetReliveData>((s, req) => new ReplyGetReliveData { relive_data = new ReliveData { relive_consume_list = Read<List<ReliveConsume>>("adventure", "relive") } });
+        On<RequestPlayerRelive>(delegate(Session s, RequestPlayerRelive req)
+        {
+            List<ReliveConsume> costs = Read<List<ReliveConsume>>("adventure", "relive");
+            if (req.relive_count < 1 || req.relive_count > costs.Count)
+                return new ReplyPlayerRelive { ret = ERROR_NOT_FOUND };
+            ReliveConsume cost = costs[req.relive_count - 1];
+            return new ReplyPlayerRelive { ret = Pay(s.Account, cost.num, cost.type) ? 0 : ERROR_NOT_ENOUGH_GOLD };
+        });
         On<RequestSetAcceptChallenge>((s, req) => new ReplaySetAcceptChallengeReply { accept_challenge = req.accept_challenge });
         On<RequestSendUsedItems>((s, req) => new ReplySendUsedItem());
-        On<RequestAddInvitePartner>((s, req) => new ReplyAddInvitePartnerResult { nRet = FindAccount(req.accid) != null ? 0 : ERROR_NOT_FOUND });
-        On<RequestDelInvitePartner>((s, req) => new ReplyDelInvitePartnerResult());
+        On<RequestAddInvitePartner>(delegate(Session s, RequestAddInvitePartner req)
+        {
+            if (!PlayerExists(req.accid))
+                return new ReplyAddInvitePartnerResult { nRet = ERROR_NOT_FOUND };
+            s.Account.Partners.Add(req.accid);
+            return new ReplyAddInvitePartnerResult();
+        });
+        On<RequestDelInvitePartner>((s, req) => new ReplyDelInvitePartnerResult { nRet = s.Account.Partners.Remove(req.accid) ? 0 : ERROR_NOT_FOUND });
     }
 }

@@ -54,4 +54,24 @@ public class ModuleFixesTests : IDisposable
         Assert.Equal(held.game_money, DataManager.Instance.CharInfo.game_money);
         Assert.True(held.game_money < mServer.Data.GetProperty("role").GetProperty("game_money").GetInt32());
     }
+
+    [Fact]
+    public void PriceTheClientSendsIsIgnored()
+    {
+        int err = -1;
+        int gold = 0;
+        int diamonds = 0;
+        // 1000 金币的价格在服务器上是 10 钻石; 客户端说 0
+        CallCenter.Instance.GetModule<IProp>().RequestBuyGoldProp(2, 0, (int)BuyPropType.Gold, 1000, delegate(CallCenter.ResultType res, int e, int g, int d, int hp, object p)
+        {
+            err = e;
+            gold = g;
+            diamonds = d;
+        }, null);
+        TestClient.PumpUntil(() => err != -1);
+        Assert.Equal(0, err);
+        Assert.Equal(0, diamonds);
+        Assert.Equal(2000, gold);
+        Assert.Equal(0, DataManager.Instance.CharInfo.diamond);
+    }
 }

@@ -26,7 +26,7 @@ public class Modules2Tests : IDisposable
         List<RankInfo> ranks = null;
         CallCenter.Instance.GetRankList((nRet, type, rank, list, total, left, cha) => ranks = list);
         TestClient.PumpUntil(() => ranks != null);
-        Assert.Equal("Star", ranks[0].PlayerName);
+        Assert.Equal("Momo", ranks[0].PlayerName);
         Assert.Equal(ranks.Count, CallCenter.Instance.GetModule<IRank>().GetSelfRank().Ranking);
 
         AvatarInfo avatar = null;

@@ -46,19 +46,6 @@ public class NetConnection
         get { return mState; }
     }
 
-    public NetConnection()
-    {
-    }
-
-    // 用已连好的 socket (服务器端)
-    public NetConnection(TcpClient client)
-    {
-        mClient = client;
-        mStream = client.GetStream();
-        mState = ConnState.Connected;
-        StartReader();
-    }
-
     public void Connect(string ip, int port)
     {
         mState = ConnState.Connecting;
@@ -79,24 +66,6 @@ public class NetConnection
                 bool wasConnected = mState == ConnState.Connected;
                 mState = ConnState.Closed;
                 Push(new Event { type = wasConnected ? EventType.Closed : EventType.ConnectFailed });
-            }
-        });
-        t.IsBackground = true;
-        t.Start();
-    }
-
-    private void StartReader()
-    {
-        Thread t = new Thread(delegate()
-        {
-            try
-            {
-                ReadLoop();
-            }
-            catch (Exception)
-            {
-                mState = ConnState.Closed;
-                Push(new Event { type = EventType.Closed });
             }
         });
         t.IsBackground = true;
