@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Xunit;
 
 // 模块、切换和服务器替身的修正
@@ -73,5 +74,20 @@ public class ModuleFixesTests : IDisposable
         Assert.Equal(0, diamonds);
         Assert.Equal(2000, gold);
         Assert.Equal(0, DataManager.Instance.CharInfo.diamond);
+    }
+
+    [Fact]
+    public void EmptyReplyListIsReadAsEmpty()
+    {
+        List<ChatMessage> received = null;
+        bool called = false;
+        CallCenter.Instance.GetModule<INewUserCard>().GetNewChatMsgInfoList(900004, delegate(List<ChatMessage> msgs)
+        {
+            received = msgs;
+            called = true;
+        });
+        TestClient.PumpUntil(() => called);
+        Assert.NotNull(received);
+        Assert.Empty(received);
     }
 }

@@ -200,6 +200,13 @@ namespace BaseUtil
                 else
                     fd.field.SetValue(msg, ReadSingle(ft, data, ref pos, wt));
             }
+            // 空的重复字段在线上不出现: 解码为空容器而不是 null
+            foreach (FieldDesc fd in fields)
+            {
+                Type ft = fd.field.FieldType;
+                if (ft != typeof(byte[]) && (IsList(ft) || IsDictionary(ft)) && fd.field.GetValue(msg) == null)
+                    fd.field.SetValue(msg, Activator.CreateInstance(ft));
+            }
             return msg;
         }
 
