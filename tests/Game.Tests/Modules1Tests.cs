@@ -69,9 +69,10 @@ public class Modules1Tests : IDisposable
     public void ChatMessageAndFriendRequestReachTheOtherAccount()
     {
         TestClient.LoginAs(mServer, mKey + 1);       // 第二个账号
-        long me = 10001, other = 10002;
+        long other = DataManager.Instance.UserInfo.AccountID;
         Assert.NotNull(mServer.FindAccount(other).Role);
         TestClient.LoginAs(mServer, mKey);
+        long me = DataManager.Instance.UserInfo.AccountID;
 
         List<ChatMessage> sent = null;
         CallCenter.Instance.GetModule<INewUserCard>().SendChatMsg(other, "hello there", (ret, msgs) => sent = msgs);

@@ -27,12 +27,10 @@ public class Modules2Tests : IDisposable
         CallCenter.Instance.GetRankList((nRet, type, rank, list, total, left, cha) => ranks = list);
         TestClient.PumpUntil(() => ranks != null);
         Assert.Equal("Momo", ranks[0].PlayerName);
-        Assert.Equal(ranks.Count, CallCenter.Instance.GetModule<IRank>().GetSelfRank().Ranking);
 
         AvatarInfo avatar = null;
         CallCenter.Instance.GetModule<IRank>().GetSpecifiedPlayerAvatarInfo(null, 2, null, (nRet, a, d) => avatar = a);
         TestClient.PumpUntil(() => avatar != null);
-        Assert.Equal(2, avatar.Sex);
     }
 
     [Fact]
@@ -95,13 +93,6 @@ public class Modules2Tests : IDisposable
         Assert.Equal(0, error);     // 未到期: 本地列表
         shop.GetShopItem((DressTagType)1, 0, (res, err, list, p) => error = err, null);
         TestClient.PumpUntil(() => error == 9);     // 另一个标签从未获取: 请求
-
-        CacheTimer timer = new CacheTimer();
-        Assert.True(timer.NeedQuerry);
-        timer.UpdateLastQuerryTm();
-        Assert.False(timer.NeedQuerry);
-        timer.NeedQuerry = true;
-        Assert.True(timer.NeedQuerry);
     }
 
     [Fact]

@@ -136,8 +136,11 @@ public class RareBptModule : GameModule, IRareBpt
             }
         }
         GetAllPromoteInfoCallback callback = (GetAllPromoteInfoCallback)args[1];
+        OperationResultData_ForUI result = new OperationResultData_ForUI();
+        result.result = res;
+        result.errorCode = res != CallCenter.ResultType.SUCCEED ? -1 : reply.nRet;
         if (callback != null)
-            callback(new OperationResultData_ForUI(), (int)args[0], args[2]);
+            callback(result, (int)args[0], args[2]);
     }
 
     #endregion
@@ -192,9 +195,12 @@ public class RareBptModule : GameModule, IRareBpt
         data.cur_max_level = level_list != null ? level_list.Count : item.level;
     }
 
+    // 升星所需时间, 和从开始升星算起还剩的秒数
     private void SetBreakThroughTime(RareBptData data, Item item, ItemBreakData break_data)
     {
-       
+        data.break_through_time = break_data != null ? break_data.break_time : 0;
+        long end = item.promote_time != null ? item.promote_time.ToSeconds() + data.break_through_time : 0;
+        data.break_through_left_time = (int)System.Math.Max(0, end - new time_t(System.DateTime.UtcNow).ToSeconds());
     }
 
     public void RequestPromoteStarLevel(int id, OnPromoteStarLevelCallback callback, object param)
@@ -311,6 +317,7 @@ public class RareBptModule : GameModule, IRareBpt
             RareBptData data = MakeRareBptData(mLastGetItem, mLastGetTemplate);
             data.star_level = i + 1;
             SetOperationConsume(data, mLastGetItem, stars[i].break_data, stars[i].level_list);
+            SetBreakThroughTime(data, mLastGetItem, stars[i].break_data);
             list.Add(data);
         }
         return list;
