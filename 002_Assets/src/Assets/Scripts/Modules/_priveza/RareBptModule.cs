@@ -136,8 +136,11 @@ public class RareBptModule : GameModule, IRareBpt
             }
         }
         GetAllPromoteInfoCallback callback = (GetAllPromoteInfoCallback)args[1];
+        OperationResultData_ForUI result = new OperationResultData_ForUI();
+        result.result = res;
+        result.errorCode = res != CallCenter.ResultType.SUCCEED ? -1 : reply.nRet;
         if (callback != null)
-            callback(new OperationResultData_ForUI(), (int)args[0], args[2]);
+            callback(result, (int)args[0], args[2]);
     }
 
     #endregion
@@ -177,6 +180,8 @@ public class RareBptModule : GameModule, IRareBpt
     private void OnPromoteBptLevelGeted(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyPromoteBptLevel reply = msg as ReplyPromoteBptLevel;
+        if (reply != null && reply.nRet == 0)
+            PropModule.UpdateCharMoney(reply.game_money, reply.diamond);
         Item item = reply != null ? reply.item : null;
         OnPromoted(res, reply != null ? reply.nRet : -1, item, reply != null ? reply.item_temp : null, param, true);
     }
@@ -190,9 +195,12 @@ public class RareBptModule : GameModule, IRareBpt
         data.cur_max_level = level_list != null ? level_list.Count : item.level;
     }
 
+    // 升星所需时间, 和从开始升星算起还剩的秒数
     private void SetBreakThroughTime(RareBptData data, Item item, ItemBreakData break_data)
     {
-       
+        data.break_through_time = break_data != null ? break_data.break_time : 0;
+        long end = item.promote_time != null ? item.promote_time.ToSeconds() + data.break_through_time : 0;
+        data.break_through_left_time = (int)System.Math.Max(0, end - new time_t(System.DateTime.UtcNow).ToSeconds());
     }
 
     public void RequestPromoteStarLevel(int id, OnPromoteStarLevelCallback callback, object param)
@@ -206,6 +214,8 @@ public class RareBptModule : GameModule, IRareBpt
     private void OnPromoteStarLevelGeted(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyPromoteStarLevel reply = msg as ReplyPromoteStarLevel;
+        if (reply != null && reply.nRet == 0)
+            PropModule.UpdateCharMoney(reply.game_money, reply.diamond);
         OnPromoted(res, reply != null ? reply.nRet : -1, reply != null ? reply.item : null, null, param, false);
     }
     #endregion
@@ -222,6 +232,8 @@ public class RareBptModule : GameModule, IRareBpt
     private void OnAccelPromoteStarLevelGeted(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyAccelPromoteStarLevel reply = msg as ReplyAccelPromoteStarLevel;
+        if (reply != null && reply.nRet == 0)
+            PropModule.UpdateCharMoney(reply.game_money, reply.diamond);
         OnPromoted(res, reply != null ? reply.nRet : -1, reply != null ? reply.item : null, null, param, false);
     }
 
@@ -305,6 +317,7 @@ public class RareBptModule : GameModule, IRareBpt
             RareBptData data = MakeRareBptData(mLastGetItem, mLastGetTemplate);
             data.star_level = i + 1;
             SetOperationConsume(data, mLastGetItem, stars[i].break_data, stars[i].level_list);
+            SetBreakThroughTime(data, mLastGetItem, stars[i].break_data);
             list.Add(data);
         }
         return list;
