@@ -4,4 +4,5 @@ using UnityEngine;
 public class UIWidget : MonoBehaviour
 {
     public int depth;
+    public Color color = Color.white;
 }

@@ -6,6 +6,8 @@ namespace UnityEngine
         public float x;
         public float y;
 
+        public static Vector2 zero { get { return new Vector2(0f, 0f); } }
+
         public Vector2(float x, float y)
         {
             this.x = x;

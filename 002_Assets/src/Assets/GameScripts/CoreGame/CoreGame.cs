@@ -57,14 +57,24 @@ public abstract class CoreGame : IGame
     private int CheckVarOrg;
     private int CheckVarEncrypt;
 
+    // 游戏场景的界面根节点, 由 GameLogic 在 Init 前设置
+    public GameObject UIRoot;
+
     public CoreGame()
     {
+        GameInfo = CommonUIInfo.Instance.GameInfo;
+        m_components = new List<CoreGameComponent>();
+        m_EventMng = new GameEventMng(this);
+        debug_info = new Queue<string>();
     }
 
     public bool isUseInputSimulator
     {
         set
         {
+            m_is_use_input_simulator = value;
+            if (value && m_phone_input_simulator == null)
+                m_phone_input_simulator = new PhoneInputSimulator();
         }
     }
 
@@ -72,115 +82,262 @@ public abstract class CoreGame : IGame
     {
         set
         {
+            m_beChallengedPlayerActor = value;
         }
     }
+
+    public GameEventMng EventMng { get { return m_EventMng; } }
+    public GameStatistics Statistics { get { return m_StatisticInfo; } }
+    public CoreGameUIMng UIMng { get { return m_UIMng; } }
+    public CoreGameStageMng StageMng { get { return m_StageMng; } }
+    public CoreGameSoundEffectMng SoundMng { get { return m_SoundMng; } }
+    public InGameEffectMng EffectMng { get { return m_EffectMng; } }
+    public PhoneInputSimulator InputSimulator { get { return m_phone_input_simulator; } }
 
     protected abstract CoreGameCameraMng CreateCameraMng();
     protected abstract CoreGameNoteManager CreateNoteMng();
     public virtual void Release()
     {
+        foreach (CoreGameComponent comp in m_components)
+            comp.Release();
+        m_components.Clear();
     }
 
+    // 建一局的各部件: 摄像机, 音符, 音乐, 舞台, 界面, 声音, 道具, fever, 统计, 过关条件
     public virtual void Init()
     {
+        m_CameraMng = CreateCameraMng();
+        AddComponent(m_CameraMng);
+        m_NoteMng = CreateNoteMng();
+        AddComponent(m_NoteMng);
+        m_Music = new CoreGameMusic(this);
+        m_StageMng = new CoreGameStageMng(this);
+        AddComponent(m_StageMng);
+        m_StageMng.InitStage();
+        m_UIMng = new CoreGameUIMng(UIRoot, this);
+        AddComponent(m_UIMng);
+        m_SoundMng = CreateSoundEffectMng();
+        AddComponent(m_SoundMng);
+        m_EffectMng = new InGameEffectMng(this);
+        AddComponent(m_EffectMng);
+        m_EffectMng.Init();
+        AddComponent(new FeverTimeMng(this));
+        m_PausePanel = new CoreGamePausePanel(this);
+        AddComponent(m_PausePanel);
+        m_relive_panel = new CoreGameRelivePanel(this);
+        AddComponent(m_relive_panel);
+        m_charm_panel = new CoreGameCharmPanel(this);
+        AddComponent(m_charm_panel);
+        m_StatisticInfo = new GameStatistics(this);
+        m_StatisticInfo.Init();
+        m_Cond = ConditionFactory.CreateCondition(GameInfo.CondInfo, this);
+        m_MainProcedure = new MainProcedure(this);
+        m_MainProcedure.AddState(new CoreGameState(GameStateType.Playing, UpdatePlaying));
+        m_MainProcedure.AddState(new CoreGameState(GameStateType.Over, delegate(int t) { return GameStateType.Over; }));
+        initActionList();
+    }
+
+    // 进行中: 血量耗尽或条件已不能达成则失败, 到歌曲结束时间则结束
+    private GameStateType UpdatePlaying(int t)
+    {
+        if (m_StatisticInfo.HP <= 0 || m_Cond.CanThroughLevel(false) == LevelCondition.CanThrough.No)
+            return GameStateType.Over;
+        return m_LevelCountTime >= GameInfo.Level.EndTime ? GameStateType.Over : GameStateType.Playing;
     }
 
     protected abstract CoreGameSoundEffectMng CreateSoundEffectMng();
 
     public virtual void FixUpdate()
     {
+        m_Music.UpdateFrameTime();
     }
 
+    // t: 距上一帧的秒数
     public virtual void Update(float t)
     {
+        if (!m_FirstUpdated)
+        {
+            m_FirstUpdated = true;
+            StartGame();
+        }
+        if (m_IsPause || IsOver)
+            return;
+        if (m_is_use_input_simulator)
+        {
+            foreach (PhoneInput input in m_phone_input_simulator.Inputs)
+            {
+                if (input.phase == PhoneInputSimulator.PHASE_MOVED)
+                    OnPlayerDrag();
+                else if (input.phase != PhoneInputSimulator.PHASE_STATIONARY)
+                    OnPlayerPress(input.phase == PhoneInputSimulator.PHASE_BEGAN);
+            }
+            m_phone_input_simulator.Inputs.Clear();
+        }
+        m_Music.Update();
+        int dtms = m_Music.CurTime - m_LevelCountTime;
+        m_LevelCountTime = m_Music.CurTime;
+        foreach (CoreGameComponent comp in m_components)
+            comp.UpdateComponent(dtms, m_LevelCountTime);
+        m_MainProcedure.Update(dtms);
     }
 
     public virtual void LateUpdate(float t)
     {
+        if (m_IsPause || IsOver)
+            return;
+        foreach (CoreGameComponent comp in m_components)
+            comp.LateUpdateComponent((int)(t * 1000 + 0.5f), m_LevelCountTime);
+        m_UIMng.ShowStatistics(m_StatisticInfo);
+        m_UIMng.SetProgressPercent(GameInfo.Level.EndTime > 0 ? (float)m_LevelCountTime / GameInfo.Level.EndTime : 0);
+        setConditionTextColor(m_Cond.CanThroughLevel(false));
     }
 
     public virtual void ShowPausePanel()
     {
+        Pause();
+        m_PausePanel.ShowPanel();
     }
 
     public virtual void Pause()
     {
+        m_IsPause = true;
+        m_Music.Pause();
+        m_CameraMng.Pause();
     }
 
     public void StopMusic()
     {
+        m_Music.Pause();
     }
 
     public void AddComponent(CoreGameComponent comp)
     {
+        m_components.Add(comp);
     }
 
+    // 把统计, 过关与道具填进 CommonUIInfo.ResultInfo
     public virtual void FillGameResult()
     {
+        CommonUIInfo.Instance.ResultInfo = new GameResult();
+        GameResult result = CommonUIInfo.Instance.ResultInfo;
+        m_StatisticInfo.FillResult();
+        result.LevelScore = result.SongScore;
+        result.IsThroughLevel = m_StatisticInfo.HP > 0 && m_Cond.CanThroughLevel(true) == LevelCondition.CanThrough.Yes;
+        result.ConditionDesc = m_Cond.GetDescription();
+        m_EffectMng.FillUsedEffectItem();
+        m_EffectMng.handleResultInfo();
     }
 
     private void StartGame()
     {
+        m_Music.Play();
+        foreach (CoreGameComponent comp in m_components)
+            comp.StartComponent();
+        m_SoundMng.PlaySoundEffect(InGameSoundEffect.Start_321);
     }
 
     public virtual void StopGame()
     {
+        if (IsOver)
+            return;
+        IsOver = true;
+        StopMusic();
+        m_NoteMng.StopAllNotes();
+        foreach (CoreGameComponent comp in m_components)
+            comp.StopComponent();
+        FillGameResult();
+        m_EffectMng.GameEnd();
+        if (CommonUIInfo.Instance.ResultInfo.MaxCombo == GameInfo.Level.Notes.Count)
+            m_SoundMng.PlaySoundEffect(InGameSoundEffect.AllCombo);
+        if (CommonUIInfo.Instance.ResultInfo.IsThroughLevel)
+            m_SoundMng.PlaySoundEffect(InGameSoundEffect.Accomplished);
     }
 
     public void ShowEmptyClick(bool show, Vector2 pos)
     {
+        if (m_EmptyClickEffect == null)
+            m_EmptyClickEffect = new EffectObject();
+        m_EmptyClickEffect.Visible = show;
+        m_EmptyClickEffect.Position = pos;
     }
 
     public void EmptyDrag(Vector2 pos)
     {
+        if (m_EmptyClickEffect != null)
+            m_EmptyClickEffect.Position = pos;
     }
 
     public void OnPlayerPress(bool is_press)
     {
+        if (!m_IsPause && !IsOver)
+            m_NoteMng.OnPlayerPress(is_press);
     }
 
     public void OnPlayerDrag()
     {
+        BallNoteMng ball = m_NoteMng as BallNoteMng;
+        if (ball != null && !m_IsPause && !IsOver)
+            ball.OnPlayerDrag();
     }
 
     protected void Viber()
     {
+        m_ViberCount++;
     }
 
     public void notifyStateChange(GameStateType state)
     {
+        WriteDebugLine("state " + state);
+        if (state == GameStateType.Over)
+            StopGame();
     }
 
+    // 调试信息只留最近的 DEBUG_LINES 行
+    private const int DEBUG_LINES = 20;
     public void WriteDebugLine(string info)
     {
+        debug_info.Enqueue(info);
+        if (debug_info.Count > DEBUG_LINES)
+            debug_info.Dequeue();
     }
 
     protected void ShowRelivePanel()
     {
+        m_Music.setPauseLogic(true);
+        m_relive_panel.ShowPanel();
     }
 
     public void playerRelive()
     {
+        m_StatisticInfo.AddHP(GameStatistics.MAX_HP);
+        m_Music.setPauseLogic(false);
     }
 
     public void handleSpecialOp(SpecialOpType type, int param)
     {
+        WriteDebugLine("special op " + type + " " + param);
     }
 
     protected void setConditionTextColor(LevelCondition.CanThrough res)
     {
+        m_UIMng.SetConditionState(res);
     }
 
     private void initActionList()
     {
+        m_show_action_list = new List<RandomAction>();
+        m_result_action_list = new List<RandomAction>();
     }
 
     public void showHideCharmPanel(bool is_show)
     {
+        m_charm_panel.ShowHidePanel(is_show);
     }
 
+    // 道具等加分时显示得分数字
     public void DrawNoteEffect2(int val)
     {
+        m_StatisticInfo.AddScore(val);
     }
 
     public void GetPlayerInfo1(out byte[] NoteSeq, out int Org, out int Enc)
@@ -192,6 +349,7 @@ public abstract class CoreGame : IGame
 
     public void NoticeCharmPanelTweenEnd()
     {
+        m_charm_panel.TweenEnd();
     }
 
     public bool IsGamePause()
@@ -226,7 +384,7 @@ public abstract class CoreGame : IGame
 
     public int GetSongScore()
     {
-        return 0;
+        return m_StatisticInfo.Score;
     }
 
     public int GetLevelScore()
@@ -247,6 +405,8 @@ internal class RandomAction
 
     public RandomAction(string tmp_action)
     {
+        action = tmp_action;
+        random = Random.Range(0, int.MaxValue);
     }
 }
 

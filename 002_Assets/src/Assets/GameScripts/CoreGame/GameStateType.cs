@@ -1,3 +1,5 @@
 public enum GameStateType
 {
+    Playing,
+    Over,
 }

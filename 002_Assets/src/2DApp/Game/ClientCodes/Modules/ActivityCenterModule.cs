@@ -522,10 +522,16 @@ public partial class AdventureModule : GameModule, IAdventure
     /// </summary>
     public void SendGameResult(GameResultReply callback, GameResultDataToServer data)
     {
+        RequestSendGameResult req = new RequestSendGameResult();
+        req.Result = data;
+        CallCenter.Instance.SendRequest(req, OnGameResultReply, callback);
     }
 
     private void OnGameResultReply(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        GameResultReply callback = (GameResultReply)param;
+        if (callback != null)
+            callback(res, msg as ReplyGameResultReply);
     }
 
     /// <summary>

@@ -94,10 +94,17 @@ public class DanceController
 public class EncryptInt
 {
     byte[][] data;
+    // 存的是与 KEY 异或后的字节
+    const int KEY = 0x5A3C96E1;
     public int Value
     {
+        get
+        {
+            return data == null ? 0 : System.BitConverter.ToInt32(data[0], 0) ^ KEY;
+        }
         set
         {
+            data = new byte[][] { System.BitConverter.GetBytes(value ^ KEY) };
         }
     }
 }

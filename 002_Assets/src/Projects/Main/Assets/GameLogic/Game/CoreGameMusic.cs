@@ -10,29 +10,42 @@ public class CoreGameMusic
         m_FixTime = 0;
     }
 
+    // 开始或继续播放
     public void Play()
     {
+        m_OutsidePause = false;
     }
 
+    // 每帧: 未暂停时音乐时间前进一帧
     public void Update()
     {
+        UpdateFrameTime();
+        if (!m_OutsidePause && !m_pause_logic)
+            m_LastTime += m_FrameTime;
     }
 
     public void UpdateFrameTime()
     {
+        m_FrameTime = (int)(UnityEngine.Time.deltaTime * 1000 + 0.5f);
     }
 
     public void Pause()
     {
+        m_OutsidePause = true;
     }
 
     public void setLoopMode(bool flag)
     {
+        m_loop_mode = flag;
     }
 
     public void setPauseLogic(bool flag)
     {
+        m_pause_logic = flag;
     }
+
+    // 音乐已播放的毫秒数
+    public int CurTime { get { return m_LastTime; } }
 
     BGMManager m_bgm;
 

@@ -10,4 +10,12 @@ public class GameFactory
     public GameFactory()
     {
 	}
+
+    // 按操作方式建游戏: 球为接收物游戏, 圈为节奏游戏
+    public static CoreGame CreateGame(OperateType type)
+    {
+        if (type == OperateType.Ball)
+            return new SingleGame();
+        return new RhythmGame();
+    }
 }

@@ -57,23 +57,47 @@ public class GameStartInfo
 
     int _DownloadRetryCounter;
 
+    public LevelInfo Level { get { return m_LevelInfo; } }
+
+    // 关卡文件已加载: 解析出音符; 没有文件则提示后退出
     public void OnLevelLoad(string path, string name, object obj, object param)
     {
+        IsLevelLoaded = obj != null;
+        if (!IsLevelLoaded)
+        {
+            OnLevelLoadFailedExitBack();
+            return;
+        }
+        LevelAsset = obj.ToString();
+        m_LevelInfo = new LevelInfo(LevelAsset);
+        IsLevelParsed = true;
     }
 
     void OnExitBack(object obj)
     {
+        clearSomeDirtyData();
+        SwitchStateHelper.SwitchState(MainStateManager.State.Lobby, null);
     }
 
     void SwitchToWorldMatchRound()
     {
+        clearSomeDirtyData();
+        SwitchStateHelper.SwitchState(MainStateManager.State.WorldMatch, null);
     }
 
     void OnLevelLoadFailedExitBack()
     {
+        MessageBox.Alert("", "关卡加载失败", OnExitBack, null);
     }
 
+    // 清掉上一局的关卡数据
     public void clearSomeDirtyData()
     {
+        m_LevelInfo = null;
+        LevelAsset = "";
+        IsLevelLoaded = false;
+        BeginLoadLevel = false;
+        IsLevelParsed = false;
+        _DownloadRetryCounter = 0;
     }
 }

@@ -12,6 +12,8 @@ public class RhythmGame : CoreGame
 
     public override void Init()
     {
+        base.Init();
+        EventMng.NoteResultEvent += delegate(GameNote note, NoteResult result, object param) { m_UIMng.PlayResult(result, Vector2.zero); };
     }
 
     protected override CoreGameCameraMng CreateCameraMng()
@@ -31,10 +33,12 @@ public class RhythmGame : CoreGame
 
     public override void Update(float t)
     {
+        base.Update(t);
 	}
 
     public override void LateUpdate(float t)
     {
+        base.LateUpdate(t);
     }
     
     public override void Pause()

@@ -9,5 +9,6 @@ public class RhythmNoteMng : CoreGameNoteManager
 
     public override void LateUpdateComponent(int dtms, int timeStamp = 0)
     {
+        base.LateUpdateComponent(dtms, timeStamp);
     }
 }

@@ -11,11 +11,21 @@ internal class RhythmBGSoundTrack
 
     public RhythmBGSoundTrack(SoundEffectSeqData data)
     {
-
+        m_Sounds = new SoundEffectGroup();
+        m_Sounds.Init(data.EffectPath, 2);
+        m_TimeToPlaySounds = new List<int>();
+        foreach (SoundEffectNode node in data.SoundSeq)
+            m_TimeToPlaySounds.Add(node.Time);
     }
 
+    // 到了时间的音依次播放
     public void UpdateTime(int cur_time)
     {
+        while (m_TimeToPlaySounds.Count > 0 && m_TimeToPlaySounds[0] <= cur_time)
+        {
+            m_Sounds.Play();
+            m_TimeToPlaySounds.RemoveAt(0);
+        }
     }
 }
 
@@ -27,9 +37,13 @@ public class RhythmSoundEffectMng : CoreGameSoundEffectMng
 
     public RhythmSoundEffectMng(RhythmGame game)
     {
+        m_Game = game;
+        m_SoundTracks = new List<RhythmBGSoundTrack>();
     }
 
     public override void LateUpdateComponent(int dtms, int timeStamp = 0)
     {
+        foreach (RhythmBGSoundTrack track in m_SoundTracks)
+            track.UpdateTime((int)m_Game.GetGameCurTime());
     }
 }

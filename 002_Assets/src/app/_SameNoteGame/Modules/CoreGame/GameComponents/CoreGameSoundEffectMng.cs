@@ -5,12 +5,23 @@ public class CoreGameSoundEffectMng : CoreGameComponent
 {
     protected Dictionary<InGameSoundEffect, SoundEffectGroup> m_SoundEffects;
 
+    // 游戏内音效所在的目录, 文件名即音效名
+    private const string SOUND_PATH = "Sound/InGame/";
+
     public CoreGameSoundEffectMng()
     {
+        m_SoundEffects = new Dictionary<InGameSoundEffect, SoundEffectGroup>();
+        foreach (InGameSoundEffect type in System.Enum.GetValues(typeof(InGameSoundEffect)))
+        {
+            SoundEffectGroup group = new SoundEffectGroup();
+            group.Init(SOUND_PATH + type);
+            m_SoundEffects[type] = group;
+        }
     }
 
     public void PlaySoundEffect(InGameSoundEffect type)
     {
+        m_SoundEffects[type].Play();
     }
 }
 
@@ -21,13 +32,29 @@ public class SoundEffectGroup
 
     public SoundEffectGroup()
     {
+        m_Sounds = new List<SoundEffect>();
     }
 
+    // 同一音效备 num 份, 轮流播放以便重叠
     public void Init(string sound_path, int num = 1)
     {
+        for (int i = 0; i < num; i++)
+        {
+            SoundEffect sound = new SoundEffect();
+            sound.Path = sound_path;
+            m_Sounds.Add(sound);
+        }
     }
 
     public void SetVol(float vol)
     {
+        foreach (SoundEffect sound in m_Sounds)
+            sound.Volume = vol;
+    }
+
+    public void Play()
+    {
+        m_Sounds[index].Play();
+        index = (index + 1) % m_Sounds.Count;
     }
 }

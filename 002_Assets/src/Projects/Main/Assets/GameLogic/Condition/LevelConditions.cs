@@ -1,0 +1,69 @@
+// 打完歌曲即过关
+public class FinishCondition : LevelCondition
+{
+    public FinishCondition(ConditionInfo info, CoreGame game) : base(info, game) { }
+
+    public override LevelCondition.CanThrough CanThroughLevel(bool has_finished)
+    {
+        return has_finished ? CanThrough.Yes : CanThrough.Dunno;
+    }
+
+    public override string GetDescription()
+    {
+        return "完成歌曲";
+    }
+}
+
+// 分数达到 Params[0]
+public class ScoreCondition : LevelCondition
+{
+    public ScoreCondition(ConditionInfo info, CoreGame game) : base(info, game) { }
+
+    public override LevelCondition.CanThrough CanThroughLevel(bool has_finished)
+    {
+        if (m_Game.Statistics.Score >= int.Parse(m_Info.Params[0]))
+            return CanThrough.Yes;
+        return has_finished ? CanThrough.No : CanThrough.Dunno;
+    }
+
+    public override string GetDescription()
+    {
+        return "分数达到" + m_Info.Params[0];
+    }
+}
+
+// 最大连击达到 Params[0]
+public class ComboCondition : LevelCondition
+{
+    public ComboCondition(ConditionInfo info, CoreGame game) : base(info, game) { }
+
+    public override LevelCondition.CanThrough CanThroughLevel(bool has_finished)
+    {
+        if (m_Game.Statistics.MaxCombo >= int.Parse(m_Info.Params[0]))
+            return CanThrough.Yes;
+        return has_finished ? CanThrough.No : CanThrough.Dunno;
+    }
+
+    public override string GetDescription()
+    {
+        return "连击达到" + m_Info.Params[0];
+    }
+}
+
+// Miss 不超过 Params[0]: 超过时立即失败
+public class MissCondition : LevelCondition
+{
+    public MissCondition(ConditionInfo info, CoreGame game) : base(info, game) { }
+
+    public override LevelCondition.CanThrough CanThroughLevel(bool has_finished)
+    {
+        if (m_Game.Statistics.GetCount(GameStatistics.Activity.Miss) > int.Parse(m_Info.Params[0]))
+            return CanThrough.No;
+        return has_finished ? CanThrough.Yes : CanThrough.Dunno;
+    }
+
+    public override string GetDescription()
+    {
+        return "Miss不超过" + m_Info.Params[0];
+    }
+}

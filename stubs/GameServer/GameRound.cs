@@ -1,0 +1,59 @@
+// Stand-in for the game's server: the result of a game round (exp, gold, level, best score, weekly rank).
+using System;
+using System.Collections.Generic;
+using System.Text.Json;
+
+public partial class Account
+{
+    public int Exp;                                                         // 累计经验
+    public int WeekScore;                                                   // 本周累计分数
+    public Dictionary<int, int> BestScores = new Dictionary<int, int>();    // 各关最高分
+}
+
+public partial class GameServer
+{
+    // 一局的结果: 按 ServerData.json 的 game_result 与账号算出金币, 经验, 等级, 新纪录和本周排名
+    private void RegisterGameRound()
+    {
+        On<RequestSendGameResult>(delegate(Session s, RequestSendGameResult req)
+        {
+            ReplyGameResultReply r = new ReplyGameResultReply();
+            GameResultDataToServer d = req.Result;
+            if (s.Account == null || s.Account.Role == null || d == null)
+            {
+                r.Result = ERROR_NOT_FOUND;
+                return r;
+            }
+            JsonElement cfg = Data.GetProperty("game_result");
+            MobileCharInfo role = s.Account.Role;
+            r.Gold = cfg.GetProperty(d.IsCompleted ? "gold_pass" : "gold_fail").GetInt32();
+            r.Exp = d.SongScore / cfg.GetProperty("score_per_exp").GetInt32();
+            role.game_money += r.Gold;
+            s.Account.Exp += r.Exp;
+            int level = 1 + s.Account.Exp / cfg.GetProperty("exp_per_level").GetInt32();
+            r.level_up_data = new LevelUpData { is_level_up = level > role.level, cur_level = Math.Max(level, role.level), reward_list = new List<RewardInfo>() };
+            role.level = r.level_up_data.cur_level;
+
+            int best;
+            s.Account.BestScores.TryGetValue(d.StageIndex, out best);
+            r.IsNewRecord = d.SongScore > best;
+            s.Account.BestScores[d.StageIndex] = Math.Max(best, d.SongScore);
+            s.Account.WeekScore += d.SongScore;
+            r.WeekScore = s.Account.WeekScore;
+            r.TotalScore = s.Account.WeekScore;
+            r.WeekRank = 1;
+            foreach (Account a in mAccounts.Values)
+            {
+                if (a.WeekScore > s.Account.WeekScore)
+                    r.WeekRank++;
+            }
+            r.SongScore = d.SongScore;
+            r.SongRank = d.Rank;
+            r.IsAdventureComplete = d.IsCompleted;
+            r.refresh_gold = role.game_money;
+            r.refresh_exp = s.Account.Exp;
+            r.hp = role.hp;
+            return r;
+        });
+    }
+}
