@@ -4,5 +4,9 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float depth;
+        public float fieldOfView;
+
+        // The camera that draws the scene; set by whoever plays the host.
+        public static Camera main;
     }
 }

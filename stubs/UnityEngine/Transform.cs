@@ -28,6 +28,11 @@ namespace UnityEngine
             }
         }
 
+        public Transform root
+        {
+            get { return m_Parent == null ? this : m_Parent.root; }
+        }
+
         public int childCount
         {
             get { return children.Count; }

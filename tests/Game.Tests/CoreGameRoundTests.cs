@@ -54,6 +54,7 @@ public class CoreGameRoundTests : IDisposable
             else if (f.FieldType == typeof(UISlider))
                 f.SetValue(mPanel, new GameObject(f.Name).AddComponent<UISlider>());
         }
+        Camera.main = new GameObject("Main Camera").AddComponent<Camera>();
         mScene.AddComponent<GameLogic>();
         mScene.SendMessage("Start");
         mNow = 0;

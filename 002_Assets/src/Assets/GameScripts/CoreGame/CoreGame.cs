@@ -92,7 +92,6 @@ public abstract class CoreGame : IGame
     public CoreGameStageMng StageMng { get { return m_StageMng; } }
     public CoreGameSoundEffectMng SoundMng { get { return m_SoundMng; } }
     public InGameEffectMng EffectMng { get { return m_EffectMng; } }
-    public PhoneInputSimulator InputSimulator { get { return m_phone_input_simulator; } }
 
     protected abstract CoreGameCameraMng CreateCameraMng();
     protected abstract CoreGameNoteManager CreateNoteMng();
@@ -231,6 +230,10 @@ public abstract class CoreGame : IGame
     private void StartGame()
     {
         m_Music.Play();
+        if (m_is_challenge_mode)
+            m_CameraMng.StartCameraSeq();
+        else
+            m_CameraMng.ActivateCamera(CameraType.Game);
         foreach (CoreGameComponent comp in m_components)
             comp.StartComponent();
         m_SoundMng.PlaySoundEffect(InGameSoundEffect.Start_321);

@@ -13,7 +13,10 @@ public class ExitButton : MonoBehaviourClicker
 	void Update () {
     }
 
+    // 退出本局, 回大厅
     override public void OnClick_Lock()
     {
+        CommonUIInfo.Instance.GameInfo.clearSomeDirtyData();
+        SwitchStateHelper.SwitchState(MainStateManager.State.Lobby, null);
     }
 }
