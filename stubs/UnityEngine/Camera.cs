@@ -5,5 +5,9 @@ namespace UnityEngine
     {
         public float depth;
         public float aspect;
+        public float fieldOfView;
+
+        // The camera that draws the scene; set by whoever plays the host.
+        public static Camera main;
     }
 }
