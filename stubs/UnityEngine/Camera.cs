@@ -4,5 +4,6 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float depth;
+        public float fieldOfView = 60f;
     }
 }

@@ -3,5 +3,7 @@ namespace UnityEngine
 {
     public class SkinnedMeshRenderer : Renderer
     {
+        public Transform rootBone;
+        public Transform[] bones = new Transform[0];
     }
 }

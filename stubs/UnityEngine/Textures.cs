@@ -65,6 +65,11 @@ namespace UnityEngine
     public class Material : Object
     {
         public Texture mainTexture;
+
+        // Unity hands the value to the shader; there is no shader here.
+        public void SetVector(string propertyName, Vector4 vector)
+        {
+        }
     }
 
     public partial class Renderer : Component

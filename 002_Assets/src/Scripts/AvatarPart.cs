@@ -82,7 +82,8 @@ public class Clothes : AvatarPart
 {
 }
 
-public class Shoe : AvatarPart
+// 鞋也按衣服部件切换 (TheAvatar 既作衣服也作鞋)
+public class Shoe : Clothes
 {
 }
 

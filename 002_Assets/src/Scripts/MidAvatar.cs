@@ -60,9 +60,14 @@ public class MidAvatar : MonoBehaviour
     public Shoe Shoe = new Shoe();
     public Buttock Buttock = new Buttock();
     public Sock Sock = new Sock();
-    public AvatarPart Skin_Up_L = new AvatarPart();
-    public AvatarPart Skin_Fo_L = new AvatarPart();
-    public AvatarPart Skin_Sit = new AvatarPart();
+    public AvatarPart Skin_Up_L = new AvatarPart { Res = new AvatarPartRes() };
+    public AvatarPart Skin_Fo_L = new AvatarPart { Res = new AvatarPartRes() };
+    public AvatarPart Skin_Sit = new AvatarPart { Res = new AvatarPartRes() };
+
+    // 中间层角色: 各部位穿着的部件
+    protected IxteTra.Avatar mAvatar;
+    protected BundleLoader mBundleLoader = new BundleLoader();
+    protected Dictionary<int, BodyPartResImpl> mSlotParts = new Dictionary<int, BodyPartResImpl>();
 
     protected ActionPlayer mActionPlayer;
     protected ActionChannel[] mActionChannels = { new ActionChannel(), new ActionChannel(), new ActionChannel() };
@@ -73,6 +78,14 @@ public class MidAvatar : MonoBehaviour
     public float mHandAngleLimit = 360.0f;
     public float mAnkleAngleLimit = 360.0f;
 
+    public MidAvatar()
+    {
+        _Res = ImpTmpResRef;
+        TheAvatar = Shoe;
+        _buttock = Buttock;
+        _stocking = Sock;
+    }
+
     public Animation Animation
     {
         get { return gameObject != null ? gameObject.GetComponent<Animation>() : null; }
@@ -82,10 +95,66 @@ public class MidAvatar : MonoBehaviour
     {
         if (mActionPlayer != null)
             mActionPlayer.Release();
+        foreach (BodyPartResImpl res in mSlotParts.Values)
+            res.Release();
+        mSlotParts.Clear();
+        if (mAvatar != null)
+            mAvatar.Release();
     }
 
+    // 动作通道的淡入时间随帧减少
     public virtual void LateUpdateActor(float abstime, float dtime)
     {
+        foreach (ActionChannel channel in mActionChannels)
+            channel.Fade = channel.Fade > dtime ? channel.Fade - dtime : 0.0f;
+    }
+
+    protected IxteTra.Avatar MidLayer
+    {
+        get
+        {
+            if (mAvatar == null)
+                InitMidLayer();
+            return mAvatar;
+        }
+    }
+
+    // 空白基础模型(骨骼根与Animation)上建立中间层角色与动作播放器
+    private void InitMidLayer()
+    {
+        if (CommonTools.Find(gameObject, "Bip01") == null)
+            new GameObject("Bip01").transform.parent = transform;
+        if (Animation == null)
+            gameObject.AddComponent<Animation>();
+        mAvatar = new IxteTra.Avatar();
+        mAvatar.Initialize(gameObject);
+        mActionPlayer = new ActionPlayer();
+        mActionPlayer.Initialize(gameObject);
+    }
+
+    // 加载部件并经中间层穿到pos部位, 之后回调callback
+    protected void LoadBodyPart(int pos, string bpt_name, string bundle_path, AssetBundleCallback callback, object param)
+    {
+        mBundleLoader.LoadBodyPart(bpt_name, bundle_path, delegate(BodyPartResImpl res)
+        {
+            if (res != null)
+            {
+                TakeOffBodyPart(pos);
+                mSlotParts[pos] = res;
+                MidLayer.SetBodyPart(res);
+            }
+            callback(bpt_name, bundle_path, res != null, param);
+        });
+    }
+
+    protected void TakeOffBodyPart(int pos)
+    {
+        BodyPartResImpl res;
+        if (mSlotParts.TryGetValue(pos, out res))
+        {
+            res.Release();
+            mSlotParts.Remove(pos);
+        }
     }
 
     public virtual void SetVisible(bool bVisible)
@@ -99,12 +168,17 @@ public class MidAvatar : MonoBehaviour
         mBoundToBone.Remove(part);
     }
 
+    // 换了性别: 停下原基础模型的动作
     protected virtual void OnSwitchGender()
     {
+        if (mActionPlayer != null)
+            mActionPlayer.StopAllActions();
     }
 
     public ActionPlayer GetActionPlayer()
     {
+        if (mActionPlayer == null && gameObject != null)
+            InitMidLayer();
         return mActionPlayer;
     }
 
@@ -125,7 +199,7 @@ public class MidAvatar : MonoBehaviour
 
     public void PlayAction(string action_name, int channel)
     {
-        if (mActionPlayer != null)
+        if (GetActionPlayer() != null)
             mActionPlayer.PlayAction(action_name, channel);
     }
 

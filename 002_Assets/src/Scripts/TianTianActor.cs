@@ -25,7 +25,7 @@ public partial class TianTianActor : MidAvatar
     protected int mBlinkFlag;
     protected int mBlinkDelay;
 
-    private Dictionary<int, BodyPartTask> m_WorkingOnTask;
+    private Dictionary<int, BodyPartTask> m_WorkingOnTask = new Dictionary<int, BodyPartTask>();
 
 
     // avatar信息记录
@@ -65,6 +65,7 @@ public partial class TianTianActor : MidAvatar
 
         public void CancelBptData(int pos)
         {
+            bodyparts_todo.Remove(pos);
         }
     }
 
@@ -100,7 +101,8 @@ public partial class TianTianActor : MidAvatar
     /// </summary>
     public void UpdateTianTianActor(float abstime, float dtime)
     {
-
+        EarlyUpdate(abstime, dtime);
+        LateUpdateActor(abstime, dtime);
     }
     private void UpdateBlink(float abstime,float dtime)
     {
@@ -282,6 +284,7 @@ public partial class TianTianActor : MidAvatar
         {
             pos = iter.Current.Key;
             BodyPartData bptData = iter.Current.Value;
+            DressSlot(pos, bptData, newTask);
 
 
             if (bptData.bpt_name == "")
@@ -313,6 +316,18 @@ public partial class TianTianActor : MidAvatar
         }
 
         m_WorkingOnTask[AvatarInfo.TIANTIAN_BODYPART_COUNTS] = newTask;
+    }
+
+    // 空部位脱下部件; 否则经中间层加载并穿上, 完成时回调OnBptBundleLoaded
+    private void DressSlot(int pos, BodyPartData bptData, BodyPartTask task)
+    {
+        if (bptData.bpt_name == "")
+        {
+            TakeOffBodyPart(pos);
+            return;
+        }
+        task.finish_state[pos + "bptmsk"] = false;
+        LoadBodyPart(pos, bptData.bpt_name, bptData.bundle_name, OnBptBundleLoaded, pos + "bptmsk");
     }
 
     /// <summary>
@@ -409,6 +424,7 @@ public partial class TianTianActor : MidAvatar
         {
             int pos = iter.Current.Key;
             BodyPartData bptData = iter.Current.Value;
+            DressSlot(pos, bptData, m_WorkingOnTask[AvatarInfo.TIANTIAN_BODYPART_COUNTS]);
             if (bptData.bpt_name == "")
             {
                 switch (pos)

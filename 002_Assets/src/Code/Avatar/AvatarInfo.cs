@@ -123,17 +123,22 @@ public class AvatarInfo
 		return dress;
 	}
 
-	// 部位 -> 该部位物品的部件 (物品没有该部位的部件时 bpt_name 为"")
+	// 每个部位 -> 该部位物品的部件 (没有物品或物品没有该部位的部件时 bpt_name 为"")
 	public static Dictionary<int, BodyPartData> ToBodyPartDataMap(Dictionary<int, ItemTemplate> dress)
 	{
 		Dictionary<int, BodyPartData> datas = new Dictionary<int, BodyPartData>();
-		foreach (KeyValuePair<int, ItemTemplate> pair in dress)
+		for (int pos = 0; pos <= (int)BodyPartPos.BPT_END; ++pos)
 		{
 			BodyPartData data = new BodyPartData();
-			data.type = pair.Key;
-			data.bpt_id = pair.Value.type_id;
-			pair.Value.GetBodyPartRes(pair.Key, out data.bpt_name, out data.bundle_name, out data.action_name);
-			datas[pair.Key] = data;
+			data.type = pos;
+			data.bpt_name = "";
+			ItemTemplate item;
+			if (dress.TryGetValue(pos, out item))
+			{
+				data.bpt_id = item.type_id;
+				item.GetBodyPartRes(pos, out data.bpt_name, out data.bundle_name, out data.action_name);
+			}
+			datas[pos] = data;
 		}
 		return datas;
 	}

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 
 public class ResourceManager : MonoBehaviour
@@ -28,8 +29,29 @@ public class ResourceManager : MonoBehaviour
     {
     }
 
+    // 应答已提交的请求: 配置取自 Data/ 下路径所指的文件, 其余(bundle、美术)为空白占位
     private void Update()
     {
+        foreach (KeyValuePair<string, ResCallback> req in new List<KeyValuePair<string, ResCallback>>(mResRequests))
+        {
+            mResRequests.Remove(req.Key);
+            Object obj = LoadRes(req.Key);
+            req.Value(req.Key, obj.name, obj, null);
+        }
+        foreach (KeyValuePair<string, KeyValuePair<AssetBundleCallback, object>> req in new List<KeyValuePair<string, KeyValuePair<AssetBundleCallback, object>>>(mBundleRequests))
+        {
+            mBundleRequests.Remove(req.Key);
+            req.Value.Key(req.Key, req.Key, true, req.Value.Value);
+        }
+    }
+
+    private Object LoadRes(string res)
+    {
+        string path = res.Substring(res.IndexOf(':') + 1);
+        string name = path.Substring(path.LastIndexOf('/') + 1);
+        if (File.Exists("Data/" + path))
+            return new TextAsset { name = name, text = File.ReadAllText("Data/" + path) };
+        return new GameObject(name);
     }
 
     public void CreateResource(string res, ResCallback callback)

@@ -13,12 +13,25 @@ namespace IxteTra
             mOrgBodyPart = new BodyPartImpl(_name, _type, _h);
         }
 
+        protected bool mReserved;
+
+        public BodyPartImpl BodyPart
+        {
+            get { return mOrgBodyPart; }
+        }
+
+        // 常驻: 释放时保留部件
         public void MakeReserve()
         {
+            mReserved = true;
         }
 
         public override void Release()
         {
+            if (mReserved)
+                mOrgBodyPart.Detach();
+            else
+                mOrgBodyPart.Release();
         }
     }
 }

@@ -21,8 +21,31 @@ namespace IxteTra
             mLoader = loader;
         }
 
+        public string Name
+        {
+            get { return mName; }
+        }
+
+        public GameObject EffectObj
+        {
+            get { return mEffectObj; }
+        }
+
+        public bool ShareSkeleton
+        {
+            get { return mShareSkeleton; }
+        }
+
+        public SkinnedMeshInfo[] BoneInfo
+        {
+            get { return mBoneInfo; }
+        }
+
         public void Release()
         {
+            if (mEffectObj != null)
+                Object.Destroy(mEffectObj);
+            mEffectObj = null;
         }
     }
 }

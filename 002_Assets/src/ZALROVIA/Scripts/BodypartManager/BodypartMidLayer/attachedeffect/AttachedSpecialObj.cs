@@ -16,8 +16,14 @@ namespace IxteTra
         public AttachedSpeObj(string name, GameObject obj)
         {
             // 没有从BundleLoader中 获得prefab。因此不需要release他
+            mName = name;
             mEffectObj = obj;
             mAttachedBoneEffects = new List<GameObject>();
+        }
+
+        public string Name
+        {
+            get { return mName; }
         }
 
         public virtual void Release()

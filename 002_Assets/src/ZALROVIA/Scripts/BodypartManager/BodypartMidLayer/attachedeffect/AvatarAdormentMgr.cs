@@ -9,6 +9,29 @@ namespace IxteTra
         {
         }
 
+        public AdormentImpl(string name, GameObject obj, AdornmentType type, bool share_skeleton, SkinnedMeshInfo[] bone_info)
+            : base(name, obj)
+        {
+            mType = type;
+            mShareSkeleton = share_skeleton;
+            mBoneInfo = bone_info;
+        }
+
+        public GameObject EffectObj
+        {
+            get { return mEffectObj; }
+        }
+
+        public bool ShareSkeleton
+        {
+            get { return mShareSkeleton; }
+        }
+
+        public SkinnedMeshInfo[] BoneInfo
+        {
+            get { return mBoneInfo; }
+        }
+
         public void SetVisible(bool isVisible)
         {
             // 骨骼裁剪和非裁剪模式需要不同处理

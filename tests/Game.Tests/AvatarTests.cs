@@ -1,0 +1,71 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+// 角色换装与跳舞, 在引擎替身上; 部件描述和配置取自 Data/
+[Collection("server")]
+public class AvatarTests
+{
+    static ItemTemplate Item(int pos, string bpt)
+    {
+        ItemTemplate item = new ItemTemplate();
+        item.type_id = 1000 + pos;
+        item.class_type = pos;
+        item.body_part_list = new List<BodyPart>();
+        BodyPart part = new BodyPart();
+        part.type = pos;
+        part.bpt_name = bpt;
+        part.bundle_name = "avatar/" + bpt;
+        item.body_part_list.Add(part);
+        return item;
+    }
+
+    static void PumpResources()
+    {
+        ResourceManager.Instance.gameObject.SendMessage("Update");
+    }
+
+    static SkinnedMeshRenderer Part(TianTianActor actor, string mesh)
+    {
+        GameObject obj = CommonTools.GetUnityObjectInChildren(actor.gameObject, mesh);
+        return obj == null ? null : obj.GetComponent<SkinnedMeshRenderer>();
+    }
+
+    [Fact]
+    public void AvatarIsDressedFromItsSlotsAndAPartTakenOff()
+    {
+        TianTianActor actor = new GameObject("actor").AddComponent<TianTianActor>();
+        bool finished = false;
+        actor.AvatarFinishedEvent += delegate() { finished = true; };
+        AvatarInfo info = new AvatarInfo();
+        ItemTemplate pants = Item(AvatarInfo.BODY_BACK, "pants_01");
+        info.item_info.Add(Item(AvatarInfo.BODY_UPPER, "upper_01"));
+        info.item_info.Add(pants);
+        info.item_info.Add(Item(AvatarInfo.BODY_SHOE, "shoe_01"));
+
+        actor.SetAvatar(info, true);
+        Assert.False(finished);
+        PumpResources();
+
+        Assert.True(finished);
+        Transform root = actor.transform.Find("Bip01");
+        foreach (string mesh in new string[] { "om_body_koubanclo", "om_body_kuzi", "om_shoe_01_L", "om_shoe_01_R" })
+        {
+            SkinnedMeshRenderer sr = Part(actor, mesh);
+            Assert.True(sr.enabled);
+            Assert.Same(root, sr.rootBone);
+            Assert.Equal(new Transform[] { root }, sr.bones);
+        }
+
+        SkinnedMeshRenderer kuzi = Part(actor, "om_body_kuzi");
+        finished = false;
+        actor.RemoveBodyPart(new List<ItemTemplate> { pants });
+        PumpResources();
+
+        Assert.True(finished);
+        Assert.Null(Part(actor, "om_body_kuzi"));
+        Assert.Null(kuzi.transform.parent);
+        Assert.Empty(kuzi.bones);
+        Assert.Same(root, Part(actor, "om_body_koubanclo").rootBone);
+    }
+}
