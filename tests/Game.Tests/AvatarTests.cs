@@ -68,4 +68,23 @@ public class AvatarTests
         Assert.Empty(kuzi.bones);
         Assert.Same(root, Part(actor, "om_body_koubanclo").rootBone);
     }
+
+    [Fact]
+    public void DanceAdvancesItsActionWithTheBarAndLoops()
+    {
+        TianTianActor actor = new GameObject("dancer").AddComponent<TianTianActor>();
+        actor.DanceController = new DanceController(actor);
+        actor.DanceController.LoopDance = true;
+        actor.DanceController.SetActions(new List<string> { "dance_a", "dance_b" }, 120.0f);
+        actor.DanceController.StartAction(10.0f);
+
+        List<string> played = new List<string>();
+        for (float t = 10.0f; t < 16.0f; t += 1.0f)
+        {
+            actor.UpdateTianTianActor(t, 1.0f);
+            played.Add(actor.GetActionChannelByIndex(0).Action);
+        }
+
+        Assert.Equal(new string[] { "dance_a", "dance_a", "dance_b", "dance_b", "dance_a", "dance_a" }, played);
+    }
 }

@@ -12,6 +12,8 @@ public class ActionChannel
 {
     public PLAY_MODE Mode;
     public float Fade;
+    // 通道上正在播放的动作
+    public string Action;
 }
 
 // 按性别胖瘦与头部模板调整体型
@@ -199,6 +201,7 @@ public class MidAvatar : MonoBehaviour
 
     public void PlayAction(string action_name, int channel)
     {
+        mActionChannels[channel].Action = action_name;
         if (GetActionPlayer() != null)
             mActionPlayer.PlayAction(action_name, channel);
     }

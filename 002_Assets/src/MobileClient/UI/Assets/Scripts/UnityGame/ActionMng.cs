@@ -139,6 +139,17 @@ public class ActionMng : MonoBehaviour
         }
     }
 
+    // 含该动作的已有动作序列, 没有时为null
+    public ActionSeq GetActionSeq(string action)
+    {
+        foreach (ActionSeq seq in m_exist_seqs)
+        {
+            if (seq.actions.Contains(action))
+                return seq;
+        }
+        return null;
+    }
+
     public void StartDownloadUnexistActionSeq()
     {
         StopDownloadUnexistActionSeq();

@@ -63,9 +63,39 @@ public class DanceController
 		}
 	}
 
-	// 每帧调用: 跳舞时按动作的根骨骼偏移调整角色
+	// 每帧调用: 按小节(四拍)推进动作, 跳舞时按动作序列的根骨骼偏移调整角色
 	public void UpdateOffsetRoot(float abstime, float dtime)
 	{
+		if (!m_IsActionStart || m_Actions == null || m_Actions.Count == 0 || BPM <= 0)
+			return;
+
+		float bar_time = 4 * 60.0f / BPM;
+		int bar = (int)((abstime - m_start_time) / bar_time);
+		if (bar != m_last_bar && bar >= (int)((m_cur_action_end - m_start_time) / bar_time + 0.5f))
+		{
+			m_last_bar = bar;
+			if (m_next_action_index >= m_Actions.Count)
+			{
+				if (!LoopDance)
+					return;
+				m_next_action_index = 0;
+			}
+			m_cur_action = m_Actions[m_next_action_index];
+			PlayerDoAction(m_next_action_index);
+			ActionSeq cur = CurSeq();
+			m_cur_action_end = m_start_time + (bar + (cur != null && cur.len > 0 ? cur.len : 1)) * bar_time;
+			++m_next_action_index;
+		}
+
+		ActionSeq seq = CurSeq();
+		if (seq != null)
+			m_Actor.transform.localPosition = new Vector3(seq.offsetX, m_Actor.transform.localPosition.y, seq.offsetY);
+	}
+
+	// 当前动作所在的动作序列
+	ActionSeq CurSeq()
+	{
+		return (m_ActionMng != null && m_cur_action != null) ? m_ActionMng.GetActionSeq(m_cur_action) : null;
 	}
 
 	void PlayerDoAction(int index)
@@ -94,10 +124,18 @@ public class DanceController
 public class EncryptInt
 {
     byte[][] data;
+    const int KEY = 0x3A5C96E1;
+
+    // 按位混淆后存放, 读时还原
     public int Value
     {
+        get
+        {
+            return data == null ? 0 : System.BitConverter.ToInt32(data[0], 0) ^ KEY;
+        }
         set
         {
+            data = new byte[][] { System.BitConverter.GetBytes(value ^ KEY) };
         }
     }
 }
