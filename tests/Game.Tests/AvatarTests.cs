@@ -87,4 +87,18 @@ public class AvatarTests
 
         Assert.Equal(new string[] { "dance_a", "dance_a", "dance_b", "dance_b", "dance_a", "dance_a" }, played);
     }
+
+    [Fact]
+    public void CameraConfigFillsItsTable()
+    {
+        CameraLib lib = new GameObject("cameras").AddComponent<CameraLib>();
+        lib.LoadConfig();
+        PumpResources();
+        PumpResources();
+
+        Camera[] cameras = lib.gameObject.GetComponentsInChildren<Camera>(true);
+        Assert.Equal(2, cameras.Length);
+        Assert.Equal(45.0f, Assert.Single(cameras, c => c.gameObject.name == "Camera_Stage").fieldOfView);
+        Assert.Equal(30.0f, Assert.Single(cameras, c => c.gameObject.name == "Camera_Close").fieldOfView);
+    }
 }
