@@ -101,4 +101,20 @@ public class AvatarTests
         Assert.Equal(45.0f, Assert.Single(cameras, c => c.gameObject.name == "Camera_Stage").fieldOfView);
         Assert.Equal(30.0f, Assert.Single(cameras, c => c.gameObject.name == "Camera_Close").fieldOfView);
     }
+
+    [Fact]
+    public void FeverAndFootEffectsComeAndGoOnTheActor()
+    {
+        TianTianActor actor = new GameObject("fever").AddComponent<TianTianActor>();
+        actor.ActiveFeverEffect(true);
+        actor.ActiveFootEffect(true);
+
+        Assert.Equal(0.33f, actor.transform.Find("ChargingPower.prefab(Clone)").localPosition.y);
+        Assert.Equal(0.078f, actor.transform.Find("FootSupport.prefab(Clone)").localPosition.y);
+
+        actor.ActiveFeverEffect(false);
+        actor.ActiveFootEffect(false);
+        Assert.Null(actor.transform.Find("ChargingPower.prefab(Clone)"));
+        Assert.Null(actor.transform.Find("FootSupport.prefab(Clone)"));
+    }
 }

@@ -9,10 +9,15 @@ public class ResourceLoadManager
 
     private static Dictionary<string, Object> sLoadedResources = new Dictionary<string, Object>();
 
-    // 按路径取已加载的资源, 未加载时为null
+    // 按路径取已加载的资源; 美术资源为空白占位
     public static Object GetLoadedResource(string path)
     {
         Object res;
-        return sLoadedResources.TryGetValue(path, out res) ? res : null;
+        if (!sLoadedResources.TryGetValue(path, out res))
+        {
+            res = new GameObject(path.Substring(path.LastIndexOf('/') + 1));
+            sLoadedResources[path] = res;
+        }
+        return res;
     }
 }

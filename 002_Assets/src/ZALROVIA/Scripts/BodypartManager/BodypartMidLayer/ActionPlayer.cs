@@ -23,6 +23,7 @@ namespace IxteTra
 
         public ActionPlayer() 
         {
+            m_lastActionLayer = ACTION_LAYER_NONE;
         }
         
         public void Initialize(GameObject figInstance)
@@ -40,7 +41,14 @@ namespace IxteTra
 
         public void Release()
         {
-
+            if (m_animComponent != null)
+                m_animComponent.Stop();
+            m_animComponent = null;
+            m_figInstance = null;
+            m_dominatingAction = null;
+            m_currentRootMotion = null;
+            m_currentRootHeight = null;
+            m_lastActionLayer = ACTION_LAYER_NONE;
         }
         // 在通道(动画层)channel上播放动作
         public void PlayAction(string actionName, int channel)

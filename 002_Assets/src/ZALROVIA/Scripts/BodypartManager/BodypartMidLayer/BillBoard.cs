@@ -21,10 +21,16 @@ namespace IxteTra
 
         public virtual void Initialize(float w, float h)
         {
+            mWidth = w;
+            mHeight = h;
+            mMesh = new Mesh();
         }
 
         public virtual void Release()
         {
+            if (mMesh != null)
+                Object.Destroy(mMesh);
+            mMesh = null;
         }
     }
 
@@ -35,8 +41,10 @@ namespace IxteTra
             return QUAD_MODE.QUAD_SIMPLE;
         }
 
+        // 面向相机
         public override void UpdateBillBoard(Camera cam, Transform trans)
         {
+            trans.rotation = cam.transform.rotation;
         }
     }
 
@@ -50,8 +58,12 @@ namespace IxteTra
         private GameObject mBillBoardObj;
         private Transform mBillBoardParent;
 
+        // 单个面片挂在trans下, 面向相机
         public override void UpdateBillBoard(Camera cam, Transform trans)
         {
+            mBillBoardParent = trans;
+            if (mBillBoardObj != null)
+                mBillBoardObj.transform.rotation = cam.transform.rotation;
         }
     }
 
@@ -62,15 +74,19 @@ namespace IxteTra
             return QUAD_MODE.QUAD_AXIS;
         }
 
+        // 只绕竖直轴转向相机
         public override void UpdateBillBoard(Camera cam, Transform trans)
         {
+            trans.localEulerAngles = new Vector3(trans.localEulerAngles.x, cam.transform.localEulerAngles.y, trans.localEulerAngles.z);
         }
     }
 
     public class BillBoardDecal : BillBoardSimple
     {
+        // 贴花平贴在地面, 不随相机转
         public override void UpdateBillBoard(Camera cam, Transform trans)
         {
+            trans.localRotation = Quaternion.identity;
         }
     }
 }

@@ -51,6 +51,7 @@ namespace IxteTra {
         };
 
         public ParserFactory(ResourceMaker res_maker) {
+            mResourceMaker = res_maker;
         }
     }
 }
