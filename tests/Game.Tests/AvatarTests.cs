@@ -1,0 +1,120 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+// 角色换装与跳舞, 在引擎替身上; 部件描述和配置取自 Data/
+[Collection("server")]
+public class AvatarTests
+{
+    static ItemTemplate Item(int pos, string bpt)
+    {
+        ItemTemplate item = new ItemTemplate();
+        item.type_id = 1000 + pos;
+        item.class_type = pos;
+        item.body_part_list = new List<BodyPart>();
+        BodyPart part = new BodyPart();
+        part.type = pos;
+        part.bpt_name = bpt;
+        part.bundle_name = "avatar/" + bpt;
+        item.body_part_list.Add(part);
+        return item;
+    }
+
+    static void PumpResources()
+    {
+        ResourceManager.Instance.gameObject.SendMessage("Update");
+    }
+
+    static SkinnedMeshRenderer Part(TianTianActor actor, string mesh)
+    {
+        GameObject obj = CommonTools.GetUnityObjectInChildren(actor.gameObject, mesh);
+        return obj == null ? null : obj.GetComponent<SkinnedMeshRenderer>();
+    }
+
+    [Fact]
+    public void AvatarIsDressedFromItsSlotsAndAPartTakenOff()
+    {
+        TianTianActor actor = new GameObject("actor").AddComponent<TianTianActor>();
+        bool finished = false;
+        actor.AvatarFinishedEvent += delegate() { finished = true; };
+        AvatarInfo info = new AvatarInfo();
+        ItemTemplate pants = Item(AvatarInfo.BODY_BACK, "pants_01");
+        info.item_info.Add(Item(AvatarInfo.BODY_UPPER, "upper_01"));
+        info.item_info.Add(pants);
+        info.item_info.Add(Item(AvatarInfo.BODY_SHOE, "shoe_01"));
+
+        actor.SetAvatar(info, true);
+        Assert.False(finished);
+        PumpResources();
+
+        Assert.True(finished);
+        Transform root = actor.transform.Find("Bip01");
+        foreach (string mesh in new string[] { "om_body_koubanclo", "om_body_kuzi", "om_shoe_01_L", "om_shoe_01_R" })
+        {
+            SkinnedMeshRenderer sr = Part(actor, mesh);
+            Assert.True(sr.enabled);
+            Assert.Same(root, sr.rootBone);
+            Assert.Equal(new Transform[] { root }, sr.bones);
+        }
+
+        SkinnedMeshRenderer kuzi = Part(actor, "om_body_kuzi");
+        finished = false;
+        actor.RemoveBodyPart(new List<ItemTemplate> { pants });
+        PumpResources();
+
+        Assert.True(finished);
+        Assert.Null(Part(actor, "om_body_kuzi"));
+        Assert.Null(kuzi.transform.parent);
+        Assert.Empty(kuzi.bones);
+        Assert.Same(root, Part(actor, "om_body_koubanclo").rootBone);
+    }
+
+    [Fact]
+    public void DanceAdvancesItsActionWithTheBarAndLoops()
+    {
+        TianTianActor actor = new GameObject("dancer").AddComponent<TianTianActor>();
+        actor.DanceController = new DanceController(actor);
+        actor.DanceController.LoopDance = true;
+        actor.DanceController.SetActions(new List<string> { "dance_a", "dance_b" }, 120.0f);
+        actor.DanceController.StartAction(10.0f);
+
+        List<string> played = new List<string>();
+        for (float t = 10.0f; t < 16.0f; t += 1.0f)
+        {
+            actor.UpdateTianTianActor(t, 1.0f);
+            played.Add(actor.GetActionChannelByIndex(0).Action);
+        }
+
+        Assert.Equal(new string[] { "dance_a", "dance_a", "dance_b", "dance_b", "dance_a", "dance_a" }, played);
+    }
+
+    [Fact]
+    public void CameraConfigFillsItsTable()
+    {
+        CameraLib lib = new GameObject("cameras").AddComponent<CameraLib>();
+        lib.LoadConfig();
+        PumpResources();
+        PumpResources();
+
+        Camera[] cameras = lib.gameObject.GetComponentsInChildren<Camera>(true);
+        Assert.Equal(2, cameras.Length);
+        Assert.Equal(45.0f, Assert.Single(cameras, c => c.gameObject.name == "Camera_Stage").fieldOfView);
+        Assert.Equal(30.0f, Assert.Single(cameras, c => c.gameObject.name == "Camera_Close").fieldOfView);
+    }
+
+    [Fact]
+    public void FeverAndFootEffectsComeAndGoOnTheActor()
+    {
+        TianTianActor actor = new GameObject("fever").AddComponent<TianTianActor>();
+        actor.ActiveFeverEffect(true);
+        actor.ActiveFootEffect(true);
+
+        Assert.Equal(0.33f, actor.transform.Find("ChargingPower.prefab(Clone)").localPosition.y);
+        Assert.Equal(0.078f, actor.transform.Find("FootSupport.prefab(Clone)").localPosition.y);
+
+        actor.ActiveFeverEffect(false);
+        actor.ActiveFootEffect(false);
+        Assert.Null(actor.transform.Find("ChargingPower.prefab(Clone)"));
+        Assert.Null(actor.transform.Find("FootSupport.prefab(Clone)"));
+    }
+}
