@@ -31,6 +31,11 @@ namespace UnityEngine
             return copy;
         }
 
+        // Unity keeps the object when a new scene loads; the stand-in has no scenes to unload.
+        public static void DontDestroyOnLoad(Object target)
+        {
+        }
+
         // "if (obj)": the object exists.
         public static implicit operator bool(Object exists)
         {

@@ -24,6 +24,7 @@ namespace UnityEngine
 
     public class WWW
     {
+        public string text;
     }
 
     public static partial class Random

@@ -6,6 +6,8 @@ internal class LogicTime
 	{
 		set
 		{
+			mCurTime = value;
+			mStartTick = System.Environment.TickCount;
 		}
 	}
 }

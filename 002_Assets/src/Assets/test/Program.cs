@@ -58,13 +58,16 @@ partial class Program
         reconnect = false;
     }
 
+    // 请求好友申请和最近聊天, 打印服务器的回复
     public void TestContactAndChat()
     {
-
+        CallCenter.Instance.SendRequest(new RequestContactGetRequest(), RequestCallback, "contact");
+        CallCenter.Instance.SendRequest(new RequestChatGetRecentMsg(), RequestCallback, "chat");
     }
 
     public void RequestCallback(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        Console.WriteLine(param + ": " + res + " " + (msg == null ? "" : msg.GetType().Name));
     }
 
     static void Main(string[] args)

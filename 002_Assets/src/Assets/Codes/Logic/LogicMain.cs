@@ -49,6 +49,12 @@ public class LogicMain
 
     public RoleInfo RoleInfo = new RoleInfo();
 
+    // AuthConfig.txt 中的设置: 测试账号和服务器地址
+    public Dictionary<string, string> Settings
+    {
+        get { return mSettings; }
+    }
+
     private LogicMain()
     {
         CallCenter.Instance.OnConnected += delegate()

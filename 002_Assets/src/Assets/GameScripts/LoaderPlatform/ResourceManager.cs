@@ -26,10 +26,41 @@ public class ResourceManager : MonoBehaviour
 
     private void Start()
     {
+        DontDestroyOnLoad(gameObject);
     }
 
+    // 每帧应答上一帧的请求: 包是空白占位, 总能载入; 资源读 Data/ 下同路径的文件, 没有则为 null
     private void Update()
     {
+        foreach (string res in new List<string>(mResRequests.Keys))
+        {
+            ResCallback callback = mResRequests[res];
+            mResRequests.Remove(res);
+            callback(res, res.Substring(res.IndexOf(':') + 1), LoadText(res), null);
+        }
+        foreach (string res in new List<string>(mBundleRequests.Keys))
+        {
+            KeyValuePair<AssetBundleCallback, object> request = mBundleRequests[res];
+            mBundleRequests.Remove(res);
+            LoadText(res);
+            request.Key(res, res.Substring(res.IndexOf(':') + 1), true, request.Value);
+        }
+    }
+
+    // "web:"/"local:" 之后的路径在 Data/ 下的文件: 记下它的 WWW, 给出文本资源
+    private TextAsset LoadText(string res)
+    {
+        string path = res.Substring(res.IndexOf(':') + 1);
+        string file = System.IO.Path.Combine("Data", path);
+        if (!System.IO.File.Exists(file))
+            return null;
+        WWW www = new WWW();
+        www.text = System.IO.File.ReadAllText(file);
+        mWWWs[path] = www;
+        TextAsset asset = new TextAsset();
+        asset.name = path;
+        asset.text = www.text;
+        return asset;
     }
 
     public void CreateResource(string res, ResCallback callback)

@@ -55,7 +55,10 @@ public class CommonInfo
     static CommonInfo sIns = null;
 	private CommonInfo()
 		{
-		
+			TargetInfo = new TargetAdvInfo();
+			GiftInfo = new GiftBagInfo();
+			lastWeekInfo = new LastWeekShowInfo();
+			sub_ui_info = new UIStateInfo();
 		}
 	
 	public TargetAdvInfo TargetInfo; 
@@ -140,9 +143,10 @@ public class CommonInfo
         }
     }
 
+    // 下次取 Instance 时重新创建
     public void Clear()
     {
-
+        sIns = null;
     }
 }
 public class GenderConverter

@@ -20,7 +20,9 @@ public class CommonUIInfo
 
     public CommonUIInfo()
     {
-
+        LoadInfo = new LoadingInfo();
+        UISequences = new Queue<MainStateManager.State>();
+        errCfg = new ErrorConfig();
     }
     #region info in game
     //开始游戏
@@ -127,7 +129,7 @@ public class CommonUIInfo
     {
         set
         {
-
+            needPullMagicLamp = value;
         }
     }
 
@@ -143,8 +145,9 @@ public class CommonUIInfo
             return sIns;
         }
     }
+    // 下次取 Instance 时重新创建
     public void Clear()
         {
-
+            sIns = null;
         }
 }

@@ -10,14 +10,15 @@ public class ConfigInfo
 
     Dictionary<CONFIG_INFO, bool> mCfgDic;
     static string sOldFileName;
-    static string sFileName;
-    static string sTimeFileName;
+    static string sFileName = "Data/ConfigInfo.txt";
+    static string sTimeFileName = "Data/ConfigTime.txt";
     static long sTicksPerWeek = 0;
     VoidBoolDelegate mMusicHandler, mSoundHandler, mFallbackHandler;
 
     public ConfigInfo()
 	{
-
+        mCfgDic = new Dictionary<CONFIG_INFO, bool>();
+        InitInfo();
 	}
     public event VoidBoolDelegate MusicEvent
     {
@@ -60,19 +61,23 @@ public class ConfigInfo
     }
     public void Save()
     {
-
+        System.Text.StringBuilder text = new System.Text.StringBuilder();
+        foreach (KeyValuePair<CONFIG_INFO, bool> kv in mCfgDic)
+            text.Append(kv.Key).Append('=').Append(kv.Value).Append('\n');
+        System.IO.File.WriteAllText(sFileName, text.ToString());
     }
 	
 	public void SaveTime()
 	{
-	
+        System.IO.File.WriteAllText(sTimeFileName, DateTime.Now.Ticks.ToString());
 	}
 
     public bool Pass
     {
         set
         {
-
+            mCfgDic[CONFIG_INFO.Pass] = value;
+            Save();
         }
     }
 
@@ -80,14 +85,23 @@ public class ConfigInfo
     {
         set
         {
+            mCfgDic[CONFIG_INFO.Login] = value;
+            Save();
         }
     }
 
     public bool Music
     {
+        get
+        {
+            return mCfgDic[CONFIG_INFO.Music];
+        }
         set
         {
-           
+            mCfgDic[CONFIG_INFO.Music] = value;
+            Save();
+            if (mMusicHandler != null)
+                mMusicHandler(value);
         }
     }
 
@@ -95,7 +109,10 @@ public class ConfigInfo
     {
         set
         {
-           
+            mCfgDic[CONFIG_INFO.Sound] = value;
+            Save();
+            if (mSoundHandler != null)
+                mSoundHandler(value);
         }
     }
 
@@ -103,6 +120,8 @@ public class ConfigInfo
     {
         set
         {
+            mCfgDic[CONFIG_INFO.Shake] = value;
+            Save();
         }
     }
 
@@ -110,6 +129,8 @@ public class ConfigInfo
     {
         set
         {
+            mCfgDic[CONFIG_INFO.Stage] = value;
+            Save();
         }
     }
 
@@ -117,6 +138,8 @@ public class ConfigInfo
     {
         set
         {
+            mCfgDic[CONFIG_INFO.Player] = value;
+            Save();
         }
     }
 
@@ -124,16 +147,30 @@ public class ConfigInfo
     {
         set
         {
-           
+            mCfgDic[CONFIG_INFO.Fallback] = value;
+            Save();
+            if (mFallbackHandler != null)
+                mFallbackHandler(value);
         }
     }
     void InitInfo()
     {
-
+        // 默认打开音乐、音效和震动, 再读出保存的设置
+        foreach (CONFIG_INFO key in Enum.GetValues(typeof(CONFIG_INFO)))
+            mCfgDic[key] = key == CONFIG_INFO.Music || key == CONFIG_INFO.Sound || key == CONFIG_INFO.Shake;
+        if (System.IO.File.Exists(sFileName))
+            ParseCfg(System.IO.File.ReadAllText(sFileName));
     }
 
     void ParseCfg(string text)
     {
+        foreach (string line in text.Split('\n'))
+        {
+            string[] parts = line.Split('=');
+            CONFIG_INFO key;
+            if (parts.Length == 2 && Enum.TryParse(parts[0].Trim(), out key))
+                mCfgDic[key] = bool.Parse(parts[1].Trim());
+        }
     }
 
 }

@@ -14,14 +14,21 @@ public class PanelMain : MonoBehaviour {
 
     // Use this for initialization
     private void Start() {
+        s_ClickCallback = OnClickCallback;
+        ViewPanelH();
     }
 
     //点击开始按钮，查看“开始”界面。
     public void ViewPanelH() {
+        panelH.SetActive(true);
     }
 
+    // 收起开始界面, 显示加载并开始运行
     public void ViewLoad() {
+        panelH.SetActive(false);
+        s_ClickCallback(launchCom);
     }
     private static void OnClickCallback(System.Object obj) {
+        ((launch)obj).CheckRun();
     }
 }

@@ -1,0 +1,108 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// 游戏启动: 修字体 -> 预加载资源 -> 登录 -> 进入大厅; 地址配置和本地设置
+[Collection("server")]
+public class LaunchTests : IDisposable
+{
+    readonly GameServer mServer = new GameServer();
+
+    public LaunchTests()
+    {
+        mServer.Start(0);
+    }
+
+    public void Dispose()
+    {
+        CallCenter.Instance.Close();
+        mServer.Stop();
+    }
+
+    // 场景中的启动物体, 如宿主 (Unity) 载入的一样
+    static GameObject MakeLaunch(string fontName)
+    {
+        GameObject go = new GameObject("launch");
+        FontFixer fixer = go.AddComponent<FontFixer>();
+        fixer.FontAsset = new Font();
+        fixer.FontAsset.name = fontName;
+        fixer.FixedUIFonts = new UIFont[] { new GameObject("font").AddComponent<UIFont>() };
+        launch launchCom = go.AddComponent<launch>();
+        launchCom.m_TTResLoader = go.AddComponent<EntryResLoader>();
+        PanelMain panel = go.AddComponent<PanelMain>();
+        panel.panelH = new GameObject("panelH");
+        panel.launchCom = launchCom;
+        go.SendMessage("Awake");
+        go.SendMessage("Start");
+        return go;
+    }
+
+    static void Frame(GameObject go)
+    {
+        go.SendMessage("Update");
+        ResourceManager.Instance.gameObject.SendMessage("Update");
+    }
+
+    [Fact]
+    public void LaunchFixesFontsLoadsAndEntersTheLobby()
+    {
+        long key = DateTime.UtcNow.Ticks;
+        File.WriteAllText("Data/AuthConfig.txt", "unique_key=" + key + "\nnickname=launcher\nstrPicUrl=\nserver_ip=127.0.0.1\nserver_port=" + mServer.Port + "\n");
+        MainStateManager.Instance.SwitchState(MainStateManager.State.Empty);
+
+        GameObject go = MakeLaunch("ui_font");
+        DateTime end = DateTime.UtcNow.AddSeconds(5);
+        while (MainStateManager.Instance.CurState.state != MainStateManager.State.Lobby || CommonInfo.Instance.IdleActions == null)
+        {
+            Assert.True(DateTime.UtcNow < end, "launch did not reach the lobby");
+            Frame(go);
+            System.Threading.Thread.Sleep(5);
+        }
+
+        FontFixer fixer = go.GetComponent<FontFixer>();
+        Assert.Same(fixer.FontAsset, fixer.FixedUIFonts[0].dynamicFont);
+        Assert.Equal(new[] { "idle_01", "idle_02", "idle_03" }, CommonInfo.Instance.IdleActions);
+        Assert.Equal("victory_female", CommonInfo.Instance.VictoryResultActionFemale);
+        Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
+        Assert.Equal(key, account.UniqueKey);
+        Assert.Equal("launcher", account.PlatformNickName);
+        Assert.Equal(account.Role.nick, DataManager.Instance.CharInfo.nick);
+    }
+
+    [Fact]
+    public void FontDownloadFailureShowsTheHintAndHoldsTheLaunch()
+    {
+        GameObject go = MakeLaunch("no_such_font");
+        for (int i = 0; i < 10; i++)
+            Frame(go);
+
+        Transform hint = go.transform.Find("LoadingFontHint");
+        Assert.True(hint.gameObject.activeSelf);
+        Assert.Contains("字体下载失败", hint.GetComponent<UILabel>().text);
+        Assert.Null(go.GetComponent<FontFixer>().FixedUIFonts[0].dynamicFont);
+        Assert.Null(CommonInfo.Instance.IdleActions);
+        Assert.False(CallCenter.Instance.IsConnected);
+    }
+
+    [Fact]
+    public void AddressConfigListsTheGameServersOfItsFile()
+    {
+        AddressInfo addr = new AddressConfig().GetGameAddrList(PLATFORM_QQWX.PLATFORM_WX, PLATFORM_ANIOS.PLATFORM_IOS)[0];
+        Assert.Equal("127.0.0.1", addr.address);
+        Assert.Equal(40002, addr.port);
+    }
+
+    [Fact]
+    public void SettingIsSavedAndReadBack()
+    {
+        ConfigInfo cfg = new ConfigInfo();
+        bool? heard = null;
+        cfg.MusicEvent += v => heard = v;
+        cfg.Music = false;
+        Assert.False(heard);
+        Assert.False(new ConfigInfo().Music);
+        cfg.Music = true;
+        Assert.True(new ConfigInfo().Music);
+    }
+}
