@@ -78,7 +78,9 @@ public class launch : MonoBehaviour {
         if (result.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT) {
             logic.RequestRandomCharName(delegate(bool needShow, MobileCharInfo char_info) {
                 logic.SendCreateRoleMsg(0, char_info.profile_sex, char_info.nick);
-                SwitchStateHelper.SwitchStateWithoutAni(MainStateManager.State.Lobby, null);
+                CallCenter.Instance.Wait(delegate() {
+                    SwitchStateHelper.SwitchStateWithoutAni(MainStateManager.State.Lobby, null);
+                });
             });
         } else if (result.nRet == 0) {
             SwitchStateHelper.SwitchStateWithoutAni(MainStateManager.State.Lobby, null);
