@@ -27,31 +27,43 @@ public class ResourceManager : MonoBehaviour
 
     private void Start()
     {
+        DontDestroyOnLoad(gameObject);
     }
 
-    // 应答已提交的请求: 配置取自 Data/ 下路径所指的文件, 其余(bundle、美术)为空白占位
+    // 每帧应答上一帧的请求: 包是空白占位, 总能载入; 带 web:/local: 的资源读 Data/ 下同路径的文件, 没有则为 null;
+    // 不带的是包里的美术, 给空白占位
     private void Update()
     {
-        foreach (KeyValuePair<string, ResCallback> req in new List<KeyValuePair<string, ResCallback>>(mResRequests))
+        foreach (string res in new List<string>(mResRequests.Keys))
         {
-            mResRequests.Remove(req.Key);
-            Object obj = LoadRes(req.Key);
-            req.Value(req.Key, obj.name, obj, null);
+            ResCallback callback = mResRequests[res];
+            mResRequests.Remove(res);
+            object obj = res.IndexOf(':') < 0 ? new GameObject(res.Substring(res.LastIndexOf('/') + 1)) : (object)LoadText(res);
+            callback(res, res.Substring(res.IndexOf(':') + 1), obj, null);
         }
-        foreach (KeyValuePair<string, KeyValuePair<AssetBundleCallback, object>> req in new List<KeyValuePair<string, KeyValuePair<AssetBundleCallback, object>>>(mBundleRequests))
+        foreach (string res in new List<string>(mBundleRequests.Keys))
         {
-            mBundleRequests.Remove(req.Key);
-            req.Value.Key(req.Key, req.Key, true, req.Value.Value);
+            KeyValuePair<AssetBundleCallback, object> request = mBundleRequests[res];
+            mBundleRequests.Remove(res);
+            LoadText(res);
+            request.Key(res, res.Substring(res.IndexOf(':') + 1), true, request.Value);
         }
     }
 
-    private Object LoadRes(string res)
+    // "web:"/"local:" 之后的路径在 Data/ 下的文件: 记下它的 WWW, 给出文本资源
+    private TextAsset LoadText(string res)
     {
         string path = res.Substring(res.IndexOf(':') + 1);
-        string name = path.Substring(path.LastIndexOf('/') + 1);
-        if (File.Exists("Data/" + path))
-            return new TextAsset { name = name, text = File.ReadAllText("Data/" + path) };
-        return new GameObject(name);
+        string file = System.IO.Path.Combine("Data", path);
+        if (!System.IO.File.Exists(file))
+            return null;
+        WWW www = new WWW();
+        www.text = System.IO.File.ReadAllText(file);
+        mWWWs[path] = www;
+        TextAsset asset = new TextAsset();
+        asset.name = path;
+        asset.text = www.text;
+        return asset;
     }
 
     public void CreateResource(string res, ResCallback callback)
