@@ -1151,4 +1151,12 @@ public class MobileMarriageRecord
 
 public class TrumpetBroadcastContent
 {
+    [ProtoBuf(Index = 1)]
+    public long accid;          // 发喇叭的人
+    [ProtoBuf(Index = 2)]
+    public string nick;
+    [ProtoBuf(Index = 3)]
+    public string text;
+    [ProtoBuf(Index = 4)]
+    public time_t create_time;
 }

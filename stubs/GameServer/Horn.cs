@@ -1,0 +1,52 @@
+// Stand-in for the game's server: big horn (horn count, sending, lock-screen list, system notices), magic lamp
+// lines and weddings, answered from the account's state and the horns sent to the server (seeded from ServerData.json).
+using System;
+using System.Collections.Generic;
+
+public partial class Account
+{
+    public int HornNum;                 // 大喇叭个数
+    public long WeddingSession;         // 订下的婚礼会话 (0 没有)
+}
+
+public partial class GameServer
+{
+    private readonly List<TrumpetBroadcastContent> mTrumpets = new List<TrumpetBroadcastContent>();
+
+    private void RegisterDialogs()
+    {
+        mSeeders.Add(a => a.HornNum = Data.GetProperty("big_horn").GetProperty("horns").GetInt32());
+
+        On<RequestTrumpetRequest>((s, req) => new ReplyTrumpetReply { trumpet_cout = s.Account.HornNum });
+        On<RequestSendTrumpetRequest>(delegate(Session s, RequestSendTrumpetRequest req)
+        {
+            if (s.Account.HornNum <= 0 || string.IsNullOrEmpty(req.text))
+                return new ReplySendTrumpetReply { nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_PROP, trumpet_cout = s.Account.HornNum };
+            s.Account.HornNum--;
+            string nick = s.Account.Role != null ? s.Account.Role.nick : s.Account.PlatformNickName;
+            mTrumpets.Add(new TrumpetBroadcastContent { accid = s.Account.AccountId, nick = nick, text = req.text, create_time = new BaseUtil.time_t(DateTime.UtcNow) });
+            return new ReplySendTrumpetReply { trumpet_cout = s.Account.HornNum };
+        });
+        // 上次取到的喇叭之后新发的
+        On<RequestFetchLockScreenTrumpet>(delegate(Session s, RequestFetchLockScreenTrumpet req)
+        {
+            DateTime last = req.last_trumpet_time != null ? req.last_trumpet_time.dTime : DateTime.MinValue;
+            return new ReplyFetchLockScreenTrumpet { trumpet_list = mTrumpets.FindAll(t => t.create_time.dTime > last) };
+        });
+        On<RequestGetSystemNoticeRequest>((s, req) => new ReplyGetSystemNoticeReply { lampInfoList = Read<List<TheMagicLampInfo>>("big_horn", "system_notices") });
+        On<RequestMagicLampList>((s, req) => new ReplyMagicLampListResult { lampInfoList = Read<List<TheMagicLampInfo>>("magic_lamp"), lastRequestTime = new BaseUtil.time_t(DateTime.UtcNow) });
+
+        On<RequestStartWedding>(delegate(Session s, RequestStartWedding req)
+        {
+            if (s.Account.WeddingSession == 0 || s.Account.WeddingSession != req.session_id)
+                return new ReplyStartWedding { nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT };
+            return new ReplyStartWedding { marriage_record = new MobileMarriageRecord() };
+        });
+        On<RequestEnterWedding>(delegate(Session s, RequestEnterWedding req)
+        {
+            if (s.Account.WeddingSession == 0 || s.Account.WeddingSession != req.session_id)
+                return new ReplyEnterWedding { nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT };
+            return new ReplyEnterWedding { info = new WeddingInfo() };
+        });
+    }
+}
