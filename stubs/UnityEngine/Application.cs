@@ -5,5 +5,10 @@ namespace UnityEngine
     {
         // Frames per second the game asks for; -1 (Unity's default) leaves it to the platform.
         public static int targetFrameRate = -1;
+
+        // The platform opens the address in the browser; here nothing is opened.
+        public static void OpenURL(string url)
+        {
+        }
     }
 }

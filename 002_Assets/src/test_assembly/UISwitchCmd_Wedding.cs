@@ -5,11 +5,21 @@ internal class UISwitchCmd_Wedding : UISwitchCmd
 	}
 	public override void SendRequest(MainStateManagerImpl.ReadyToSwitchDelegate callback)
 	{
+		mReadyToSwitchCallback = callback;
+		IWedding wedding = CallCenter.Instance.GetModule<IWedding>();
+		wedding.StartWedding(wedding.SessionID, OnStartWeddingFromServer);
 	}
 	private void OnStartWeddingFromServer(int nRet, MobileMarriageRecord record)
 	{
+		if (nRet != 0)
+		{
+			ShowErrorInfo(null, CallCenter.ResultType.SUCCEED, nRet);
+			return;
+		}
+		TriggerReadyToSwitchCallback();
 	}
 	public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 	{
+		UIHelper.AlertSwitchError(customErrorInfo, result, err);
 	}
 }

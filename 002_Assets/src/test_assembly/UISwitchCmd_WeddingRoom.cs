@@ -5,11 +5,21 @@ internal class UISwitchCmd_WeddingRoom : UISwitchCmd
 	}
 	public override void SendRequest(MainStateManagerImpl.ReadyToSwitchDelegate callback)
 	{
+		mReadyToSwitchCallback = callback;
+		IWedding wedding = CallCenter.Instance.GetModule<IWedding>();
+		wedding.RequestEnterWedding(wedding.SessionID, OnEnterWeddingReply, null);
 	}
 	private void OnEnterWeddingReply(CallCenter.ResultType res, int error, object param)
 	{
+		if (res != CallCenter.ResultType.SUCCEED || error != 0)
+		{
+			ShowErrorInfo(null, res, error);
+			return;
+		}
+		TriggerReadyToSwitchCallback();
 	}
 	public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 	{
+		UIHelper.AlertSwitchError(customErrorInfo, result, err);
 	}
 }

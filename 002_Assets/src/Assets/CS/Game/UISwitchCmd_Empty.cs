@@ -12,6 +12,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -37,6 +38,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -70,6 +72,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -88,6 +91,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -127,6 +131,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -140,6 +145,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -166,6 +172,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -180,6 +187,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -203,6 +211,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -225,6 +234,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -242,6 +252,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -265,6 +276,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -295,6 +307,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -308,6 +321,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 
 		void OnQureyMusicLastTimeCallback(ReplyWeeklyChalMusicListLastTime result)
@@ -330,6 +344,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -347,6 +362,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -364,6 +380,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -381,6 +398,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -398,6 +416,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -423,6 +442,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -445,6 +465,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -487,6 +508,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -521,6 +543,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -538,6 +561,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -564,6 +588,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -589,6 +614,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -607,5 +633,6 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}

@@ -5,7 +5,7 @@ public class MessageBox : MonoBehaviour
 {
 	private static MessageBox instance = null;
 	public bool NeedShowBox {
-		set {}
+		set { SetShow(value); }
 	}
 	public const int COUNT_PER_LINE = 34;
 
@@ -47,6 +47,7 @@ public class MessageBox : MonoBehaviour
 	
 	void OnEnable()
 	{
+		instance = this;
 	}
 	
 	void OnDisable()
@@ -57,9 +58,13 @@ public class MessageBox : MonoBehaviour
 	}
 
 
+	// 一行放不下时用多行的标签
 	static private void SetText(string text)
 	{
-
+		bool multi = text != null && text.Length > COUNT_PER_LINE;
+		instance.multiLable.gameObject.SetActive(multi);
+		instance.sigleLabel.gameObject.SetActive(!multi);
+		(multi ? instance.multiLable : instance.sigleLabel).text = text;
 	}
 
 	public static void Alert(string strTitle, string strTxt)
@@ -89,7 +94,7 @@ public class MessageBox : MonoBehaviour
     
     public static void AlertBuyRing(string strTitle, string strTxt, string ring_name, BtnClickCallBack OKCallBack, object OKparam, BtnClickCallBack cancleCallBack, object cancleParam)
     {
-
+		MessageBox.Alert(strTitle, string.Format(strTxt, ring_name), OKCallBack, OKparam, cancleCallBack, cancleParam);
 	}
 
 	public static void Alert(string strTitle, string strTxt, string okText, BtnClickCallBack OKCallBack, object OKparam, string cancleText, BtnClickCallBack cancleCallBack, object cancleParam)
@@ -99,17 +104,40 @@ public class MessageBox : MonoBehaviour
 	
 	public static void Alert(string strTitle, string strTxt, string okText, BtnClickCallBack OKCallBack, object OKparam, string cancleText, BtnClickCallBack cancleCallBack, object cancleParam, BtnClickCallBack CloseCallBack, object CloseParam)
 	{
-
+		m_OkCallBack = OKCallBack;
+		m_OKParam = OKparam;
+		m_CancleCallBack = cancleCallBack;
+		m_CanacleParam = cancleParam;
+		m_CloseCallBack = CloseCallBack;
+		m_CloseParam = CloseParam;
+		m_ExpansionCallBack = null;
+		_isInvoke = false;
+		SetShow(true);
+		instance.txtTitle.text = strTitle;
+		SetText(strTxt);
+		if (okText != null)
+			instance.btnOkText.text = okText;
+		if (cancleText != null)
+			instance.btnCancleText.text = cancleText;
+		instance.btnOK.gameObject.SetActive(true);
+		instance.btnCancle.gameObject.SetActive(cancleText != null || cancleCallBack != null);
+		instance.btnClose.gameObject.SetActive(CloseCallBack != null);
+		instance.btnExpansion.gameObject.SetActive(false);
 	}
 	
 	public static void Alert(string strTitle, string strTxt, string okText, BtnClickCallBack OKCallBack, object OKparam, BtnClickCallBack CloseCallBack, object closeKparam)
 	{
-
+		MessageBox.Alert(strTitle, strTxt, okText, OKCallBack, OKparam, null, null, null, CloseCallBack, closeKparam);
 	}
 
 	public static void AlertExpansion(string strTitle, string strTxt, string ExpansionText, BtnClickCallBack ExpansionCallBack, object Expansionparam, string cancleText, BtnClickCallBack cancleCallBack, object cancleParam)
 	{
-
+		MessageBox.Alert(strTitle, strTxt, null, null, null, cancleText, cancleCallBack, cancleParam, null, null);
+		m_ExpansionCallBack = ExpansionCallBack;
+		m_ExpansionParam = Expansionparam;
+		instance.btnExpansionText.text = ExpansionText;
+		instance.btnOK.gameObject.SetActive(false);
+		instance.btnExpansion.gameObject.SetActive(true);
 	}
 	public static void Show(Msg msg)
 	{
@@ -120,17 +148,46 @@ public class MessageBox : MonoBehaviour
 			cancle != null ? cancle.text : null, cancle != null ? cancle.callback : null, cancle != null ? cancle.param : null);
 	}
 
+	// 场景里没有消息框时从预制体创建 (Awake 记下它)
 	public static void SetShow(bool bShow)
 	{
-
+		mShowBox = bShow;
+		if (bShow && instance == null)
+			Instantiate(Resources.Load("MessageBox"));
+		if (instance != null)
+			instance.gameObject.SetActive(bShow);
 	}
 	
+	// 先关闭再回调, 回调里可以再弹出消息框
 	void OnClickBtn(GameObject obj)
 	{
-
+		if (_isInvoke)
+			return;
+		_isInvoke = true;
+		BtnClickCallBack callBack = m_CloseCallBack;
+		object param = m_CloseParam;
+		if (obj == btnOK.gameObject)
+		{
+			callBack = m_OkCallBack;
+			param = m_OKParam;
+		}
+		else if (obj == btnCancle.gameObject)
+		{
+			callBack = m_CancleCallBack;
+			param = m_CanacleParam;
+		}
+		else if (obj == btnExpansion.gameObject)
+		{
+			callBack = m_ExpansionCallBack;
+			param = m_ExpansionParam;
+		}
+		OnClose();
+		if (callBack != null)
+			callBack(param);
 	}
 	
 	public static void OnClose()
 	{
+		SetShow(false);
 	}
 }

@@ -7,7 +7,7 @@ public class PopupBase
         this.priority = priority;
     }
 
-    public int Priority { set { priority = value; } }
+    public int Priority { get { return priority; } set { priority = value; } }
 
     public virtual void Open()
     {

@@ -89,21 +89,32 @@ public class PopupNoticeBox : PopupBase
     public static void Alert(string strTitle, string strTxt, string assignDownTxt, BtnClickCallBack OKCallBack, 
         string skipUrl, bool istexture = false, string textureUrl = "",  int priority = DefaultPriority)
     {
-
+        PopupNoticeBox popup = new PopupNoticeBox(priority);
+        popup.NoticeBoxType = PopupMsgBoxType.PPMB_NoticeOk;
+        popup.Title = strTitle;
+        popup.Text = strTxt;
+        popup.AssignDownTxt = assignDownTxt;
+        popup.OkCallback = OnOkClicked;
+        popup.OkParam = new object[] { popup, OKCallBack, null };
+        popup.SkipUrlStr = skipUrl;
+        popup.IsTexture = istexture;
+        popup.TexUrlStr = textureUrl;
+        PopupManager.Instance.OpenPopup(popup);
     }
 
+    // param: { 弹框, 原来的回调, 原来的参数 }
     public static void OnOkClicked(object param)
     {
-
+        PopupMsgBox.OnOkClicked(param);
     }
 
     public static void OnCancelClicked(object param)
     {
-
+        PopupMsgBox.OnOkClicked(param);
     }
 
     public static void OnCloseClicked(object param)
     {
-
+        PopupMsgBox.OnOkClicked(param);
     }
 }

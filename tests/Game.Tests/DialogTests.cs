@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+// 对话框、弹框队列、切换错误、神灯、分享
+[Collection("server")]
+public class DialogTests : IDisposable
+{
+    readonly GameServer mServer = new GameServer();
+    readonly MessageBox mBox;
+
+    public DialogTests()
+    {
+        mServer.Start(0);
+        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
+        // 场景里的消息框
+        mBox = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("MessageBox"))).GetComponent<MessageBox>();
+        PopupManager.Instance.Clear();
+    }
+
+    public void Dispose()
+    {
+        CallCenter.Instance.Close();
+        mServer.Stop();
+    }
+
+    void Click(GameObject button)
+    {
+        mBox.gameObject.SendMessage("OnClickBtn", button);
+    }
+
+    [Fact]
+    public void MessageBoxOkCallsBackWithItsParam()
+    {
+        object got = null;
+        MessageBox.Alert("Shop", "Buy it?", "Yes", p => got = p, 7, "No", null, null);
+        Assert.True(mBox.gameObject.activeSelf);
+        Assert.Equal("Buy it?", mBox.sigleLabel.text);
+        Assert.True(mBox.btnCancle.gameObject.activeSelf);
+
+        Click(mBox.btnOK.gameObject);
+        Assert.Equal(7, got);
+        Assert.False(mBox.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void PopupsShowOneAtATimeByPriority()
+    {
+        List<object> clicked = new List<object>();
+        PopupMsgBox.Alert("", "first", "OK", p => clicked.Add(p), "first", 10);
+        PopupMsgBox.Alert("", "low", "OK", p => clicked.Add(p), "low", 5);
+        PopupMsgBox.Alert("", "high", "OK", p => clicked.Add(p), "high", 20);
+        Assert.Equal("first", mBox.sigleLabel.text);
+
+        Click(mBox.btnOK.gameObject);
+        Assert.Equal("high", mBox.sigleLabel.text);
+        Click(mBox.btnOK.gameObject);
+        Assert.Equal("low", mBox.sigleLabel.text);
+        Click(mBox.btnOK.gameObject);
+        Assert.False(mBox.gameObject.activeSelf);
+        Assert.Equal(new object[] { "first", "high", "low" }, clicked);
+    }
+
+    [Fact]
+    public void SwitchWhosePreRequestFailsShowsItsError()
+    {
+        MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
+        MessageBox.OnClose();
+        // 没有订下婚礼: 服务器拒绝举办
+        SwitchStateHelper.SwitchState(MainStateManager.State.Wedding, null);
+        TestClient.PumpUntil(() => mBox.gameObject.activeSelf);
+        Assert.Equal("AbendMessageBox" + (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT, mBox.sigleLabel.text);
+        Assert.Equal(MainStateManager.State.Lobby, MainStateManager.Instance.CurState.state);
+    }
+
+    [Fact]
+    public void MagicLampPlaysTheLinesTheServerReturns()
+    {
+        GameObject go = new GameObject("lamp");
+        TheMagicLampQuerry querry = go.AddComponent<TheMagicLampQuerry>();
+        querry.magicLampPlay.gameObject.SendMessage("Awake");
+        go.SendMessage("Start");
+        UILabel label = querry.magicLampPlay.mContentTrans.GetComponent<UILabel>();
+
+        Time.time = 0;
+        go.SendMessage("LateUpdate");
+        TestClient.PumpUntil(() => label.text != null);
+        Assert.Equal("[ff9900]Kiki[-] got the Star Dress!", label.text);
+
+        // 一条放完 (展开、停留、滚动、淡出、空闲) 后放下一条
+        for (int i = 0; i < 5; i++)
+        {
+            Time.time += 10;
+            querry.magicLampPlay.gameObject.SendMessage("Update");
+        }
+        Assert.Equal("[ff9900]Lulu[-] reached level 30!", label.text);
+    }
+}
