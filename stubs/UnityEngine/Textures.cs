@@ -60,6 +60,20 @@ namespace UnityEngine
         public void Apply()
         {
         }
+
+        // Unity compresses the pixels to JPG; the plain texture gives them as RGBA bytes.
+        public byte[] EncodeToJPG()
+        {
+            byte[] bytes = new byte[m_Pixels.Length * 4];
+            for (int i = 0; i < m_Pixels.Length; i++)
+            {
+                bytes[i * 4] = m_Pixels[i].r;
+                bytes[i * 4 + 1] = m_Pixels[i].g;
+                bytes[i * 4 + 2] = m_Pixels[i].b;
+                bytes[i * 4 + 3] = m_Pixels[i].a;
+            }
+            return bytes;
+        }
     }
 
     public class Material : Object

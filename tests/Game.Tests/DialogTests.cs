@@ -96,4 +96,24 @@ public class DialogTests : IDisposable
         }
         Assert.Equal("[ff9900]Lulu[-] reached level 30!", label.text);
     }
+
+    [Fact]
+    public void ShareThroughTheChooserReachesItsCallback()
+    {
+        ShareSrc share = new GameObject("share").AddComponent<ShareSrc>();
+        share.gameObject.SendMessage("Awake");
+        int shared = 0;
+        share.SetDisableBtnCallback(() => shared++);
+        ShareBoxSrc box = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("ShareBoxSrc"))).GetComponent<ShareBoxSrc>();
+        ShareBoxSrc.ResetSharedFlag();
+        ShareBoxSrc.Show(p => share.ShareMessage((ShareSrc.ShareTo)p, "Star Dress", "I got it!", "TAG_CARD", ShareSrc.ShareContent.UserInfo), ShareSrc.ShareTo.Friend, null, null);
+        Assert.True(box.QQShareToOneIcon.gameObject.activeSelf);
+
+        box.gameObject.SendMessage("ShareToOne");
+        Assert.Equal(1, shared);
+        Assert.False(box.gameObject.activeSelf);
+        // 只能分享给好友一次
+        box.gameObject.SendMessage("ShareToOne");
+        Assert.Equal(1, shared);
+    }
 }

@@ -33,10 +33,12 @@ public class ShareBoxSrc : MonoBehaviour
 
     public static void ResetSharedFlag()
     {
-
+        mIsOneFriendShared = false;
+        mIsCircleShared = false;
     }
     public static void ResetShareToOne()
     {
+        mIsOneFriendShared = false;
 	}
 
 	public UIImageButton ShareToOneBtn;
@@ -44,44 +46,92 @@ public class ShareBoxSrc : MonoBehaviour
 
 	private void Awake()
 	{
+		instance = this;
 	}
 
+	// 已分享过的 (不允许多次分享给好友时) 按钮不可按
 	void OnEnable ()
 	{
+		ShareToOneBtn.enabled = enable_share_to_one_multi_times || !mIsOneFriendShared;
+		ShareToCircleBtn.enabled = !mIsCircleShared;
 	}
 
+	// 打开时所在的界面, 界面切换后关闭
 	void Start ()
 	{
-
+		state = MainStateManager.Instance.CurState.state;
 	}
 
     static void InitQQ()
     {
-
+        instance.QQShareToOneIcon.gameObject.SetActive(true);
+        instance.QQShareToCircleIcon.gameObject.SetActive(true);
+        instance.QQShareToOneLabel.gameObject.SetActive(true);
+        instance.QQShareToCircleLabel.gameObject.SetActive(true);
+        instance.WeiXinShareToOneIcon.gameObject.SetActive(false);
+        instance.WeiXinShareToCircleIcon.gameObject.SetActive(false);
+        instance.WeiXinShareToOneLabel.gameObject.SetActive(false);
+        instance.WeiXinShareToCircleLabel.gameObject.SetActive(false);
     }
 
 
     static void InitWX()
     {
-
+        instance.QQShareToOneIcon.gameObject.SetActive(false);
+        instance.QQShareToCircleIcon.gameObject.SetActive(false);
+        instance.QQShareToOneLabel.gameObject.SetActive(false);
+        instance.QQShareToCircleLabel.gameObject.SetActive(false);
+        instance.WeiXinShareToOneIcon.gameObject.SetActive(true);
+        instance.WeiXinShareToCircleIcon.gameObject.SetActive(true);
+        instance.WeiXinShareToOneLabel.gameObject.SetActive(true);
+        instance.WeiXinShareToCircleLabel.gameObject.SetActive(true);
     }
 
 
+    // 按登录的平台显示 QQ 或微信的按钮
     public static void Show(BtnClickCallBack oneCallback, object param1, BtnClickCallBack circleCallback, object param2,bool share_multi_time_to_friend = false)
     {
+        enable_share_to_one_multi_times = share_multi_time_to_friend;
+        if (instance == null)
+            Instantiate(Resources.Load("ShareBoxSrc"));
+        instance.mShareToOneCallback = oneCallback;
+        instance.mShareToOneParam = param1;
+        instance.mShareToCircleCallback = circleCallback;
+        instance.mShareToCircleParam = param2;
+        if (WGPlatform.LoginPlatform == PLATFORM_QQWX.PLATFORM_WX)
+            InitWX();
+        else
+            InitQQ();
+        instance.gameObject.SetActive(true);
+        instance.OnEnable();
     }
     void Update ()
     {
+        if (state != MainStateManager.Instance.CurState.state)
+            OnClickClose();
 	}
 
 	private void ShareToOne()
 	{
+		if (!enable_share_to_one_multi_times && mIsOneFriendShared)
+			return;
+		mIsOneFriendShared = true;
+		OnClickClose();
+		if (mShareToOneCallback != null)
+			mShareToOneCallback(mShareToOneParam);
 	}
 
 	private void ShareToCircle()
 	{
+		if (mIsCircleShared)
+			return;
+		mIsCircleShared = true;
+		OnClickClose();
+		if (mShareToCircleCallback != null)
+			mShareToCircleCallback(mShareToCircleParam);
 	}
     void OnClickClose()
     {
+        gameObject.SetActive(false);
     }
 }

@@ -123,47 +123,70 @@ public class ShareSrc : MonoBehaviour
     private string mShareDesc;
     private float mTakePhotoDelay;
 
+    // 读出本地图片后分享
     private void GetBytesFromJPG(string path)
     {
+		_Share(mShareTo, System.IO.File.ReadAllBytes(path));
     }
 
 
+    // 包里的分享图片加载好了
     public void OnLoaded(string path, string name, System.Object obj, System.Object param)
     {
+		OnTexLoad(path, name, obj, param);
 	}
 
     void Awake()
     {
-
+		instance = this;
+		ResetTakePhotoEffect();
 	}
 
 
+    // 拍照时藏起界面上的按钮
     private void SetBtnsVisible(bool b)
     {
-
+		if (InvisibleBtns == null)
+			return;
+		foreach (Transform btn in InvisibleBtns)
+			btn.gameObject.SetActive(b);
 	}
 
 	void ResetTakePhotoEffect()
 	{
+		TakePhotoEffectTrans.gameObject.SetActive(false);
 	}
 
+    // 分享成功后分享按钮不再可按
     private void OnShareCallback(MSDK.eFlag flag)
     {
+		if (flag == MSDK.eFlag.Succ && mDisableBtnCallback != null)
+			mDisableBtnCallback();
     }
 
     public void SetDisableBtnCallback(DisableShareBtnCallback callback)
     {
+		mDisableBtnCallback = callback;
     }
 
 	public void InitSharePhoto(List<Camera> cameras, List<Transform> btnsToHide)
 	{
+		TakePhotoCameras = cameras;
+		InvisibleBtns = btnsToHide;
 	}
+    // 经服务器分享给某个好友
     public void ShareMessageToSomeOne(long playerId, string title, string tag, string desc, string imageUrl, int act, OnShareToOneCallback callback,string messageExt = "")
     {
+		mShareToOneCallback = callback;
+		mShareTag = tag;
+		mShareDesc = desc;
+		CallCenter.Instance.GetModule<IAdventure>().ShareToOne(new msdk_share_content_to_server(), SharedToOne, playerId);
 	}
 
     private void SharedToOne(CallCenter.ResultType res, int ret, string msg, System.Object param)
     {
+		if (mShareToOneCallback != null)
+			mShareToOneCallback(res, ret, msg, param);
 	}
 
     public void SharePhoto(ShareTo to, string tag, ShareContent content, BeforeTakePhotoCallback beforeCallback, AfterTakePhotoCallback afterCallback)
@@ -172,47 +195,72 @@ public class ShareSrc : MonoBehaviour
 
     void ResetMsgBoxSharedFlag()
     {
+		ShareBoxSrc.ResetSharedFlag();
     }
+    // 文字分享, 链接是消息的链接地址
     public void ShareMessage(ShareTo to, string title, string desc, string tag, ShareContent content)
     {
+		mShareTo = to;
+		mShareTag = tag;
+		mShareDesc = desc;
+		ShareTitle = title;
+		_Share(to, mMessageLinkUrl);
     }
     
+    // 截屏完成: 按钮放回, 分享截图
     void OnScreenShootOver(Texture2D tex2d, System.Object param)
     {
-
+		SetBtnsVisible(true);
+		ResetTakePhotoEffect();
+		if (mAfterCallback != null)
+			mAfterCallback();
+		Share(mShareTo, tex2d != null ? tex2d.EncodeToJPG() : null, null);
 	}
 
     void Share(ShareTo to, byte[] imageBytes, string imageUrl)
     {
+		if (imageBytes != null)
+			SaveAndShare(to, imageBytes);
+		else
+			DownloadAndShare(to, imageUrl);
 	}
 
     void SaveAndShare(ShareTo to, byte[] imageBytes)
     {
-
+		System.IO.File.WriteAllBytes(ScreenShotFileName, imageBytes);
+		_SharePhoto(to, ScreenShotFileName);
     }
 
     void DownloadAndShare(ShareTo to, string imageUrl)
     {
+		mShareTo = to;
+		ResourceManager.Instance.CreateResource(imageUrl, OnTexLoad);
 	}
     
 
     void OnTexLoad(string path, string name, System.Object obj, System.Object param)
     {
+		Texture2D tex = obj as Texture2D;
+		_Share(mShareTo, tex != null ? tex.EncodeToJPG() : null);
 	}
 
 
     void _Share(ShareTo to, byte[] imageBytes)
     {
+		WGPlatform.WGSendToFriendWithPhoto((int)to, imageBytes, OnShareCallback);
 	}
 
 
     void _Share(ShareTo to, string imageUrl)
     {
+		WGPlatform.WGSendToFriend((int)to, ShareTitle, mShareDesc, imageUrl, OnShareCallback);
 	}
 
 
     void _SharePhoto(ShareTo to, string localImageFilePath)
     {
+		mShareTo = to;
+		GetBytesFromJPG(localImageFilePath);
     }
 
     public void HandleMessageExt(string messageExt)
