@@ -10,5 +10,10 @@ namespace UnityEngine
         {
             System.Environment.Exit(0);
         }
+
+        // The platform opens the address in the browser; here nothing is opened.
+        public static void OpenURL(string url)
+        {
+        }
     }
 }

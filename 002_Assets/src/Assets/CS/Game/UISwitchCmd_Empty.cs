@@ -12,6 +12,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -37,6 +38,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -70,6 +72,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -88,6 +91,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -128,6 +132,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -141,6 +146,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -167,6 +173,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -181,6 +188,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -205,6 +213,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -227,6 +236,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -244,6 +254,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -268,6 +279,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -300,6 +312,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -313,6 +326,7 @@ using UnityEngine;
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 
 		void OnQureyMusicLastTimeCallback(ReplyWeeklyChalMusicListLastTime result)
@@ -335,6 +349,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -352,6 +367,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -369,6 +385,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -391,6 +408,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -413,6 +431,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -438,6 +457,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -464,6 +484,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -507,6 +528,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -542,6 +564,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -559,6 +582,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -585,6 +609,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -611,6 +636,7 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
 
@@ -629,5 +655,6 @@ using UnityEngine;
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
+			UIHelper.AlertSwitchError(customErrorInfo, result, err);
 		}
 	}
