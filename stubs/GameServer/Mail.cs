@@ -11,8 +11,8 @@ public partial class Account
 
 public partial class GameServer
 {
-    // MailRewardType of the stand-in's mails: what a claim adds to the role
-    public const int RewardGold = 1, RewardDiamond = 2, RewardStamina = 3, RewardFriendPoint = 4;
+    // MailRewardType of the stand-in's mails (RewardType): what a claim adds to the role
+    public const int RewardStamina = 1, RewardGold = 2, RewardDiamond = 3, RewardFriendPoint = 6;
 
     private long mNextMailId = 1;
 

@@ -9,12 +9,20 @@ public class noticeItemSrc : UnityEngine.MonoBehaviour {
     private static BtnClickCallBack s_NoticeBoxCallback2;
 
     private void Start() {
+        s_NoticeBoxCallback1 = OnNoticeBoxClosed1;
+        s_NoticeBoxCallback2 = OnNoticeBoxClosed2;
     }
     public void SetData(NoticeItemUIInf data) {
+        mNoticeItemdata = data;
+        mMailContents.text = data.NoticeTitle;
     }
     public void OnClickCheckNotice() {
+        PopingNoticeMsg info = mNoticeItemdata.PopingWindowinfo;
+        LoadNoticeImageInter(mNoticeItemdata.NoticeTitle, mNoticeItemdata.NoticeContent, info.assignDown, info.linkUrl,
+            info.noticeType == (int)NoticeType.NOTICETYPE_TEXTURE, info.textureUrl);
     }
     private void LoadNoticeImageInter(string strTitle, string strTxt, string assignDownTxt, string linkUrl, bool istexture = false, string textureUrl = "", int priority = 1) {
+        PopupNoticeBox.Alert(strTitle, strTxt, assignDownTxt, istexture ? s_NoticeBoxCallback2 : s_NoticeBoxCallback1, linkUrl, istexture, textureUrl, priority);
     }
     private static void OnNoticeBoxClosed1(object paramBack) {
     }
