@@ -34,4 +34,7 @@ public interface IActivityCenter
 
 public enum ActivityStatusType
 {
+    Doing = 0,          // 进行中
+    CanReward = 1,      // 可领取
+    Rewarded = 2,       // 已领取
 }

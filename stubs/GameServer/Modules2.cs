@@ -289,7 +289,7 @@ public partial class GameServer
             List<ActivityItemInfoData> list = Read<List<ActivityItemInfoData>>("activities");
             foreach (ActivityItemInfoData a in list)
                 a.ActivityStatus = s.Account.ActivityStatus[a.ActivityId];
-            return new ReplyGetActivityInfosMsg { ActivityInfosList = list };
+            return new ReplyGetActivityInfosMsg { ActivityInfosList = list, DailyTaskRewardNum = DailyTaskRewardNum(s.Account), CanReceiveDailyActivityCount = CanReceiveBoxes(s.Account) };
         });
         On<RequestGetActivityRewardsMsg>(delegate(Session s, RequestGetActivityRewardsMsg req)
         {
@@ -312,10 +312,7 @@ public partial class GameServer
             r.money = s.Account.Role != null ? s.Account.Role.game_money : 0;
             return r;
         });
-        On<RequestGetDailyActInfosMsg>((s, req) => new ReplyGetDailyActInfosMsg { ActivityInfosList = new List<DailyActivityItemInfoData>() });
-        On<RequestGetDailyActRewardMsg>((s, req) => new ReplyGetDailyActRewardMsg { Ret = ERROR_NOT_FOUND });
-        On<RequestGetDailyActivityInfosMsg>((s, req) => new ReplyGetDailyActivityInfosResultMsg());
-        On<RequestGetDailyActivityRewardMsg>((s, req) => new ReplyGetDailyActivityRewardResultMsg { Ret = ERROR_NOT_FOUND });
+        RegisterDailyActivity();
     }
 
     private void RegisterAdventure()

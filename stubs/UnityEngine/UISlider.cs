@@ -3,4 +3,5 @@ using UnityEngine;
 
 public class UISlider : MonoBehaviour
 {
+    public float value;
 }

@@ -43,4 +43,60 @@ public class LobbyWindowTests : IDisposable
         Assert.Equal("1", window.FriendMailNumTex.text);
         Assert.Equal(money + item.mMailItemdata.MailGiftsCounts, mServer.FindAccount(10001).Role.game_money);
     }
+
+    [Fact]
+    public void ActivityCentreShowsRedDotsAndDrawsAnActivityReward()
+    {
+        ActivityCenterUI window = Enter<ActivityCenterUI>();
+        TestClient.PumpUntil(() => window.gameObject.GetComponentsInChildren<ActivityCenListItem>(true).Length == 2);
+        Assert.Equal("1", window.dailyTaskNum.text);
+        Assert.Equal("1", window.dailyActivityNumLabel1.text);
+        Assert.Equal("1", window.activityCenterLabel2.text);
+        Account account = mServer.FindAccount(10001);
+        int money = account.Role.game_money;
+
+        // 可领取的活动排在最前
+        window.gameObject.GetComponentsInChildren<ActivityCenListItem>(true)[0].gameObject.SendMessage("OnClickDrawReward");
+        TestClient.PumpUntil(() => window.activityCenterLabel2.text == "0");
+        Assert.Equal(2, account.ActivityStatus[1]);
+        Assert.Equal(money + 200, account.Role.game_money);
+        Assert.Equal(account.Role.game_money, DataManager.Instance.CharInfo.game_money);
+    }
+
+    [Fact]
+    public void ActivityRewardAlreadyDrawnIsRefused()
+    {
+        ActivityCenterUI window = Enter<ActivityCenterUI>();
+        TestClient.PumpUntil(() => window.gameObject.GetComponentsInChildren<ActivityCenListItem>(true).Length == 2);
+        ActivityCenListItem item = window.gameObject.GetComponentsInChildren<ActivityCenListItem>(true)[0];
+        item.gameObject.SendMessage("OnClickDrawReward");
+        TestClient.PumpUntil(() => window.activityCenterLabel2.text == "0");
+        int money = mServer.FindAccount(10001).Role.game_money;
+
+        item.gameObject.SendMessage("OnClickDrawReward");
+        bool listed = false;
+        CallCenter.Instance.GetModule<IActivityCenter>().GetAllActivityInfosList((res, err, infos, p) => listed = true, null);
+        TestClient.PumpUntil(() => listed);
+        Assert.Equal(money, mServer.FindAccount(10001).Role.game_money);
+        Assert.Equal(2, mServer.FindAccount(10001).ActivityStatus[1]);
+    }
+
+    [Fact]
+    public void DailyActivityBoxIsDrawn()
+    {
+        ActivityCenterUI window = Enter<ActivityCenterUI>();
+        window.gameObject.SendMessage("OnClickDayActivity");
+        DayActivityUI day = window.panelDayActivity;
+        TestClient.PumpUntil(() => day.gameObject.GetComponentsInChildren<DayActivityBoxItem>(true).Length == 3);
+        Assert.Equal("40", day.activeValueLabel.text);
+        Assert.True(day.rewardGetButton.gameObject.activeSelf);
+        Account account = mServer.FindAccount(10001);
+        int money = account.Role.game_money;
+
+        day.gameObject.SendMessage("OnClickGetReward");
+        TestClient.PumpUntil(() => CallCenter.Instance.GetModule<IActivityCenter>().GetDailyActivityInfos().rewardInfoList[0].hasGet);
+        Assert.Contains(30, account.DrawnBoxes);
+        Assert.Equal(money + 300, account.Role.game_money);
+        Assert.False(day.rewardGetButton.gameObject.activeSelf);
+    }
 }

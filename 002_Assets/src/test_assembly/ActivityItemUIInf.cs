@@ -27,4 +27,6 @@ public class ActivityItemUIInf
 
 public enum ActivityTimeShowType
 {
+	None = 0,			// 长期活动, 不显示时间
+	EndTime = 1,		// 显示结束时间
 }

@@ -21,4 +21,7 @@ public class DailyActItemUIInf
 
 public enum DailyActStatusType
 {
+	Doing = 0,			// 进行中
+	CanReward = 1,		// 可领取
+	Rewarded = 2,		// 已领取
 }

@@ -20,6 +20,8 @@ public class DayActivityBoxItem : MonoBehaviourClicker
     {
         set
         {
+            curState = value;
+            ChangeState();
         }
     }
 
@@ -37,11 +39,14 @@ public class DayActivityBoxItem : MonoBehaviourClicker
     {
         set
         {
+            mIsSelected = value;
+            effect.SetActive(mIsSelected);
         }
     }
 
     public void SetBoxesSelected(int selectedIndex)
     {
+        isSelected = selectedIndex == mIndex;
     }
 
     private int curActrwardValue;
@@ -51,10 +56,20 @@ public class DayActivityBoxItem : MonoBehaviourClicker
 
     public void InitBoxItem(DailyActivityRewardInfo rInfo, int nowAcValue, int index, float posX)
     {
+        mIndex = index;
+        curActrwardValue = rInfo.value;
+        rewardsInfos = rInfo.rewardList;
+        needDayActivityLabel.text = rInfo.value.ToString();
+        transform.localPosition = new Vector3(posX, transform.localPosition.y, transform.localPosition.z);
+        state = rInfo.hasGet ? BoxItemState.hasGet : nowAcValue >= rInfo.value ? BoxItemState.normal : BoxItemState.locked;
     }
 
     private void ChangeState()
     {
+        // 打开的宝箱图大些
+        boxSpr.spriteName = (isBigBox ? "BigBox" : "Box") + curState;
+        float rate = curState == BoxItemState.hasGet ? openRate : normalRate;
+        boxSpr.transform.localScale = new Vector3(rate, rate, 1);
     }
 
     public LotteryRewardInfo GetLotteryRewardInfo()
@@ -66,5 +81,7 @@ public class DayActivityBoxItem : MonoBehaviourClicker
 
     public override void OnClick_Lock()
     {
+        if (onClickDayActivityBoxItemHandler != null)
+            onClickDayActivityBoxItemHandler(mIndex);
     }
 }

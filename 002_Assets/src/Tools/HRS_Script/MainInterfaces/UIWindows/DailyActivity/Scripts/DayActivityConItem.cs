@@ -17,9 +17,18 @@ public class DayActivityConItem : MonoBehaviour
 
     public void SetData(DailyActivityCondData data)
     {
+        uiTransCode = data.uiJumpCode;
+        desLabel.text = data.desStr;
+        perAddLabel.text = "+" + data.perAddValue;
+        proLabel.text = data.curCount + "/" + data.maxCount;
+        proSlider.value = data.maxCount > 0 ? (float)data.curCount / data.maxCount : 0;
+        hasDoneSpr.gameObject.SetActive(data.curCount >= data.maxCount);
+        button.gameObject.SetActive(data.curCount < data.maxCount && uiTransCode != 0);
     }
 
     private void OnClickGoTrans()
     {
+        if (onClickTransUIHandler != null)
+            onClickTransUIHandler(uiTransCode);
     }
 }
