@@ -3,4 +3,5 @@ using UnityEngine;
 
 public class UIScrollBar : MonoBehaviour
 {
+    public float value;
 }

@@ -99,4 +99,34 @@ public class LobbyWindowTests : IDisposable
         Assert.Equal(money + 300, account.Role.game_money);
         Assert.False(day.rewardGetButton.gameObject.activeSelf);
     }
+
+    static HornSubWindow EnterHorn()
+    {
+        BigHornWindow window = Enter<BigHornWindow>();
+        TestClient.PumpUntil(() => window.gameObject.GetComponentsInChildren<HornSubWindow>(true).Length == 1);
+        return window.gameObject.GetComponentsInChildren<HornSubWindow>(true)[0];
+    }
+
+    [Fact]
+    public void HornMessageIsSentAndListed()
+    {
+        HornSubWindow horn = EnterHorn();
+        horn.input.value = "Dance with me tonight";
+        horn.gameObject.SendMessage("OnClickSendButton");
+        TestClient.PumpUntil(() => Array.Exists(horn.gameObject.GetComponentsInChildren<HornListItem>(true), i => i.contentLabel.text == "Dance with me tonight"));
+        Assert.Equal("2", horn.hornNum.text);
+        Assert.Equal(2, mServer.FindAccount(10001).HornNum);
+    }
+
+    [Fact]
+    public void EmptyHornMessageIsNotSent()
+    {
+        HornSubWindow horn = EnterHorn();
+        horn.input.value = "";
+        horn.gameObject.SendMessage("OnClickSendButton");
+        int horns = -1;
+        CallCenter.Instance.GetModule<IBigHorn>().GetHornNum((ret, num) => horns = num);
+        TestClient.PumpUntil(() => horns != -1);
+        Assert.Equal(3, horns);
+    }
 }

@@ -22,55 +22,108 @@ public class BigHornWindow : MonoBehaviour {
 
     private GameObject mHornSubWindow;
     private GameObject mNoticeSubWindow;
+    private const string HornSubWindowRes = "UI/BigHorn/HornSubWindow";
+    private const string NoticeSubWindowRes = "UI/BigHorn/SystemNoticeSubWindow";
 
     public void OnEnterUI()
     {
+        IBigHorn horn = CallCenter.Instance.GetModule<IBigHorn>();
+        if (!horn.IsRegistedMessage)
+            horn.RegisterMessageHandler();
+        OnSelect0Change();
     }
 
     public void OnLeaveUI()
     {
+        HideAllSubWindow();
     }
 
     //返回按钮回调
     public void OnClickBackButton()
     {
+        mMain.GoBackToPrevUI();
     }
 
     public void OnSelect0Change()
     {
+        menu0SelectSpr.gameObject.SetActive(true);
+        menu0SelectLabel.gameObject.SetActive(true);
+        menu0NormalLabel.gameObject.SetActive(false);
+        menu1SelectSpr.gameObject.SetActive(false);
+        menu1SelectLabel.gameObject.SetActive(false);
+        menu1NormalLabel.gameObject.SetActive(true);
+        RequestNewMsgs();
     }
 
     public void OnSelect1Change()
     {
+        menu0SelectSpr.gameObject.SetActive(false);
+        menu0SelectLabel.gameObject.SetActive(false);
+        menu0NormalLabel.gameObject.SetActive(true);
+        menu1SelectSpr.gameObject.SetActive(true);
+        menu1SelectLabel.gameObject.SetActive(true);
+        menu1NormalLabel.gameObject.SetActive(false);
+        CallCenter.Instance.GetModule<IBigHorn>().GetSystemNotice(OnGetSystemNoticeCallback);
     }
 
     public void OnHandleBigHornMessageCallback( List<ServerPushTrumpetBroadcast> msg_list)
     {
+        // 新喇叭: 喇叭页开着时刷新并滚到最新
+        if (mHornSubWindow != null && mHornSubWindow.activeSelf)
+            mHornSubWindow.GetComponent<HornSubWindow>().ShowWindow(true, mTopBar, this, msg_list);
     }
 
     private void OnGetSystemNoticeCallback(int nRet, List<TheMagicLampInfo> lampInfoList)
     {
+        if (nRet != 0)
+        {
+            MessageBox.Alert("", "获取系统公告失败");
+            return;
+        }
+        ShowNoticeSubWindow(lampInfoList);
     }
 
     private void ShowHornSubWindow()
     {
+        HideAllSubWindow();
+        if (mHornSubWindow == null)
+            mHornSubWindow = NGUITools.AddChild(gameObject, (GameObject)Resources.Load(HornSubWindowRes));
+        mHornSubWindow.GetComponent<HornSubWindow>().ShowWindow(false, mTopBar, this, CallCenter.Instance.GetModule<IBigHorn>().GetBigHornMsgList());
     }
     private void ShowNoticeSubWindow(List<TheMagicLampInfo>lampInfoList)
-    { 
+    {
+        HideAllSubWindow();
+        if (mNoticeSubWindow == null)
+            mNoticeSubWindow = NGUITools.AddChild(gameObject, (GameObject)Resources.Load(NoticeSubWindowRes));
+        mNoticeSubWindow.GetComponent<SystemNoticeSubWindow>().ShowWindow(this, lampInfoList);
     }
     private void HideAllSubWindow()
     {
+        if (mHornSubWindow != null)
+            mHornSubWindow.SetActive(false);
+        if (mNoticeSubWindow != null)
+            mNoticeSubWindow.SetActive(false);
     }
 
     void OnApplicationPause(bool pause)
     {
+        // 回到前台时取暂停期间的新喇叭
+        if (!pause && mHornSubWindow != null && mHornSubWindow.activeSelf)
+            RequestNewMsgs();
     }
 
     void RequestNewMsgs()
     {
+        CallCenter.Instance.GetModule<IBigHorn>().GetLockScreenTrumpetList(OnGetLockScreenTrumpetList);
     }
 
     private void OnGetLockScreenTrumpetList(int nRet, List<ServerPushTrumpetBroadcast> trumpet_list)
     {
+        if (nRet != 0)
+        {
+            MessageBox.Alert("", "获取喇叭失败");
+            return;
+        }
+        ShowHornSubWindow();
     }
 }

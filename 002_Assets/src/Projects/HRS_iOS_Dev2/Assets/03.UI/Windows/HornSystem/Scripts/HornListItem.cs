@@ -21,8 +21,16 @@ public class HornListItem : MonoBehaviour {
 
     public void SetData(int i, UIPanel panel, UIWidget widget,ServerPushTrumpetBroadcast data)
     {
+        mPanel = panel;
+        mWidget = widget;
+        mData = data;
+        nameLabel.text = data.msg.nick + ":";
+        contentLabel.text = data.msg.text;
+        background.gameObject.SetActive(i % 2 == 0);
     }
     private void OnClickNameButton()
     {
+        if (onCliclkHornListItem != null)
+            onCliclkHornListItem();
     }
 }

@@ -15,5 +15,12 @@ public class NoticeListItem : MonoBehaviour {
 
     public void SetData(UIPanel panel, UIWidget widget, TheMagicLampInfo data)
     {
+        mPanel = panel;
+        mWidget = widget;
+        mData = data;
+        string text = "";
+        foreach (TheMagicLampContent c in data.content)
+            text += string.IsNullOrEmpty(c.color_text) ? c.text : "[" + c.color_text + "]" + c.text + "[-]";
+        contentLabel.text = text;
     }
 }
