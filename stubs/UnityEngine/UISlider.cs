@@ -3,5 +3,5 @@ using UnityEngine;
 
 public class UISlider : MonoBehaviour
 {
-    public float sliderValue;
+    public float value;
 }

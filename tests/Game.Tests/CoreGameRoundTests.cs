@@ -121,7 +121,7 @@ public class CoreGameRoundTests : IDisposable
         Assert.Equal(0, result.MaxCombo);
         Assert.Equal(EVALUATION_TYPE.D, result.GameRank);
         Assert.False(result.IsThroughLevel);
-        Assert.Equal(0f, mPanel.Blood.sliderValue);
+        Assert.Equal(0f, mPanel.Blood.value);
         TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
         Assert.Equal(10, CommonUIInfo.Instance.GameResult.Gold);
     }
@@ -150,7 +150,7 @@ public class CoreGameRoundTests : IDisposable
         StartRound(ConditionType.Finish, "");
         Play(NoteTime(9) - 10, 10, FirstNotes(9));
         Assert.False(mPanel.FeverEffect.activeSelf);
-        Assert.Equal(0.9f, mPanel.Fever.sliderValue, 3);
+        Assert.Equal(0.9f, mPanel.Fever.value, 3);
 
         Play(NoteTime(9), 10, NoteTime(9));
         Assert.True(mPanel.FeverEffect.activeSelf);

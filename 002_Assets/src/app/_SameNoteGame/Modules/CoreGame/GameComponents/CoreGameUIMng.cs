@@ -75,7 +75,7 @@ public class CoreGameUIMng : CoreGameComponent
 
     public void SetBloodPercent(float percent)
     {
-        mPanelCoreGame.Blood.sliderValue = percent;
+        mPanelCoreGame.Blood.value = percent;
     }
 
     public void SetChanllageTargetScore(int score)
@@ -90,12 +90,12 @@ public class CoreGameUIMng : CoreGameComponent
 
     public void SetFeverPercent(float percent)
     {
-        mPanelCoreGame.Fever.sliderValue = percent;
+        mPanelCoreGame.Fever.value = percent;
     }
 
     public void SetProgressPercent(float percent)
     {
-        mPanelCoreGame.Progress.sliderValue = percent;
+        mPanelCoreGame.Progress.value = percent;
     }
 
     public void SetScore(int score)

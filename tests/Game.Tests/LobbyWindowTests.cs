@@ -1,0 +1,132 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// 邮件, 大喇叭, 活动中心, 日常活跃 窗口: 由加载器进入, 对着服务器替身
+[Collection("server")]
+public class LobbyWindowTests : IDisposable
+{
+    readonly GameServer mServer = new GameServer();
+
+    public LobbyWindowTests()
+    {
+        mServer.Start(0);
+        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
+    }
+
+    public void Dispose()
+    {
+        CallCenter.Instance.Close();
+        mServer.Stop();
+    }
+
+    static T Enter<T>() where T : Component
+    {
+        PanelPrefabLoader loader = new GameObject("l").AddComponent<PanelPrefabLoader>();
+        loader.panelResPath = typeof(T).Name;
+        loader.gameObject.SendMessage("OnEnterUI");
+        return Assert.Single(loader.uiRoot.gameObject.GetComponentsInChildren<T>(true));
+    }
+
+    [Fact]
+    public void MailWindowListsFriendMailsAndDrawsOne()
+    {
+        MailUI window = Enter<MailUI>();
+        TestClient.PumpUntil(() => window.gameObject.GetComponentsInChildren<friendMailItemSrc>(true).Length == 2);
+        Assert.Equal("2", window.FriendMailNumTex.text);
+        Assert.Equal("3", window.SystemMailNumTex.text);
+        int money = mServer.FindAccount(10001).Role.game_money;
+
+        friendMailItemSrc item = window.gameObject.GetComponentsInChildren<friendMailItemSrc>(true)[0];
+        item.gameObject.SendMessage("OnClickDrawSingleMailReward");
+        TestClient.PumpUntil(() => window.gameObject.GetComponentsInChildren<friendMailItemSrc>(true).Length == 1);
+        Assert.Equal("1", window.FriendMailNumTex.text);
+        Assert.Equal(money + item.mMailItemdata.MailGiftsCounts, mServer.FindAccount(10001).Role.game_money);
+    }
+
+    [Fact]
+    public void ActivityCentreShowsRedDotsAndDrawsAnActivityReward()
+    {
+        ActivityCenterUI window = Enter<ActivityCenterUI>();
+        TestClient.PumpUntil(() => window.gameObject.GetComponentsInChildren<ActivityCenListItem>(true).Length == 2);
+        Assert.Equal("1", window.dailyTaskNum.text);
+        Assert.Equal("1", window.dailyActivityNumLabel1.text);
+        Assert.Equal("1", window.activityCenterLabel2.text);
+        Account account = mServer.FindAccount(10001);
+        int money = account.Role.game_money;
+
+        // 可领取的活动排在最前
+        window.gameObject.GetComponentsInChildren<ActivityCenListItem>(true)[0].gameObject.SendMessage("OnClickDrawReward");
+        TestClient.PumpUntil(() => window.activityCenterLabel2.text == "0");
+        Assert.Equal(2, account.ActivityStatus[1]);
+        Assert.Equal(money + 200, account.Role.game_money);
+        Assert.Equal(account.Role.game_money, DataManager.Instance.CharInfo.game_money);
+    }
+
+    [Fact]
+    public void ActivityRewardAlreadyDrawnIsRefused()
+    {
+        ActivityCenterUI window = Enter<ActivityCenterUI>();
+        TestClient.PumpUntil(() => window.gameObject.GetComponentsInChildren<ActivityCenListItem>(true).Length == 2);
+        ActivityCenListItem item = window.gameObject.GetComponentsInChildren<ActivityCenListItem>(true)[0];
+        item.gameObject.SendMessage("OnClickDrawReward");
+        TestClient.PumpUntil(() => window.activityCenterLabel2.text == "0");
+        int money = mServer.FindAccount(10001).Role.game_money;
+
+        item.gameObject.SendMessage("OnClickDrawReward");
+        bool listed = false;
+        CallCenter.Instance.GetModule<IActivityCenter>().GetAllActivityInfosList((res, err, infos, p) => listed = true, null);
+        TestClient.PumpUntil(() => listed);
+        Assert.Equal(money, mServer.FindAccount(10001).Role.game_money);
+        Assert.Equal(2, mServer.FindAccount(10001).ActivityStatus[1]);
+    }
+
+    [Fact]
+    public void DailyActivityBoxIsDrawn()
+    {
+        ActivityCenterUI window = Enter<ActivityCenterUI>();
+        window.gameObject.SendMessage("OnClickDayActivity");
+        DayActivityUI day = window.panelDayActivity;
+        TestClient.PumpUntil(() => day.gameObject.GetComponentsInChildren<DayActivityBoxItem>(true).Length == 3);
+        Assert.Equal("40", day.activeValueLabel.text);
+        Assert.True(day.rewardGetButton.gameObject.activeSelf);
+        Account account = mServer.FindAccount(10001);
+        int money = account.Role.game_money;
+
+        day.gameObject.SendMessage("OnClickGetReward");
+        TestClient.PumpUntil(() => CallCenter.Instance.GetModule<IActivityCenter>().GetDailyActivityInfos().rewardInfoList[0].hasGet);
+        Assert.Contains(30, account.DrawnBoxes);
+        Assert.Equal(money + 300, account.Role.game_money);
+        Assert.False(day.rewardGetButton.gameObject.activeSelf);
+    }
+
+    static HornSubWindow EnterHorn()
+    {
+        BigHornWindow window = Enter<BigHornWindow>();
+        TestClient.PumpUntil(() => window.gameObject.GetComponentsInChildren<HornSubWindow>(true).Length == 1);
+        return window.gameObject.GetComponentsInChildren<HornSubWindow>(true)[0];
+    }
+
+    [Fact]
+    public void HornMessageIsSentAndListed()
+    {
+        HornSubWindow horn = EnterHorn();
+        horn.input.value = "Dance with me tonight";
+        horn.gameObject.SendMessage("OnClickSendButton");
+        TestClient.PumpUntil(() => Array.Exists(horn.gameObject.GetComponentsInChildren<HornListItem>(true), i => i.contentLabel.text == "Dance with me tonight"));
+        Assert.Equal("2", horn.hornNum.text);
+        Assert.Equal(2, mServer.FindAccount(10001).HornNum);
+    }
+
+    [Fact]
+    public void EmptyHornMessageIsNotSent()
+    {
+        HornSubWindow horn = EnterHorn();
+        horn.input.value = "";
+        horn.gameObject.SendMessage("OnClickSendButton");
+        int horns = -1;
+        CallCenter.Instance.GetModule<IBigHorn>().GetHornNum((ret, num) => horns = num);
+        TestClient.PumpUntil(() => horns != -1);
+        Assert.Equal(3, horns);
+    }
+}
