@@ -1131,6 +1131,14 @@ public class UnifiedRankData
     public string sAvatar;              // 头像地址
     [ProtoBuf(Index = 7)]
     public string sPartnerAvatar;
+    [ProtoBuf(Index = 8)]
+    public int nScore;                  // 该榜的分值
+    [ProtoBuf(Index = 9)]
+    public long lPlayerID;
+    [ProtoBuf(Index = 10)]
+    public long lPartnerID;
+    [ProtoBuf(Index = 11)]
+    public int nSex;
 }
 
 public enum WeddingState
@@ -1143,6 +1151,16 @@ public class WeddingInfo
 
 public class RingItemData
 {
+    [ProtoBuf(Index = 1)]
+    public int item_id;
+    [ProtoBuf(Index = 2)]
+    public string name;
+    [ProtoBuf(Index = 3)]
+    public int currency_type;           // 1 金币 2 钻石
+    [ProtoBuf(Index = 4)]
+    public int price;                   // 0: 免费
+    [ProtoBuf(Index = 5)]
+    public string icon;                 // 戒指图片
 }
 
 public class MobileMarriageRecord

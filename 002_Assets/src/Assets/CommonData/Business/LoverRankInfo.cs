@@ -22,4 +22,6 @@ public class LoverRankInfo
 
 public class SimpleAvatarInfo
 {
+	[ProtoBuf(Index = 1)]
+	public long account_id;
 }

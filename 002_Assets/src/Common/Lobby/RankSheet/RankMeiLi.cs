@@ -5,5 +5,6 @@ public class RankMeiLi : MonoBehaviour {
 
     public void ShowWindow()
     {
+        gameObject.SetActive(true);
     }
 }

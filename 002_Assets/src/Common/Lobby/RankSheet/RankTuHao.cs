@@ -12,8 +12,18 @@ public class RankTuHao : MonoBehaviour {
 
     public void ShowWindow(List<UnifiedRankData> rank_datas, RankTypeTag rtt,
                            float scroll_bar_value = 0f, int select_index = 0) {
+        gameObject.SetActive(true);
+        mRankDatas = UIRankData.FromRankDatas(rank_datas);
+        dyScrollContainer.onListItemClickHandler = OnClickTuHaoItem;
+        dyScrollContainer.scrollView.transform.localPosition = new Vector3(0f, scroll_bar_value, 0f);
+        dyScrollContainer.SetGameItemData(mRankDatas);
+        dyScrollContainer.SetItemsSelect(select_index);
     }
 
+    // 选中点到的行, 报告它的数据、位置和滚动位置
     public void OnClickTuHaoItem(UIRankData rank_data) {
+        dyScrollContainer.SetItemsSelect(rank_data.index);
+        if (onClickRankTuHaoItem != null)
+            onClickRankTuHaoItem(rank_data.rank_data, rank_data.index, dyScrollContainer.scrollView.transform.localPosition.y);
     }
 }

@@ -6,9 +6,21 @@ public class DynamicScrollLoverList : UIDynamicScrollItem {
     private LoverListItem[] listItems;
     public LoverListItem.OnListItemClickHandler onListItemClickHandler;
 
+    // 本页的各行显示 itemArr 的各条, 多出的行隐藏
     public override void SetGameItemData(ArrayList itemArr) {
+        if (listItems == null)
+            listItems = gameObject.GetComponentsInChildren<LoverListItem>(true);
+        for (int i = 0; i < listItems.Length; i++) {
+            listItems[i].onListItemClickHandler = onListItemClickHandler;
+            listItems[i].gameObject.SetActive(i < itemArr.Count);
+            if (i < itemArr.Count)
+                listItems[i].SetData((UIRankData)itemArr[i]);
+        }
     }
 
+    // nItemId: 在整个榜单中的位置
     public void SetItemsSelect(int nItemId) {
+        for (int i = 0; i < listItems.Length; i++)
+            listItems[i].UpdateSelect(mPageIndex * listItems.Length + i == nItemId);
     }
 }

@@ -14,15 +14,35 @@ public class RenQiListItem : MonoBehaviourClicker {
 
     public OnListItemClickHandler onListItemClickHandler;
     private UIRankData m_rank_data;
+    // 前三名显示皇冠和图字分数, 其余显示名次和文字分数
     public void SetData(UIRankData rank_data) {
+        m_rank_data = rank_data;
+        UnifiedRankData data = rank_data.rank_data;
+        bool top_three = data.nRank <= 3;
+        crown.gameObject.SetActive(top_three);
+        beforeThreePlayerName.gameObject.SetActive(top_three);
+        beforeThreePlayerScore.gameObject.SetActive(top_three);
+        playerName.gameObject.SetActive(!top_three);
+        playerScore.gameObject.SetActive(!top_three);
+        rankValue.num = data.nRank;
+        beforeThreePlayerName.text = data.sName;
+        playerName.text = data.sName;
+        beforeThreePlayerScore.num = data.nScore;
+        playerScore.text = data.nScore.ToString();
     }
 
     public void UpdateSelected(bool is_selected) {
+        backGround.gameObject.SetActive(is_selected);
     }
 
+    // 按下时先亮起
     private void OnPress(bool bIsPressed) {
+        if (bIsPressed)
+            UpdateSelected(true);
     }
 
     public override void OnClick_Lock() {
+        if (onListItemClickHandler != null)
+            onListItemClickHandler(m_rank_data);
     }
 }

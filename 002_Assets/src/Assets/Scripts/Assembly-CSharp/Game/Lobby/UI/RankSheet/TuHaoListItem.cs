@@ -1,6 +1,5 @@
 using Common.Plugins;
 
-public class TuHaoListItem : MonoBehaviourClicker {
-
-    public delegate void OnListItemClickHandler(UIRankData rank_data);
+// 与人气榜的一行相同: 名次, 名字, 分数
+public class TuHaoListItem : RenQiListItem {
 }
