@@ -124,9 +124,7 @@ public partial class GameServer
         });
         On<RequestGetAdvStageRank>((s, req) => new ReplyAdvStageRankResult { RankInfos = new List<AdvStageRankInfo>() });
         On<RequestQueryNeedShowLastWeekRank>((s, req) => new ReplyQueryNeedShowLastWeekRankResult());
-        On<RequestGetNewRankInfo>((s, req) => new ReplyGetNewRankInfo { avatar_index = req.avatar_to_get, rank_datas = new List<UnifiedRankData>() });
-        On<RequestGetSpecifiedPlayerAvatar>((s, req) => new ReplyGetSpecifiedPlayerAvatar { avatar = new AvatarInfo { Sex = req.sex } });
-        On<RequestGetSpecifiedLoverAvatar>((s, req) => new ReplyGetSpecifiedLoverAvatar { male_avatar_info = new AvatarInfo { Sex = 1 }, female_avatar_info = new AvatarInfo { Sex = 2 } });
+        RegisterNewRankAndRings();
 
         // 道具: 列表里带上账号拥有的数量
         On<RequestGetPropsInfo>(delegate(Session s, RequestGetPropsInfo req)

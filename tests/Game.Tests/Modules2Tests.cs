@@ -30,7 +30,9 @@ public class Modules2Tests : IDisposable
         Assert.Equal(ranks.Count, CallCenter.Instance.GetModule<IRank>().GetSelfRank().Ranking);
 
         AvatarInfo avatar = null;
-        CallCenter.Instance.GetModule<IRank>().GetSpecifiedPlayerAvatarInfo(null, 2, null, (nRet, a, d) => avatar = a);
+        SimpleAvatarInfo who = new SimpleAvatarInfo();
+        who.account_id = 900013;
+        CallCenter.Instance.GetModule<IRank>().GetSpecifiedPlayerAvatarInfo(null, 2, who, (nRet, a, d) => avatar = a);
         TestClient.PumpUntil(() => avatar != null);
         Assert.Equal(2, avatar.Sex);
     }

@@ -25,6 +25,7 @@ public partial class CallCenter
         mActivityCenterModule = new ActivityCenterModule();
         mAdventureModule = new AdventureModule();
         mModules.AddRange(new GameModule[] { mRankModule, mPropModule, mShopModule, mScoreMallModule, mRareBptModule, mActivityCenterModule, mAdventureModule });
+        mModules.Add(new LoverModule());
     }
 
     // 传说服装列表

@@ -1,0 +1,153 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+// 排行榜界面、动态滚动列表和戒指商店, 在引擎替身上对着服务器替身
+[Collection("server")]
+public class RankWindowTests : IDisposable
+{
+    readonly GameServer mServer = new GameServer();
+
+    public RankWindowTests()
+    {
+        mServer.Start(0);
+        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
+    }
+
+    public void Dispose()
+    {
+        CallCenter.Instance.Close();
+        mServer.Stop();
+    }
+
+    // 预制体里列表的内容: pages 个页条目, 每页 rows 行
+    static List<RenQiListItem> AddPages(UIDynamicScorllComp list, int pages, int rows)
+    {
+        List<RenQiListItem> items = new List<RenQiListItem>();
+        list.pcc.pageSize = rows;
+        for (int p = 0; p < pages; p++)
+        {
+            DynamicScrollRenQiList page = new GameObject("page" + p).AddComponent<DynamicScrollRenQiList>();
+            page.transform.parent = list.transform;
+            list.dynamicItems.Add(page);
+            for (int r = 0; r < rows; r++)
+            {
+                RenQiListItem row = new GameObject("row" + r).AddComponent<RenQiListItem>();
+                row.transform.parent = page.transform;
+                items.Add(row);
+            }
+        }
+        return items;
+    }
+
+    // 切换到排行榜(先取周挑战榜), 再由加载器进入界面
+    static RankMainWindow EnterRankWindow()
+    {
+        CallCenter.ResultType? result = null;
+        SwitchStateHelper.SwitchState(MainStateManager.State.RankMainWindow, (res, ret) => result = res);
+        TestClient.PumpUntil(() => result != null);
+        Assert.Equal(MainStateManager.State.RankMainWindow, MainStateManager.Instance.CurState.state);
+
+        PanelPrefabComplexParamLoader loader = new GameObject("loader").AddComponent<PanelPrefabComplexParamLoader>();
+        loader.panelResPath = "UI/Panels/RankMainWindow";
+        loader.OnEnterUI();
+        return RankMainWindow.Instance;
+    }
+
+    [Fact]
+    public void DynamicListPagesItsDataOverItsItems()
+    {
+        UIDynamicScorllComp list = new GameObject("list").AddComponent<UIDynamicScorllComp>();
+        List<RenQiListItem> rows = AddPages(list, 3, 10);
+        List<UnifiedRankData> data = new List<UnifiedRankData>();
+        for (int i = 0; i < 25; i++)
+            data.Add(new UnifiedRankData { sName = "p" + i, nRank = i + 1 });
+        list.SetGameItemData(UIRankData.FromRankDatas(data));
+        Assert.Equal("p10", rows[10].playerName.text);
+        Assert.Equal("p24", rows[24].playerName.text);
+        Assert.False(rows[25].gameObject.activeSelf);
+
+        // 滚过一页半: 第一个条目挪到第 4 页 (没有数据), 其余不动
+        list.scrollView.transform.localPosition = new Vector3(0f, 1.5f * list.gpc.cellHeight, 0f);
+        list.gameObject.SendMessage("LateUpdate");
+        Assert.Equal(3, list.dynamicItems[0].mPageIndex);
+        Assert.Equal(-3 * list.gpc.cellHeight, list.dynamicItems[0].transform.localPosition.y);
+        Assert.False(rows[0].gameObject.activeSelf);
+        Assert.Equal("p24", rows[24].playerName.text);
+    }
+
+    [Fact]
+    public void WeekChallengeRankShownAfterTheSwitch()
+    {
+        RankMainWindow window = EnterRankWindow();
+        Assert.True(window.gameObject.GetComponentsInChildren<RankWeekChallenge>(true)[0].gameObject.activeSelf);
+        // 周挑战分最高的种子玩家, 取回形象后左边显示
+        TestClient.PumpUntil(() => window.userName.text == "Pipi");
+        Assert.Equal("第1名", window.clothRankSum.text);
+        Assert.True(window.mLeftWindowPalyerInfo.activeSelf);
+    }
+
+    [Fact]
+    public void ToggleListsTheRankInTheServersOrderAndFetchesTheSelectedAvatar()
+    {
+        RankMainWindow window = EnterRankWindow();
+        RankRenQi renqi = window.gameObject.GetComponentsInChildren<RankRenQi>(true)[0];
+        List<RenQiListItem> rows = AddPages(renqi.dyScrllContainer, 2, 2);
+
+        window.OnSelect1Change();
+        TestClient.PumpUntil(() => rows[0].playerName.text != null);
+        Assert.Equal(new[] { "Coco", "Lulu", "Nono", "Pipi" }, rows.ConvertAll(r => r.playerName.text));
+        Assert.True(rows[0].backGround.gameObject.activeSelf);
+        Assert.False(window.gameObject.GetComponentsInChildren<RankWeekChallenge>(true)[0].gameObject.activeSelf);
+
+        // 点第三行: 它亮起, 左边换成这名玩家
+        rows[2].OnClick_Lock();
+        Assert.True(rows[2].backGround.gameObject.activeSelf);
+        Assert.False(rows[0].backGround.gameObject.activeSelf);
+        TestClient.PumpUntil(() => window.userName.text == "Nono");
+
+        // 情侣榜: 取回两人的形象后左边显示两人
+        window.OnSelect5Change();
+        TestClient.PumpUntil(() => window.mManName.text == "Pipi");
+        Assert.Equal("Coco", window.mWomanName.text);
+        Assert.True(window.mLeftWindowPartnerInfo.activeSelf);
+    }
+
+    [Fact]
+    public void RingBoughtAndOneRefused()
+    {
+        ILover lover = CallCenter.Instance.GetModule<ILover>();
+        List<RingItemData> rings = null;
+        lover.RequestGetRingShopItems((res, err, list, p) => rings = list, null);
+        TestClient.PumpUntil(() => rings != null);
+
+        RingShopUI shop = new GameObject("shop").AddComponent<RingShopUI>();
+        List<RingItemData> left = null;
+        shop.OnCloseCallback = (tex, datas, bought) => left = datas;
+        shop.Init(1, rings, null, false);
+        RingShopItem[] items = shop.mGridRing.gameObject.GetComponentsInChildren<RingShopItem>(true);
+        Assert.Equal("Silver ring", items[0].mLbName.text);
+
+        // 点银戒指, 确认购买: 扣金币, 商店带着剩下的戒指关闭
+        items[0].gameObject.SendMessage("OnBuyRing");
+        shop.gameObject.SendMessage("OnClickConfirm", rings[0]);
+        TestClient.PumpUntil(() => left != null);
+        Assert.Equal(400, DataManager.Instance.CharInfo.game_money);
+        Assert.DoesNotContain(left, r => r.item_id == 301);
+        Assert.False(shop.gameObject.activeSelf);
+
+        // 金戒指金币不够: 被拒, 商店还开着, 服务器没有卖出
+        left = null;
+        shop.Init(1, rings, null, true);
+        shop.gameObject.SendMessage("OnClickConfirm", rings[0]);
+        TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
+        Assert.Null(left);
+        Assert.True(shop.gameObject.activeSelf);
+        rings = null;
+        lover.RequestGetRingShopItems((res, err, list, p) => rings = list, null);
+        TestClient.PumpUntil(() => rings != null);
+        Assert.Equal(new[] { 302, 303 }, rings.ConvertAll(r => r.item_id));
+    }
+}
