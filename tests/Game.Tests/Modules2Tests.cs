@@ -29,7 +29,9 @@ public class Modules2Tests : IDisposable
         Assert.Equal("Momo", ranks[0].PlayerName);
 
         AvatarInfo avatar = null;
-        CallCenter.Instance.GetModule<IRank>().GetSpecifiedPlayerAvatarInfo(null, 2, null, (nRet, a, d) => avatar = a);
+        SimpleAvatarInfo who = new SimpleAvatarInfo();
+        who.account_id = 900013;
+        CallCenter.Instance.GetModule<IRank>().GetSpecifiedPlayerAvatarInfo(null, 2, who, (nRet, a, d) => avatar = a);
         TestClient.PumpUntil(() => avatar != null);
     }
 

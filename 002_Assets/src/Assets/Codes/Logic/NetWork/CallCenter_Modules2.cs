@@ -27,6 +27,7 @@ public partial class CallCenter
         mModules.AddRange(new GameModule[] { mRankModule, mPropModule, mShopModule, mScoreMallModule, mRareBptModule, mActivityCenterModule, mAdventureModule });
         mModules.Add(new BigHornModule());
         mModules.Add(new WeddingModule());
+        mModules.Add(new LoverModule());
     }
 
     // 传说服装列表
