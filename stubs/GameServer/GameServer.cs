@@ -37,6 +37,7 @@ public partial class GameServer
         RegisterModules1();
         RegisterModules2();
         RegisterSwitch();
+        RegisterWorldMatch();
     }
 
     public void On<T>(Func<Session, T, ReplyMessage> handler) where T : RequestMessage

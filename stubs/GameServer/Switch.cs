@@ -26,6 +26,7 @@ public partial class GameServer
         {
             ReplyWorldMatchTypeResultMsg reply = new ReplyWorldMatchTypeResultMsg();
             reply.newbiePlayerCount = mAccounts.Count;
+            reply.resultListCount = Read<List<VersusListItemMsgInfo>>("versus_list").FindAll(v => v.IsFinished != 0).Count;
             return reply;
         });
 

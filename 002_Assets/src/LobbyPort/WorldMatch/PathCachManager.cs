@@ -3,5 +3,6 @@ public static class PathCachManager
 {
     public static void ClearCache()
     {
+        UnityEngine.Caching.CleanCache();
     }
 }

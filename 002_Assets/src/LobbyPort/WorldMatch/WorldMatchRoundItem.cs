@@ -12,11 +12,17 @@ public class WorldMatchRoundItem : MonoBehaviour
     {
         set
         {
+            mData = value;
+            rewardNum.text = value.winMoney.ToString();
+            rewardScore.text = value.rewardScore.ToString();
+            costMoney.text = value.admission.ToString();
         }
     }
 
     private void OnEnterRoundHandler()
     {
+        if (selectMatchRoundHandler != null)
+            selectMatchRoundHandler(mData);
     }
 
     public delegate void SelectMatchRoundHandler(WorldMatchInfoData data);

@@ -21,19 +21,24 @@ public class WorldMatchTypeItem : MonoBehaviourClicker
     {
         set
         {
+            peasonNum.text = value.ToString();
         }
     }
 
     private void OnEnable()
     {
+        buttonMeshRenderer.material.mainTexture = buttonNormal;
     }
 
     public override void OnClick_Lock()
     {
+        if (selectMatchTypeHandler != null)
+            selectMatchTypeHandler(mItemDiffType);
     }
 
     private void OnPress(bool isPress)
     {
+        buttonMeshRenderer.material.mainTexture = isPress ? buttonPress : buttonNormal;
     }
 
     public delegate void SelectMatchTypeHandler(WorldMatchDiffType type);

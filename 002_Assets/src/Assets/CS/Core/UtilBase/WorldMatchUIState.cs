@@ -2,4 +2,5 @@ public enum WorldMatchUIState
 {
     Round,
     CheckIn,
+    Type,
 }

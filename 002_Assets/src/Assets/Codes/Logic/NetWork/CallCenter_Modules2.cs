@@ -25,6 +25,8 @@ public partial class CallCenter
         mActivityCenterModule = new ActivityCenterModule();
         mAdventureModule = new AdventureModule();
         mModules.AddRange(new GameModule[] { mRankModule, mPropModule, mShopModule, mScoreMallModule, mRareBptModule, mActivityCenterModule, mAdventureModule });
+        mModules.Add(new WorldMatchModule());
+        mModules.Add(new WorldMatchResultModule());
     }
 
     // 传说服装列表

@@ -61,9 +61,14 @@ public partial class CallCenter
         SendAndNotify(new RequestGetAstrologyFragmentList(), callback, param);
     }
 
+    // 世界大赛模块保存回复, 界面进入时读取
     public void GetWorldMatchInfo(object param, ResultMethod callback)
     {
-        SendAndNotify(new RequestGetWorldMatchTypeInfoMsg(), callback, param);
+        GetModule<IWorldMatch>().RequstWorldMatchTypeInfo(delegate()
+        {
+            if (callback != null)
+                callback();
+        });
     }
 
     public void GetMyWeeklyChallenge(ResultMethod callback, object param)

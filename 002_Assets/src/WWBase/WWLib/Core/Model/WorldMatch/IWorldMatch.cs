@@ -49,4 +49,7 @@ public interface IWorldMatch
 
 public enum WorldMatchDiffType
 {
+    Newbie = 1,
+    Superior = 2,
+    Master = 3,
 }

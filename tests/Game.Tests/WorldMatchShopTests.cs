@@ -1,0 +1,86 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// 世界大赛大厅与结果, 道具商店, 开局道具面板, 背包与购买对话框: 由加载器进入, 对着服务器替身
+[Collection("server")]
+public class WorldMatchShopTests : IDisposable
+{
+    readonly GameServer mServer = new GameServer();
+
+    public WorldMatchShopTests()
+    {
+        mServer.Start(0);
+        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
+    }
+
+    public void Dispose()
+    {
+        CallCenter.Instance.Close();
+        mServer.Stop();
+    }
+
+    static MainStateManager.State Current
+    {
+        get { return MainStateManager.Instance.CurState.state; }
+    }
+
+    static T Enter<T>() where T : Component
+    {
+        PanelPrefabComplexParamLoader loader = new GameObject("l").AddComponent<PanelPrefabComplexParamLoader>();
+        loader.panelResPath = typeof(T).Name;
+        loader.OnEnterUI();
+        return Assert.Single(loader.uiRoot.gameObject.GetComponentsInChildren<T>(true));
+    }
+
+    static WorldMatchPanelUI EnterWorldMatch()
+    {
+        SwitchStateHelper.SwitchState(MainStateManager.State.WorldMatch, null);
+        TestClient.PumpUntil(() => Current == MainStateManager.State.WorldMatch);
+        WorldMatchPanelUI window = Enter<WorldMatchPanelUI>();
+        TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
+        return window;
+    }
+
+    [Fact]
+    public void WorldMatchTypeShowsItsRoundsAndARoundChecksIn()
+    {
+        WorldMatchPanelUI window = EnterWorldMatch();
+        WorldMatchTypeItem[] types = window.typeInner.GetComponentsInChildren<WorldMatchTypeItem>(true);
+        Assert.Equal(3, types.Length);
+        Assert.Equal("1", types[0].peasonNum.text);
+
+        types[0].gameObject.SendMessage("OnClick");
+        Assert.False(window.typeInner.activeSelf);
+        WorldMatchRoundItem[] rounds = window.roundInnder.GetComponentsInChildren<WorldMatchRoundItem>(true);
+        Assert.Equal(2, rounds.Length);
+        Assert.Equal("300", rounds[0].rewardNum.text);
+
+        // 报名费 5000 金币: 金币不够, 不报名
+        rounds[1].gameObject.SendMessage("OnEnterRoundHandler");
+        Assert.Equal(0, CallCenter.Instance.GetModule<IWorldMatch>().curRoundId);
+
+        rounds[0].gameObject.SendMessage("OnEnterRoundHandler");
+        TestClient.PumpUntil(() => Current == MainStateManager.State.BuyInGamePropUI);
+        Assert.Equal(11, CallCenter.Instance.GetModule<IWorldMatch>().curRoundId);
+        Assert.Equal(WorldMatchUIState.CheckIn, CommonUIInfo.Instance.worldMatchUIState);
+    }
+
+    [Fact]
+    public void VersusListPopsAFinishedVersusResult()
+    {
+        EnterWorldMatch();
+        Assert.Equal(MainStateManager.State.WorldMatchResult, Current);
+        Assert.Equal(2, CallCenter.Instance.GetModule<IWorldMatch>().MyVersusListInfosMsg.mVersusListItems.Count);
+
+        WorldMatchResult result = Enter<WorldMatchResult>();
+        Assert.Equal("Momo", result.mLabelNameDown.text);
+        Assert.Equal(DataManager.Instance.CharInfo.nick.Substring(0, 8), result.mLabelNameUp.text);
+        Assert.True(result.mSpeWinUp.activeSelf);
+        Assert.Equal("Love Story", result.mMusicName.text);
+
+        result.gameObject.SendMessage("OnClickReturn");
+        TestClient.PumpUntil(() => Current == MainStateManager.State.WorldMatch);
+        Assert.Null(CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult);
+    }
+}
