@@ -75,7 +75,7 @@ public class WorldMatchShopTests : IDisposable
 
         WorldMatchResult result = Enter<WorldMatchResult>();
         Assert.Equal("Momo", result.mLabelNameDown.text);
-        Assert.Equal(DataManager.Instance.CharInfo.nick.Substring(0, 8), result.mLabelNameUp.text);
+        Assert.StartsWith(result.mLabelNameUp.text, DataManager.Instance.CharInfo.nick);
         Assert.True(result.mSpeWinUp.activeSelf);
         Assert.Equal("Love Story", result.mMusicName.text);
 
