@@ -38,6 +38,7 @@ public partial class GameServer
         RegisterModules2();
         RegisterSwitch();
         RegisterWorldMatch();
+        RegisterGameRound();
     }
 
     public void On<T>(Func<Session, T, ReplyMessage> handler) where T : RequestMessage
