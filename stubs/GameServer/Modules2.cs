@@ -227,7 +227,7 @@ public partial class GameServer
                     continue;
                 int id = g.GetProperty("item_type_id").GetInt32();
                 r.itemList.Add(new Commodity { item_type_id = id, price_list = new List<CommodityPrice> { new CommodityPrice { count = 1, currency_type = 1, price = g.GetProperty("price").GetInt32() } } });
-                r.itemTemplateList.Add(new ItemTemplate { type_id = id, name = g.GetProperty("name").GetString() });
+                r.itemTemplateList.Add(new ItemTemplate { type_id = id, name = g.GetProperty("name").GetString(), icon_file = g.GetProperty("icon_file").GetString() });
             }
             r.totalNum = r.itemList.Count;
             return r;

@@ -83,4 +83,24 @@ public class WorldMatchShopTests : IDisposable
         TestClient.PumpUntil(() => Current == MainStateManager.State.WorldMatch);
         Assert.Null(CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult);
     }
+
+    [Fact]
+    public void BuyDialogBuysAShopItem()
+    {
+        System.Collections.Generic.List<ShopItem> items = null;
+        CallCenter.Instance.GetModule<IShop>().GetShopItem(default(DressTagType), 0, (res, err, list, p) => items = list, null);
+        TestClient.PumpUntil(() => items != null);
+        BuyStateSrc dialog = new GameObject("buy").AddComponent<BuyStateSrc>();
+        dialog.LbDays = new UILabel[] { new GameObject("d1").AddComponent<UILabel>(), new GameObject("d2").AddComponent<UILabel>() };
+        dialog.SetData(items[0]);
+        Assert.Equal("500", dialog.LbPrice.text);
+        Assert.False(dialog.TgTime2.gameObject.activeSelf);
+
+        Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
+        int money = account.Role.game_money;
+        dialog.gameObject.SendMessage("OnClickBuy");
+        TestClient.PumpUntil(() => account.Bought.Count == 1);
+        Assert.Equal(items[0].commodity.item_type_id, account.Bought[0].ItemType);
+        Assert.Equal(money - 500, account.Role.game_money);
+    }
 }
