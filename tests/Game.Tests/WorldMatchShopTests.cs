@@ -103,4 +103,28 @@ public class WorldMatchShopTests : IDisposable
         Assert.Equal(items[0].commodity.item_type_id, account.Bought[0].ItemType);
         Assert.Equal(money - 500, account.Role.game_money);
     }
+
+    [Fact]
+    public void PropShopSellsAScorePropAndRefusesOneForWantOfGold()
+    {
+        PanelPrefabLoader loader = new GameObject("l").AddComponent<PanelPrefabLoader>();
+        loader.panelResPath = "BuyPropUI";
+        loader.gameObject.SendMessage("OnEnterUI");
+        BuyPropUI shop = Assert.Single(loader.uiRoot.gameObject.GetComponentsInChildren<BuyPropUI>(true));
+        shop.EnterBuyPropState(BuyPropType.WorldMatchScore);
+        TestClient.PumpUntil(() => shop.listItemRoot.gameObject.GetComponentsInChildren<BuyPropItemScr>(true).Length == 1);
+        BuyPropItemScr item = shop.listItemRoot.gameObject.GetComponentsInChildren<BuyPropItemScr>(true)[0];
+        Assert.Equal("200", item.priceLable.text);
+
+        Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
+        int money = account.Role.game_money;
+        item.gameObject.SendMessage("OnClickBuyItem");
+        TestClient.PumpUntil(() => DataManager.Instance.CharInfo.game_money == money - 200);
+        Assert.Equal(money - 200, account.Role.game_money);
+
+        account.Role.game_money = 150;
+        item.gameObject.SendMessage("OnClickBuyItem");
+        TestClient.PumpUntil(() => DataManager.Instance.CharInfo.game_money == 150);
+        Assert.Equal(150, account.Role.game_money);
+    }
 }

@@ -9,4 +9,5 @@ public class SellPropInfo
 	public int CurrencyType;    //使用何种货币：三个PURCHASE_PAY_TYPE_XXX类型中的一种
 	[ProtoBuf(Index=3)]
 	public int Price;           //价格
+	public BuyPropType PropType;    //哪一种出售列表 (不上网络)
 };

@@ -270,7 +270,10 @@ public class PropModule : GameModule, IProp
     {
         object[] args = (object[])param;
         if (result == CallCenter.ResultType.SUCCEED && errorCode == 0)
+        {
             SellPropInfoDic[type] = list ?? new List<SellPropInfo>();
+            SellPropInfoDic[type].ForEach(p => p.PropType = type);
+        }
         else if ((int)args[3] == 0)
             args[3] = result != CallCenter.ResultType.SUCCEED ? -1 : errorCode;
         args[2] = (int)args[2] - 1;
