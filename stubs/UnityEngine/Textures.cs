@@ -122,6 +122,12 @@ namespace UnityEngine
                 Type ft = field.FieldType;
                 if (field.GetValue(component) != null || field.IsInitOnly || ft.IsAbstract || ft.ContainsGenericParameters)
                     continue;
+                // Unity deserialises a list or array field as an empty one, never null.
+                if (ft.IsArray || (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)))
+                {
+                    field.SetValue(component, ft.IsArray ? Array.CreateInstance(ft.GetElementType(), 0) : Activator.CreateInstance(ft));
+                    continue;
+                }
                 if (ft != typeof(GameObject) && (!typeof(Component).IsAssignableFrom(ft) || ft.GetConstructor(Type.EmptyTypes) == null || sFilling.Contains(ft)))
                     continue;
                 GameObject child = new GameObject(field.Name);

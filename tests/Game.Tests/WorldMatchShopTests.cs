@@ -127,4 +127,21 @@ public class WorldMatchShopTests : IDisposable
         TestClient.PumpUntil(() => DataManager.Instance.CharInfo.game_money == 150);
         Assert.Equal(150, account.Role.game_money);
     }
+
+    [Fact]
+    public void PreGamePanelStartsAnAdventure()
+    {
+        PanelPrefabLoader loader = new GameObject("l").AddComponent<PanelPrefabLoader>();
+        loader.panelResPath = "BuyInGamePropPanelScr";
+        loader.gameObject.SendMessage("OnEnterUI");
+        BuyInGamePropPanelScr panel = Assert.Single(loader.uiRoot.gameObject.GetComponentsInChildren<BuyInGamePropPanelScr>(true));
+        Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
+        int hp = account.Role.hp;
+
+        panel.OnClickStart();
+        TestClient.PumpUntil(() => !BuyInGamePropPanelScr.IsInStartAnimationState);
+        Assert.Equal(hp - 1, account.Role.hp);
+        Assert.Equal(2, account.StageIndex);
+        Assert.Equal(1, CommonUIInfo.Instance.GameInfo.LevelIndex);
+    }
 }

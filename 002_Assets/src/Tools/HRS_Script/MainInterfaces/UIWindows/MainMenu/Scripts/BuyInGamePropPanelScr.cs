@@ -23,6 +23,7 @@ public class BuyInGamePropPanelScr : MonoBehaviour
 
     void Start()
     {
+        mPanel = GetComponent<UIPanel>();
     }
 	// Update is called once per frame
 	void Update ()
@@ -31,68 +32,128 @@ public class BuyInGamePropPanelScr : MonoBehaviour
 
     void OnEnable()
     {
+        IsInStartAnimationState = false;
     }
 
     void OnEnterUI()
     {
+        gameObject.SetActive(true);
+        FillInvitePartnerAvatar(null);
     }
 
     void OnLeaveUI()
     {
+        gameObject.SetActive(false);
     }
 
     public void OnBackClicked()
     {
+        if (IsInStartAnimationState)
+            MessageBox.Alert("", "正在进入游戏, 确定返回吗?", OnBackClickedCallBack, null);
+        else
+            OnBackEnd();
     }
 
     private void OnBackEnd()
     {
+        LobbyMainScr.GoBackToPrevUI();
     }
 
     private static void OnBackClickedCallBack(object par)
     {
+        IsInStartAnimationState = false;
     }
 
     public void OnClickStart()
     {
+        if (IsInStartAnimationState)
+            return;
+        IsInStartAnimationState = true;
+        CheckMatchHasOpen();
     }
     //检测匹配是否开启.
     void SuccessCheckHasOpen()
     {
+        SuccessCheckHasOpenFunc(this);
     }
 
     private static void SuccessCheckHasOpenFunc(object param)
     {
+        ((BuyInGamePropPanelScr)param).DoStartGame(null);
     }
 
     private static void RequestFunc(object param)
     {
+        ((BuyInGamePropPanelScr)param).CheckMatchHasOpen();
     }
     void CheckMatchHasOpen()
-    { 
+    {
+        // 先确认与服务器连通
+        CallCenter.Instance.CheckOnline(delegate(CallCenter.ResultType result, int nRet, object param)
+        {
+            if (result == CallCenter.ResultType.SUCCEED)
+            {
+                SuccessCheckHasOpen();
+                return;
+            }
+            IsInStartAnimationState = false;
+            MessageBox.Alert("", "网络异常, 是否重试?", RequestFunc, this, null, null);
+        }, null);
     }
     void OnSwitchPropResult(CallCenter.ResultType result, int errorCode)
     {
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+            MessageBox.Alert("", "打开商店失败");
     }
 
     void OnSwitchResult(CallCenter.ResultType result, int errorCode)
-    {       
+    {
+        IsInStartAnimationState = false;
     }
 
     private void DoStartGame(object param)
     {
+        StartAdventureEnterGame data = new StartAdventureEnterGame();
+        data.stage_index = DataManager.Instance.AdventureInfo != null ? DataManager.Instance.AdventureInfo.CurStageIndex : 1;
+        // 带进游戏的道具: 已拥有的
+        foreach (PropInfo prop in DataManager.Instance.InGamePropList)
+        {
+            if (prop.Num > 0)
+                data.start_items.Add(prop.Id);
+        }
+        data.partners = new List<long>();
+        if (CommonUIInfo.Instance.AdvInvitedList != null)
+        {
+            foreach (MobilePlayerInvitePartnerInfo partner in CommonUIInfo.Instance.AdvInvitedList)
+                data.partners.Add(partner.accid);
+        }
+        CallCenter.Instance.GetModule<IAdventure>().StartAdventure(data, OnStartAdvResult);
     }
 
     //获取对战的好友的头像图片.
     private void FillInvitePartnerAvatar(Dictionary<long, AvatarInfo> invitePartnerAvatarInfos)
     {
+        for (int i = 0; i < InvitedPlayerScr.Count; i++)
+            InvitedPlayerScr[i].gameObject.SetActive(invitePartnerAvatarInfos != null && i < invitePartnerAvatarInfos.Count);
     }
     
     public void OnStartAdvResult(int ret, StartAdventureEnterGame adventureData,
         Dictionary<long, AvatarInfo> invitePartnerAvatarInfos) //返回的game_start_info
-    {          
-        
-	}
+    {
+        IsInStartAnimationState = false;
+        if (ret != 0)
+        {
+            // 体力不足等: 去道具商店
+            MessageBox.Alert("", "无法开始游戏, 是否购买体力?", delegate(object p) { SwitchStateHelper.SwitchStateAndPushOld(MainStateManager.State.BuyProp, OnSwitchPropResult); }, null, null, null);
+            return;
+        }
+        FillInvitePartnerAvatar(invitePartnerAvatarInfos);
+        StageInfo stage = new StageInfo();
+        stage.ID = adventureData.stage_index;
+        stage.CourseID = adventureData.adventure_id;
+        DataManager.Instance.playing_stage = stage;
+        StartGame();
+    }
     #region 设置关卡目标
     void GetFreeModeInfo()
     {
@@ -107,26 +168,40 @@ public class BuyInGamePropPanelScr : MonoBehaviour
 
     void SetGameStartInfoFromLevelBaseInfo(GameStartInfo info, LevelBaseInfo levelBaseInfo, WeeklyChallengeLevelInfo weeklyChallengeLevelInfo)
     {
+        info.Diffcult = (GameDiffcult)weeklyChallengeLevelInfo.difficulty;
+        info.StageFileName = weeklyChallengeLevelInfo.songName;
     }
 
     void SetLoadingInfoFromLevelBaseInfo(LevelBaseInfo levelBaseInfo, WeeklyChallengeLevelInfo weeklyChallengeLevelInfo)
     {
+        CommonUIInfo.Instance.LoadInfo = new LoadingInfo();
+        CommonUIInfo.Instance.LoadInfo.SongName = weeklyChallengeLevelInfo.songName;
+        CommonUIInfo.Instance.LoadInfo.ArtistName = weeklyChallengeLevelInfo.artist;
+        CommonUIInfo.Instance.LoadInfo.Diffculty = (GameDiffcult)weeklyChallengeLevelInfo.difficulty;
     }
 
     void SetGameStartInfoFromStage(GameStartInfo info, StageInfo stage)
     {
+        info.LevelIndex = stage.ID;
+        info.AdventureID = stage.CourseID;
     }
 
     void SetLoadingInfoFromStage(StageInfo stage)
     {
+        CommonUIInfo.Instance.LoadInfo = new LoadingInfo();
     }
 
     void SetStartGameInfo(GameStartInfo info)
     {
+        CommonUIInfo.Instance.GameInfo = info;
     }
     #endregion
 
     void StartGame()
     {
+        GameStartInfo info = new GameStartInfo();
+        SetGameStartInfoFromStage(info, DataManager.Instance.playing_stage);
+        SetLoadingInfoFromStage(DataManager.Instance.playing_stage);
+        SetStartGameInfo(info);
     }
 }

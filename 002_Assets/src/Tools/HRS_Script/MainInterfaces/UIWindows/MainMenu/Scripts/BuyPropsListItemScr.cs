@@ -44,18 +44,29 @@ public class BuyPropsListItemSrc : MonoBehaviour
 
     public void OnBuyButtonClick()
     {
+        Target.SendMessage(FunctionName, this);
     }
 
     public void PlayRandomEffect()
     {
+        ui_random_item_effect.SetActive(false);
+        ui_random_item_effect.SetActive(true);
     }
 
     public void PlayNormalEffect()
     {
+        ui_normal_item_effect.SetActive(false);
+        ui_normal_item_effect.SetActive(true);
     }
 
     public void SetInfo(PropInfo info)
     {
+        propInfo = info;
+        Price.text = info.Price.ToString();
+        Description.text = info.Description;
+        PropIcon.spriteName = info.IconName;
+        MoneyIcon.spriteName = info.PriceType == 1 ? "gold" : "diamond";
+        updatePropNumUI(info.Num);
     }
 
     /// <summary>
@@ -64,13 +75,19 @@ public class BuyPropsListItemSrc : MonoBehaviour
     /// <param name="success"></param>
     public void PlaySound(bool success)
     {
+        NGUITools.PlaySound(Resources.Load(success ? "Sound/buy_success" : "Sound/buy_fail") as AudioClip);
     }
 
     public void UpdatePropNum(int propNum)
     {
+        propInfo.Num = propNum;
+        updatePropNumUI(propNum);
     }
 
     private void updatePropNumUI(int propNum)
     {
+        Num.text = propNum.ToString();
+        Num.gameObject.SetActive(propNum > 0);
+        NumBackground.gameObject.SetActive(propNum > 0);
     }
 }
