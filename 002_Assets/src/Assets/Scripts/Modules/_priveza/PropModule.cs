@@ -265,12 +265,16 @@ public class PropModule : GameModule, IProp
         OnSellListPart(result, BuyPropType.Stamina, reply != null ? reply.BuyResult : -1, reply != null && reply.PropData != null ? reply.PropData.PropInfoList : null, param);
     }
 
-    // 一种出售列表到达: 记下; 四种都到达后回调 (结果取第一个失败的)
+    // 一种出售列表到达: 记下, 每项记下所属列表; 四种都到达后回调 (结果取第一个失败的)
     void OnSellListPart(CallCenter.ResultType result, BuyPropType type, int errorCode, List<SellPropInfo> list, object param)
     {
         object[] args = (object[])param;
         if (result == CallCenter.ResultType.SUCCEED && errorCode == 0)
+        {
             SellPropInfoDic[type] = list ?? new List<SellPropInfo>();
+            foreach (SellPropInfo info in SellPropInfoDic[type])
+                info.BuyType = type;
+        }
         else if ((int)args[3] == 0)
             args[3] = result != CallCenter.ResultType.SUCCEED ? -1 : errorCode;
         args[2] = (int)args[2] - 1;
