@@ -184,6 +184,7 @@ public class RankModule : GameModule, IRank
         mLocalWholeRankInfoList = new Dictionary<int, RankInfo>();
         mQuerryAdvRankStatus = new NeedQuerryData();
         mSongRankCacheManager = new SongRankCacheManager();
+        mRankNameLen = 7;   //榜单上的名字最多显示 7 个字
     }
 
     #region 排行榜排行信息列表
@@ -218,22 +219,32 @@ public class RankModule : GameModule, IRank
 
     void resetLocalFriendchaInfo()
     {
-      
+        frdChaInfo = null;
     }
 
     public void SaveAcceptHeartStatusToLocal(bool isAcceptHeart)
     {
-
+        SetAcceptHeart(isAcceptHeart);
+        if (selfWeekRankInfo != null)
+            selfWeekRankInfo.IsAcceptHeart = isAcceptHeart;
+        if (selfWholeRankInfo != null)
+            selfWholeRankInfo.IsAcceptHeart = isAcceptHeart;
     }
 
     public void SaveAcceptChalStatusToLocal(bool isAcceptChal)
     {
-
+        if (selfWeekRankInfo != null)
+            selfWeekRankInfo.IsAcceptChallenge = isAcceptChal;
     }
 
     public void SaveNextSendHeartTimeToLocal(long playerId, BaseUtil.time_t next_time)
     {
-
+        foreach (RankInfo info in mLocalWeekRankInfoList.Values)
+            if (info.PlayerID == playerId)
+                info.NextSendHeartTime = next_time;
+        foreach (RankInfo info in mLocalWholeRankInfoList.Values)
+            if (info.PlayerID == playerId)
+                info.NextSendHeartTime = next_time;
     }
 
     public void ResetNeedQuerryWeek()
@@ -438,7 +449,8 @@ public class RankModule : GameModule, IRank
     //屏蔽的玩家需要在仅有本地发生改变，为避免屏蔽的玩家重新回到榜单上，本地需要锁定完整数据
     public void RefreshLocalAdvRankData()
     {
-
+        if (mAdvStageRankResult != null)
+            mQuerryAdvRankStatus.SetPage(1, mAdvStageRankResult.RankInfos != null ? mAdvStageRankResult.RankInfos.Count : 0);
     }
     #endregion
 
@@ -553,7 +565,7 @@ public class RankModule : GameModule, IRank
 
     public int getSelfLevel()
     {
-        return 0;
+        return DataManager.Instance.CharInfo != null ? DataManager.Instance.CharInfo.level : 0;
     }
 
     public RankInfo GetSelfRank()
