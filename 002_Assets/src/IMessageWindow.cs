@@ -49,8 +49,14 @@ public delegate void GetNewMsgCountCallback(int nRet, int friend_reward_num, int
 
 public class SocialUserBriefInfo
 {
+    [BaseUtil.ProtoBuf(Index = 1)]
+    public long accid;
+    [BaseUtil.ProtoBuf(Index = 2)]
+    public string nick;
+    [BaseUtil.ProtoBuf(Index = 3)]
+    public string head_img;
 }
 
-public class SocialWeekChallengInfo
+public class SocialWeekChallengInfo : WeekChaMsgInfo
 {
 }

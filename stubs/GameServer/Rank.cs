@@ -20,7 +20,6 @@ public partial class GameServer
         public int sex;
         public string avatar;
         public long partner_id;
-        public string partner_name;
         public Dictionary<int, int> scores;
     }
 
@@ -55,11 +54,12 @@ public partial class GameServer
         {
             bool lover = req.rank_type == (int)RankType.RankLover;
             List<UnifiedRankData> rows = new List<UnifiedRankData>();
-            foreach (RankPlayer p in Read<List<RankPlayer>>("new_rank"))
+            List<RankPlayer> players = Read<List<RankPlayer>>("new_rank");
+            foreach (RankPlayer p in players)
             {
                 int score;
                 if (p.scores.TryGetValue(req.rank_type, out score) && (!req.is_friend_rank || s.Account.Contacts.ContainsKey(p.id)))
-                    rows.Add(RankRow(p.id, p.name, p.level, p.sex, p.avatar, lover ? p.partner_id : 0, lover ? p.partner_name : null, score));
+                    rows.Add(RankRow(p.id, p.name, p.level, p.sex, p.avatar, lover ? p.partner_id : 0, lover ? players.Find(x => x.id == p.partner_id).name : null, score));
             }
             foreach (Account a in mAccounts.Values.ToList())
             {

@@ -15,6 +15,7 @@ public partial class Account
     public HashSet<long> ReadChatIds = new HashSet<long>();
     public List<GiftItemInfo> GiftsSent = new List<GiftItemInfo>();
     public List<GiftItemInfo> GiftsReceived = new List<GiftItemInfo>();
+    public List<SocialWeekChallengInfo> WeekChallenges = new List<SocialWeekChallengInfo>();
 }
 
 public partial class GameServer
@@ -114,6 +115,9 @@ public partial class GameServer
         {
             foreach (JsonElement id in Social.GetProperty("friends").EnumerateArray())
                 account.Contacts[id.GetInt64()] = ContactFriend;
+            account.WeekChallenges = Read<List<SocialWeekChallengInfo>>("week_challenges", "list");
+            foreach (SocialWeekChallengInfo c in account.WeekChallenges)
+                c.myChaMsgData.PlayerName = CardOf(c.myChaMsgData.PlayerId).name;
         });
 
         On<RequestAddFriendRequestPreCheck>(delegate(Session s, RequestAddFriendRequestPreCheck req)
@@ -280,6 +284,7 @@ public partial class GameServer
                 p.openid = openid;
                 p.nick = npc.GetProperty("nick").GetString();
                 p.charm = npc.GetProperty("charm").GetInt32();
+                p.level = npc.GetProperty("level").GetInt32();
                 int type;
                 p.frdContactType = s.Account != null && s.Account.Contacts.TryGetValue(id, out type) ? type : 0;
                 reply.playerList.Add(p);
@@ -563,6 +568,7 @@ public partial class GameServer
         {
             ReplyChatGetRecentMsg reply = new ReplyChatGetRecentMsg();
             reply.recent_messages = new List<RecentChatMessage>();
+            reply.recent_contacts = new List<SocialUserBriefInfo>();
             if (s.Account == null)
             {
                 reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
@@ -583,7 +589,13 @@ public partial class GameServer
                 recent.last_message = m;
                 recent.new_msg_num = UnreadChats(s.Account, peer);
                 reply.recent_messages.Add(recent);
+                SocialUserBriefInfo brief = new SocialUserBriefInfo();
+                brief.accid = peer;
+                brief.nick = recent.peer_nick;
+                brief.head_img = CardOf(peer).head_image;
+                reply.recent_contacts.Add(brief);
             }
+            reply.recent_challs = s.Account.WeekChallenges;
             return reply;
         });
 
@@ -606,8 +618,14 @@ public partial class GameServer
         On<RequestGetChaMsgList>(delegate(Session s, RequestGetChaMsgList req)
         {
             ReplyGetChaMsgListResult reply = new ReplyGetChaMsgListResult();
-            reply.MsgListInfos = new List<WeekChaMsgInfo>();
-            reply.max_chall_times = 3;
+            if (s.Account == null)
+            {
+                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
+                return reply;
+            }
+            reply.MsgListInfos = new List<WeekChaMsgInfo>(s.Account.WeekChallenges);
+            reply.max_chall_times = Data.GetProperty("week_challenges").GetProperty("max_chall_times").GetInt32();
+            reply.gold_to_refresh = Data.GetProperty("week_challenges").GetProperty("gold_to_refresh").GetInt32();
             return reply;
         });
     }

@@ -33,4 +33,47 @@ public class ModuleRemainderTests : IDisposable
         Assert.Equal(mServer.Data.GetProperty("sell_props").GetProperty("gold")[0].GetProperty("Num").GetInt32(), gold.Num);
         Assert.Equal(4, sold.FindAll(p => p.BuyType != 0).Count);
     }
+
+    [Fact]
+    public void BuyingContactSlotsReportsTheNewLimit()
+    {
+        IMessageWindow window = CallCenter.Instance.GetModule<IMessageWindow>();
+        bool checkedIn = false;
+        window.PreAddFriendRequest(delegate(int ret, ContactConfig config, int num, int bought)
+        {
+            checkedIn = true;
+        });
+        TestClient.PumpUntil(() => checkedIn);
+        mServer.FindAccount(DataManager.Instance.UserInfo.AccountID).Role.diamond = 10;
+        int max = -1;
+        window.BuyContactNum(delegate(OperationResultData_ForUI result, int type, int maxContactNum)
+        {
+            max = maxContactNum;
+        });
+        TestClient.PumpUntil(() => max != -1);
+        System.Text.Json.JsonElement conf = mServer.Data.GetProperty("social").GetProperty("contact_config");
+        Assert.Equal(conf.GetProperty("default").GetInt32() + conf.GetProperty("buy_num").GetInt32(), max);
+    }
+
+    [Fact]
+    public void RecentChatReplyHandsOnItsContactsAndChallenges()
+    {
+        System.Text.Json.JsonElement npc = mServer.Data.GetProperty("social").GetProperty("npcs")[0];
+        int sent = -1;
+        CallCenter.Instance.GetModule<INewUserCard>().SendChatMsg(npc.GetProperty("accid").GetInt64(), "hi", delegate(int ret, List<ChatMessage> msgs)
+        {
+            sent = ret;
+        });
+        TestClient.PumpUntil(() => sent != -1);
+        List<SocialUserBriefInfo> contacts = null;
+        List<SocialWeekChallengInfo> challs = null;
+        CallCenter.Instance.GetModule<IMessageWindow>().ChatGetRecentMsg(delegate(CallCenter.ResultType res, int err, List<SocialUserBriefInfo> c, List<SocialWeekChallengInfo> w)
+        {
+            contacts = c;
+            challs = w;
+        });
+        TestClient.PumpUntil(() => contacts != null);
+        Assert.Equal(npc.GetProperty("nick").GetString(), contacts[0].nick);
+        Assert.Equal(mServer.Data.GetProperty("week_challenges").GetProperty("list").GetArrayLength(), challs.Count);
+    }
 }

@@ -10,4 +10,8 @@ public class SocialUserItem
 	public bool IsAcceptHeart;
 	public BaseUtil.time_t NextSendHeartTime;
 	public int FriendType;
+	public int Level;
+	public int Tree;
+	public int Diamond;
+	public int Gold;
 }

@@ -710,6 +710,10 @@ public class ReplyChatGetRecentMsg : ReplyMessage
 	public int						nRet;
 	[ProtoBuf(Index = 2)]
 	public List<RecentChatMessage>		recent_messages;
+	[ProtoBuf(Index = 3)]
+	public List<SocialUserBriefInfo>	recent_contacts;	// 最近的联系人
+	[ProtoBuf(Index = 4)]
+	public List<SocialWeekChallengInfo>	recent_challs;		// 最近的周挑战
 };
 
 

@@ -16,4 +16,12 @@ public class SocialPeopleAround
     public string openid;
     [BaseUtil.ProtoBuf(Index=7)]
     public int frdContactType;
+    [BaseUtil.ProtoBuf(Index=8)]
+    public int level;
+    [BaseUtil.ProtoBuf(Index=9)]
+    public int tree;
+    [BaseUtil.ProtoBuf(Index=10)]
+    public int diamond;
+    [BaseUtil.ProtoBuf(Index=11)]
+    public int gold;
 }

@@ -21,6 +21,14 @@ public class MessageWindowModule : GameModule, IMessageWindow
     private List<ContactRequestInfo> mContactRequests;
     public List<ContactRequestInfo> ContactRequestList { get { return mContactRequests; } }
 
+    // 预检回复里的联系人格子配置, 已用数和已买次数
+    private ContactConfig mContactConfig;
+    private int mContactNum;
+    private int mContactNumBuy;
+
+    // 联系人格子上限: 默认数 + 已买次数 * 每次买的数量
+    private int ContactMaxNum { get { return mContactConfig != null ? mContactConfig.contact_num_default + mContactNumBuy * mContactConfig.contact_num_buy_num : 0; } }
+
     public override void UpdateModule() { }
 
     public int MsgChatMaxNum { get { return mMsgChatMaxNum; } }
@@ -44,6 +52,12 @@ public class MessageWindowModule : GameModule, IMessageWindow
     {
         PreAddFriendRequestCallback callback = (PreAddFriendRequestCallback)param;
         ReplyAddFriendRequestPreCheck reply = msg as ReplyAddFriendRequestPreCheck;
+        if (reply != null && reply.nRet == 0)
+        {
+            mContactConfig = reply.config;
+            mContactNum = reply.contact_num;
+            mContactNumBuy = reply.contact_num_buy;
+        }
         if (callback == null)
             return;
         if (reply == null)
@@ -68,9 +82,9 @@ public class MessageWindowModule : GameModule, IMessageWindow
         object[] args = (object[])param;
         AddFriendRequestCallback callback = (AddFriendRequestCallback)args[0];
         ReplyAddFriendRequestResult reply = msg as ReplyAddFriendRequestResult;
-        // 回复里只有结果码: 联系人格子数量请用 PreAddFriendRequest 查询
+        // 回复里只有结果码: 格子数量取自预检 (PreAddFriendRequest) 的回复
         if (callback != null)
-            callback(res, reply != null ? reply.nRet : FailedCode, 0, 0, (long)args[1], (int)args[2]);
+            callback(res, reply != null ? reply.nRet : FailedCode, ContactMaxNum, mContactNum, (long)args[1], (int)args[2]);
     }
     #endregion
 
@@ -145,7 +159,7 @@ public class MessageWindowModule : GameModule, IMessageWindow
             recent_messages = reply.recent_messages != null ? reply.recent_messages : new List<RecentChatMessage>();
         // 最近聊天记录由 GetRecentChatMessageList() 取得
         if (callback != null)
-            callback(res, reply != null ? reply.nRet : FailedCode, new List<SocialUserBriefInfo>(), new List<SocialWeekChallengInfo>());
+            callback(res, reply != null ? reply.nRet : FailedCode, reply != null ? reply.recent_contacts : null, reply != null ? reply.recent_challs : null);
     }
 
     // 购买联系人格子
@@ -159,13 +173,15 @@ public class MessageWindowModule : GameModule, IMessageWindow
         BuyContactNumCallback callback = (BuyContactNumCallback)param;
         ReplyBuyContactNumResult reply = msg as ReplyBuyContactNumResult;
         if (reply != null && reply.nRet == 0)
+        {
             PropModule.UpdateCharMoney(-1, reply.curr_diamond);
+            mContactNumBuy++;
+        }
         OperationResultData_ForUI result = new OperationResultData_ForUI();
         result.result = res;
         result.errorCode = reply != null ? reply.nRet : FailedCode;
-        // 回复带回的是剩余钻石
         if (callback != null)
-            callback(result, 0, reply != null ? reply.curr_diamond : 0);
+            callback(result, 0, ContactMaxNum);
     }
 
 
@@ -219,6 +235,12 @@ public class MessageWindowModule : GameModule, IMessageWindow
             if (callback != null)
                 callback(FailedCode, 0, 0, 0, 0, 0);
             return;
+        }
+        if (reply.nRet >= 0)
+        {
+            mMsgChatMaxNum = reply.new_chat_msg_num;
+            mMsgChallengeMaxNum = reply.new_challenge_count;
+            mMsgFriendRewardMaxNum = reply.new_friend_reward_num;
         }
         if (callback != null)
             callback(reply.nRet, reply.new_friend_reward_num, reply.new_friend_request_num, reply.new_chat_msg_num, reply.new_challenge_count, reply.new_system_msg_num);

@@ -21,8 +21,15 @@ public class NewUserCardModule : GameModule, INewUserCard
     // 名片主人是否为游戏好友 (contact_type: 0 无关系, 1 好友, 2 偶像)
     public bool IsFrd { get { return mCardInfoReply != null && mCardInfoReply.cardInfo != null && mCardInfoReply.cardInfo.contact_type == 1; } }
 
-    // 平台好友来自 MSDK, 名片数据里没有
-    public bool IsPlatformFrd { get { return false; } }
+    // 名片主人是否在社交模块取到的平台好友列表里
+    public bool IsPlatformFrd
+    {
+        get
+        {
+            List<SocialUserItem> frds = CallCenter.Instance.GetModule<ISocial>().GetCachedList(SocialDataType.SDT_PLATFORM_FRIEND, SocialGenderType.SGT_ALL);
+            return mCardInfoReply != null && mCardInfoReply.cardInfo != null && frds != null && frds.Exists(f => f.Id == mCardInfoReply.cardInfo.playerID);
+        }
+    }
 
     //Dirty Hack
     public bool ShowSingle

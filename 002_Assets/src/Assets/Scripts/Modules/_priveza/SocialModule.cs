@@ -181,32 +181,34 @@ public class SocialModule : GameModule, ISocial
     public void RankPeopleAround(SocialRankType srt)
     {
         mRankType = srt;
-        foreach (List<SocialUserItem> list in mPeopleArroundList)
+        switch (srt)
         {
-            if (list == null)
-                continue;
-            switch (srt)
-            {
-                case SocialRankType.SRT_DIS:
-                    list.Sort((a, b) => a.Distance.CompareTo(b.Distance));
-                    break;
-                case SocialRankType.SRT_HOT:
-                    list.Sort((a, b) => b.Hot.CompareTo(a.Hot));
-                    break;
-                case SocialRankType.Level:
-
-                    break;
-                case SocialRankType.Tree:
-
-                    break;
-                case SocialRankType.Diamond:
-
-                    break;
-                case SocialRankType.Gold:
-
-                    break;
-            }
+            case SocialRankType.SRT_DIS:
+                SortPeopleAround((a, b) => a.Distance.CompareTo(b.Distance));
+                break;
+            case SocialRankType.SRT_HOT:
+                SortPeopleAround((a, b) => b.Hot.CompareTo(a.Hot));
+                break;
+            case SocialRankType.Level:
+                SortPeopleAround((a, b) => b.Level.CompareTo(a.Level));
+                break;
+            case SocialRankType.Tree:
+                SortPeopleAround((a, b) => b.Tree.CompareTo(a.Tree));
+                break;
+            case SocialRankType.Diamond:
+                SortPeopleAround((a, b) => b.Diamond.CompareTo(a.Diamond));
+                break;
+            case SocialRankType.Gold:
+                SortPeopleAround((a, b) => b.Gold.CompareTo(a.Gold));
+                break;
         }
+    }
+
+    private void SortPeopleAround(Comparison<SocialUserItem> compare)
+    {
+        foreach (List<SocialUserItem> list in mPeopleArroundList)
+            if (list != null)
+                list.Sort(compare);
     }
 
     // 请求用户数据列表
@@ -273,7 +275,14 @@ public class SocialModule : GameModule, ISocial
         {
             mPeopleArroundList[(int)SocialGenderType.SGT_ALL] = new List<SocialUserItem>();
             foreach (SocialPeopleAround p in players)
-                mPeopleArroundList[(int)SocialGenderType.SGT_ALL].Add(MakeItem(p.qq, p.nick, p.head_img, p.avatar_info, p.frdContactType, p.charm));
+            {
+                SocialUserItem item = MakeItem(p.qq, p.nick, p.head_img, p.avatar_info, p.frdContactType, p.charm);
+                item.Level = p.level;
+                item.Tree = p.tree;
+                item.Diamond = p.diamond;
+                item.Gold = p.gold;
+                mPeopleArroundList[(int)SocialGenderType.SGT_ALL].Add(item);
+            }
         }
         if (callback != null)
             callback(players);
