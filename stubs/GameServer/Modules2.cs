@@ -131,14 +131,37 @@ public partial class GameServer
             }
             return new CEventMobileRankInfoResult { RankInfos = page, RankType = req.RankType, TotalCount = ranks.Count, TimeLeft = new BaseUtil.time_t(DateTime.UtcNow.AddDays(3)) };
         });
+        // 歌曲榜: 打过这一关的账号按最高分; 好友榜只有自己和联系人
         On<RequestGetMusicRank>(delegate(Session s, RequestGetMusicRank req)
         {
             List<SongRankInfo> list = new List<SongRankInfo>();
-            foreach (RankInfo r in Read<List<RankInfo>>("rank"))
-                list.Add(new SongRankInfo { Rank = list.Count + 1, PlayerID = r.PlayerID, PlayerName = r.PlayerName, PlayerScore = r.Score / 10 });
-            return new ReplyMusicRankResult { RankInfos = list, RankType = req.RankType, songId = req.stageIndex, difficulty = req.difficulty, gameModuleType = req.gameMode };
+            foreach (Account a in mAccounts.Values)
+            {
+                int best;
+                if (a.Role != null && a.BestScores.TryGetValue(req.stageIndex, out best) && (req.RankType != (int)SongRank.SongRankFriend || a == s.Account || s.Account.Contacts.ContainsKey(a.AccountId)))
+                    list.Add(new SongRankInfo { PlayerID = a.AccountId, PlayerName = a.Role.nick, PlayerScore = best, PlayerLevel = a.Role.level, PlayerSex = a.Role.profile_sex });
+            }
+            list.Sort((x, y) => y.PlayerScore.CompareTo(x.PlayerScore));
+            for (int i = 0; i < list.Count; i++)
+                list[i].Rank = i + 1;
+            SongRankInfo self = list.Find(r => r.PlayerID == s.Account.AccountId);
+            return new ReplyMusicRankResult { RankInfos = list, RankType = req.RankType, self_rank = self != null ? self.Rank : 0, songId = req.stageIndex, difficulty = req.difficulty, gameModuleType = req.gameMode };
         });
-        On<RequestGetAdvStageRank>((s, req) => new ReplyAdvStageRankResult { RankInfos = new List<AdvStageRankInfo>() });
+        // 冒险榜: 账号按过了的关卡数
+        On<RequestGetAdvStageRank>(delegate(Session s, RequestGetAdvStageRank req)
+        {
+            List<AdvStageRankInfo> list = new List<AdvStageRankInfo>();
+            foreach (Account a in mAccounts.Values)
+            {
+                if (a.Role != null)
+                    list.Add(new AdvStageRankInfo { PlayerID = a.AccountId, PlayerName = a.Role.nick, StageCount = a.StageIndex - 1, PlayerLevel = a.Role.level, PlayerSex = a.Role.profile_sex });
+            }
+            list.Sort((x, y) => y.StageCount.CompareTo(x.StageCount));
+            for (int i = 0; i < list.Count; i++)
+                list[i].Rank = i + 1;
+            AdvStageRankInfo self = list.Find(r => r.PlayerID == s.Account.AccountId);
+            return new ReplyAdvStageRankResult { RankInfos = list, self_rank = self != null ? self.Rank : 0 };
+        });
         On<RequestQueryNeedShowLastWeekRank>((s, req) => new ReplyQueryNeedShowLastWeekRankResult());
         RegisterNewRankAndRings();
 
@@ -277,7 +300,26 @@ public partial class GameServer
             r.raffleCost = Data.GetProperty("score_mall").GetProperty("raffleCost").GetInt32();
             return r;
         });
-        On<RequestScoreRaffleMsg>((s, req) => new ReplyScoreRaffleResultMsg { Ret = ERROR_NOT_FOUND, score = s.Account.Score });
+        // 积分抽奖: 花 raffleCost 积分, 从 score_raffle 里随机得一项金币
+        On<RequestScoreRaffleMsg>(delegate(Session s, RequestScoreRaffleMsg req)
+        {
+            ReplyScoreRaffleResultMsg r = new ReplyScoreRaffleResultMsg { RewardInfos = new List<RewardInfo>() };
+            r.raffleCost = Data.GetProperty("score_mall").GetProperty("raffleCost").GetInt32();
+            if (s.Account.Role == null || s.Account.Score < r.raffleCost)
+                r.Ret = ERROR_NOT_ENOUGH_SCORE;
+            else
+            {
+                List<RewardInfo> rewards = Read<List<RewardInfo>>("score_raffle");
+                RewardInfo got = rewards[mRandom.Next(rewards.Count)];
+                s.Account.Score -= r.raffleCost;
+                s.Account.Role.game_money += got.Count;
+                r.RewardInfos.Add(got);
+            }
+            r.score = s.Account.Score;
+            r.gameMoney = s.Account.Role != null ? s.Account.Role.game_money : 0;
+            r.diamonds = s.Account.Role != null ? s.Account.Role.diamond : 0;
+            return r;
+        });
     }
 
     private void RegisterRareAndActivities()
@@ -463,7 +505,18 @@ public partial class GameServer
             return new ReplyPlayerRelive { ret = Pay(s.Account, cost.num, cost.type) ? 0 : ERROR_NOT_ENOUGH_GOLD };
         });
         On<RequestSetAcceptChallenge>((s, req) => new ReplaySetAcceptChallengeReply { accept_challenge = req.accept_challenge });
-        On<RequestSendUsedItems>((s, req) => new ReplySendUsedItem());
+        // 用掉的道具从账号里扣掉; 没有的道具不能用
+        On<RequestSendUsedItems>(delegate(Session s, RequestSendUsedItems req)
+        {
+            foreach (InGameEffectData e in req.UsedEffectItems ?? new List<InGameEffectData>())
+            {
+                int n;
+                if (!s.Account.Props.TryGetValue(e.ID, out n) || n < 1)
+                    return new ReplySendUsedItem { nRet = ERROR_NOT_FOUND };
+                s.Account.Props[e.ID] = n - 1;
+            }
+            return new ReplySendUsedItem();
+        });
         On<RequestAddInvitePartner>(delegate(Session s, RequestAddInvitePartner req)
         {
             if (!PlayerExists(req.accid))

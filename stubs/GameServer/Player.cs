@@ -44,7 +44,7 @@ public partial class GameServer
         On<RequestInviteFriendPlayGame>(delegate(Session s, RequestInviteFriendPlayGame req)
         {
             ReplyInviteFriendPlayGame reply = new ReplyInviteFriendPlayGame();
-            if (s.Account == null)
+            if (s.Account == null || s.Account.Role == null)
                 reply.InviteRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
             return reply;
         });
@@ -58,7 +58,12 @@ public partial class GameServer
             ReplyGetSongCount reply = new ReplyGetSongCount();
             JsonElement songs = Data.GetProperty("songs");
             reply.iSongCount = songs.GetProperty("list").GetArrayLength();
-            reply.SelfWholeScore = songs.GetProperty("whole_score").GetInt32();
+            reply.SelfWholeScore = 0;
+            if (s.Account != null)
+            {
+                foreach (int best in s.Account.BestScores.Values)
+                    reply.SelfWholeScore += best;
+            }
             return reply;
         });
 

@@ -25,7 +25,11 @@ public partial class GameServer
         On<RequestGetWorldMatchTypeInfoMsg>(delegate(Session s, RequestGetWorldMatchTypeInfoMsg req)
         {
             ReplyWorldMatchTypeResultMsg reply = new ReplyWorldMatchTypeResultMsg();
-            reply.newbiePlayerCount = mAccounts.Count;
+            foreach (Account a in mAccounts.Values)
+            {
+                if (a.Role != null && a.Role.level < Data.GetProperty("world_match_newbie_level").GetInt32())
+                    reply.newbiePlayerCount++;
+            }
             return reply;
         });
 
@@ -54,7 +58,12 @@ public partial class GameServer
         On<RequestWeeklyChalMusicListLastTime>(delegate(Session s, RequestWeeklyChalMusicListLastTime req)
         {
             ReplyWeeklyChalMusicListLastTime reply = new ReplyWeeklyChalMusicListLastTime();
-            reply.levels = Read<List<WeeklyChallengeLevelInfo>>("weekly_challenge");
+            reply.levels = Read<List<WeeklyChallengeLevelInfo>>("weekly_challenge_last");
+            if (s.Account != null && s.Account.Role != null)
+            {
+                reply.userMoneyNum = s.Account.Role.game_money;
+                reply.userDiamondNum = s.Account.Role.diamond;
+            }
             return reply;
         });
 
@@ -77,22 +86,24 @@ public partial class GameServer
             }
             Account peer = FindAccount(req.PlayerId);
             if (peer != null && peer.Role != null)
-            {
                 reply.avata = peer.Role.avt;
-                reply.clothRank = peer.Role.clothRank;
-            }
+            UserInfoData card = CardOf(req.PlayerId);
+            if (card != null)
+                reply.clothRank = card.clothRank;
             return reply;
         });
 
         On<RequestGetAstrologyFragmentList>(delegate(Session s, RequestGetAstrologyFragmentList req)
         {
-            return new ReplyGetAstroloyFragmentList();
+            ReplyGetAstroloyFragmentList reply = Read<ReplyGetAstroloyFragmentList>("astrology");
+            reply.seInfoList = reply.seInfoList ?? new List<ScrapExchangeItemInfo>();
+            return reply;
         });
 
         On<RequestGetFriendShipRewardList>(delegate(Session s, RequestGetFriendShipRewardList req)
         {
             Reply_GetFriendShipRewardList reply = new Reply_GetFriendShipRewardList();
-            reply.Open = 1;
+            reply.Open = Data.GetProperty("friendship_reward_open").GetInt32();
             reply.FriendShipPoint = s.Account != null && s.Account.Role != null ? s.Account.Role.friendship_point : 0;
             return reply;
         });
