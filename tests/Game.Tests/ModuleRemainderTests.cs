@@ -76,4 +76,21 @@ public class ModuleRemainderTests : IDisposable
         Assert.Equal(npc.GetProperty("nick").GetString(), contacts[0].nick);
         Assert.Equal(mServer.Data.GetProperty("week_challenges").GetProperty("list").GetArrayLength(), challs.Count);
     }
+
+    [Fact]
+    public void RaffleSpendsScoreForAListedReward()
+    {
+        Account held = mServer.FindAccount(DataManager.Instance.UserInfo.AccountID);
+        int scoreBefore = held.Score;
+        int goldBefore = held.Role.game_money;
+        ReplyScoreRaffleResultMsg reply = null;
+        CallCenter.Instance.GetModule<IScoreMall>().ScoreRaffle(delegate(CallCenter.ResultType res, int err, ReplyScoreRaffleResultMsg r)
+        {
+            reply = r;
+        }, null);
+        TestClient.PumpUntil(() => reply != null);
+        Assert.Equal(0, reply.Ret);
+        Assert.Equal(scoreBefore - reply.raffleCost, held.Score);
+        Assert.Equal(goldBefore + reply.RewardInfos[0].Count, DataManager.Instance.CharInfo.game_money);
+    }
 }
