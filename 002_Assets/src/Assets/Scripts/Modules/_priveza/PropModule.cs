@@ -265,7 +265,7 @@ public class PropModule : GameModule, IProp
         OnSellListPart(result, BuyPropType.Stamina, reply != null ? reply.BuyResult : -1, reply != null && reply.PropData != null ? reply.PropData.PropInfoList : null, param);
     }
 
-    // 一种出售列表到达: 记下; 四种都到达后回调 (结果取第一个失败的)
+    // 一种出售列表到达: 记下, 每项记下所属列表; 四种都到达后回调 (结果取第一个失败的)
     void OnSellListPart(CallCenter.ResultType result, BuyPropType type, int errorCode, List<SellPropInfo> list, object param)
     {
         object[] args = (object[])param;
