@@ -72,20 +72,33 @@ public class AvatarTests
     [Fact]
     public void DanceAdvancesItsActionWithTheBarAndLoops()
     {
+        // 启动时的资源加载给出动作管理器, 读入动作映射和本地的动作序列
+        GameObject launch = new GameObject("launch");
+        EntryResLoader loader = launch.AddComponent<EntryResLoader>();
+        launch.SendMessage("Awake");
+        loader.LoadPreRes();
+        for (int i = 0; i < 10 && GameWorld.Instance.m_ActionMng.GetActionSeq("dance_a") == null; i++)
+        {
+            launch.SendMessage("Update");
+            PumpResources();
+        }
+
         TianTianActor actor = new GameObject("dancer").AddComponent<TianTianActor>();
         actor.DanceController = new DanceController(actor);
         actor.DanceController.LoopDance = true;
         actor.DanceController.SetActions(new List<string> { "dance_a", "dance_b" }, 120.0f);
         actor.DanceController.StartAction(10.0f);
 
+        // dance_a 的序列长两小节 (每小节 2 秒), 根骨骼偏移 (0.5, -0.25)
         List<string> played = new List<string>();
-        for (float t = 10.0f; t < 16.0f; t += 1.0f)
+        for (float t = 10.0f; t < 18.0f; t += 1.0f)
         {
             actor.UpdateTianTianActor(t, 1.0f);
             played.Add(actor.GetActionChannelByIndex(0).Action);
         }
 
-        Assert.Equal(new string[] { "dance_a", "dance_a", "dance_b", "dance_b", "dance_a", "dance_a" }, played);
+        Assert.Equal(new string[] { "dance_a", "dance_a", "dance_a", "dance_a", "dance_b", "dance_b", "dance_a", "dance_a" }, played);
+        Assert.Equal(new Vector3(0.5f, 0.0f, -0.25f), actor.transform.localPosition);
     }
 
     [Fact]

@@ -26,10 +26,12 @@ public class EntryResLoader : MonoBehaviour {
     private const string MALE_STRIP_BUNDLE = "local:strip_male";
     private const string FEMALE_STRIP_BUNDLE = "local:strip_female";
     private const string IDLE_CONFIG = "local:client/idle_action.txt";
+    private const string ACTION_SEQ_CONFIG = "local:client/action_seq_md5.bytes";
 
     // Use this for initialization
     private void Awake() {
         act_loader = new ActionLoader();
+        GameWorld.Instance.m_ActionMng = gameObject.AddComponent<ActionMng>();
     }
 
     private void Start() {
@@ -83,6 +85,8 @@ public class EntryResLoader : MonoBehaviour {
         CheckStripRes(bundleName);
         if (bundleName == IDLE_CONFIG)
             ParseIdleConfig();
+        if (bundleName == ACTION_SEQ_CONFIG)
+            GameWorld.Instance.m_ActionMng.LoadSeqConfig();
     }
 
     private void CheckPreResLoading(string bundleName) {
@@ -109,6 +113,9 @@ public class EntryResLoader : MonoBehaviour {
 
     private void LoadIdleRes() {
         CacheBundle(IDLE_CONFIG);
+        // 动作映射和本地已有的动作序列
+        GameWorld.Instance.m_ActionMng.LoadConfig();
+        CacheBundle(ACTION_SEQ_CONFIG);
     }
 
     // 每行 "名字=值", 动作列表用逗号分隔

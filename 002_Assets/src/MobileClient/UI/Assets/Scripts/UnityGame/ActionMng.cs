@@ -41,6 +41,24 @@ public class ActionMng : MonoBehaviour
         if ((obj != null) && (obj is Object))
         {
             MainStateManager.Instance.LoadExistActionSeqConfig(((Object)obj).ToString());
+            LoadExistSeqs(((Object)obj).ToString());
+        }
+    }
+    // 本地已有的动作序列, 每行: 包路径;根骨骼偏移X;偏移Y;小节数;动作1,动作2...
+    void LoadExistSeqs(string config)
+    {
+        foreach (string line in config.Split('\n'))
+        {
+            string[] f = line.Trim().Split(';');
+            if (f.Length < 5)
+                continue;
+            ActionSeq seq = new ActionSeq();
+            seq.bundle_path = f[0];
+            seq.offsetX = float.Parse(f[1], System.Globalization.CultureInfo.InvariantCulture);
+            seq.offsetY = float.Parse(f[2], System.Globalization.CultureInfo.InvariantCulture);
+            seq.len = int.Parse(f[3]);
+            seq.actions = new List<string>(f[4].Split(','));
+            m_exist_seqs.Add(seq);
         }
     }
     void OnMapConfigLoad(string path, string obj_name, object obj, object param)
