@@ -6,7 +6,7 @@ using Xunit;
 [Collection("server")]
 public class AvatarTests
 {
-    static ItemTemplate Item(int pos, string bpt)
+    internal static ItemTemplate Item(int pos, string bpt)
     {
         ItemTemplate item = new ItemTemplate();
         item.type_id = 1000 + pos;

@@ -92,13 +92,18 @@ public class RankWindowTests : IDisposable
     [Fact]
     public void ToggleListsTheRankInTheServersOrderAndFetchesTheSelectedAvatar()
     {
+        // 本账号存在服务器上的形象: 一件上衣
+        AvatarInfo avatar = new AvatarInfo();
+        avatar.Sex = 2;
+        avatar.item_info.Add(AvatarTests.Item(AvatarInfo.BODY_UPPER, "upper_01"));
+        mServer.FindAccount(DataManager.Instance.CharInfo.accid).Role.avt = avatar;
         RankMainWindow window = EnterRankWindow();
         RankRenQi renqi = window.gameObject.GetComponentsInChildren<RankRenQi>(true)[0];
-        List<RenQiListItem> rows = AddPages(renqi.dyScrllContainer, 2, 2);
+        List<RenQiListItem> rows = AddPages(renqi.dyScrllContainer, 3, 2);
 
         window.OnSelect1Change();
         TestClient.PumpUntil(() => rows[0].playerName.text != null);
-        Assert.Equal(new[] { "Coco", "Lulu", "Nono", "Pipi" }, rows.ConvertAll(r => r.playerName.text));
+        Assert.Equal(new[] { "Coco", "Lulu", "Nono", "Pipi", DataManager.Instance.CharInfo.nick }, rows.GetRange(0, 5).ConvertAll(r => r.playerName.text));
         Assert.True(rows[0].backGround.gameObject.activeSelf);
         Assert.False(window.gameObject.GetComponentsInChildren<RankWeekChallenge>(true)[0].gameObject.activeSelf);
 
@@ -107,6 +112,16 @@ public class RankWindowTests : IDisposable
         Assert.True(rows[2].backGround.gameObject.activeSelf);
         Assert.False(rows[0].backGround.gameObject.activeSelf);
         TestClient.PumpUntil(() => window.userName.text == "Nono");
+
+        // 点自己这一行: 左边的女角色穿上服务器上存的形象
+        rows[4].OnClick_Lock();
+        TestClient.PumpUntil(() => window.userName.text == DataManager.Instance.CharInfo.nick);
+        ResourceManager.Instance.gameObject.SendMessage("Update");
+        TianTianActor[] actors = window.mLeftWindow.GetComponentsInChildren<TianTianActor>(true);
+        Assert.Equal(2, actors.Length);
+        TianTianActor shown = Array.Find(actors, a => a.gender == 2);
+        Assert.Equal(1002, shown.m_AvatarInfo[AvatarInfo.BODY_UPPER].type_id);
+        Assert.True(CommonTools.GetUnityObjectInChildren(shown.gameObject, "om_body_koubanclo").GetComponent<SkinnedMeshRenderer>().enabled);
 
         // 情侣榜: 取回两人的形象后左边显示两人
         window.OnSelect5Change();

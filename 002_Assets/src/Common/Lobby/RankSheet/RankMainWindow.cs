@@ -147,6 +147,11 @@ public class RankMainWindow : MonoBehaviour {
 		mXunYan.GetComponent<RankXunYan>().onClickRankXunYanItem = OnClickItem;
 		mLover.GetComponent<RankLover>().onCliclkLoverItem = OnClickItem;
 		HideAllSubWindow();
+		// 左边预览的男女 3D 角色, 取回选中玩家的形象后换装
+		m_player_actor_male = ResourceManager.Instance.LoadActorFromChachType(default(UnitType), 0, EntityType.ENTITY_TYPE_LOCALPLAYER, ActorCacheType.ACTOR_UI);
+		m_player_actor_female = ResourceManager.Instance.LoadActorFromChachType(default(UnitType), 1, EntityType.ENTITY_TYPE_LOCALPLAYER, ActorCacheType.ACTOR_UI);
+		m_player_actor_male.transform.parent = mLeftWindow.transform;
+		m_player_actor_female.transform.parent = mLeftWindow.transform;
 		// 切换时已取回的周挑战榜
 		WeekRankData d = mWeekRankData;
 		ShowRank(OnWeekChallengeRankGetCallback, 0, d.mScrollBarValue, d.mRequestedAvatarIndex, d.mRankDatas ?? new List<UnifiedRankData>());
@@ -460,7 +465,7 @@ public class RankMainWindow : MonoBehaviour {
 			m_player_actor_female.SetVisible(tp != 1);
     }
 
-    // 3D 预览换上这个玩家的形象; 3D 角色由预览建好后才有
+    // 3D 预览换上这个玩家的形象; 3D 角色进入界面时建好
     void ChangeActor(AvatarInfo avatar, long player_id) {
 		m_player_actor_select = avatar.Sex == 1 ? m_player_actor_male : m_player_actor_female;
 		SetActorVisibleByGender(mCurRankData.activity_sheet_type == 1 ? avatar.Sex : 0);
