@@ -77,9 +77,14 @@ public class ResourceManager : MonoBehaviour
     }
 
     // 按职业创建角色, 之后由调用者换装并加载
+    // 界面角色的待机动作取自启动时读入的待机配置
     public TianTianActor LoadActorFromChachType(UnitType type, int pos, EntityType entity, ActorCacheType cache)
     {
-        return new GameObject(type.ToString()).AddComponent<TianTianActor>();
+        TianTianActor actor = new GameObject(type.ToString()).AddComponent<TianTianActor>();
+        actor.mData.UIlayerPos = pos;
+        List<string> idle = CommonInfo.Instance.IdleActions ?? new List<string>();
+        actor.mData.Actions = idle.ConvertAll(name => new CharacterAction { Name = name, Type = ClothAct.ACT_COMMON }).ToArray();
+        return actor;
     }
 
     public WWW GetWWW(string path)
