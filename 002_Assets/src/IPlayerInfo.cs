@@ -36,4 +36,6 @@ public interface IPlayerInfo
 
 public enum Gender
 {
+    Male = 1,
+    Female = 2,
 }

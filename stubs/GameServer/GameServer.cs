@@ -39,6 +39,7 @@ public partial class GameServer
         RegisterSwitch();
         RegisterGameRound();
         RegisterDialogs();
+        RegisterLover();
     }
 
     public void On<T>(Func<Session, T, ReplyMessage> handler) where T : RequestMessage

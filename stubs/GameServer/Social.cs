@@ -378,6 +378,7 @@ public partial class GameServer
             {
                 int type;
                 reply.cardInfo.contact_type = s.Account.Contacts.TryGetValue(req.friendId, out type) ? type : 0;
+                FillLover(s.Account, reply.cardInfo);
             }
             return reply;
         });

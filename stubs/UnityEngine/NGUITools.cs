@@ -31,6 +31,15 @@ public static class NGUITools
         return go;
     }
 
+    // A new child of go carrying the widget T, on go's layer.
+    public static T AddWidget<T>(GameObject go) where T : UIWidget, new()
+    {
+        GameObject child = new GameObject(typeof(T).Name);
+        child.transform.parent = go.transform;
+        child.layer = go.layer;
+        return child.AddComponent<T>();
+    }
+
     // NGUI plays the clip here; there is no sound here.
     public static void PlaySound(AudioClip clip)
     {

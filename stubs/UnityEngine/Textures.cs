@@ -117,7 +117,7 @@ namespace UnityEngine
         }
 
         // As a deserialised prefab would, each public Component or GameObject field of the new component gets a
-        // blank object of that type, a child of this one named after the field.
+        // blank object of that type, a child of this one named after the field; a public array or list, an empty one.
         [ThreadStatic]
         private static List<Type> sFilling;
 
@@ -136,6 +136,11 @@ namespace UnityEngine
                 Type ft = field.FieldType;
                 if (field.GetValue(component) != null || field.IsInitOnly || ft.IsAbstract || ft.ContainsGenericParameters)
                     continue;
+                if (ft.IsArray || (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)))
+                {
+                    field.SetValue(component, ft.IsArray ? Array.CreateInstance(ft.GetElementType(), 0) : Activator.CreateInstance(ft));
+                    continue;
+                }
                 if (ft != typeof(GameObject) && (!typeof(Component).IsAssignableFrom(ft) || ft.GetConstructor(Type.EmptyTypes) == null || sFilling.Contains(ft)))
                     continue;
                 GameObject child = new GameObject(field.Name);

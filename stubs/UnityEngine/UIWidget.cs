@@ -5,4 +5,5 @@ public class UIWidget : MonoBehaviour
 {
     public int depth;
     public Color color = Color.white;
+    public int height;
 }

@@ -16,7 +16,7 @@ static class TestClient
         }
     }
 
-    public static void LoginAs(GameServer server, long uniqueKey)
+    public static void LoginAs(GameServer server, long uniqueKey, bool createRole = true)
     {
         bool connected = false;
         CallbackNv onConnected = delegate() { connected = true; };
@@ -38,7 +38,7 @@ static class TestClient
         reply = null;
         logic.RoleLoginReq(0, (res, r) => reply = r);
         PumpUntil(() => reply != null);
-        if (((ReplyMobileRoleLoginResult)reply).nRet == (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT)
+        if (createRole && ((ReplyMobileRoleLoginResult)reply).nRet == (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT)
         {
             MobileCharInfo name = null;
             logic.RequestRandomCharName((ok, c) => name = c);

@@ -14,4 +14,11 @@ public static class DataCenter
     {
         sData[panel + "." + key] = value;
     }
+
+    public static object GetData(string panel, string key)
+    {
+        object value;
+        sData.TryGetValue(panel + "." + key, out value);
+        return value;
+    }
 }

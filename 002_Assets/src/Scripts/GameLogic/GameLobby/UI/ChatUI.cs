@@ -46,7 +46,7 @@ public class ChatUI : MonoBehaviour
 
     void OnDestroy()
     {
-        
+        ReleasePlayer();
     }
 
     public void OnLeaveUI()
@@ -67,7 +67,6 @@ public class ChatUI : MonoBehaviour
         mClothRankSp.spriteName = ItemData.CLOTH_RANK_SPRITE[mClothRank - 1];
         mClothRankSp.MakePixelPerfect();
         InitPlayer();
-        LD.ChatPlayer = null;
         //聊天界面 打开时同时请求聊天天记录
         NetBase.GetHistoryRecord(friend.mUid, (ret, chats) =>
         {

@@ -18,8 +18,9 @@ public static class LD
         return ResourceLoadManager.GetLoadedResource(name) as GameObject;
     }
 
-    // 播放界面音效: 没有声音系统, 不播放
+    // 播放界面音效: 音效按名字取自 Sound/
     public static void Play(SOUND sound)
     {
+        NGUITools.PlaySound(Resources.Load("Sound/" + sound) as AudioClip);
     }
 }

@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+// 另一个玩家的名片, 创建角色, 私聊: 在引擎替身上对着服务器替身
+[Collection("server")]
+public class UserCardChatTests : IDisposable
+{
+    const long Tutu = 900003;
+    const long Xiaoyu = 900005;
+    readonly GameServer mServer = new GameServer();
+    readonly MessageBox mBox;
+
+    public UserCardChatTests()
+    {
+        mServer.Start(0);
+        mBox = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("MessageBox"))).GetComponent<MessageBox>();
+    }
+
+    public void Dispose()
+    {
+        CallCenter.Instance.Close();
+        mServer.Stop();
+    }
+
+    // 切换到名片 (切换命令取回资料), 再由加载器进入名片界面
+    static PanelUserCard EnterCard(long playerId)
+    {
+        // 排行榜等打开名片前先记下要看的玩家
+        DataManager.Instance.UserInfo.AccountID = playerId;
+        CallCenter.ResultType? result = null;
+        SwitchStateHelper.SwitchState(MainStateManager.State.NewUserCard, (res, ret) => result = res);
+        TestClient.PumpUntil(() => result != null);
+
+        PanelUserCardPrefabLoader loader = new GameObject("loader").AddComponent<PanelUserCardPrefabLoader>();
+        loader.panelResPath = "PanelUserCard";
+        loader.OnEnterUI();
+        return loader.uiRoot.gameObject.GetComponentsInChildren<PanelUserCard>(true)[0];
+    }
+
+    void PressOk()
+    {
+        mBox.gameObject.SendMessage("OnClickBtn", mBox.btnOK.gameObject);
+    }
+
+    [Fact]
+    public void OwnCardShowsTheDataAndListsTheGiftsSent()
+    {
+        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
+        int sent = -1;
+        CallCenter.Instance.GetModule<INewUserCard>().SendGift(Tutu, 1, (ret, reply) => sent = ret);
+        TestClient.PumpUntil(() => sent == 0);
+
+        PanelUserCard card = EnterCard(DataManager.Instance.CharInfo.accid);
+        Assert.Equal(DataManager.Instance.CharInfo.nick, card.mPlayerName.text);
+        Assert.Equal("1", card.mLevel.text);
+        Assert.True(card.mData.activeSelf);
+        Assert.False(card.mSelectMakeFriends.gameObject.activeSelf);
+
+        card.OnSelectGift();
+        TestClient.PumpUntil(() => card.mGift.GetComponentsInChildren<UILabel>(true).Length == 1);
+        Assert.Equal("Tutu", card.mGift.GetComponentsInChildren<UILabel>(true)[0].text);
+        Assert.False(card.mData.activeSelf);
+    }
+
+    [Fact]
+    public void FriendAddedAndDeletedFromTheCard()
+    {
+        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
+        Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
+        PanelUserCard card = EnterCard(Xiaoyu);
+        Assert.Equal("Xiaoyu", card.mPlayerName.text);
+        Assert.Equal("900", card.mPopularity.text);
+        Assert.True(card.mSelectMakeFriends.gameObject.activeSelf);
+
+        // 加好友: 先查联系人格子, 再选好友
+        card.OnSelectMakeFriends();
+        TestClient.PumpUntil(() => mBox.sigleLabel.text == "加TA为好友, 还是关注TA?");
+        PressOk();
+        TestClient.PumpUntil(() => card.mSelectDelFriend.gameObject.activeSelf);
+        Assert.Equal(GameServer.ContactFriend, account.Contacts[Xiaoyu]);
+        Assert.False(card.mSelectMakeFriends.gameObject.activeSelf);
+
+        // 删好友: 确认后服务器不再有这个联系人
+        card.OnSelectDelFriend();
+        PressOk();
+        TestClient.PumpUntil(() => card.mSelectMakeFriends.gameObject.activeSelf);
+        Assert.False(account.Contacts.ContainsKey(Xiaoyu));
+        Assert.Equal("已解除好友关系", mBox.sigleLabel.text);
+    }
+
+    [Fact]
+    public void RoleCreatedWithTheChosenGenderAndName()
+    {
+        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks, false);
+        PanelCreateRole panel = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("PanelCreateRole"))).GetComponent<PanelCreateRole>();
+        panel.gameObject.SendMessage("Start");
+        TestClient.PumpUntil(() => !string.IsNullOrEmpty(panel.labelSelect.text));
+
+        // 没有名字时不创建
+        string name = panel.labelSelect.text;
+        panel.labelSelect.text = "";
+        panel.gameObject.SendMessage("OnClickCreate");
+        Assert.Equal("名字不能为空", mBox.sigleLabel.text);
+        PressOk();
+        TestClient.PumpUntil(() => !string.IsNullOrEmpty(panel.labelSelect.text));
+        Assert.NotEqual(name, panel.labelSelect.text);
+
+        panel.gameObject.SendMessage("OnChoseFemale");
+        Assert.True(panel.winCR.activeSelf);
+        panel.gameObject.SendMessage("OnClickCreate");
+        TestClient.PumpUntil(() => DataManager.Instance.CharInfo != null && DataManager.Instance.CharInfo.nick == panel.labelSelect.text);
+        MobileCharInfo role = mServer.FindAccount(DataManager.Instance.CharInfo.accid).Role;
+        Assert.Equal((int)Gender.Female, role.profile_sex);
+        Assert.Equal(panel.labelSelect.text, role.nick);
+    }
+
+    [Fact]
+    public void ChatMessageSentAndShown()
+    {
+        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
+        ReplyCardInfoResult info = null;
+        CallCenter.Instance.GetModule<INewUserCard>().GetUserInfoFromServer(Tutu, (ret, reply) => info = reply);
+        TestClient.PumpUntil(() => info != null);
+
+        LD.ChatPlayer = new FriendsInfo { mUid = (int)Tutu, mNickName = "Tutu" };
+        PanelPrefabLoader loader = new GameObject("l").AddComponent<PanelPrefabLoader>();
+        loader.panelResPath = "ChatUI";
+        loader.gameObject.SendMessage("OnEnterUI");
+        ChatUI chat = loader.uiRoot.gameObject.GetComponentsInChildren<ChatUI>(true)[0];
+        Assert.Equal("Tutu", chat.mPlayerNameLable.text);
+
+        chat.mInput.value = "hello";
+        chat.gameObject.SendMessage("OnClickSend");
+        TestClient.PumpUntil(() => chat.mListRoot.childCount == 1);
+        Assert.Equal("hello", chat.mListRoot.GetChild(0).GetComponent<ChatContentItem>().mText.text);
+        Assert.Equal("", chat.mInput.value);
+        ChatContentInfo[] history = null;
+        NetBase.GetHistoryRecord((int)Tutu, (ret, chats) => history = chats);
+        TestClient.PumpUntil(() => history != null);
+        Assert.Equal("hello", Assert.Single(history).Text);
+    }
+}
