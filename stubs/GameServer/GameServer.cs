@@ -37,6 +37,7 @@ public partial class GameServer
         RegisterModules1();
         RegisterModules2();
         RegisterSwitch();
+        RegisterWorldMatch();
         RegisterGameRound();
         RegisterDialogs();
         RegisterLover();

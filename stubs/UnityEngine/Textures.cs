@@ -117,7 +117,7 @@ namespace UnityEngine
         }
 
         // As a deserialised prefab would, each public Component or GameObject field of the new component gets a
-        // blank object of that type, a child of this one named after the field; a public array or list, an empty one.
+        // blank object of that type, a child of this one named after the field.
         [ThreadStatic]
         private static List<Type> sFilling;
 
@@ -136,6 +136,7 @@ namespace UnityEngine
                 Type ft = field.FieldType;
                 if (field.GetValue(component) != null || field.IsInitOnly || ft.IsAbstract || ft.ContainsGenericParameters)
                     continue;
+                // Unity deserialises a list or array field as an empty one, never null.
                 if (ft.IsArray || (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)))
                 {
                     field.SetValue(component, ft.IsArray ? Array.CreateInstance(ft.GetElementType(), 0) : Activator.CreateInstance(ft));

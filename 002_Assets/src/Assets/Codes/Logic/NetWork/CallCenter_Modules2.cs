@@ -28,6 +28,8 @@ public partial class CallCenter
         mModules.Add(new BigHornModule());
         mModules.Add(new WeddingModule());
         mModules.Add(new LoverModule());
+        mModules.Add(new WorldMatchModule());
+        mModules.Add(new WorldMatchResultModule());
     }
 
     // 传说服装列表
