@@ -40,6 +40,7 @@ public partial class GameServer
         RegisterWorldMatch();
         RegisterGameRound();
         RegisterDialogs();
+        RegisterLover();
     }
 
     public void On<T>(Func<Session, T, ReplyMessage> handler) where T : RequestMessage
