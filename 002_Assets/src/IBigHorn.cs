@@ -36,6 +36,9 @@ public interface IBigHorn
     // 用于判断是否发过喇叭 
     bool IsClickedBigHornButton { set; get; }
 
+    // 推送来新喇叭时调用 (喇叭窗口)
+    HandleBigHornMessageCallback HandleBigHornMessage { set; get; }
+
     /// <summary>
     /// 获取Message列表
     /// </summary>

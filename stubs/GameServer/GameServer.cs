@@ -16,12 +16,14 @@ public partial class GameServer
     {
         public long SessionId;
         public Account Account;
+        public TcpClient Client;
     }
 
     private readonly Dictionary<Type, Handler> mHandlers = new Dictionary<Type, Handler>();
     private readonly object mLock = new object();
     private TcpListener mListener;
     private readonly List<TcpClient> mClients = new List<TcpClient>();
+    private readonly List<Session> mSessions = new List<Session>();
     private long mNextSessionId = 1000;
 
     public int Port { get; private set; }
@@ -90,7 +92,9 @@ public partial class GameServer
 
     private void Serve(TcpClient client)
     {
-        Session session = new Session();
+        Session session = new Session { Client = client };
+        lock (mLock)
+            mSessions.Add(session);
         NetworkStreamReader reader = new NetworkStreamReader(client.GetStream());
         try
         {
@@ -128,21 +132,29 @@ public partial class GameServer
                     if (ForcedErrors.TryGetValue(type, out error))
                         SetError(reply, error);
                 }
-                if (reply == null)
-                    continue;
-                byte[] replyBody = BaseUtil.ProtoBufSerializer.Serialize(reply);
-                byte[] frame = new byte[NetConnection.HeaderSize + replyBody.Length];
-                BitConverter.GetBytes(replyBody.Length).CopyTo(frame, 0);
-                BitConverter.GetBytes(msgId + 1).CopyTo(frame, 4);
-                BitConverter.GetBytes(seq).CopyTo(frame, 8);
-                replyBody.CopyTo(frame, NetConnection.HeaderSize);
-                client.GetStream().Write(frame, 0, frame.Length);
+                if (reply != null)
+                    Send(session, msgId + 1, seq, reply);
             }
         }
         catch (Exception)
         {
+            lock (mLock)
+                mSessions.Remove(session);
             client.Close();
         }
+    }
+
+    // 回复 (带请求的序号) 或推送 (序号 0) 写到会话的连接
+    public void Send(Session session, int msgId, int seq, ReplyMessage msg)
+    {
+        byte[] body = BaseUtil.ProtoBufSerializer.Serialize(msg);
+        byte[] frame = new byte[NetConnection.HeaderSize + body.Length];
+        BitConverter.GetBytes(body.Length).CopyTo(frame, 0);
+        BitConverter.GetBytes(msgId).CopyTo(frame, 4);
+        BitConverter.GetBytes(seq).CopyTo(frame, 8);
+        body.CopyTo(frame, NetConnection.HeaderSize);
+        lock (session.Client)
+            session.Client.GetStream().Write(frame, 0, frame.Length);
     }
 
     // 回复的结果码是它的第一个 int 字段 (nRet / Ret / Result ...)

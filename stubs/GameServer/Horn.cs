@@ -1,4 +1,4 @@
-// Stand-in for the game's server: big horn (horn count, sending, lock-screen list, system notices), magic lamp
+// Stand-in for the game's server: big horn (horn count, sending and pushing to every logged-in session, lock-screen list, system notices), magic lamp
 // lines and weddings, answered from the account's state and the horns sent to the server (seeded from ServerData.json).
 using System;
 using System.Collections.Generic;
@@ -24,14 +24,21 @@ public partial class GameServer
                 return new ReplySendTrumpetReply { nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_PROP, trumpet_cout = s.Account.HornNum };
             s.Account.HornNum--;
             string nick = s.Account.Role != null ? s.Account.Role.nick : s.Account.PlatformNickName;
-            mTrumpets.Add(new TrumpetBroadcastContent { accid = s.Account.AccountId, nick = nick, text = req.text, create_time = new BaseUtil.time_t(DateTime.UtcNow) });
+            TrumpetBroadcastContent horn = new TrumpetBroadcastContent { accid = s.Account.AccountId, nick = nick, text = req.text, create_time = new BaseUtil.time_t(DateTime.UtcNow) };
+            mTrumpets.Add(horn);
+            // 推给每个已登录的会话
+            foreach (Session other in mSessions)
+            {
+                if (other.Account != null)
+                    Send(other, (int)MessageDef.ServerPush_TrumpetBroadcast, 0, new ServerPushTrumpetBroadcast { msg = horn });
+            }
             return new ReplySendTrumpetReply { trumpet_cout = s.Account.HornNum };
         });
-        // 上次取到的喇叭之后新发的
+        // 上次取到的喇叭之后新发的 (线上的时间只到秒)
         On<RequestFetchLockScreenTrumpet>(delegate(Session s, RequestFetchLockScreenTrumpet req)
         {
-            DateTime last = req.last_trumpet_time != null ? req.last_trumpet_time.dTime : DateTime.MinValue;
-            return new ReplyFetchLockScreenTrumpet { trumpet_list = mTrumpets.FindAll(t => t.create_time.dTime > last) };
+            long last = req.last_trumpet_time != null ? req.last_trumpet_time.ToSeconds() : -1;
+            return new ReplyFetchLockScreenTrumpet { trumpet_list = mTrumpets.FindAll(t => t.create_time.ToSeconds() > last) };
         });
         On<RequestGetSystemNoticeRequest>((s, req) => new ReplyGetSystemNoticeReply { lampInfoList = Read<List<TheMagicLampInfo>>("big_horn", "system_notices") });
         On<RequestMagicLampList>((s, req) => new ReplyMagicLampListResult { lampInfoList = Read<List<TheMagicLampInfo>>("magic_lamp"), lastRequestTime = new BaseUtil.time_t(DateTime.UtcNow) });

@@ -114,8 +114,27 @@ public class LobbyWindowTests : IDisposable
         horn.input.value = "Dance with me tonight";
         horn.gameObject.SendMessage("OnClickSendButton");
         TestClient.PumpUntil(() => Array.Exists(horn.gameObject.GetComponentsInChildren<HornListItem>(true), i => i.contentLabel.text == "Dance with me tonight"));
-        Assert.Equal("2", horn.hornNum.text);
+        TestClient.PumpUntil(() => horn.hornNum.text == "2");
         Assert.Equal(2, mServer.FindAccount(10001).HornNum);
+    }
+
+    [Fact]
+    public void HornSentByAnotherAccountIsPushedIntoTheList()
+    {
+        HornSubWindow horn = EnterHorn();
+        // 另一个账号从自己的连接登录并发喇叭
+        NetConnection other = new NetConnection();
+        other.Connect("127.0.0.1", mServer.Port);
+        TestClient.PumpUntil(() => other.State == NetConnection.ConnState.Connected);
+        EventMobileLogin login = new EventMobileLogin();
+        login.login_info = new MSDK.MSDKAuthInfo();
+        login.login_info.lUniqueKey = DateTime.UtcNow.Ticks;
+        other.Send(MessageRegister.GetId(typeof(EventMobileLogin)), 1, BaseUtil.ProtoBufSerializer.Serialize(login));
+        RequestSendTrumpetRequest send = new RequestSendTrumpetRequest();
+        send.text = "Anyone for a duet";
+        other.Send(MessageRegister.GetId(typeof(RequestSendTrumpetRequest)), 2, BaseUtil.ProtoBufSerializer.Serialize(send));
+        TestClient.PumpUntil(() => Array.Exists(horn.gameObject.GetComponentsInChildren<HornListItem>(true), i => i.contentLabel.text == "Anyone for a duet"));
+        other.Close();
     }
 
     [Fact]

@@ -165,7 +165,10 @@ public partial class CallCenter
             case NetConnection.EventType.Message:
                 PendingRequest req;
                 if (!mPending.TryGetValue(ev.seq, out req))
-                    break;      // 已超时或服务器推送
+                {
+                    HandlePush(ev);     // 已超时或服务器推送
+                    break;
+                }
                 mPending.Remove(ev.seq);
                 ReplyMessage reply = null;
                 Type type = MessageRegister.GetMessageType(ev.msgId);

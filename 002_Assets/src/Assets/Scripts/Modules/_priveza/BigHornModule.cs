@@ -13,6 +13,7 @@ public class BigHornModule : GameModule, IBigHorn
     public float HornSubWindowScrollValue { get; set; }
     public bool IsRegistedMessage { get; set; }
     public bool IsClickedBigHornButton { get; set; }
+    public HandleBigHornMessageCallback HandleBigHornMessage { get; set; }
 
     public List<ServerPushTrumpetBroadcast> GetBigHornMsgList()
     {
@@ -81,9 +82,17 @@ public class BigHornModule : GameModule, IBigHorn
         }, null);
     }
 
-    // 服务器推送不经 CallCenter 的回调, 只记下已注册
+    // 服务器推送的新喇叭: 加到列表, 交给喇叭窗口
     public void RegisterMessageHandler()
     {
         IsRegistedMessage = true;
+        CallCenter.Instance.RegisterPushHandler((int)MessageDef.ServerPush_TrumpetBroadcast, delegate(ServerPushMessage msg)
+        {
+            ServerPushTrumpetBroadcast horn = (ServerPushTrumpetBroadcast)msg;
+            mBigHornMsgList.Add(horn);
+            mLastTrumpetTime = horn.msg.create_time;
+            if (HandleBigHornMessage != null)
+                HandleBigHornMessage(mBigHornMsgList);
+        });
     }
 }

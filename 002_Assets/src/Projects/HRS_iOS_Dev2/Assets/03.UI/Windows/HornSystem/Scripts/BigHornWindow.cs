@@ -28,6 +28,7 @@ public class BigHornWindow : MonoBehaviour {
     public void OnEnterUI()
     {
         IBigHorn horn = CallCenter.Instance.GetModule<IBigHorn>();
+        horn.HandleBigHornMessage = OnHandleBigHornMessageCallback;
         if (!horn.IsRegistedMessage)
             horn.RegisterMessageHandler();
         OnSelect0Change();
