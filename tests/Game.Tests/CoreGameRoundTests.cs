@@ -111,6 +111,20 @@ public class CoreGameRoundTests : IDisposable
     }
 
     [Fact]
+    public void WorldMatchRoundSendsItsScoreForTheResultWindow()
+    {
+        StartRound(ConditionType.Finish, "");
+        CommonUIInfo.Instance.GameInfo.worldMatchInvitedPartnersInfo = new WorldMatchAuxDisplayInfo();
+        Play(7600, 10, FirstNotes(12));
+
+        TestClient.PumpUntil(() => MainStateManager.Instance.CurState.state == MainStateManager.State.WorldMatchResult);
+        VersusResultDataInfo shown = CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult;
+        Assert.Equal(1400, shown.selfData.score);
+        Assert.Equal(DataManager.Instance.CharInfo.nick, shown.selfData.selfName);
+        Assert.Null(shown.rivalData);
+    }
+
+    [Fact]
     public void AllMissedEndsTheHpAndFailsTheLevel()
     {
         StartRound(ConditionType.Finish, "");

@@ -71,9 +71,17 @@ public partial class CallCenter
         });
     }
 
+    // 回复留在 CommonUIInfo.weekChalLevelList, 开局时按所选的关取
     public void GetMyWeeklyChallenge(ResultMethod callback, object param)
     {
-        SendAndNotify(new RequestWeeklyChallengeLevelList(), callback, param);
+        SendRequest(new RequestWeeklyChallengeLevelList(), delegate(ResultType result, ReplyMessage reply, object p)
+        {
+            CommonUIInfo.Instance.weekChalLevelList = reply as ReplyWeeklyChallengeLevelList;
+            if (result != ResultType.SUCCEED)
+                SwitchStateHelper.ReportNetResult(result, 0);
+            else if (callback != null)
+                callback();
+        }, param);
     }
 
     public void GetAllLevelList(ResultMethod callback, object param)

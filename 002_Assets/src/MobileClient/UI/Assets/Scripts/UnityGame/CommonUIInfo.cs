@@ -96,6 +96,9 @@ public class CommonUIInfo
 	public int SelectedWeekChallengeIndex;
 
     public ReplyWeeklyChalMusicListLastTime weekChalMusicLastTime;
+
+    // 本周挑战的排名和关卡 (GetMyWeeklyChallenge 的回复)
+    public ReplyWeeklyChallengeLevelList weekChalLevelList;
     
     public bool ComeFromLobby ;
 	

@@ -158,12 +158,19 @@ public class BuyInGamePropPanelScr : MonoBehaviour
     void GetFreeModeInfo()
     {
     }
+    // 周挑战: 关卡基本信息没有要加载的内容, 直接用所选的一关
     void GetWeekChalAdvInfo()
     {
+        OnLevelBaseInfoLoaded(new LevelBaseInfo());
     }
 
     void OnLevelBaseInfoLoaded(LevelBaseInfo levelInfo)
     {
+        WeeklyChallengeLevelInfo level = CommonUIInfo.Instance.weekChalLevelList.levels[CommonUIInfo.Instance.SelectedWeekChallengeIndex];
+        GameStartInfo info = new GameStartInfo();
+        SetGameStartInfoFromLevelBaseInfo(info, levelInfo, level);
+        SetLoadingInfoFromLevelBaseInfo(levelInfo, level);
+        SetStartGameInfo(info);
     }
 
     void SetGameStartInfoFromLevelBaseInfo(GameStartInfo info, LevelBaseInfo levelBaseInfo, WeeklyChallengeLevelInfo weeklyChallengeLevelInfo)
