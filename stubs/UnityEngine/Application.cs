@@ -6,6 +6,9 @@ namespace UnityEngine
         // Frames per second the game asks for; -1 (Unity's default) leaves it to the platform.
         public static int targetFrameRate = -1;
 
+        // The folder where the game may write its files.
+        public static string persistentDataPath = System.IO.Path.GetTempPath();
+
         public static void Quit()
         {
             System.Environment.Exit(0);

@@ -9,5 +9,13 @@ namespace UnityEngine
 
         // The camera that draws the scene; set by whoever plays the host.
         public static Camera main;
+
+        // Where Render draws; null is the screen.
+        public RenderTexture targetTexture;
+
+        // Unity draws the camera's view now; there is no rendering here.
+        public void Render()
+        {
+        }
     }
 }

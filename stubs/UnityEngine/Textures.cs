@@ -61,6 +61,11 @@ namespace UnityEngine
         {
         }
 
+        // Unity copies the pixels of the active render target; nothing is drawn here, so they stay as they are.
+        public void ReadPixels(Rect source, int destX, int destY)
+        {
+        }
+
         // Unity compresses the pixels to JPG; the plain texture gives them as RGBA bytes.
         public byte[] EncodeToJPG()
         {

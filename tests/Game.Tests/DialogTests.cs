@@ -98,6 +98,24 @@ public class DialogTests : IDisposable
     }
 
     [Fact]
+    public void SharePhotoShootsTheCamerasAndSharesTheShot()
+    {
+        ShareSrc share = new GameObject("share").AddComponent<ShareSrc>();
+        share.gameObject.SendMessage("Awake");
+        GameObject btn = new GameObject("btn");
+        share.InitSharePhoto(new List<Camera> { new GameObject("cam").AddComponent<Camera>() }, new List<Transform> { btn.transform });
+        int shared = 0;
+        share.SetDisableBtnCallback(() => shared++);
+        bool after = false;
+        share.SharePhoto(ShareSrc.ShareTo.Circle, "TAG_WORLD_VS_RESULT", ShareSrc.ShareContent.WorldVSResult, null, () => after = true);
+
+        Assert.True(after);
+        Assert.True(btn.activeSelf);
+        Assert.False(share.TakePhotoEffectTrans.gameObject.activeSelf);
+        Assert.Equal(1, shared);
+    }
+
+    [Fact]
     public void ShareThroughTheChooserReachesItsCallback()
     {
         ShareSrc share = new GameObject("share").AddComponent<ShareSrc>();

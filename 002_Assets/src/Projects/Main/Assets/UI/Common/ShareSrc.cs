@@ -139,6 +139,7 @@ public class ShareSrc : MonoBehaviour
     void Awake()
     {
 		instance = this;
+		ScreenShotFileName = Application.persistentDataPath + "/ScreenShot.jpg";
 		ResetTakePhotoEffect();
 	}
 
@@ -189,8 +190,35 @@ public class ShareSrc : MonoBehaviour
 			mShareToOneCallback(res, ret, msg, param);
 	}
 
+    // 拍照分享: 藏起按钮, 相机按渲染顺序画到一张高不超过 MaxShootScreenHeight 的图上, 再分享截图
     public void SharePhoto(ShareTo to, string tag, ShareContent content, BeforeTakePhotoCallback beforeCallback, AfterTakePhotoCallback afterCallback)
     {
+		mShareTo = to;
+		mShareTag = tag;
+		mSharePhotoContent = content;
+		mBeforeCallback = beforeCallback;
+		mAfterCallback = afterCallback;
+		if (mBeforeCallback != null)
+			mBeforeCallback();
+		SetBtnsVisible(false);
+		TakePhotoEffectTrans.gameObject.SetActive(true);
+
+		int height = Mathf.Min(Screen.height, MaxShootScreenHeight);
+		int width = Screen.width * height / Screen.height;
+		RenderTexture rt = new RenderTexture(width, height, 24);
+		TakePhotoCameras.Sort(new CameraComparer());
+		foreach (Camera cam in TakePhotoCameras)
+		{
+			cam.targetTexture = rt;
+			cam.Render();
+			cam.targetTexture = null;
+		}
+		RenderTexture.active = rt;
+		Texture2D tex = new Texture2D(width, height);
+		tex.ReadPixels(new Rect(0, 0, width, height), 0, 0);
+		tex.Apply();
+		RenderTexture.active = null;
+		OnScreenShootOver(tex, null);
 	}
 
     void ResetMsgBoxSharedFlag()
