@@ -122,6 +122,7 @@ public class GameStatistics : ActivityCategory
     {
         m_game.EffectMng.handleLoseBlood(ref point);
         m_HP = System.Math.Max(m_HP - point, 0);
+        m_game.EffectMng.handleBlood(ref m_HP, MAX_HP);
     }
 
     public void AddScore(int point)

@@ -11,10 +11,12 @@ internal class CalculatorGreatScoreIncrease : EffectCalculator
 
     public override void Calculate(string param_in, out string result_out)
     {
-        result_out = null;
+        Scale(param_in, out result_out, m_increase_percent);
     }
 
     public override void Init(InGameEffectData data)
     {
+        base.Init(data);
+        m_increase_percent = Percent(data.Param1);
     }
 }

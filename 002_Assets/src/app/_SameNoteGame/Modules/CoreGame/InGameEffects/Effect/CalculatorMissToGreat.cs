@@ -11,10 +11,13 @@ public class CalculatorMissToGreat : EffectCalculator
 
     public override void Calculate(string param_in, out string result_out)
     {
-        result_out = null;
+        Turn(param_in, out result_out, m_counter, NoteResult.NR_MISS, NoteResult.NR_GREAT);
     }
 
     public override void Init(InGameEffectData data)
     {
+        base.Init(data);
+        m_counter = new EncryptInt();
+        m_counter.Value = int.Parse(data.Param1);
     }
 }

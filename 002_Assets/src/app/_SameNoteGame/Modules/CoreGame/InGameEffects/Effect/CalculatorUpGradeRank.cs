@@ -11,10 +11,13 @@ internal class CalculatorUpGradeRank : EffectCalculator
 
     public override void Calculate(string param_in, out string result_out)
     {
-        result_out = null;
+        m_IsUsed = true;
+        result_out = System.Math.Min(int.Parse(param_in) + m_up_grade_level, (int)EVALUATION_TYPE.SSS).ToString();
     }
 
     public override void Init(InGameEffectData data)
     {
+        base.Init(data);
+        m_up_grade_level = int.Parse(data.Param1);
     }
 }

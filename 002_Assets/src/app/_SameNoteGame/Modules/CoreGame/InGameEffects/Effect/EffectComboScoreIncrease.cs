@@ -6,6 +6,7 @@ internal class EffectComboScoreIncrease : InGameEffectBase
     public EffectComboScoreIncrease(CoreGame game, InGameEffectMng mng)
         : base(InGameEffectType.ComboScoreIncrease, game, mng)
     {
+        mng.ComboRatioEvent += handleComboRatio;
     }
 
     protected override EffectCalculator CreateCalculator(InGameEffectSource source)
@@ -15,5 +16,6 @@ internal class EffectComboScoreIncrease : InGameEffectBase
 
     private void handleComboRatio(ref float ratio)
     {
+        ratio = HandleValue(ratio);
     }
 }

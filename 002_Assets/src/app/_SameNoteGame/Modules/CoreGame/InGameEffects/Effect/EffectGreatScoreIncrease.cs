@@ -6,6 +6,7 @@ internal class EffectGreatScoreIncrease : InGameEffectBase
     public EffectGreatScoreIncrease(CoreGame game, InGameEffectMng mng)
         : base(InGameEffectType.GreatScoreIncrease, game, mng)
     {
+        mng.GreatScoreEvent += handleGreatScore;
     }
 
     protected override EffectCalculator CreateCalculator(InGameEffectSource source)
@@ -15,5 +16,6 @@ internal class EffectGreatScoreIncrease : InGameEffectBase
 
     private void handleGreatScore(ref int score)
     {
+        score = (int)HandleValue(score);
     }
 }

@@ -6,6 +6,7 @@ public class EffectGreatToPerfect : InGameEffectBase
     public EffectGreatToPerfect(CoreGame game, InGameEffectMng mng)
         : base(InGameEffectType.NoteResultGreatToPerfect, game, mng)
     {
+        mng.NoteResultEvent += HandleNoteResult;
     }
 
     protected override EffectCalculator CreateCalculator(InGameEffectSource source)
@@ -15,5 +16,6 @@ public class EffectGreatToPerfect : InGameEffectBase
 
     private void HandleNoteResult(ref NoteResult result)
     {
+        result = (NoteResult)HandleValue((int)result);
     }
 }

@@ -8,10 +8,12 @@ internal class CalculatorMissNoReduceBlood : EffectCalculator
 
     public override void Calculate(string param_in, out string result_out)
     {
-        result_out = null;
+        m_IsUsed = true;
+        result_out = "0";
     }
 
     public override void Init(InGameEffectData data)
     {
+        base.Init(data);
     }
 }

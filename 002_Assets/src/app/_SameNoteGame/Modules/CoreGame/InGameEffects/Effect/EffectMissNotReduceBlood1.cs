@@ -6,6 +6,7 @@ internal class EffectMissNotReduceBlood : InGameEffectBase
     public EffectMissNotReduceBlood(CoreGame game, InGameEffectMng mng)
         : base(InGameEffectType.MissNotReduceBlood, game, mng)
     {
+        mng.NoLoseBloodEvent += HandleLoseBlood;
     }
 
     protected override EffectCalculator CreateCalculator(InGameEffectSource source)
@@ -15,5 +16,6 @@ internal class EffectMissNotReduceBlood : InGameEffectBase
 
     private void HandleLoseBlood(ref float lose_blood)
     {
+        lose_blood = HandleValue(lose_blood);
     }
 }

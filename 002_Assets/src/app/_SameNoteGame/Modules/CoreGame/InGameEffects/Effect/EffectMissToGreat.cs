@@ -6,6 +6,7 @@ public class EffectMissToGreat : InGameEffectBase
     public EffectMissToGreat(CoreGame game, InGameEffectMng mng)
         : base(InGameEffectType.NoteResultMissToGreat, game, mng)
     {
+        mng.NoteResultEvent += HandleNoteResult;
     }
 
     protected override EffectCalculator CreateCalculator(InGameEffectSource source)
@@ -15,5 +16,6 @@ public class EffectMissToGreat : InGameEffectBase
 
     private void HandleNoteResult(ref NoteResult result)
     {
+        result = (NoteResult)HandleValue((int)result);
     }
 }

@@ -6,6 +6,7 @@ internal class EffectPerfectScoreIncrease : InGameEffectBase
     public EffectPerfectScoreIncrease(CoreGame game, InGameEffectMng mng)
         : base(InGameEffectType.PerfectScoreIncrease, game, mng)
     {
+        mng.PerfectScoreEvent += HandlePerfectScore;
     }
 
     protected override EffectCalculator CreateCalculator(InGameEffectSource source)
@@ -15,5 +16,6 @@ internal class EffectPerfectScoreIncrease : InGameEffectBase
 
     private void HandlePerfectScore(ref int score)
     {
+        score = (int)HandleValue(score);
     }
 }

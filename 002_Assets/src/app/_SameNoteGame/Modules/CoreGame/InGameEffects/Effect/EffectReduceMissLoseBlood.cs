@@ -6,6 +6,7 @@ internal class EffectReduceMissLoseBlood : InGameEffectBase
     public EffectReduceMissLoseBlood(CoreGame game, InGameEffectMng mng)
         : base(InGameEffectType.MissLoseBloodReduceX, game, mng)
     {
+        mng.ReduceLoseBloodEvent += hanldeLoseBlood;
     }
 
     protected override EffectCalculator CreateCalculator(InGameEffectSource source)
@@ -15,5 +16,6 @@ internal class EffectReduceMissLoseBlood : InGameEffectBase
 
     private void hanldeLoseBlood(ref float lose_blood)
     {
+        lose_blood = HandleValue(lose_blood);
     }
 }

@@ -6,6 +6,7 @@ public class EffectSongScoreIncrease : InGameEffectBase
     public EffectSongScoreIncrease(CoreGame game, InGameEffectMng mng)
         : base(InGameEffectType.SongScoreIncrease, game, mng)
     {
+        mng.SongScoreAddScoreEvent += handleScore;
     }
 
     protected override EffectCalculator CreateCalculator(InGameEffectSource source)
@@ -15,6 +16,7 @@ public class EffectSongScoreIncrease : InGameEffectBase
 
     private void handleScore(ref int score)
     {
+        score = (int)HandleValue(score);
     }
 }
 
@@ -25,14 +27,17 @@ public class SongScoreCal : EffectCalculator
 
     public SongScoreCal(CoreGame game)
     {
+        m_Game = game;
     }
 
     public override void Calculate(string param_in, out string result_out)
     {
-        result_out = null;
+        Scale(param_in, out result_out, m_IncreasePercent);
     }
 
     public override void Init(InGameEffectData data)
     {
+        base.Init(data);
+        m_IncreasePercent = Percent(data.Param1);
     }
 }

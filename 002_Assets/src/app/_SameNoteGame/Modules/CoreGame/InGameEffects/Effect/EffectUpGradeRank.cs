@@ -6,6 +6,7 @@ internal class EffectUpGradeRank : InGameEffectBase
     public EffectUpGradeRank(CoreGame game, InGameEffectMng mng)
         : base(InGameEffectType.UpGradeRank, game, mng)
     {
+        mng.GetRankEvent += HandleRankUp;
     }
 
     protected override EffectCalculator CreateCalculator(InGameEffectSource source)
@@ -15,5 +16,6 @@ internal class EffectUpGradeRank : InGameEffectBase
 
     private void HandleRankUp(ref int rank)
     {
+        rank = (int)HandleValue(rank);
     }
 }

@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// 一局中的道具, 录像回放与暂停/复活界面: 测试扮演 Unity 驱动一局 (同 CoreGameRoundTests)
+[Collection("server")]
+public class InGameTests : IDisposable
+{
+    readonly GameServer mServer = new GameServer();
+    GameObject mScene;
+    PanelCoreGame mPanel;
+    int mNow;
+
+    public InGameTests()
+    {
+        mServer.Start(0);
+        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
+        CommonUIInfo.Instance.GameResult = null;
+    }
+
+    public void Dispose()
+    {
+        CallCenter.Instance.Close();
+        mServer.Stop();
+    }
+
+    // Data/Stage/stage_1.txt: 12 个音符, 1000 毫秒起每 500 毫秒一个
+    static int NoteTime(int i)
+    {
+        return 1000 + 500 * i;
+    }
+
+    static InGameEffectData Item(InGameEffectType type, string param1)
+    {
+        InGameEffectData data = new InGameEffectData();
+        data.Type = (int)type;
+        data.Param1 = param1;
+        data.ID = 1;
+        return data;
+    }
+
+    GameStartInfo NewInfo(params InGameEffectData[] items)
+    {
+        GameStartInfo info = new GameStartInfo();
+        info.NoteOperateType = OperateType.Circle;
+        info.StageFileName = "stage_1.txt";
+        info.LevelIndex = 1;
+        info.CondInfo = new ConditionInfo();
+        info.CondInfo.Type = ConditionType.Finish;
+        info.CondInfo.Params = new List<string> { "" };
+        info.PlayerEquippedItems = new List<InGameEffectData>(items);
+        return info;
+    }
+
+    void StartRound(GameStartInfo info)
+    {
+        CommonUIInfo.Instance.GameInfo = info;
+        mScene = new GameObject("GameScene");
+        mPanel = mScene.AddComponent<PanelCoreGame>();
+        foreach (FieldInfo f in typeof(PanelCoreGame).GetFields())
+        {
+            if (f.FieldType == typeof(GameObject))
+                f.SetValue(mPanel, new GameObject(f.Name));
+            else if (f.FieldType == typeof(UILabel))
+                f.SetValue(mPanel, new GameObject(f.Name).AddComponent<UILabel>());
+            else if (f.FieldType == typeof(UISlider))
+                f.SetValue(mPanel, new GameObject(f.Name).AddComponent<UISlider>());
+        }
+        Camera.main = new GameObject("Main Camera").AddComponent<Camera>();
+        mScene.AddComponent<GameLogic>();
+        mScene.SendMessage("Start");
+        mNow = 0;
+    }
+
+    // 逐帧播放 (每帧 10 毫秒) 到 until 毫秒, 在 press_at 的时刻按下
+    void Play(int until, params int[] press_at)
+    {
+        Time.deltaTime = 0.01f;
+        while (mNow < until)
+        {
+            mNow += 10;
+            mScene.SendMessage("Update");
+            if (Array.IndexOf(press_at, mNow) >= 0)
+            {
+                mScene.GetComponent<GameLogic>().OnPlayerPress(true);
+                mScene.GetComponent<GameLogic>().OnPlayerPress(false);
+            }
+            mScene.SendMessage("LateUpdate");
+        }
+    }
+
+    [Fact]
+    public void MissToGreatItemTurnsTheFirstMissesIntoGreats()
+    {
+        StartRound(NewInfo(Item(InGameEffectType.NoteResultMissToGreat, "3")));
+        Play(7600);
+
+        GameResult result = CommonUIInfo.Instance.ResultInfo;
+        Assert.Equal(3, result.NoteResultStat[NoteResult.NR_GREAT]);
+        Assert.Equal(9, result.NoteResultStat[NoteResult.NR_MISS]);
+        Assert.Equal(3 * 50, result.SongScore);
+        Assert.Single(result.UsedEffectItem);
+    }
+
+    [Fact]
+    public void PerfectScoreItemRaisesTheScore()
+    {
+        StartRound(NewInfo(Item(InGameEffectType.PerfectScoreIncrease, "50")));
+        Play(7600, NoteTime(0), NoteTime(1));
+
+        Assert.Equal(2 * 150, CommonUIInfo.Instance.ResultInfo.SongScore);
+    }
+}
