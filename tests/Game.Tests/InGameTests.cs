@@ -112,4 +112,26 @@ public class InGameTests : IDisposable
 
         Assert.Equal(2 * 150, CommonUIInfo.Instance.ResultInfo.SongScore);
     }
+
+    [Fact]
+    public void RecordedRoundReplaysToTheSameResult()
+    {
+        StartRound(NewInfo());
+        Play(7600, NoteTime(0), NoteTime(1) + 40, NoteTime(2) - 150, NoteTime(4) + 100);
+        GameResult played = CommonUIInfo.Instance.ResultInfo;
+        CommonUIInfo.Instance.record_player.saveRecord("round.rcd");
+        mScene.SendMessage("OnDestroy");
+
+        GameStartInfo info = NewInfo();
+        info.record_file_name = "round.rcd";
+        StartRound(info);
+        Play(7600);
+
+        GameResult replayed = CommonUIInfo.Instance.ResultInfo;
+        Assert.NotSame(played, replayed);
+        Assert.Equal(played.NoteResultStat, replayed.NoteResultStat);
+        Assert.Equal(1, replayed.NoteResultStat[NoteResult.NR_GREAT]);
+        Assert.Equal(played.SongScore, replayed.SongScore);
+        Assert.Equal(played.GameRank, replayed.GameRank);
+    }
 }

@@ -92,6 +92,7 @@ public abstract class CoreGame : IGame
     public CoreGameStageMng StageMng { get { return m_StageMng; } }
     public CoreGameSoundEffectMng SoundMng { get { return m_SoundMng; } }
     public InGameEffectMng EffectMng { get { return m_EffectMng; } }
+    public CoreGameNoteManager NoteMng { get { return m_NoteMng; } }
 
     protected abstract CoreGameCameraMng CreateCameraMng();
     protected abstract CoreGameNoteManager CreateNoteMng();
@@ -100,11 +101,16 @@ public abstract class CoreGame : IGame
         foreach (CoreGameComponent comp in m_components)
             comp.Release();
         m_components.Clear();
+        m_record_player.clearRefGameRes();
     }
 
     // 建一局的各部件: 摄像机, 音符, 音乐, 舞台, 界面, 声音, 道具, fever, 统计, 过关条件
     public virtual void Init()
     {
+        m_is_replay_mode = !string.IsNullOrEmpty(GameInfo.record_file_name);
+        m_record_player = new RecordPlayer();
+        m_record_player.init(this, !m_is_replay_mode);
+        CommonUIInfo.Instance.record_player = m_record_player;
         m_CameraMng = CreateCameraMng();
         AddComponent(m_CameraMng);
         m_NoteMng = CreateNoteMng();
@@ -175,6 +181,7 @@ public abstract class CoreGame : IGame
         m_Music.Update();
         int dtms = m_Music.CurTime - m_LevelCountTime;
         m_LevelCountTime = m_Music.CurTime;
+        m_record_player.update(m_LevelCountTime);
         foreach (CoreGameComponent comp in m_components)
             comp.UpdateComponent(dtms, m_LevelCountTime);
         m_MainProcedure.Update(dtms);
@@ -319,6 +326,7 @@ public abstract class CoreGame : IGame
     public void handleSpecialOp(SpecialOpType type, int param)
     {
         WriteDebugLine("special op " + type + " " + param);
+        m_record_player.handleSpecialOpEvent(type, param);
     }
 
     protected void setConditionTextColor(LevelCondition.CanThrough res)

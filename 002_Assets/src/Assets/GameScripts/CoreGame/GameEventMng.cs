@@ -24,7 +24,8 @@ public class GameEventMng
     {
         if (!m_is_normal_mode && !is_replay_event)
             return;
-        m_game.EffectMng.handleNoteResult(ref result);
+        if (!is_replay_event)
+            m_game.EffectMng.handleNoteResult(ref result);
         note.Result = result;
         if (NoteResultEvent != null)
             NoteResultEvent(note, result, param);

@@ -68,7 +68,8 @@ public class GameLogic : MonoBehaviour
         if (!mIsInitEnd)
             return;
         m_Game.Update(Time.deltaTime);
-        if (m_Game.IsGameOver() && !hasRequestGameResult)
+        // 回放的一局不再提交
+        if (m_Game.IsGameOver() && !hasRequestGameResult && CommonUIInfo.Instance.GameInfo.record_file_name == null)
             RequestGameResult();
 	}
 

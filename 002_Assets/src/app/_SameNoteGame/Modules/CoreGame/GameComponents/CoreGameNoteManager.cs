@@ -53,6 +53,11 @@ public class CoreGameNoteManager : CoreGameComponent
         }
     }
 
+    public GameNote GetNote(int id)
+    {
+        return m_GameNotes[id];
+    }
+
     public void getNotesActivateTimeList(List<int> activate_time_list)
     {
         foreach (GameNote note in m_GameNotes)
