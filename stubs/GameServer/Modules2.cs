@@ -463,7 +463,18 @@ public partial class GameServer
             return new ReplyPlayerRelive { ret = Pay(s.Account, cost.num, cost.type) ? 0 : ERROR_NOT_ENOUGH_GOLD };
         });
         On<RequestSetAcceptChallenge>((s, req) => new ReplaySetAcceptChallengeReply { accept_challenge = req.accept_challenge });
-        On<RequestSendUsedItems>((s, req) => new ReplySendUsedItem());
+        // 用掉的道具从账号里扣 (按道具 id), 账号没有的拒绝
+        On<RequestSendUsedItems>(delegate(Session s, RequestSendUsedItems req)
+        {
+            foreach (InGameEffectData item in req.UsedEffectItems ?? new List<InGameEffectData>())
+            {
+                int n;
+                if (!s.Account.Props.TryGetValue(item.ID, out n) || n <= 0)
+                    return new ReplySendUsedItem { nRet = ERROR_NOT_FOUND };
+                s.Account.Props[item.ID] = n - 1;
+            }
+            return new ReplySendUsedItem();
+        });
         On<RequestAddInvitePartner>(delegate(Session s, RequestAddInvitePartner req)
         {
             if (!PlayerExists(req.accid))

@@ -31,6 +31,18 @@ public static class NGUITools
         return go;
     }
 
+    // The component T on go or its nearest parent.
+    public static T FindInParents<T>(GameObject go) where T : Component
+    {
+        for (Transform t = go.transform; t != null; t = t.parent)
+        {
+            T comp = t.gameObject.GetComponent<T>();
+            if (comp != null)
+                return comp;
+        }
+        return null;
+    }
+
     // NGUI plays the clip here; there is no sound here.
     public static void PlaySound(AudioClip clip)
     {

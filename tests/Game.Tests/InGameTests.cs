@@ -134,4 +134,64 @@ public class InGameTests : IDisposable
         Assert.Equal(played.SongScore, replayed.SongScore);
         Assert.Equal(played.GameRank, replayed.GameRank);
     }
+
+    T Panel<T>() where T : Component
+    {
+        return mScene.GetComponentsInChildren<T>(true)[0];
+    }
+
+    // 复活价格表已到 (请求按序答复)
+    static void WaitReliveData()
+    {
+        ReliveData data = null;
+        CallCenter.Instance.GetModule<IAdventure>().SendGetReliveData(delegate(ReliveData d) { data = d; });
+        TestClient.PumpUntil(() => data != null);
+    }
+
+    [Fact]
+    public void PauseThenResumeContinuesTheRound()
+    {
+        StartRound(NewInfo());
+        Play(NoteTime(0) + 10, NoteTime(0));
+        mScene.GetComponent<GameLogic>().GamePause();
+        PausePanelClick panel = Panel<PausePanelClick>();
+        Assert.True(panel.gameObject.activeSelf);
+
+        Play(NoteTime(0) + 5010);                      // 暂停中 5 秒, 这局不走
+        GameObject button = new GameObject("resume");
+        button.AddComponent<PauseResumeButton>();
+        button.transform.parent = panel.transform;
+        button.SendMessage("OnPress", false);
+        Assert.False(panel.gameObject.activeSelf);
+
+        Play(NoteTime(1) + 5000, NoteTime(1) + 5000);
+        Assert.Equal("NR_PERFECT_1", mPanel.Result.text);
+        Assert.Equal("2", mPanel.Combo.text);
+    }
+
+    [Fact]
+    public void ReliveIsRefusedWithoutGoldAndBoughtWithIt()
+    {
+        MessageBox box = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("MessageBox"))).GetComponent<MessageBox>();
+        StartRound(NewInfo());
+        WaitReliveData();
+        Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
+        account.Role.game_money = 50;                  // ServerData.json: 第 1 次复活 100 金币
+        Play(NoteTime(10));                            // 10 个 Miss, 血尽
+        RelivePanelClick panel = Panel<RelivePanelClick>();
+        Assert.True(panel.gameObject.activeSelf);
+
+        panel.gameObject.SendMessage("OnClickRelive");
+        TestClient.PumpUntil(() => box.sigleLabel.text != null && box.sigleLabel.text.Contains("复活失败"));
+        Assert.True(panel.gameObject.activeSelf);
+        Assert.Equal(50, account.Role.game_money);
+
+        account.Role.game_money = 1000;
+        panel.gameObject.SendMessage("OnClickRelive");
+        TestClient.PumpUntil(() => !panel.gameObject.activeSelf);
+        Assert.Equal(900, account.Role.game_money);
+        Play(8000);                                    // 复活满血, 剩下 2 个 Miss
+        Assert.True(CommonUIInfo.Instance.ResultInfo.IsThroughLevel);
+        Assert.Equal(12, CommonUIInfo.Instance.ResultInfo.NoteResultStat[NoteResult.NR_MISS]);
+    }
 }

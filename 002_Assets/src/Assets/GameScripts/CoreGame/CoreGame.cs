@@ -145,6 +145,11 @@ public abstract class CoreGame : IGame
     // 进行中: 血量耗尽或条件已不能达成则失败, 到歌曲结束时间则结束
     private GameStateType UpdatePlaying(int t)
     {
+        if (m_StatisticInfo.HP <= 0 && m_relive_panel.CanRelive)
+        {
+            ShowRelivePanel();
+            return GameStateType.Playing;
+        }
         if (m_StatisticInfo.HP <= 0 || m_Cond.CanThroughLevel(false) == LevelCondition.CanThrough.No)
             return GameStateType.Over;
         return m_LevelCountTime >= GameInfo.Level.EndTime ? GameStateType.Over : GameStateType.Playing;
@@ -209,6 +214,13 @@ public abstract class CoreGame : IGame
         m_IsPause = true;
         m_Music.Pause();
         m_CameraMng.Pause();
+    }
+
+    // 暂停后继续
+    public void Resume()
+    {
+        m_IsPause = false;
+        m_Music.Play();
     }
 
     public void StopMusic()

@@ -11,5 +11,7 @@ public class CoreGamePausePanelUI : MonoBehaviour
 
     private void OnEnable()
     {
+        _resumeLabel.text = "继续";
+        _retryLabel.text = "重新开始";
     }
 }

@@ -10,5 +10,6 @@ public class GameOverPanel : MonoBehaviour
 
     private void OnEnable()
     {
+        _retryLabel.text = "重新开始";
     }
 }

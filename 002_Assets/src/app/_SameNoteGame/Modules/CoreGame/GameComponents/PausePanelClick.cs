@@ -11,18 +11,22 @@ public class PausePanelClick : MonoBehaviour
 
     public void Init(CoreGamePausePanel pause_panel)
     {
+        m_PausePanel = pause_panel;
     }
 
     public void OnChooseSongClick()
     {
+        m_PausePanel.ChooseSong();
     }
 
     public void OnResumeClick()
     {
+        m_PausePanel.Resume();
     }
 
     public void OnRestartClick()
     {
+        m_PausePanel.RestartLevel();
     }
 
     private void Start()

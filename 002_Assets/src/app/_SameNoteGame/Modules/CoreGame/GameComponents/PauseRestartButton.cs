@@ -6,8 +6,11 @@ public class PauseRestartButton : MonoBehaviour
     {
     }
 
+    // 松开时交给暂停界面
     private void OnPress(bool is_press)
     {
+        if (!is_press)
+            NGUITools.FindInParents<PausePanelClick>(gameObject).OnRestartClick();
     }
 
     private void Start()

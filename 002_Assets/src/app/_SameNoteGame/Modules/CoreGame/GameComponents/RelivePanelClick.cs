@@ -10,13 +10,16 @@ internal class RelivePanelClick : MonoBehaviour
 
     public void init(CoreGameRelivePanel relive_panel)
     {
+        m_relive_panel = relive_panel;
     }
 
     public void OnClickGiveUp()
     {
+        m_relive_panel.OnGiveUp();
     }
 
     public void OnClickRelive()
     {
+        m_relive_panel.OnRelive();
     }
 }
