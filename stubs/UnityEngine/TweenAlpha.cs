@@ -3,4 +3,11 @@ using UnityEngine;
 
 public class TweenAlpha : UITweener
 {
+    // NGUI fades the widgets to alpha over the duration; the plain tween only turns itself on.
+    public static TweenAlpha Begin(GameObject go, float duration, float alpha)
+    {
+        TweenAlpha comp = NGUITools.AddMissingComponent<TweenAlpha>(go);
+        comp.enabled = true;
+        return comp;
+    }
 }

@@ -129,6 +129,20 @@ public abstract class CoreGame : IGame
         AddComponent(new FeverTimeMng(this));
         m_PausePanel = new CoreGamePausePanel(this);
         AddComponent(m_PausePanel);
+        m_is_challenge_mode = GameInfo.be_challenge_player_buffer != null;
+        m_is_world_match = GameInfo.worldMatchInvitedPartnersInfo != null;
+        if (m_is_replay_mode)
+            AddComponent(m_ReplayPausePanel = new CoreGameReplayPausePanel(this));
+        if (m_is_challenge_mode)
+        {
+            AddComponent(m_ChallengePausePanel = new CoreGameChallengePausePanel(this));
+            AddComponent(m_PuppetMng = new PuppetMng(this));
+        }
+        if (m_is_world_match)
+        {
+            AddComponent(m_WorldMatchPausePanel = new WorldMatchPausePanel(this));
+            AddComponent(m_invite_module = new CoreGameInvite(this));
+        }
         m_relive_panel = new CoreGameRelivePanel(this);
         AddComponent(m_relive_panel);
         m_charm_panel = new CoreGameCharmPanel(this);
@@ -206,7 +220,14 @@ public abstract class CoreGame : IGame
     public virtual void ShowPausePanel()
     {
         Pause();
-        m_PausePanel.ShowPanel();
+        if (m_ReplayPausePanel != null)
+            m_ReplayPausePanel.ShowPanel();
+        else if (m_ChallengePausePanel != null)
+            m_ChallengePausePanel.ShowPanel();
+        else if (m_WorldMatchPausePanel != null)
+            m_WorldMatchPausePanel.ShowPanel();
+        else
+            m_PausePanel.ShowPanel();
     }
 
     public virtual void Pause()

@@ -10,25 +10,39 @@ public class PuppetActor
 
     public PuppetActor(AvatarInfo avatar, CoreGame game)
     {
+        m_game = game;
+        m_Actor = new GameObject("puppet").AddComponent<TianTianActor>();
+        m_Actor.SetAvatar(avatar);
+        m_results = new List<DummyPlayerOp>();
     }
 
     public void Release()
     {
+        m_Actor.Release();
+        Object.Destroy(m_Actor.gameObject);
     }
 
     public void SetResult(List<DummyPlayerOp> results)
     {
+        m_results = results;
     }
 
     public void Update(int dtms, int timeStamp = 0)
     {
+        while (m_results.Count > 0 && m_results[0].time <= timeStamp)
+        {
+            showHeadPandingEffect(m_results[0]);
+            m_results.RemoveAt(0);
+        }
     }
 
     public void LateUpdate(int dtms, int timeStamp = 0)
     {
+        m_Actor.UpdateTianTianActor(timeStamp / 1000f, dtms / 1000f);
     }
 
     private void showHeadPandingEffect(DummyPlayerOp dummy_op)
     {
+        m_game.UIMng.TrusteeshipEffect(new EffectObject(), CoreGameUIMng.EffectWrapper.ReturnType.Panding, dummy_op.result.ToString());
     }
 }

@@ -8,13 +8,17 @@ public class TeachGameTeachPanelClick : MonoBehaviour
 
     public void init(TeachGameTeachPanel teach_panel)
     {
+        m_teach_panel = teach_panel;
     }
 
     private void OnPress(bool isPressed)
     {
+        if (!isPressed)
+            m_teach_panel.OnClick();
     }
 
     public void setTips(string tips)
     {
+        m_ui_tips.text = tips;
     }
 }

@@ -12,25 +12,50 @@ public class WorldMatchPausePanel : CoreGameComponent
 
     public WorldMatchPausePanel(CoreGame game)
     {
+        m_game = game;
+        _ChallengePauseClick = NGUITools.AddChild(game.UIRoot, (GameObject)Resources.Load("UI/CoreGame/WorldMatchPausePanelClick")).GetComponent<WorldMatchPausePanelClick>();
+        _ChallengePauseClick.Init(this);
+        _ChallengePauseClick.gameObject.SetActive(false);
+        mResumeEffect = new EffectObject();
+        m_Length = CoreGamePausePanel.RESUME_EFFECT_TIME;
     }
 
     public override void UpdateComponent(int dtms, int timeStamp = 0)
     {
+        if (!m_BeginCount)
+            return;
+        m_TimeCount += dtms;
+        if (m_TimeCount >= m_Length)
+        {
+            m_BeginCount = false;
+            mResumeEffect.Visible = false;
+        }
     }
 
     public void ShowPanel()
     {
+        _ChallengePauseClick.gameObject.SetActive(true);
     }
 
     public void ResumeChallenge()
     {
+        _ChallengePauseClick.gameObject.SetActive(false);
+        m_BeginCount = true;
+        m_TimeCount = 0;
+        mResumeEffect.Visible = true;
+        m_game.Resume();
     }
 
     public void ExitChallenge()
     {
+        SendUsedItemsToServer();
+        _ChallengePauseClick.gameObject.SetActive(false);
+        SwitchStateHelper.SwitchState(MainStateManager.State.WorldMatch, null);
     }
 
     private void SendUsedItemsToServer()
     {
+        m_game.FillGameResult();
+        CallCenter.Instance.GetModule<IAdventure>().SendUsedItem(CommonUIInfo.Instance.ResultInfo.UsedEffectItem);
     }
 }

@@ -6,13 +6,16 @@ public class WorldMatchPausePanelClick : MonoBehaviour
 
     public void Init(WorldMatchPausePanel p)
     {
+        _PanelComp = p;
     }
 
     private void OnResumeWorldMatch()
     {
+        _PanelComp.ResumeChallenge();
     }
 
     private void OnExitWorldMatch()
     {
+        _PanelComp.ExitChallenge();
     }
 }

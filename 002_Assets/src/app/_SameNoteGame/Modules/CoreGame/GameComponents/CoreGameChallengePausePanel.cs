@@ -7,28 +7,54 @@ public class CoreGameChallengePausePanel : CoreGameComponent
     private int m_TimeCount;
     private int m_Length;
     private bool m_BeginCount;
+    private GameObject m_panel;
 
     public CoreGameChallengePausePanel(CoreGame game)
     {
+        m_game = game;
+        m_panel = NGUITools.AddChild(m_game.UIRoot, (GameObject)Resources.Load("UI/CoreGame/ReplayPausePanelClick"));
+        m_panel.GetComponent<ReplayPausePanelClick>().init(this);
+        m_panel.SetActive(false);
+        mResumeEffect = new EffectObject();
+        m_Length = CoreGamePausePanel.RESUME_EFFECT_TIME;
     }
 
     public void ExitChallenge()
     {
+        SendUsedItemsToServer();
+        m_panel.SetActive(false);
+        SwitchStateHelper.SwitchState(MainStateManager.State.Lobby, null);
     }
 
     public void ResumeChallenge()
     {
+        m_panel.SetActive(false);
+        m_BeginCount = true;
+        m_TimeCount = 0;
+        mResumeEffect.Visible = true;
+        m_game.Resume();
     }
 
     private void SendUsedItemsToServer()
     {
+        m_game.FillGameResult();
+        CallCenter.Instance.GetModule<IAdventure>().SendUsedItem(CommonUIInfo.Instance.ResultInfo.UsedEffectItem);
     }
 
     public void ShowPanel()
     {
+        m_panel.SetActive(true);
     }
 
     public override void UpdateComponent(int dtms, int timeStamp = 0)
     {
+        if (!m_BeginCount)
+            return;
+        m_TimeCount += dtms;
+        if (m_TimeCount >= m_Length)
+        {
+            m_BeginCount = false;
+            mResumeEffect.Visible = false;
+        }
     }
 }

@@ -21,18 +21,47 @@ public class CoreGamePropShowPanel : MonoBehaviour
 
     public void BeginShowPropPanelAni()
     {
+        for (int i = 0; i < propItems.Length; i++)
+        {
+            currentShowItem = propItems[i];
+            currentShowItem.ShowWithAlpha(alphaTime);
+            currentShowItem.ShowEndTweenPos(aniEndTime + delayTime * i);
+        }
+        LastItemHasShow();
     }
 
     private void GetPropInfoCallBack(CallCenter.ResultType result, int errorCode, List<PropInfo> propsInfo)
     {
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+            return;
+        propItems = new CoreGamePropShowAniItem[currentShowTypes.Count];
+        for (int i = 0; i < propItems.Length; i++)
+        {
+            PropInfo prop = propsInfo.Find(p => p.EffectData != null && p.EffectData.Type == (int)currentShowTypes[i]);
+            propItems[i] = NGUITools.AddChild(gameObject, (GameObject)Resources.Load("UI/CoreGame/CoreGamePropShowAniItem")).GetComponent<CoreGamePropShowAniItem>();
+            propItems[i].SetData(currentShowTypes[i], prop != null ? prop.Description : "");
+        }
+        BeginShowPropPanelAni();
     }
 
     public void InitData(List<InGameEffectData> data)
     {
+        mData = data;
+        mPanel = NGUITools.AddMissingComponent<UIPanel>(gameObject);
+        currentShowTypes = new List<InGameEffectType>();
+        foreach (InGameEffectData d in data)
+        {
+            if (!currentShowTypes.Contains((InGameEffectType)d.Type))
+                currentShowTypes.Add((InGameEffectType)d.Type);
+        }
+        types = currentShowTypes.ToArray();
+        CallCenter.Instance.GetModule<IProp>().GetPropsInfo(GetPropInfoCallBack, null);
     }
 
     private void LastItemHasShow()
     {
+        if (animationEndCallHandler != null)
+            animationEndCallHandler();
     }
 
     public delegate void AnimationEndCallHandler();

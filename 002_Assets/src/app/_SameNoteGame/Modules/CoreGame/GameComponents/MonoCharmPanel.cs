@@ -23,9 +23,11 @@ public class MonoCharmPanel : MonoBehaviour
 
     public void init(CoreGameCharmPanel charm_panel)
     {
+        m_charm_panel = charm_panel;
     }
 
     public void NotifyTweenEnd()
     {
+        m_charm_panel.TweenEnd();
     }
 }
