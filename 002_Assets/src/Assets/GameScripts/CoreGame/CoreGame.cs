@@ -92,6 +92,7 @@ public abstract class CoreGame : IGame
     public CoreGameStageMng StageMng { get { return m_StageMng; } }
     public CoreGameSoundEffectMng SoundMng { get { return m_SoundMng; } }
     public InGameEffectMng EffectMng { get { return m_EffectMng; } }
+    public CoreGameNoteManager NoteMng { get { return m_NoteMng; } }
 
     protected abstract CoreGameCameraMng CreateCameraMng();
     protected abstract CoreGameNoteManager CreateNoteMng();
@@ -100,11 +101,16 @@ public abstract class CoreGame : IGame
         foreach (CoreGameComponent comp in m_components)
             comp.Release();
         m_components.Clear();
+        m_record_player.clearRefGameRes();
     }
 
     // 建一局的各部件: 摄像机, 音符, 音乐, 舞台, 界面, 声音, 道具, fever, 统计, 过关条件
     public virtual void Init()
     {
+        m_is_replay_mode = !string.IsNullOrEmpty(GameInfo.record_file_name);
+        m_record_player = new RecordPlayer();
+        m_record_player.init(this, !m_is_replay_mode);
+        CommonUIInfo.Instance.record_player = m_record_player;
         m_CameraMng = CreateCameraMng();
         AddComponent(m_CameraMng);
         m_NoteMng = CreateNoteMng();
@@ -123,6 +129,20 @@ public abstract class CoreGame : IGame
         AddComponent(new FeverTimeMng(this));
         m_PausePanel = new CoreGamePausePanel(this);
         AddComponent(m_PausePanel);
+        m_is_challenge_mode = GameInfo.be_challenge_player_buffer != null;
+        m_is_world_match = GameInfo.worldMatchInvitedPartnersInfo != null;
+        if (m_is_replay_mode)
+            AddComponent(m_ReplayPausePanel = new CoreGameReplayPausePanel(this));
+        if (m_is_challenge_mode)
+        {
+            AddComponent(m_ChallengePausePanel = new CoreGameChallengePausePanel(this));
+            AddComponent(m_PuppetMng = new PuppetMng(this));
+        }
+        if (m_is_world_match)
+        {
+            AddComponent(m_WorldMatchPausePanel = new WorldMatchPausePanel(this));
+            AddComponent(m_invite_module = new CoreGameInvite(this));
+        }
         m_relive_panel = new CoreGameRelivePanel(this);
         AddComponent(m_relive_panel);
         m_charm_panel = new CoreGameCharmPanel(this);
@@ -139,6 +159,11 @@ public abstract class CoreGame : IGame
     // 进行中: 血量耗尽或条件已不能达成则失败, 到歌曲结束时间则结束
     private GameStateType UpdatePlaying(int t)
     {
+        if (m_StatisticInfo.HP <= 0 && m_relive_panel.CanRelive)
+        {
+            ShowRelivePanel();
+            return GameStateType.Playing;
+        }
         if (m_StatisticInfo.HP <= 0 || m_Cond.CanThroughLevel(false) == LevelCondition.CanThrough.No)
             return GameStateType.Over;
         return m_LevelCountTime >= GameInfo.Level.EndTime ? GameStateType.Over : GameStateType.Playing;
@@ -175,6 +200,7 @@ public abstract class CoreGame : IGame
         m_Music.Update();
         int dtms = m_Music.CurTime - m_LevelCountTime;
         m_LevelCountTime = m_Music.CurTime;
+        m_record_player.update(m_LevelCountTime);
         foreach (CoreGameComponent comp in m_components)
             comp.UpdateComponent(dtms, m_LevelCountTime);
         m_MainProcedure.Update(dtms);
@@ -194,7 +220,14 @@ public abstract class CoreGame : IGame
     public virtual void ShowPausePanel()
     {
         Pause();
-        m_PausePanel.ShowPanel();
+        if (m_ReplayPausePanel != null)
+            m_ReplayPausePanel.ShowPanel();
+        else if (m_ChallengePausePanel != null)
+            m_ChallengePausePanel.ShowPanel();
+        else if (m_WorldMatchPausePanel != null)
+            m_WorldMatchPausePanel.ShowPanel();
+        else
+            m_PausePanel.ShowPanel();
     }
 
     public virtual void Pause()
@@ -202,6 +235,13 @@ public abstract class CoreGame : IGame
         m_IsPause = true;
         m_Music.Pause();
         m_CameraMng.Pause();
+    }
+
+    // 暂停后继续
+    public void Resume()
+    {
+        m_IsPause = false;
+        m_Music.Play();
     }
 
     public void StopMusic()
@@ -319,6 +359,7 @@ public abstract class CoreGame : IGame
     public void handleSpecialOp(SpecialOpType type, int param)
     {
         WriteDebugLine("special op " + type + " " + param);
+        m_record_player.handleSpecialOpEvent(type, param);
     }
 
     protected void setConditionTextColor(LevelCondition.CanThrough res)
