@@ -204,8 +204,12 @@ public class WorldMatchResult : MonoBehaviour
 
     private void OnClickSaveVideo()
     {
-        if (CommonUIInfo.Instance.record_player != null)
+        RecordPlayer record = CommonUIInfo.Instance.record_player;
+        if (record != null)
+        {
+            record.saveRecord(System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".rcd");
             MessageBox.Alert("", "录像已保存, 现在观看吗?", SaveVideoSucceedClickOK, null, SaveVideoSucceedClickCancel, null);
+        }
         else
             MessageBox.Alert("", "录像保存失败", SaveVideoFailedClickOK, null);
     }

@@ -132,6 +132,16 @@ public class GameLogic : MonoBehaviour
         CommonUIInfo.Instance.GameResult = gameResult;
         CommonUIInfo.Instance.LevelUpUIdata = gameResult.level_up_data;
         DataManager.Instance.CharInfo.game_money = gameResult.refresh_gold;
+        // 结果随录像一起保存
+        RecordPlayer record = CommonUIInfo.Instance.record_player;
+        record.IsGoGift = gameResult.IsGoGift;
+        record.ResultIsComplete = gameResult.IsAdventureComplete;
+        record.IsNewRecord = gameResult.IsNewRecord;
+        record.WeekRank = gameResult.WeekRank;
+        record.TotalScore = gameResult.TotalScore;
+        record.FriendPoint = gameResult.FriendPoint;
+        record.Gold = gameResult.Gold;
+        record.Exp = gameResult.Exp;
     }
 
     void LateUpdate()
