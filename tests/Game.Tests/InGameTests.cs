@@ -102,6 +102,8 @@ public class InGameTests : IDisposable
         Assert.Equal(9, result.NoteResultStat[NoteResult.NR_MISS]);
         Assert.Equal(3 * 50, result.SongScore);
         Assert.Single(result.UsedEffectItem);
+        TestClient.PumpUntil(() => mScene.GetComponentsInChildren<CoreGamePropShowAniItem>(true).Length == 1);
+        Assert.Equal("prop_" + (int)InGameEffectType.NoteResultMissToGreat, mScene.GetComponentsInChildren<CoreGamePropShowAniItem>(true)[0].propSpr.spriteName);
     }
 
     [Fact]

@@ -126,6 +126,8 @@ public abstract class CoreGame : IGame
         m_EffectMng = new InGameEffectMng(this);
         AddComponent(m_EffectMng);
         m_EffectMng.Init();
+        if (GameInfo.PlayerEquippedItems != null && GameInfo.PlayerEquippedItems.Count > 0)
+            NGUITools.AddChild(UIRoot, (GameObject)Resources.Load("UI/CoreGame/CoreGamePropShowPanel")).GetComponent<CoreGamePropShowPanel>().InitData(GameInfo.PlayerEquippedItems);
         AddComponent(new FeverTimeMng(this));
         m_PausePanel = new CoreGamePausePanel(this);
         AddComponent(m_PausePanel);
