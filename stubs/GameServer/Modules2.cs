@@ -336,7 +336,7 @@ public partial class GameServer
             Item item = s.Account.RareClothes.Find(i => i.type_id == req.id);
             if (item == null)
                 return new ReplyAllPromoteInfo { nRet = ERROR_NOT_FOUND };
-            return new ReplyAllPromoteInfo { item = item, item_template = new ItemTemplate { type_id = item.type_id }, item_star_info_list = new List<ItemStarInfo>() };
+            return new ReplyAllPromoteInfo { item = item, item_template = new ItemTemplate { type_id = item.type_id }, item_star_info_list = StarInfo(item.type_id) };
         });
         // 升级: 每级花 level_price 金币
         On<RequestPromoteBptLevel>(delegate(Session s, RequestPromoteBptLevel req)
@@ -394,6 +394,7 @@ public partial class GameServer
             return r;
         });
         RegisterDailyActivity();
+        RegisterRareStars();
     }
 
     private void RegisterAdventure()
