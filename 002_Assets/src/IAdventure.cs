@@ -224,6 +224,21 @@ public delegate void GameResultReply(CallCenter.ResultType result, ReplyGameResu
 
 public delegate void ChaFrdSelectedSongResultReply(CallCenter.ResultType result, CEventChaFrdSelectedSongPreCheckResult reply);
 
+// 经服务器分享给某个好友的内容
 public class msdk_share_content_to_server
 {
+    [BaseUtil.ProtoBuf(Index = 1)]
+    public long player_id;
+    [BaseUtil.ProtoBuf(Index = 2)]
+    public string title;
+    [BaseUtil.ProtoBuf(Index = 3)]
+    public string tag;
+    [BaseUtil.ProtoBuf(Index = 4)]
+    public string desc;
+    [BaseUtil.ProtoBuf(Index = 5)]
+    public string image_url;
+    [BaseUtil.ProtoBuf(Index = 6)]
+    public int act;
+    [BaseUtil.ProtoBuf(Index = 7)]
+    public string message_ext;
 }

@@ -526,5 +526,6 @@ public partial class GameServer
             return new ReplyAddInvitePartnerResult();
         });
         On<RequestDelInvitePartner>((s, req) => new ReplyDelInvitePartnerResult { nRet = s.Account.Partners.Remove(req.accid) ? 0 : ERROR_NOT_FOUND });
+        RegisterShare();
     }
 }

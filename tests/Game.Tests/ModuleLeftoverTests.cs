@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
+using UnityEngine;
 using Xunit;
 
 // 模块和服务器替身剩下的修正: 传说服装升星, 冒险模块的分享和上传
@@ -59,5 +60,54 @@ public class ModuleLeftoverTests : IDisposable
         Assert.Equal(2, star);
         Assert.Equal(diamond - next.GetProperty("accelerate_price").GetInt32(), DataManager.Instance.CharInfo.diamond);
         Assert.Equal(2, mServer.FindAccount(DataManager.Instance.UserInfo.AccountID).RareClothes[0].star);
+    }
+
+    [Fact]
+    public void ShareToOneFriendReachesTheServerAndNamesTheFriend()
+    {
+        JsonElement npc = mServer.Data.GetProperty("social").GetProperty("npcs")[0];
+        ShareSrc share = new GameObject("share").AddComponent<ShareSrc>();
+        int ret = -2;
+        string msg = null;
+        object param = null;
+        share.ShareMessageToSomeOne(npc.GetProperty("accid").GetInt64(), "Star Dress", "TAG_CARD", "I got it!", "", 0, delegate(CallCenter.ResultType res, int r, string m, object p)
+        {
+            ret = r;
+            msg = m;
+            param = p;
+        });
+        TestClient.PumpUntil(() => ret != -2);
+        Assert.Equal(0, ret);
+        Assert.Equal(npc.GetProperty("nick").GetString(), msg);
+        Assert.Equal(npc.GetProperty("accid").GetInt64(), param);
+
+        ret = -2;
+        share.ShareMessageToSomeOne(1, "Star Dress", "TAG_CARD", "I got it!", "", 0, (res, r, m, p) => ret = r);
+        TestClient.PumpUntil(() => ret != -2);
+        Assert.Equal(GameServer.ERROR_NOT_FOUND, ret);
+    }
+
+    [Fact]
+    public void FileIsUploadedInPartsAndGetsItsAddressWhenWhole()
+    {
+        IAdventure adventure = CallCenter.Instance.GetModule<IAdventure>();
+        int received = -1;
+        string address = null;
+        OnUploadFileCallback done = delegate(CallCenter.ResultType res, int ret, int size, string msg, object p)
+        {
+            received = size;
+            address = msg;
+        };
+        adventure.UploadFile(0, 5, new byte[] { 1, 2, 3 }, done, null);
+        TestClient.PumpUntil(() => received != -1);
+        Assert.Equal(3, received);
+        Assert.Null(address);
+
+        received = -1;
+        adventure.UploadFile(3, 5, new byte[] { 4, 5 }, done, null);
+        TestClient.PumpUntil(() => received != -1);
+        Assert.Equal(5, received);
+        Assert.NotNull(address);
+        Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, mServer.FindAccount(DataManager.Instance.UserInfo.AccountID).Upload.ToArray());
     }
 }

@@ -130,6 +130,11 @@ public class MessageRegister
 		{ typeof(RequestUnreadMsgNum), MessageDef.Request_GetUnreadMiniMsgNum },
 		{ typeof(TencentGameEndDataMsg), MessageDef.TencentEndDataSend },
 		{ typeof(TencentGameStartDataMsg), MessageDef.TencentStartDataSend },
+		// 经服务器的 MSDK 请求, 号在 MSDKMessageDef
+		{ typeof(RequestShareToOneFriend), (MessageDef)MSDKMessageDef.RequestShareToOneFriend },
+		{ typeof(ReplyShareToOneFriend), (MessageDef)MSDKMessageDef.RequestShareToOneFriendReply },
+		{ typeof(RequestUploadFile), (MessageDef)MSDKMessageDef.RequestUploadFile },
+		{ typeof(ReplyUploadFile), (MessageDef)MSDKMessageDef.RequestUploadFileReply },
 	};
 
 	public static void RegisterEvents()

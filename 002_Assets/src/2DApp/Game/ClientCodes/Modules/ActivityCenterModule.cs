@@ -340,10 +340,18 @@ public partial class AdventureModule : GameModule, IAdventure
      */
     public void ShareToOne(msdk_share_content_to_server shareData, OnShareToOneCallback callback, object param)
     {
+        RequestShareToOneFriend req = new RequestShareToOneFriend();
+        req.content = shareData;
+        CallCenter.Instance.SendRequest(req, SharedToOne, new object[] { callback, param });
     }
 
     private void SharedToOne(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        ReplyShareToOneFriend reply = msg as ReplyShareToOneFriend;
+        OnShareToOneCallback callback = (OnShareToOneCallback)args[0];
+        if (callback != null)
+            callback(res, reply != null ? reply.nRet : -1, reply != null ? reply.msg : null, args[1]);
     }
 
     /* @anchor UploadFile
@@ -351,10 +359,24 @@ public partial class AdventureModule : GameModule, IAdventure
      */
     public void UploadFile(int offeset, int total, byte[] uploadFile, OnUploadFileCallback callback, object param)
     {
+        RequestUploadFile req = new RequestUploadFile();
+        req.offset = offeset;
+        req.total = total;
+        req.data = uploadFile;
+        CallCenter.Instance.SendRequest(req, UploadFile, new object[] { callback, param });
     }
 
     private void UploadFile(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
+        object[] args = (object[])param;
+        ReplyUploadFile reply = msg as ReplyUploadFile;
+        OnUploadFileCallback callback = (OnUploadFileCallback)args[0];
+        if (callback == null)
+            return;
+        if (reply == null)
+            callback(res, -1, 0, null, args[1]);
+        else
+            callback(res, reply.nRet, reply.recive_size, reply.msg, args[1]);
     }
 
     private List<MainStageDesc> RankInfos = null;

@@ -30,12 +30,33 @@ public class RareBptData
     public ItemTemplate ItemInfo;
     public bool isMaxLevel;
 
+    // 普通服装: 按品阶和品阶等级升级
     public void FillNormalClothData(Item item, ItemTemplate template)
     {
+        id = item.type_id;
+        haveCommodity = item.haveCommodity;
+        isNextCoupleClothEffUp = item.isNextCoupleClothEffUp;
+        isLastForever = item.is_forever;
+        rank = (ItemRank)item.rank;
+        cur_bpt_level = item.rank_level;
+        name = template.name;
+        icon_url = template.icon_file;
+        body_part_list = template.body_part_list;
+        ItemInfo = template;
+        cur_max_level = template.curr_rank_max_level;
     }
 
+    // 下一级的花费和介绍; 没有下一级时为满级
     public void FillNormalClothNextLevelData(ItemTemplate template)
     {
+        ItemLevelInfo next = template.next_level_info != null ? template.next_level_info.Find(l => l.level == cur_bpt_level + 1) : null;
+        isMaxLevel = next == null;
+        can_grow_up = next != null;
+        if (next == null)
+            return;
+        operation_currency_type = (CurrencyType)next.level_up_price_type;
+        operation_consume = next.level_up_price;
+        attributes = next.introduction;
     }
 }
 

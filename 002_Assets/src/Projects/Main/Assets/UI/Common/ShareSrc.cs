@@ -180,7 +180,15 @@ public class ShareSrc : MonoBehaviour
 		mShareToOneCallback = callback;
 		mShareTag = tag;
 		mShareDesc = desc;
-		CallCenter.Instance.GetModule<IAdventure>().ShareToOne(new msdk_share_content_to_server(), SharedToOne, playerId);
+		msdk_share_content_to_server content = new msdk_share_content_to_server();
+		content.player_id = playerId;
+		content.title = title;
+		content.tag = tag;
+		content.desc = desc;
+		content.image_url = imageUrl;
+		content.act = act;
+		content.message_ext = messageExt;
+		CallCenter.Instance.GetModule<IAdventure>().ShareToOne(content, SharedToOne, playerId);
 	}
 
     private void SharedToOne(CallCenter.ResultType res, int ret, string msg, System.Object param)
