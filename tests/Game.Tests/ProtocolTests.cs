@@ -61,87 +61,56 @@ public class ProtocolTests
         }
     }
 
-    public enum Kind
+    // 与 CallCenter 收到回复时相同: 按消息号取类, 再解码
+    static object Decode(object msg)
     {
-        A = 1,
-        B = 7,
-    }
-
-    public class Inner
-    {
-        [ProtoBuf(Index = 1)]
-        public string name;
-        [ProtoBuf(Index = 2)]
-        public List<int> values;
-    }
-
-    public class AllKinds
-    {
-        [ProtoBuf(Index = 1)]
-        public int i;
-        [ProtoBuf(Index = 2)]
-        public long l;
-        [ProtoBuf(Index = 3)]
-        public bool b;
-        [ProtoBuf(Index = 4)]
-        public float f;
-        [ProtoBuf(Index = 5)]
-        public string s;
-        [ProtoBuf(Index = 6)]
-        public byte[] bytes;
-        [ProtoBuf(Index = 7)]
-        public time_t t;
-        [ProtoBuf(Index = 8)]
-        public Kind e;
-        [ProtoBuf(Index = 9)]
-        public Inner inner;
-        [ProtoBuf(Index = 10)]
-        public List<Inner> inners = new List<Inner> { new Inner() };
-        [ProtoBuf(Index = 11)]
-        public List<List<int>> nested;
-        [ProtoBuf(Index = 12)]
-        public Dictionary<long, Inner> map;
-        [ProtoBuf(Index = 0x10)]
-        public List<string> strings;
+        int id = MessageRegister.GetId(msg.GetType());
+        return ProtoBufSerializer.Deserialize(MessageRegister.GetMessageType(id), ProtoBufSerializer.Serialize(msg));
     }
 
     [Fact]
-    public void EncoderRoundTripsEveryFieldKind()
+    public void MessagesRoundTripEveryFieldKind()
     {
-        AllKinds msg = new AllKinds
-        {
-            i = -5,
-            l = 1L << 40,
-            b = true,
-            f = 2.5f,
-            s = "舞蹈",
-            bytes = new byte[] { 0, 255, 7 },
-            t = new time_t(3600),
-            e = Kind.B,
-            inner = new Inner { name = "x", values = new List<int> { 1, -2 } },
-            inners = new List<Inner> { new Inner { name = "a" }, new Inner { name = "b" } },
-            nested = new List<List<int>> { new List<int> { 1, 2 }, new List<int>(), new List<int> { 3 } },
-            map = new Dictionary<long, Inner> { { 9, new Inner { name = "nine" } }, { -1, new Inner() } },
-            strings = new List<string> { "", "z" },
-        };
-        AllKinds back = ProtoBufSerializer.Deserialize<AllKinds>(ProtoBufSerializer.Serialize(msg));
+        MessageRegister.RegisterEvents();
+        ReplyWorldMatchPairingResult pairing = new ReplyWorldMatchPairingResult();
+        pairing.Result = -5;
+        pairing.RivalName = "舞蹈";
+        pairing.RivalAccId = 1L << 40;
+        pairing.RivalPartnersHeadImageURL = new List<string> { "", "z" };
+        pairing.RivalPartnersAccId = new List<long> { 9, -1 };
+        pairing.PlayerAvartar = new AvatarInfo();
+        pairing.PlayerAvartar.BodyPartInfo = new List<int> { 1, -2 };
+        pairing.PlayerAvartar.item_info.Add(new ItemTemplate { name = "a" });
+        pairing.PlayerAvartar.item_info.Add(new ItemTemplate { name = "b" });
+        pairing.PlayerAvartar.AvatarItemInfoMap[9] = new AvatarItemInfo { level = 3 };
+        pairing.PlayerAvartar.AvatarItemInfoMap[-1] = new AvatarItemInfo();
+        ReplyWorldMatchPairingResult back = (ReplyWorldMatchPairingResult)Decode(pairing);
+        Assert.Equal(-5, back.Result);
+        Assert.Equal("舞蹈", back.RivalName);
+        Assert.Equal(1L << 40, back.RivalAccId);
+        Assert.Equal(new List<string> { "", "z" }, back.RivalPartnersHeadImageURL);
+        Assert.Equal(new List<long> { 9, -1 }, back.RivalPartnersAccId);
+        Assert.Equal(new List<int> { 1, -2 }, back.PlayerAvartar.BodyPartInfo);
+        Assert.Equal(new[] { "a", "b" }, back.PlayerAvartar.item_info.ConvertAll(t => t.name));
+        Assert.Equal(3, back.PlayerAvartar.AvatarItemInfoMap[9].level);
+        Assert.True(back.PlayerAvartar.AvatarItemInfoMap.ContainsKey(-1));
+        Assert.Null(back.RivalAvatar);
 
-        Assert.Equal(-5, back.i);
-        Assert.Equal(1L << 40, back.l);
-        Assert.True(back.b);
-        Assert.Equal(2.5f, back.f);
-        Assert.Equal("舞蹈", back.s);
-        Assert.Equal(new byte[] { 0, 255, 7 }, back.bytes);
-        Assert.Equal(3600, back.t.ToSeconds());
-        Assert.Equal(Kind.B, back.e);
-        Assert.Equal(new List<int> { 1, -2 }, back.inner.values);
-        Assert.Equal(new[] { "a", "b" }, back.inners.ConvertAll(x => x.name));
-        Assert.Equal(3, back.nested.Count);
-        Assert.Equal(new List<int> { 3 }, back.nested[2]);
-        Assert.Empty(back.nested[1]);
-        Assert.Equal("nine", back.map[9].name);
-        Assert.True(back.map.ContainsKey(-1));
-        Assert.Equal(new List<string> { "", "z" }, back.strings);
+        ReplyPromoteBptLevel promote = new ReplyPromoteBptLevel();
+        promote.is_max_rank_level = true;
+        promote.item = new Item { is_forever = true, promote_time = new time_t(3600) };
+        ReplyPromoteBptLevel promoteBack = (ReplyPromoteBptLevel)Decode(promote);
+        Assert.True(promoteBack.is_max_rank_level);
+        Assert.True(promoteBack.item.is_forever);
+        Assert.Equal(3600, promoteBack.item.promote_time.ToSeconds());
+
+        ReplyCardInfoResult card = new ReplyCardInfoResult { cardInfo = new UserInfoData() };
+        card.cardInfo.level = 2.5f;
+        Assert.Equal(2.5f, ((ReplyCardInfoResult)Decode(card)).cardInfo.level);
+        ReplyQurryWeddingInfo wedding = new ReplyQurryWeddingInfo { state = (WeddingState)7 };
+        Assert.Equal((WeddingState)7, ((ReplyQurryWeddingInfo)Decode(wedding)).state);
+        TssAntiDataToServer anti = new TssAntiDataToServer { anti_data = new byte[] { 0, 255, 7 } };
+        Assert.Equal(new byte[] { 0, 255, 7 }, ((TssAntiDataToServer)Decode(anti)).anti_data);
     }
 
     // 每个消息类 (测试用的 Test 命名空间除外) 都登记了自己的消息号

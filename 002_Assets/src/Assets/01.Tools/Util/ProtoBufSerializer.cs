@@ -53,11 +53,6 @@ namespace BaseUtil
             return ms.ToArray();
         }
 
-        public static T Deserialize<T>(byte[] data)
-        {
-            return (T)Deserialize(typeof(T), data);
-        }
-
         public static object Deserialize(Type type, byte[] data)
         {
             return ReadMessage(type, data, 0, data.Length);
@@ -289,7 +284,7 @@ namespace BaseUtil
                 case WT_VARINT: ReadVarint(data, ref pos); break;
                 case WT_FIXED64: pos += 8; break;
                 case WT_FIXED32: pos += 4; break;
-                case WT_LENGTH: pos += (int)ReadVarint(data, ref pos); break;
+                case WT_LENGTH: int len = (int)ReadVarint(data, ref pos); pos += len; break;
                 default: throw new InvalidDataException("unknown wire type " + wt);
             }
         }
