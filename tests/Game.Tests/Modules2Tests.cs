@@ -60,8 +60,8 @@ public class Modules2Tests : IDisposable
     public void BuyPropTakesGoldAndShowsInNextList()
     {
         IProp prop = CallCenter.Instance.GetModule<IProp>();
-        int err = -1, amount = -1;
-        prop.BuyProp(1, (res, e, id, n, item) => { err = e; amount = n; }, null);
+        int err = -1;
+        prop.BuyProp(1, (res, e, id, n, item) => err = e, null);
         TestClient.PumpUntil(() => err != -1);
         Assert.Equal(0, err);
 
@@ -74,7 +74,11 @@ public class Modules2Tests : IDisposable
         // 1000 - 300 金币, 不够买 5000 的道具: 回调收到回复的错误码
         CallCenter.ResultType result = CallCenter.ResultType.TIMEOUT;
         err = -1;
-        prop.BuyProp(2, (res, e, id, n, item) => { result = res; err = e; }, null);
+        prop.BuyProp(2, delegate(CallCenter.ResultType res, int e, int id, int n, ItemResult item)
+        {
+            result = res;
+            err = e;
+        }, null);
         TestClient.PumpUntil(() => err != -1);
         Assert.Equal(CallCenter.ResultType.SUCCEED, result);
         Assert.Equal(GameServer.ERROR_NOT_ENOUGH_GOLD, err);
@@ -122,8 +126,13 @@ public class Modules2Tests : IDisposable
         RareBptData cloth = (RareBptData)rare.RareBptList[0];
         Assert.Equal("Phoenix dress", cloth.name);
 
-        int level = 0, error = -1;
-        rare.RequestPromoteBptLevel(cloth.id, 3, (res, err, cur, list, p) => { error = err; level = cur; }, null);
+        int level = 0;
+        int error = -1;
+        rare.RequestPromoteBptLevel(cloth.id, 3, delegate(CallCenter.ResultType res, int err, int cur, List<RareBptData> list, object p)
+        {
+            error = err;
+            level = cur;
+        }, null);
         TestClient.PumpUntil(() => error != -1);
         Assert.Equal(0, error);
         Assert.Equal(3, level);
