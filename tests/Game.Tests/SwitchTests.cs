@@ -84,8 +84,8 @@ public class SwitchTests : IDisposable
         CallCenter.Instance.SendRequest(new Test.IncorrectMessage(MessageDef.Request_MobileLogout), (res, msg, p) => { }, null);
         report.Invoke(null, new object[] { CallCenter.ResultType.TIMEOUT, 0 });
         Assert.Null(result);
+        // 处理完后报告给这次切换的回调
         TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
-        report.Invoke(null, new object[] { CallCenter.ResultType.TIMEOUT, 0 });
         Assert.Equal(CallCenter.ResultType.TIMEOUT, result);
     }
 }

@@ -251,7 +251,7 @@ using UnityEngine;
                 else
                 {
                     Debug.LogWarning("Wait for processing complete..");
-                    CallCenter.Instance.Wait(delegate() {  });
+                    CallCenter.Instance.Wait(delegate() { ReportNetResult(result, nRet); });
                     return;
                 }
             }
