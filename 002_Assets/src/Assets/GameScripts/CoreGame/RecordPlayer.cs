@@ -188,7 +188,7 @@ public class RecordPlayer
             game.EventMng.NoteResultEvent += handleNoteEvent;
             return;
         }
-        RecordSaveBuffer buffer = ProtoBufSerializer.Deserialize<RecordSaveBuffer>(System.IO.File.ReadAllBytes(RECORD_PATH + game.GameInfo.record_file_name));
+        RecordSaveBuffer buffer = (RecordSaveBuffer)ProtoBufSerializer.Deserialize(typeof(RecordSaveBuffer), System.IO.File.ReadAllBytes(RECORD_PATH + game.GameInfo.record_file_name));
         game.GameInfo.PlayerEquippedItems = buffer.start_info.player_equipped_items;
         game.GameInfo.CondInfo = new ConditionInfo();
         game.GameInfo.CondInfo.Type = (ConditionType)buffer.start_info.condition_type;
