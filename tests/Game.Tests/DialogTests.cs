@@ -95,6 +95,17 @@ public class DialogTests : IDisposable
             querry.magicLampPlay.gameObject.SendMessage("Update");
         }
         Assert.Equal("[ff9900]Lulu[-] reached level 30!", label.text);
+
+        // 服务器推来的大喇叭排在正在放的这条之后
+        bool sent = false;
+        CallCenter.Instance.GetModule<IBigHorn>().SendHornMessage("Dance with me", (ret, num) => sent = true);
+        TestClient.PumpUntil(() => sent);
+        for (int i = 0; i < 5; i++)
+        {
+            Time.time += 10;
+            querry.magicLampPlay.gameObject.SendMessage("Update");
+        }
+        Assert.Equal(DataManager.Instance.CharInfo.nick + ": Dance with me", label.text);
     }
 
     [Fact]

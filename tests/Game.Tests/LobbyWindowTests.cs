@@ -141,11 +141,10 @@ public class LobbyWindowTests : IDisposable
     public void EmptyHornMessageIsNotSent()
     {
         HornSubWindow horn = EnterHorn();
+        TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
         horn.input.value = "";
         horn.gameObject.SendMessage("OnClickSendButton");
-        int horns = -1;
-        CallCenter.Instance.GetModule<IBigHorn>().GetHornNum((ret, num) => horns = num);
-        TestClient.PumpUntil(() => horns != -1);
-        Assert.Equal(3, horns);
+        // 没有发出请求
+        Assert.False(CallCenter.Instance.IsProcessingRequest);
     }
 }

@@ -153,11 +153,14 @@ public class RankWindowTests : IDisposable
         Assert.DoesNotContain(left, r => r.item_id == 301);
         Assert.False(shop.gameObject.activeSelf);
 
-        // 金戒指金币不够: 被拒, 商店还开着, 服务器没有卖出
+        // 金戒指金币不够: 被拒并提示, 商店还开着, 服务器没有卖出
+        MessageBox box = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("MessageBox"))).GetComponent<MessageBox>();
         left = null;
         shop.Init(1, rings, null, true);
         shop.gameObject.SendMessage("OnClickConfirm", rings[0]);
         TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
+        shop.gameObject.SendMessage("Update");
+        Assert.Equal("金币不足，去买一些吗？", box.sigleLabel.text);
         Assert.Null(left);
         Assert.True(shop.gameObject.activeSelf);
         rings = null;

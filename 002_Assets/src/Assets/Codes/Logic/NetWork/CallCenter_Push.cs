@@ -9,7 +9,9 @@ public partial class CallCenter
 
     public void RegisterPushHandler(int msgId, PushHandler handler)
     {
-        mPushHandlers[msgId] = handler;
+        PushHandler old;
+        mPushHandlers.TryGetValue(msgId, out old);
+        mPushHandlers[msgId] = old + handler;     // 同一推送可有多个处理函数 (喇叭窗口和神灯)
     }
 
     private void HandlePush(NetConnection.Event ev)

@@ -51,6 +51,7 @@ public class TheMagicLampQuerry : MonoBehaviour
     {
         CallCenter.Instance.GetModule<IScoreMall>().RegistGetRareItemCallback(OnGetRareItem);
         CallCenter.Instance.GetModule<IWedding>().MagicLampCallback = OnGetRareItem;
+        CallCenter.Instance.RegisterPushHandler((int)MessageDef.ServerPush_TrumpetBroadcast, msg => OnReceiveMagicBigHornMsgCallback((ServerPushTrumpetBroadcast)msg));
     }
 
     public void SetShow(bool show, bool isLobby, bool resetTime = false)
