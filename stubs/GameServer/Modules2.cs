@@ -233,8 +233,20 @@ public partial class GameServer
                 s.Account.Role.game_money += req.info.Num;
             return new ReplyBuySellGoldProp { BuyResult = ret, info = TopBar(s.Account) };
         });
-        On<RequestBuyWorldMatchScore>((s, req) => new ReplyOnBuyWorldMatchScore { ret = BuySell(s.Account, "world_match", req.info), info = TopBar(s.Account) });
-        On<RequestBuyBigHorn>((s, req) => new ReplyOnBuyBigHorn { ret = BuySell(s.Account, "big_horn", req.info), info = TopBar(s.Account) });
+        On<RequestBuyWorldMatchScore>(delegate(Session s, RequestBuyWorldMatchScore req)
+        {
+            int ret = BuySell(s.Account, "world_match", req.info);
+            if (ret == 0)
+                s.Account.Role.worldMatchScore += req.info.Num;
+            return new ReplyOnBuyWorldMatchScore { ret = ret, info = TopBar(s.Account), score = s.Account.Role.worldMatchScore };
+        });
+        On<RequestBuyBigHorn>(delegate(Session s, RequestBuyBigHorn req)
+        {
+            int ret = BuySell(s.Account, "big_horn", req.info);
+            if (ret == 0)
+                s.Account.HornNum += req.info.Num;
+            return new ReplyOnBuyBigHorn { ret = ret, info = TopBar(s.Account), big_horn_count = s.Account.HornNum };
+        });
     }
 
     private void RegisterShopAndMall()

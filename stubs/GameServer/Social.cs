@@ -16,6 +16,7 @@ public partial class Account
     public List<GiftItemInfo> GiftsSent = new List<GiftItemInfo>();
     public List<GiftItemInfo> GiftsReceived = new List<GiftItemInfo>();
     public List<SocialWeekChallengInfo> WeekChallenges = new List<SocialWeekChallengInfo>();
+    public int ChallengeCountBought;                                            // 买来的名片挑战次数
 }
 
 public partial class GameServer
@@ -396,7 +397,10 @@ public partial class GameServer
             else if (s.Account.Role.game_money < ChallengeCountPrice)
                 reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_MONEY;
             else
+            {
                 s.Account.Role.game_money -= ChallengeCountPrice;
+                s.Account.ChallengeCountBought++;
+            }
             if (s.Account != null && s.Account.Role != null)
                 reply.game_money = s.Account.Role.game_money;
             return reply;
@@ -500,7 +504,8 @@ public partial class GameServer
                 info.song_name = song.GetProperty("path").GetString();
                 reply.user_card_challenge_info.Add(info);
             }
-            reply.max_chall_times = 3;
+            reply.max_chall_times = Data.GetProperty("user_card_challenge_times").GetInt32() + s.Account.ChallengeCountBought;
+            reply.gold_to_refresh = ChallengeCountPrice;
             return reply;
         });
 

@@ -116,16 +116,21 @@ public class WorldMatchShopTests : IDisposable
         BuyPropItemScr item = shop.listItemRoot.gameObject.GetComponentsInChildren<BuyPropItemScr>(true)[0];
         Assert.Equal("200", item.priceLable.text);
 
+        MessageBox box = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("MessageBox"))).GetComponent<MessageBox>();
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
         int money = account.Role.game_money;
+        int score = account.Role.worldMatchScore;
         item.gameObject.SendMessage("OnClickBuyItem");
         TestClient.PumpUntil(() => DataManager.Instance.CharInfo.game_money == money - 200);
         Assert.Equal(money - 200, account.Role.game_money);
+        Assert.Equal(score + 10, account.Role.worldMatchScore);
 
         account.Role.game_money = 150;
         item.gameObject.SendMessage("OnClickBuyItem");
         TestClient.PumpUntil(() => DataManager.Instance.CharInfo.game_money == 150);
         Assert.Equal(150, account.Role.game_money);
+        Assert.Equal(score + 10, account.Role.worldMatchScore);
+        Assert.Equal("金币不足", box.sigleLabel.text);
     }
 
     [Fact]
