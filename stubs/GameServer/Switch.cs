@@ -25,10 +25,18 @@ public partial class GameServer
         On<RequestGetWorldMatchTypeInfoMsg>(delegate(Session s, RequestGetWorldMatchTypeInfoMsg req)
         {
             ReplyWorldMatchTypeResultMsg reply = new ReplyWorldMatchTypeResultMsg();
+            // 按等级分: 新手 / 高手 / 大师
+            List<int> levels = Read<List<int>>("world_match_levels");
             foreach (Account a in mAccounts.Values)
             {
-                if (a.Role != null && a.Role.level < Data.GetProperty("world_match_newbie_level").GetInt32())
+                if (a.Role == null)
+                    continue;
+                if (a.Role.level < levels[0])
                     reply.newbiePlayerCount++;
+                else if (a.Role.level < levels[1])
+                    reply.superiorPlayerCount++;
+                else
+                    reply.masterPlayerCount++;
             }
             reply.resultListCount = Read<List<VersusListItemMsgInfo>>("versus_list").FindAll(v => v.IsFinished != 0).Count;
             return reply;
