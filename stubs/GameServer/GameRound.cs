@@ -28,6 +28,16 @@ public partial class GameServer
             MobileCharInfo role = s.Account.Role;
             r.Gold = cfg.GetProperty(d.IsCompleted ? "gold_pass" : "gold_fail").GetInt32();
             r.Exp = d.SongScore / cfg.GetProperty("score_per_exp").GetInt32();
+            // 用掉的经验, 金币道具加 Param1 %, 魅力道具加 Param1 点魅力
+            foreach (InGameEffectData e in d.UsedEffectItems ?? new List<InGameEffectData>())
+            {
+                if (e.Type == (int)InGameEffectType.RoundExpIncrease)
+                    r.Exp += r.Exp * int.Parse(e.Param1) / 100;
+                else if (e.Type == (int)InGameEffectType.GoldIncrease)
+                    r.Gold += r.Gold * int.Parse(e.Param1) / 100;
+                else if (e.Type == (int)InGameEffectType.RoleCharmIncrease)
+                    role.Charm += int.Parse(e.Param1);
+            }
             role.game_money += r.Gold;
             s.Account.Exp += r.Exp;
             int level = 1 + s.Account.Exp / cfg.GetProperty("exp_per_level").GetInt32();

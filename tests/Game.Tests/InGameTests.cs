@@ -137,6 +137,43 @@ public class InGameTests : IDisposable
         Assert.Equal(played.GameRank, replayed.GameRank);
     }
 
+    [Fact]
+    public void ExpGoldAndCharmItemsRaiseTheServersResult()
+    {
+        Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
+        int charm = account.Role.Charm;
+        StartRound(NewInfo(Item(InGameEffectType.RoundExpIncrease, "50"), Item(InGameEffectType.GoldIncrease, "100"), Item(InGameEffectType.RoleCharmIncrease, "5")));
+        Play(7600, NoteTime(0), NoteTime(1));
+
+        Assert.Equal(3, CommonUIInfo.Instance.ResultInfo.UsedEffectItem.Count);
+        TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
+        Assert.Equal(2 * 10, CommonUIInfo.Instance.GameResult.Gold);     // ServerData.json: 未过关 10 金币
+        Assert.Equal(200 / 10 * 3 / 2, CommonUIInfo.Instance.GameResult.Exp);     // 200 分每 10 分 1 经验, 加 50 %
+        Assert.Equal(charm + 5, account.Role.Charm);
+    }
+
+    [Fact]
+    public void ChallengePuppetPlaysTheRecordedResults()
+    {
+        StartRound(NewInfo());
+        Play(7600, NoteTime(0), NoteTime(1) + 150);
+        PlayerSaveBuffer recorded = new PlayerSaveBuffer();
+        CommonUIInfo.Instance.record_player.getPlayerSaveBuffer(1, recorded);
+        mScene.SendMessage("OnDestroy");
+
+        GameStartInfo info = NewInfo();
+        info.be_challenge_player_buffer = recorded;
+        StartRound(info);
+        Play(7000, NoteTime(0), NoteTime(1), NoteTime(2), NoteTime(3), NoteTime(4), NoteTime(5), NoteTime(6), NoteTime(7), NoteTime(8), NoteTime(9), NoteTime(10), NoteTime(11));
+
+        List<DummyPlayerOp> rival = new List<DummyPlayerOp>();
+        CommonUIInfo.Instance.record_player.getDummyPlayerOp(2, rival, true);
+        Assert.Equal(12, rival.Count);
+        Assert.Equal(NoteResult.NR_PERFECT_1, rival[0].result);
+        Assert.Equal(NoteResult.NR_GREAT, rival[1].result);
+        Assert.Equal(NoteResult.NR_MISS, rival[11].result);
+    }
+
     T Panel<T>() where T : Component
     {
         return mScene.GetComponentsInChildren<T>(true)[0];

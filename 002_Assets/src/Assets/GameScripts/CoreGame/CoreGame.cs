@@ -108,6 +108,7 @@ public abstract class CoreGame : IGame
     public virtual void Init()
     {
         m_is_replay_mode = !string.IsNullOrEmpty(GameInfo.record_file_name);
+        m_is_challenge_mode = GameInfo.be_challenge_player_buffer != null;
         m_record_player = new RecordPlayer();
         m_record_player.init(this, !m_is_replay_mode);
         CommonUIInfo.Instance.record_player = m_record_player;
@@ -131,7 +132,6 @@ public abstract class CoreGame : IGame
         AddComponent(new FeverTimeMng(this));
         m_PausePanel = new CoreGamePausePanel(this);
         AddComponent(m_PausePanel);
-        m_is_challenge_mode = GameInfo.be_challenge_player_buffer != null;
         m_is_world_match = GameInfo.worldMatchInvitedPartnersInfo != null;
         if (m_is_replay_mode)
             AddComponent(m_ReplayPausePanel = new CoreGameReplayPausePanel(this));

@@ -8,8 +8,8 @@ public abstract class ConditionFactory
     {
         switch (info.Type)
         {
-            case ConditionType.Score: return new ScoreCondition(info, game);
-            case ConditionType.Combo: return new ComboCondition(info, game);
+            case ConditionType.Score:
+            case ConditionType.Combo: return new ReachCondition(info, game);
             case ConditionType.Miss: return new MissCondition(info, game);
             default: return new FinishCondition(info, game);
         }

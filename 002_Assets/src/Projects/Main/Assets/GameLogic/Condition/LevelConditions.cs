@@ -14,39 +14,22 @@ public class FinishCondition : LevelCondition
     }
 }
 
-// 分数达到 Params[0]
-public class ScoreCondition : LevelCondition
+// 分数 / 最大连击达到 Params[0]
+public class ReachCondition : LevelCondition
 {
-    public ScoreCondition(ConditionInfo info, CoreGame game) : base(info, game) { }
+    public ReachCondition(ConditionInfo info, CoreGame game) : base(info, game) { }
 
     public override LevelCondition.CanThrough CanThroughLevel(bool has_finished)
     {
-        if (m_Game.Statistics.Score >= int.Parse(m_Info.Params[0]))
+        int value = m_Info.Type == ConditionType.Score ? m_Game.Statistics.Score : m_Game.Statistics.MaxCombo;
+        if (value >= int.Parse(m_Info.Params[0]))
             return CanThrough.Yes;
         return has_finished ? CanThrough.No : CanThrough.Dunno;
     }
 
     public override string GetDescription()
     {
-        return "分数达到" + m_Info.Params[0];
-    }
-}
-
-// 最大连击达到 Params[0]
-public class ComboCondition : LevelCondition
-{
-    public ComboCondition(ConditionInfo info, CoreGame game) : base(info, game) { }
-
-    public override LevelCondition.CanThrough CanThroughLevel(bool has_finished)
-    {
-        if (m_Game.Statistics.MaxCombo >= int.Parse(m_Info.Params[0]))
-            return CanThrough.Yes;
-        return has_finished ? CanThrough.No : CanThrough.Dunno;
-    }
-
-    public override string GetDescription()
-    {
-        return "连击达到" + m_Info.Params[0];
+        return (m_Info.Type == ConditionType.Score ? "分数达到" : "连击达到") + m_Info.Params[0];
     }
 }
 

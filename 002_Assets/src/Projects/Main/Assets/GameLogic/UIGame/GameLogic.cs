@@ -249,14 +249,9 @@ public class GameLogic : MonoBehaviour
     private void OnRespondChallengeGameResultReply(int ret, LevelUpData level_up_data, bool is_new_record, int friend_point, int gold, int exp,
     ReplayRespondChallengeResultReply respond_challenge_result)
     {
-        if (ret != 0)
-        {
-            MessageBox.Alert("", "游戏结果提交失败 (" + ret + ")", ResultDataErrorClickOK, null);
-            return;
-        }
-        CommonUIInfo.Instance.RespondChallengeResult = respond_challenge_result;
-        CommonUIInfo.Instance.LevelUpUIdata = level_up_data;
-        SwitchStateHelper.SwitchState(MainStateManager.State.ChallengeResultInfoWindow, null);
+        if (ret == 0)
+            CommonUIInfo.Instance.RespondChallengeResult = respond_challenge_result;
+        OnChallengeGameResultReply(ret, level_up_data, is_new_record, friend_point, gold, exp, CommonUIInfo.Instance.ChallengeResult);
     }
 
     private void RequestWorldVSResult()

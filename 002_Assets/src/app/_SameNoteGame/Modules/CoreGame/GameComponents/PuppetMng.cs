@@ -38,6 +38,7 @@ public class PuppetMng : CoreGameComponent
         PuppetActor puppet = new PuppetActor(new AvatarInfo(), m_game);
         List<DummyPlayerOp> ops = new List<DummyPlayerOp>();
         CommonUIInfo.Instance.record_player.getDummyPlayerOp(RIVAL_SEAT_ID, ops, false);
+        CommonUIInfo.Instance.record_player.addDummyPlayerOp(RIVAL_SEAT_ID, ops);
         puppet.SetResult(ops);
         m_Puppets.Add(puppet);
         m_game.ChallengeRightPlayer = puppet;
