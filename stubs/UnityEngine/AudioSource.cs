@@ -3,5 +3,10 @@ namespace UnityEngine
 {
     public class AudioSource : Behaviour
     {
+        public float volume = 1;
+
+        public void Play()
+        {
+        }
     }
 }

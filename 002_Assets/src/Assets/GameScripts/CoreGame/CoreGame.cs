@@ -302,14 +302,14 @@ public abstract class CoreGame : IGame
     {
         if (m_EmptyClickEffect == null)
             m_EmptyClickEffect = new EffectObject();
-        m_EmptyClickEffect.Visible = show;
-        m_EmptyClickEffect.Position = pos;
+        m_EmptyClickEffect.gameObject.SetActive(show);
+        m_EmptyClickEffect.gameObject.transform.position = new Vector3(pos.x, pos.y, 0);
     }
 
     public void EmptyDrag(Vector2 pos)
     {
         if (m_EmptyClickEffect != null)
-            m_EmptyClickEffect.Position = pos;
+            m_EmptyClickEffect.gameObject.transform.position = new Vector3(pos.x, pos.y, 0);
     }
 
     public void OnPlayerPress(bool is_press)

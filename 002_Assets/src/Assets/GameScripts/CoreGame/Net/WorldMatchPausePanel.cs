@@ -28,7 +28,7 @@ public class WorldMatchPausePanel : CoreGameComponent
         if (m_TimeCount >= m_Length)
         {
             m_BeginCount = false;
-            mResumeEffect.Visible = false;
+            mResumeEffect.gameObject.SetActive(false);
         }
     }
 
@@ -42,7 +42,7 @@ public class WorldMatchPausePanel : CoreGameComponent
         _ChallengePauseClick.gameObject.SetActive(false);
         m_BeginCount = true;
         m_TimeCount = 0;
-        mResumeEffect.Visible = true;
+        mResumeEffect.gameObject.SetActive(true);
         m_game.Resume();
     }
 

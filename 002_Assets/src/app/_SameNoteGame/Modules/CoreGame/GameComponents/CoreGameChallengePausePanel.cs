@@ -31,7 +31,7 @@ public class CoreGameChallengePausePanel : CoreGameComponent
         m_panel.SetActive(false);
         m_BeginCount = true;
         m_TimeCount = 0;
-        mResumeEffect.Visible = true;
+        mResumeEffect.gameObject.SetActive(true);
         m_game.Resume();
     }
 
@@ -54,7 +54,7 @@ public class CoreGameChallengePausePanel : CoreGameComponent
         if (m_TimeCount >= m_Length)
         {
             m_BeginCount = false;
-            mResumeEffect.Visible = false;
+            mResumeEffect.gameObject.SetActive(false);
         }
     }
 }

@@ -49,7 +49,7 @@ public class CoreGamePausePanel : CoreGameComponent
         ShowPanelInner(false);
         m_BeginCount = true;
         m_TimeCount = 0;
-        mResumeEffect.Visible = true;
+        mResumeEffect.gameObject.SetActive(true);
         m_Game.SoundMng.PlaySoundEffect(InGameSoundEffect.Pause_321);
         m_Game.Resume();
     }
@@ -99,7 +99,7 @@ public class CoreGamePausePanel : CoreGameComponent
         if (m_TimeCount >= m_Length)
         {
             m_BeginCount = false;
-            mResumeEffect.Visible = false;
+            mResumeEffect.gameObject.SetActive(false);
         }
     }
 

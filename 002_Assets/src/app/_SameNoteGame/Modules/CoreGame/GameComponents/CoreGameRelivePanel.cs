@@ -60,7 +60,7 @@ public class CoreGameRelivePanel : CoreGameComponent
         m_panel.SetActive(false);
         m_BeginCount = true;
         m_TimeCount = 0;
-        mResumeEffect.Visible = true;
+        mResumeEffect.gameObject.SetActive(true);
         m_game.playerRelive();
     }
 
@@ -84,7 +84,7 @@ public class CoreGameRelivePanel : CoreGameComponent
         if (m_TimeCount >= m_EffectLength)
         {
             m_BeginCount = false;
-            mResumeEffect.Visible = false;
+            mResumeEffect.gameObject.SetActive(false);
         }
     }
 }

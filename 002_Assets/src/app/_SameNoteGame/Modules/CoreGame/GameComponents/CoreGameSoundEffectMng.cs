@@ -39,17 +39,13 @@ public class SoundEffectGroup
     public void Init(string sound_path, int num = 1)
     {
         for (int i = 0; i < num; i++)
-        {
-            SoundEffect sound = new SoundEffect();
-            sound.Path = sound_path;
-            m_Sounds.Add(sound);
-        }
+            m_Sounds.Add(new UnityEngine.GameObject(sound_path).AddComponent<SoundEffect>());
     }
 
     public void SetVol(float vol)
     {
         foreach (SoundEffect sound in m_Sounds)
-            sound.Volume = vol;
+            sound.volume = vol;
     }
 
     public void Play()

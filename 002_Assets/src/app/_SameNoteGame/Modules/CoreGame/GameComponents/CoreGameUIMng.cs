@@ -58,7 +58,7 @@ public class CoreGameUIMng : CoreGameComponent
     // 特效用完: 隐藏, 放回它来自的池
     private void ReturnEffectObject(EffectWrapper obj)
     {
-        obj.m_effect.Visible = false;
+        obj.m_effect.gameObject.SetActive(false);
         if (obj.ReturnTo == EffectWrapper.ReturnType.Panding)
         {
             if (!m_PandingEffects.ContainsKey(obj.m_path))
@@ -144,7 +144,7 @@ public class CoreGameUIMng : CoreGameComponent
         wrapper.m_length = EFFECT_LENGTH;
         wrapper.ReturnTo = return_to;
         wrapper.m_path = path;
-        obj.Visible = true;
+        obj.gameObject.SetActive(true);
         m_effects.Add(wrapper);
     }
 

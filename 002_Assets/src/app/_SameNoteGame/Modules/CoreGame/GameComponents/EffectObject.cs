@@ -1,8 +1,7 @@
 using UnityEngine;
 
-// 界面上的一个特效: 是否显示, 位置
+// 界面上的一个特效: 引擎里的一个物体 (美术为空白占位)
 public class EffectObject
 {
-    public bool Visible;
-    public Vector2 Position;
+    public GameObject gameObject = new GameObject("effect");
 }

@@ -25,7 +25,7 @@ public class FeverTimeMng : CoreGameComponent
         m_FeverActivated = act;
         m_FeverTimeCount = 0;
         m_FeverEnergy = 0;
-        m_WenziEffect.Visible = act;
+        m_WenziEffect.gameObject.SetActive(act);
         m_Game.Statistics.FeverTimeRatio = act ? FEVER_RATIO : 1;
         m_Game.UIMng.ActiveFeverEffect(act);
         m_Game.StageMng.StageActiveFever(act);

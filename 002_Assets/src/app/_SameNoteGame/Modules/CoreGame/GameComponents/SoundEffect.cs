@@ -1,15 +1,9 @@
+using UnityEngine;
+
 namespace GameSound
 {
-    // 一个音效: 路径, 音量, 是否已播放
-    public class SoundEffect
+    // 一个音效: 引擎的音源, 物体名即音效路径
+    public class SoundEffect : AudioSource
     {
-        public string Path;
-        public float Volume = 1;
-        public bool Played;
-
-        public void Play()
-        {
-            Played = true;
-        }
     }
 }

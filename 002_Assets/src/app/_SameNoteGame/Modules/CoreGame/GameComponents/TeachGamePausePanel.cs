@@ -31,7 +31,7 @@ public class TeachGamePausePanel : CoreGameComponent
         m_panel.SetActive(false);
         m_BeginCount = true;
         m_TimeCount = 0;
-        mResumeEffect.Visible = true;
+        mResumeEffect.gameObject.SetActive(true);
         m_game.Resume();
     }
 
@@ -48,7 +48,7 @@ public class TeachGamePausePanel : CoreGameComponent
         if (m_TimeCount >= m_Length)
         {
             m_BeginCount = false;
-            mResumeEffect.Visible = false;
+            mResumeEffect.gameObject.SetActive(false);
         }
     }
 }
