@@ -961,7 +961,7 @@ public enum SocialRankType
 {
     SRT_DIS = 0,
     SRT_HOT,
-    Level,          // 附近的人按等级、树、钻石、金币排序 (列表项还没有这些数据)
+    Level,          // 附近的人按等级、树、钻石、金币排序
     Tree,
     Diamond,
     Gold,

@@ -96,6 +96,7 @@ public partial class GameServer
             Marry(s.Account.AccountId, s.Account.Spouse, s.Account.Spouse, 0);
             return new ReplyCancelWedding();
         });
+        On<RequestQurryWeddingInfo>((s, req) => new ReplyQurryWeddingInfo { nRet = s.Account.WeddingSession != 0 && s.Account.WeddingSession == req.wedding_session_id ? 0 : ERROR_NOT_FOUND });
         On<RequestSetPrepareWedding>((s, req) => new ReplySetPrepare { nRet = s.Account.WeddingSession != 0 && s.Account.WeddingSession == req.session_id ? 0 : ERROR_NOT_FOUND, ready = req.ready });
         On<RequestSetHideMarriage>(delegate(Session s, RequestSetHideMarriage req)
         {

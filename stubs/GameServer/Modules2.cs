@@ -206,7 +206,7 @@ public partial class GameServer
                 r.BuyResult = ERROR_NOT_ENOUGH_GOLD;
             else
             {
-                r.RandomPropInfo = props[new Random().Next(props.Count)];
+                r.RandomPropInfo = props[mRandom.Next(props.Count)];
                 int n;
                 s.Account.Props.TryGetValue(r.RandomPropInfo.Id, out n);
                 s.Account.Props[r.RandomPropInfo.Id] = r.RandomPropInfo.Num = n + 1;

@@ -95,7 +95,7 @@ public partial class GameServer
             return new ReplyGetSpecifiedLoverAvatar { nRet = male == null || female == null ? ERROR_NOT_FOUND : 0, male_avatar_info = male, female_avatar_info = female };
         });
 
-        // 戒指商店: 列出还没买的戒指; 价格按服务器的表, 金币买的扣金币, 钻石(真钱)买的一律未支付
+        // 戒指商店: 列出还没买的戒指; 价格按服务器的表, 扣账号里的金币或钻石
         On<RequestGetRingShopInfo>((s, req) => new ReplyGetRingShopInfo { ring_items = Read<List<RingItemData>>("ring_shop").FindAll(r => !s.Account.Rings.Contains(r.item_id)) });
         On<RequestBuyRingItem>(delegate(Session s, RequestBuyRingItem req)
         {
@@ -105,7 +105,7 @@ public partial class GameServer
                 r.nRet = ERROR_NOT_FOUND;
             else if (s.Account.Rings.Contains(ring.item_id))
                 r.nRet = ERROR_ALREADY_DONE;
-            else if (ring.currency_type != 1 || !Pay(s.Account, ring.price))
+            else if (!Pay(s.Account, ring.price, ring.currency_type))
                 r.nRet = ERROR_NOT_ENOUGH_GOLD;
             else
             {

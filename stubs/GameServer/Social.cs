@@ -255,15 +255,12 @@ public partial class GameServer
             }
             JsonElement conf = Social.GetProperty("contact_config");
             int price = conf.GetProperty("buy_price").GetInt32();
-            if (s.Account.Role.diamond < price)
-                reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_DIAMOND;
-            else if (ContactLimit(s.Account) + conf.GetProperty("buy_num").GetInt32() > conf.GetProperty("max").GetInt32())
+            if (ContactLimit(s.Account) + conf.GetProperty("buy_num").GetInt32() > conf.GetProperty("max").GetInt32())
                 reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_INVITE_LIMIT;
+            else if (!Pay(s.Account, price, 2))
+                reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_DIAMOND;
             else
-            {
-                s.Account.Role.diamond -= price;
                 s.Account.ContactBuyCount++;
-            }
             reply.curr_diamond = s.Account.Role.diamond;
             return reply;
         });
@@ -365,6 +362,11 @@ public partial class GameServer
             reply.FriendId = req.FriendId;
             if (s.Account == null || !s.Account.Contacts.ContainsKey(req.FriendId))
                 reply.InviteResult = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_PLAYER_NOT_FRIEND;
+            else if (s.Account.Role != null)
+            {
+                reply.gold = s.Account.Role.game_money;
+                reply.diamond = s.Account.Role.diamond;
+            }
             return reply;
         });
 
@@ -393,10 +395,8 @@ public partial class GameServer
             ReplyBuyChallengeCount reply = new ReplyBuyChallengeCount();
             if (s.Account == null || s.Account.Role == null)
                 reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-            else if (s.Account.Role.game_money < ChallengeCountPrice)
+            else if (!Pay(s.Account, ChallengeCountPrice))
                 reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_MONEY;
-            else
-                s.Account.Role.game_money -= ChallengeCountPrice;
             if (s.Account != null && s.Account.Role != null)
                 reply.game_money = s.Account.Role.game_money;
             return reply;
@@ -450,16 +450,10 @@ public partial class GameServer
             MobileCharInfo role = s.Account.Role;
             if (gift == null || !PlayerExists(req.playerID))
                 reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT;
-            else if (gift.currency_type == 1 && role.game_money < gift.currency_count)
-                reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_MONEY;
-            else if (gift.currency_type == 2 && role.diamond < gift.currency_count)
-                reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_DIAMOND;
+            else if (!Pay(s.Account, gift.currency_count, gift.currency_type))
+                reply.nRet = (int)(gift.currency_type == 2 ? MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_DIAMOND : MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_MONEY);
             else
             {
-                if (gift.currency_type == 1)
-                    role.game_money -= gift.currency_count;
-                else
-                    role.diamond -= gift.currency_count;
                 GiftItemInfo sent = new GiftItemInfo();
                 sent.player_id = req.playerID;
                 sent.player_name = CardOf(req.playerID).name;

@@ -34,6 +34,11 @@ public class ModuleFixesTests : IDisposable
         });
         TestClient.PumpUntil(() => calls > 0);
         Assert.Equal(MainStateManager.State.Lobby, MainStateManager.Instance.CurState.state);
+        // 米大师未支付: 准备界面的切换不会有结果, 它的回调也不能由下一次切换触发
+        SwitchStateHelper.SwitchState(MainStateManager.State.PrepareUI, delegate(CallCenter.ResultType res, int ret)
+        {
+            calls++;
+        });
 
         SwitchStateHelper.SwitchState(MainStateManager.State.WorldMatchList, null);
         TestClient.PumpUntil(() => MainStateManager.Instance.CurState.state == MainStateManager.State.WorldMatchList);

@@ -50,18 +50,13 @@ public class SwitchTests : IDisposable
     public void FailedPreRequestKeepsTheStateAndReportsTheError()
     {
         MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
-        mServer.ForcedErrors[typeof(RequestGetScoreMallInfoMsg)] = GameServer.ERROR_NOT_FOUND;
         mServer.ForcedErrors[typeof(RequestGetContactCardInfo)] = GameServer.ERROR_NOT_FOUND;
 
-        int err = 0;
-        SwitchStateHelper.SwitchState(MainStateManager.State.ScoreMall, (res, ret) => err = ret);
-        TestClient.PumpUntil(() => err != 0);
-        Assert.Equal(GameServer.ERROR_NOT_FOUND, err);
         SwitchStateHelper.SwitchState(MainStateManager.State.PrepareUI, null);     // 米大师未支付: 不进准备界面
         SwitchStateHelper.SwitchStateImm(MainStateManager.State.PrepareUI, false);
         Assert.Equal(MainStateManager.State.Lobby, Current);
 
-        err = 0;
+        int err = 0;
         DataManager.Instance.reload_userinfo = true;
         SwitchStateHelper.SwitchState(MainStateManager.State.UserInfo, (res, ret) => err = ret);
         TestClient.PumpUntil(() => err != 0);

@@ -35,7 +35,7 @@ using UnityEngine;
             bPushOld = true;
             bAni = false;
             mOnSwitchResultCallback = onSwitchResultCallback;
-            SwitchState(destState, null, doSwitch);
+            SwitchState(destState, onSwitchResultCallback, doSwitch);
         }
 
         static public void SwitchStateSendEvent(MainStateManager.State destState, OnSwitchResult onSwitchResultCallback, bool _Ani = true)
@@ -68,6 +68,7 @@ using UnityEngine;
 
         static public void SwitchState(MainStateManager.State destState, OnSwitchResult onSwitchResultCallback, bool doSwitch = true, object param = null)
         {
+            mOnSwitchResultCallback = null;     // 每次切换只报告给自己的回调
             if (onSwitchResultCallback != null)
             {
                 mOnSwitchResultCallback = onSwitchResultCallback;

@@ -47,17 +47,26 @@ public class LoverModule : GameModule, ILover
         {
             ReplyBuyRingItem reply = msg as ReplyBuyRingItem;
             if (reply != null && reply.nRet == 0)
-            {
-                DataManager.Instance.CharInfo.game_money = reply.GameMoney;
-                DataManager.Instance.CharInfo.diamond = reply.Diamond;
-            }
+                PropModule.UpdateCharMoney(reply.GameMoney, reply.Diamond);
             if (callback != null)
                 callback(res, reply != null ? reply.nRet : -1, p);
         }, param);
     }
     #endregion
 
-    public void RequestQurryWeddingInfo(long session_id, BaseUtil.time_t time, OnQurryWeddingInfoReply callback, object param) { }
+    // 回复只带婚礼状态, 其余按没有
+    public void RequestQurryWeddingInfo(long session_id, BaseUtil.time_t time, OnQurryWeddingInfoReply callback, object param)
+    {
+        RequestQurryWeddingInfo req = new RequestQurryWeddingInfo();
+        req.wedding_session_id = session_id;
+        req.time = time;
+        CallCenter.Instance.SendRequest(req, delegate(CallCenter.ResultType res, ReplyMessage msg, object p)
+        {
+            ReplyQurryWeddingInfo reply = msg as ReplyQurryWeddingInfo;
+            if (callback != null)
+                callback(res, reply != null ? reply.nRet : -1, reply != null ? (int)reply.state : 0, false, null, null, null, time, false, p);
+        }, param);
+    }
 
     public void RequestEnterWedding(long session_id, OnEnterWeddingReply callback, object param)
     {

@@ -160,6 +160,8 @@ public class RareBptModule : GameModule, IRareBpt
         object[] args = (object[])param;
         OnPromoteNormalClothBptLevelCallback callback = (OnPromoteNormalClothBptLevelCallback)args[0];
         ReplyPromoteBptLevel reply = msg as ReplyPromoteBptLevel;
+        if (reply != null && reply.nRet == 0)
+            PropModule.UpdateCharMoney(reply.game_money, reply.diamond);
         if (callback == null)
             return;
         if (res != CallCenter.ResultType.SUCCEED)

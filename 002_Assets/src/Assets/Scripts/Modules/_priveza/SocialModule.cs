@@ -403,8 +403,11 @@ public class SocialModule : GameModule, ISocial
     protected void OnInviteFriendOnline(CallCenter.ResultType result, ReplyMessage msg, object param)
     {
         InviteOnlineCallback callback = (InviteOnlineCallback)param;
+        ReplyInviteFriendLogin reply = msg as ReplyInviteFriendLogin;
+        if (reply != null && reply.InviteResult == 0)
+            PropModule.UpdateCharMoney(reply.gold, reply.diamond);
         if (callback != null)
-            callback(result, msg as ReplyInviteFriendLogin);
+            callback(result, reply);
     }
     #endregion
 }
