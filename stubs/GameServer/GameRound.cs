@@ -65,5 +65,26 @@ public partial class GameServer
             r.hp = role.hp;
             return r;
         });
+        // 挑战与应答挑战: 按一局的结果算
+        On<RequestSendChallengeGameResult>(delegate(Session s, RequestSendChallengeGameResult req)
+        {
+            ChallengeGameResultDataToServer d = req.result;
+            ReplyGameResultReply g = ChallengeRound(s, d.song_id, d.difficulty, d.song_score, d.game_mode, d.used_effect_items);
+            return new ReplayChallengeGameResultReply { result = g.Result, level_up_data = g.level_up_data, is_new_record = g.IsNewRecord, gold = g.Gold, exp = g.Exp, refresh_gold = g.refresh_gold, refresh_exp = g.refresh_exp, m_hp = g.hp };
+        });
+        On<RequestSendRespondChallengeResult>(delegate(Session s, RequestSendRespondChallengeResult req)
+        {
+            RespondChallengeResultDataToServer d = req.result;
+            ReplyGameResultReply g = ChallengeRound(s, d.song_id, d.difficulty, d.song_score, d.game_mode, d.used_effect_items);
+            return new ReplayRespondChallengeResultReply { result = g.Result, level_up_data = g.level_up_data, is_new_record = g.IsNewRecord, gold = g.Gold, exp = g.Exp, refresh_gold = g.refresh_gold, refresh_exp = g.refresh_exp, m_hp = g.hp };
+        });
+    }
+
+    // 挑战没有过关条件: 交上来的一局按过关算, 新纪录记在歌曲上
+    private ReplyGameResultReply ChallengeRound(Session s, int song_id, int difficulty, int score, int mode, List<InGameEffectData> items)
+    {
+        RequestSendGameResult req = new RequestSendGameResult();
+        req.Result = new GameResultDataToServer { StageIndex = song_id, SongID = song_id, Songdiff = difficulty, IsCompleted = true, SongScore = score, gameMode = mode, UsedEffectItems = items };
+        return (ReplyGameResultReply)mHandlers[typeof(RequestSendGameResult)](s, req);
     }
 }

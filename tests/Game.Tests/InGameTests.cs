@@ -164,7 +164,7 @@ public class InGameTests : IDisposable
         GameStartInfo info = NewInfo();
         info.be_challenge_player_buffer = recorded;
         StartRound(info);
-        Play(7000, NoteTime(0), NoteTime(1), NoteTime(2), NoteTime(3), NoteTime(4), NoteTime(5), NoteTime(6), NoteTime(7), NoteTime(8), NoteTime(9), NoteTime(10), NoteTime(11));
+        Play(7600, NoteTime(0), NoteTime(1), NoteTime(2), NoteTime(3), NoteTime(4), NoteTime(5), NoteTime(6), NoteTime(7), NoteTime(8), NoteTime(9), NoteTime(10), NoteTime(11));
 
         List<DummyPlayerOp> rival = new List<DummyPlayerOp>();
         CommonUIInfo.Instance.record_player.getDummyPlayerOp(2, rival, true);
@@ -172,6 +172,14 @@ public class InGameTests : IDisposable
         Assert.Equal(NoteResult.NR_PERFECT_1, rival[0].result);
         Assert.Equal(NoteResult.NR_GREAT, rival[1].result);
         Assert.Equal(NoteResult.NR_MISS, rival[11].result);
+
+        // 应答挑战的结果交给服务器, 转到挑战结果界面
+        TestClient.PumpUntil(() => MainStateManager.Instance.CurState.state == MainStateManager.State.ChallengeResultInfoWindow);
+        ReplayRespondChallengeResultReply reply = CommonUIInfo.Instance.RespondChallengeResult;
+        Assert.Equal(100, reply.gold);                  // ServerData.json: 过关 100 金币
+        Assert.Equal(CommonUIInfo.Instance.ResultInfo.SongScore / 10, reply.exp);
+        Assert.Equal(reply.refresh_exp, mServer.FindAccount(DataManager.Instance.CharInfo.accid).Exp);
+        Assert.Equal(reply.refresh_gold, DataManager.Instance.CharInfo.game_money);
     }
 
     T Panel<T>() where T : Component

@@ -30,6 +30,7 @@ public partial class CallCenter
         mModules.Add(new LoverModule());
         mModules.Add(new WorldMatchModule());
         mModules.Add(new WorldMatchResultModule());
+        mModules.Add(new ChallengeModule());
     }
 
     // 传说服装列表
