@@ -12,18 +12,8 @@ static class Program
     {
         float seconds = args.Length > 0 ? float.Parse(args[0], CultureInfo.InvariantCulture) : 10f;
 
-        GameObject go = new GameObject("launch");
-        FontFixer fixer = go.AddComponent<FontFixer>();
-        fixer.FontAsset = new Font();
-        fixer.FontAsset.name = "ui_font";
-        fixer.FixedUIFonts = new UIFont[] { new GameObject("font").AddComponent<UIFont>() };
-        launch launchCom = go.AddComponent<launch>();
-        launchCom.m_TTResLoader = go.AddComponent<EntryResLoader>();
-        PanelMain panel = go.AddComponent<PanelMain>();
-        panel.panelH = new GameObject("panelH");
-        panel.launchCom = launchCom;
-        go.SendMessage("Awake");
-        go.SendMessage("Start");
+        GameObject go = LaunchObject.Make("ui_font");
+        FontFixer fixer = go.GetComponent<FontFixer>();
 
         string reached = "";
         DateTime end = DateTime.UtcNow.AddSeconds(seconds);

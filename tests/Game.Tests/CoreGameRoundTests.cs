@@ -1,82 +1,9 @@
-using System;
-using System.Collections.Generic;
-using System.Reflection;
-using UnityEngine;
 using Xunit;
 
-// 一局游戏: 测试扮演 Unity (建场景物体, 调 Start, 每帧 Update/LateUpdate), 按下经 GameLogic.OnPlayerPress 送入
+// 一局游戏: 判定, 得分, fever, 过关条件和服务器的结果 (宿主见 RoundHost)
 [Collection("server")]
-public class CoreGameRoundTests : IDisposable
+public class CoreGameRoundTests : RoundHost
 {
-    readonly GameServer mServer = new GameServer();
-    GameObject mScene;
-    PanelCoreGame mPanel;
-    int mNow;
-
-    public CoreGameRoundTests()
-    {
-        mServer.Start(0);
-        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
-        CommonUIInfo.Instance.GameResult = null;
-    }
-
-    public void Dispose()
-    {
-        CallCenter.Instance.Close();
-        mServer.Stop();
-    }
-
-    // Data/Stage/stage_1.txt: 12 个音符, 1000 毫秒起每 500 毫秒一个, 7500 毫秒结束
-    static int NoteTime(int i)
-    {
-        return 1000 + 500 * i;
-    }
-
-    // 场景: GameLogic 和界面 (预制件里的控件由测试建出)
-    void StartRound(ConditionType type, string param)
-    {
-        GameStartInfo info = new GameStartInfo();
-        info.NoteOperateType = OperateType.Circle;
-        info.StageFileName = "stage_1.txt";
-        info.LevelIndex = 1;
-        info.CondInfo = new ConditionInfo();
-        info.CondInfo.Type = type;
-        info.CondInfo.Params = new List<string> { param };
-        CommonUIInfo.Instance.GameInfo = info;
-        mScene = new GameObject("GameScene");
-        mPanel = mScene.AddComponent<PanelCoreGame>();
-        foreach (FieldInfo f in typeof(PanelCoreGame).GetFields())
-        {
-            if (f.FieldType == typeof(GameObject))
-                f.SetValue(mPanel, new GameObject(f.Name));
-            else if (f.FieldType == typeof(UILabel))
-                f.SetValue(mPanel, new GameObject(f.Name).AddComponent<UILabel>());
-            else if (f.FieldType == typeof(UISlider))
-                f.SetValue(mPanel, new GameObject(f.Name).AddComponent<UISlider>());
-        }
-        Camera.main = new GameObject("Main Camera").AddComponent<Camera>();
-        mScene.AddComponent<GameLogic>();
-        mScene.SendMessage("Start");
-        mNow = 0;
-    }
-
-    // 逐帧播放到 until 毫秒, 在 press_at 的时刻按下再松开
-    void Play(int until, int frame_ms, params int[] press_at)
-    {
-        Time.deltaTime = frame_ms / 1000f;
-        while (mNow < until)
-        {
-            mNow += frame_ms;
-            mScene.SendMessage("Update");
-            if (Array.IndexOf(press_at, mNow) >= 0)
-            {
-                mScene.GetComponent<GameLogic>().OnPlayerPress(true);
-                mScene.GetComponent<GameLogic>().OnPlayerPress(false);
-            }
-            mScene.SendMessage("LateUpdate");
-        }
-    }
-
     static int[] FirstNotes(int count)
     {
         int[] times = new int[count];
@@ -88,7 +15,7 @@ public class CoreGameRoundTests : IDisposable
     [Fact]
     public void AllOnTimeGivesFullComboTopRankAndTheServerAnswers()
     {
-        StartRound(ConditionType.Finish, "");
+        StartRound(RoundInfo(ConditionType.Finish, ""));
         Play(7600, 10, FirstNotes(12));
 
         GameResult result = CommonUIInfo.Instance.ResultInfo;
@@ -113,7 +40,7 @@ public class CoreGameRoundTests : IDisposable
     [Fact]
     public void WorldMatchRoundSendsItsScoreForTheResultWindow()
     {
-        StartRound(ConditionType.Finish, "");
+        StartRound(RoundInfo(ConditionType.Finish, ""));
         CommonUIInfo.Instance.GameInfo.worldMatchInvitedPartnersInfo = new WorldMatchAuxDisplayInfo();
         Play(7600, 10, FirstNotes(12));
 
@@ -127,7 +54,7 @@ public class CoreGameRoundTests : IDisposable
     [Fact]
     public void AllMissedEndsTheHpAndFailsTheLevel()
     {
-        StartRound(ConditionType.Finish, "");
+        StartRound(RoundInfo(ConditionType.Finish, ""));
         Play(7600, 10);
 
         GameResult result = CommonUIInfo.Instance.ResultInfo;
@@ -153,7 +80,7 @@ public class CoreGameRoundTests : IDisposable
     [InlineData(181, NoteResult.NR_MISS)]
     public void PressIsJudgedByItsDistanceFromTheNote(int offset, NoteResult expected)
     {
-        StartRound(ConditionType.Finish, "");
+        StartRound(RoundInfo(ConditionType.Finish, ""));
         Play(NoteTime(0) + offset, 1, NoteTime(0) + offset);
         Assert.Equal(expected.ToString(), mPanel.Result.text);
     }
@@ -161,7 +88,7 @@ public class CoreGameRoundTests : IDisposable
     [Fact]
     public void FeverActivatesWhenItsEnergyFills()
     {
-        StartRound(ConditionType.Finish, "");
+        StartRound(RoundInfo(ConditionType.Finish, ""));
         Play(NoteTime(9) - 10, 10, FirstNotes(9));
         Assert.False(mPanel.FeverEffect.activeSelf);
         Assert.Equal(0.9f, mPanel.Fever.value, 3);
@@ -180,7 +107,7 @@ public class CoreGameRoundTests : IDisposable
     [InlineData(ConditionType.Miss, "5", false)]
     public void PassConditionDecidesTheLevel(ConditionType type, string param, bool passed)
     {
-        StartRound(type, param);
+        StartRound(RoundInfo(type, param));
         Play(7600, 10, FirstNotes(6));      // 6 个命中 (600 分, 连击 6), 6 个 Miss
         Assert.Equal(passed, CommonUIInfo.Instance.ResultInfo.IsThroughLevel);
     }

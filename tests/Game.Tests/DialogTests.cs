@@ -1,28 +1,18 @@
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
 // 对话框、弹框队列、切换错误、神灯、分享
 [Collection("server")]
-public class DialogTests : IDisposable
+public class DialogTests : LoggedInTest
 {
-    readonly GameServer mServer = new GameServer();
     readonly MessageBox mBox;
 
     public DialogTests()
     {
-        mServer.Start(0);
-        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
         // 场景里的消息框
         mBox = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("MessageBox"))).GetComponent<MessageBox>();
         PopupManager.Instance.Clear();
-    }
-
-    public void Dispose()
-    {
-        CallCenter.Instance.Close();
-        mServer.Stop();
     }
 
     void Click(GameObject button)

@@ -1,37 +1,11 @@
-using System;
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// 一局中的道具, 录像回放与暂停/复活界面: 测试扮演 Unity 驱动一局 (同 CoreGameRoundTests)
+// 一局中的道具, 录像回放与暂停/复活界面: 测试扮演 Unity 驱动一局 (RoundHost)
 [Collection("server")]
-public class InGameTests : IDisposable
+public class InGameTests : RoundHost
 {
-    readonly GameServer mServer = new GameServer();
-    GameObject mScene;
-    PanelCoreGame mPanel;
-    int mNow;
-
-    public InGameTests()
-    {
-        mServer.Start(0);
-        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
-        CommonUIInfo.Instance.GameResult = null;
-    }
-
-    public void Dispose()
-    {
-        CallCenter.Instance.Close();
-        mServer.Stop();
-    }
-
-    // Data/Stage/stage_1.txt: 12 个音符, 1000 毫秒起每 500 毫秒一个
-    static int NoteTime(int i)
-    {
-        return 1000 + 500 * i;
-    }
-
     static InGameEffectData Item(InGameEffectType type, string param1)
     {
         InGameEffectData data = new InGameEffectData();
@@ -41,61 +15,18 @@ public class InGameTests : IDisposable
         return data;
     }
 
-    GameStartInfo NewInfo(params InGameEffectData[] items)
+    static GameStartInfo NewInfo(params InGameEffectData[] items)
     {
-        GameStartInfo info = new GameStartInfo();
-        info.NoteOperateType = OperateType.Circle;
-        info.StageFileName = "stage_1.txt";
-        info.LevelIndex = 1;
-        info.CondInfo = new ConditionInfo();
-        info.CondInfo.Type = ConditionType.Finish;
-        info.CondInfo.Params = new List<string> { "" };
+        GameStartInfo info = RoundInfo(ConditionType.Finish, "");
         info.PlayerEquippedItems = new List<InGameEffectData>(items);
         return info;
-    }
-
-    void StartRound(GameStartInfo info)
-    {
-        CommonUIInfo.Instance.GameInfo = info;
-        mScene = new GameObject("GameScene");
-        mPanel = mScene.AddComponent<PanelCoreGame>();
-        foreach (FieldInfo f in typeof(PanelCoreGame).GetFields())
-        {
-            if (f.FieldType == typeof(GameObject))
-                f.SetValue(mPanel, new GameObject(f.Name));
-            else if (f.FieldType == typeof(UILabel))
-                f.SetValue(mPanel, new GameObject(f.Name).AddComponent<UILabel>());
-            else if (f.FieldType == typeof(UISlider))
-                f.SetValue(mPanel, new GameObject(f.Name).AddComponent<UISlider>());
-        }
-        Camera.main = new GameObject("Main Camera").AddComponent<Camera>();
-        mScene.AddComponent<GameLogic>();
-        mScene.SendMessage("Start");
-        mNow = 0;
-    }
-
-    // 逐帧播放 (每帧 10 毫秒) 到 until 毫秒, 在 press_at 的时刻按下
-    void Play(int until, params int[] press_at)
-    {
-        Time.deltaTime = 0.01f;
-        while (mNow < until)
-        {
-            mNow += 10;
-            mScene.SendMessage("Update");
-            if (Array.IndexOf(press_at, mNow) >= 0)
-            {
-                mScene.GetComponent<GameLogic>().OnPlayerPress(true);
-                mScene.GetComponent<GameLogic>().OnPlayerPress(false);
-            }
-            mScene.SendMessage("LateUpdate");
-        }
     }
 
     [Fact]
     public void MissToGreatItemTurnsTheFirstMissesIntoGreats()
     {
         StartRound(NewInfo(Item(InGameEffectType.NoteResultMissToGreat, "3")));
-        Play(7600);
+        Play(7600, 10);
 
         GameResult result = CommonUIInfo.Instance.ResultInfo;
         Assert.Equal(3, result.NoteResultStat[NoteResult.NR_GREAT]);
@@ -110,7 +41,7 @@ public class InGameTests : IDisposable
     public void PerfectScoreItemRaisesTheScore()
     {
         StartRound(NewInfo(Item(InGameEffectType.PerfectScoreIncrease, "50")));
-        Play(7600, NoteTime(0), NoteTime(1));
+        Play(7600, 10, NoteTime(0), NoteTime(1));
 
         Assert.Equal(2 * 150, CommonUIInfo.Instance.ResultInfo.SongScore);
     }
@@ -119,7 +50,7 @@ public class InGameTests : IDisposable
     public void RecordedRoundReplaysToTheSameResult()
     {
         StartRound(NewInfo());
-        Play(7600, NoteTime(0), NoteTime(1) + 40, NoteTime(2) - 150, NoteTime(4) + 100);
+        Play(7600, 10, NoteTime(0), NoteTime(1) + 40, NoteTime(2) - 150, NoteTime(4) + 100);
         GameResult played = CommonUIInfo.Instance.ResultInfo;
         CommonUIInfo.Instance.record_player.saveRecord("round.rcd");
         mScene.SendMessage("OnDestroy");
@@ -127,7 +58,7 @@ public class InGameTests : IDisposable
         GameStartInfo info = NewInfo();
         info.record_file_name = "round.rcd";
         StartRound(info);
-        Play(7600);
+        Play(7600, 10);
 
         GameResult replayed = CommonUIInfo.Instance.ResultInfo;
         Assert.NotSame(played, replayed);
@@ -143,7 +74,7 @@ public class InGameTests : IDisposable
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
         int charm = account.Role.Charm;
         StartRound(NewInfo(Item(InGameEffectType.RoundExpIncrease, "50"), Item(InGameEffectType.GoldIncrease, "100"), Item(InGameEffectType.RoleCharmIncrease, "5")));
-        Play(7600, NoteTime(0), NoteTime(1));
+        Play(7600, 10, NoteTime(0), NoteTime(1));
 
         Assert.Equal(3, CommonUIInfo.Instance.ResultInfo.UsedEffectItem.Count);
         TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
@@ -156,7 +87,7 @@ public class InGameTests : IDisposable
     public void ChallengePuppetPlaysTheRecordedResults()
     {
         StartRound(NewInfo());
-        Play(7600, NoteTime(0), NoteTime(1) + 150);
+        Play(7600, 10, NoteTime(0), NoteTime(1) + 150);
         PlayerSaveBuffer recorded = new PlayerSaveBuffer();
         CommonUIInfo.Instance.record_player.getPlayerSaveBuffer(1, recorded);
         mScene.SendMessage("OnDestroy");
@@ -164,7 +95,7 @@ public class InGameTests : IDisposable
         GameStartInfo info = NewInfo();
         info.be_challenge_player_buffer = recorded;
         StartRound(info);
-        Play(7600, NoteTime(0), NoteTime(1), NoteTime(2), NoteTime(3), NoteTime(4), NoteTime(5), NoteTime(6), NoteTime(7), NoteTime(8), NoteTime(9), NoteTime(10), NoteTime(11));
+        Play(7600, 10, NoteTime(0), NoteTime(1), NoteTime(2), NoteTime(3), NoteTime(4), NoteTime(5), NoteTime(6), NoteTime(7), NoteTime(8), NoteTime(9), NoteTime(10), NoteTime(11));
 
         List<DummyPlayerOp> rival = new List<DummyPlayerOp>();
         CommonUIInfo.Instance.record_player.getDummyPlayerOp(2, rival, true);
@@ -199,19 +130,19 @@ public class InGameTests : IDisposable
     public void PauseThenResumeContinuesTheRound()
     {
         StartRound(NewInfo());
-        Play(NoteTime(0) + 10, NoteTime(0));
+        Play(NoteTime(0) + 10, 10, NoteTime(0));
         mScene.GetComponent<GameLogic>().GamePause();
         PausePanelClick panel = Panel<PausePanelClick>();
         Assert.True(panel.gameObject.activeSelf);
 
-        Play(NoteTime(0) + 5010);                      // 暂停中 5 秒, 这局不走
+        Play(NoteTime(0) + 5010, 10);                  // 暂停中 5 秒, 这局不走
         GameObject button = new GameObject("resume");
         button.AddComponent<PauseResumeButton>();
         button.transform.parent = panel.transform;
         button.SendMessage("OnPress", false);
         Assert.False(panel.gameObject.activeSelf);
 
-        Play(NoteTime(1) + 5000, NoteTime(1) + 5000);
+        Play(NoteTime(1) + 5000, 10, NoteTime(1) + 5000);
         Assert.Equal("NR_PERFECT_1", mPanel.Result.text);
         Assert.Equal("2", mPanel.Combo.text);
     }
@@ -224,7 +155,7 @@ public class InGameTests : IDisposable
         WaitReliveData();
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
         account.Role.game_money = 50;                  // ServerData.json: 第 1 次复活 100 金币
-        Play(NoteTime(10));                            // 10 个 Miss, 血尽
+        Play(NoteTime(10), 10);                        // 10 个 Miss, 血尽
         RelivePanelClick panel = Panel<RelivePanelClick>();
         Assert.True(panel.gameObject.activeSelf);
 
@@ -237,7 +168,7 @@ public class InGameTests : IDisposable
         panel.gameObject.SendMessage("OnClickRelive");
         TestClient.PumpUntil(() => !panel.gameObject.activeSelf);
         Assert.Equal(900, account.Role.game_money);
-        Play(8000);                                    // 复活满血, 剩下 2 个 Miss
+        Play(8000, 10);                                // 复活满血, 剩下 2 个 Miss
         Assert.True(CommonUIInfo.Instance.ResultInfo.IsThroughLevel);
         Assert.Equal(12, CommonUIInfo.Instance.ResultInfo.NoteResultStat[NoteResult.NR_MISS]);
     }

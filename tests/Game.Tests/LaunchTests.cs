@@ -20,24 +20,6 @@ public class LaunchTests : IDisposable
         mServer.Stop();
     }
 
-    // 场景中的启动物体, 如宿主 (Unity) 载入的一样
-    static GameObject MakeLaunch(string fontName)
-    {
-        GameObject go = new GameObject("launch");
-        FontFixer fixer = go.AddComponent<FontFixer>();
-        fixer.FontAsset = new Font();
-        fixer.FontAsset.name = fontName;
-        fixer.FixedUIFonts = new UIFont[] { new GameObject("font").AddComponent<UIFont>() };
-        launch launchCom = go.AddComponent<launch>();
-        launchCom.m_TTResLoader = go.AddComponent<EntryResLoader>();
-        PanelMain panel = go.AddComponent<PanelMain>();
-        panel.panelH = new GameObject("panelH");
-        panel.launchCom = launchCom;
-        go.SendMessage("Awake");
-        go.SendMessage("Start");
-        return go;
-    }
-
     static void Frame(GameObject go)
     {
         go.SendMessage("Update");
@@ -51,7 +33,7 @@ public class LaunchTests : IDisposable
         File.WriteAllText("Data/AuthConfig.txt", "unique_key=" + key + "\nnickname=launcher\nstrPicUrl=\nserver_ip=127.0.0.1\nserver_port=" + mServer.Port + "\n");
         MainStateManager.Instance.SwitchState(MainStateManager.State.Empty);
 
-        GameObject go = MakeLaunch("ui_font");
+        GameObject go = LaunchObject.Make("ui_font");
         DateTime end = DateTime.UtcNow.AddSeconds(5);
         while (MainStateManager.Instance.CurState.state != MainStateManager.State.Lobby || CommonInfo.Instance.IdleActions == null)
         {
@@ -73,7 +55,7 @@ public class LaunchTests : IDisposable
     [Fact]
     public void FontDownloadFailureShowsTheHintAndHoldsTheLaunch()
     {
-        GameObject go = MakeLaunch("no_such_font");
+        GameObject go = LaunchObject.Make("no_such_font");
         for (int i = 0; i < 10; i++)
             Frame(go);
 

@@ -4,22 +4,8 @@ using Xunit;
 
 // 邮件, 大喇叭, 活动中心, 日常活跃 窗口: 由加载器进入, 对着服务器替身
 [Collection("server")]
-public class LobbyWindowTests : IDisposable
+public class LobbyWindowTests : LoggedInTest
 {
-    readonly GameServer mServer = new GameServer();
-
-    public LobbyWindowTests()
-    {
-        mServer.Start(0);
-        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
-    }
-
-    public void Dispose()
-    {
-        CallCenter.Instance.Close();
-        mServer.Stop();
-    }
-
     static T Enter<T>() where T : Component
     {
         PanelPrefabLoader loader = new GameObject("l").AddComponent<PanelPrefabLoader>();

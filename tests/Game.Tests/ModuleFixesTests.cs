@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Text.Json;
 using UnityEngine;
@@ -6,22 +5,8 @@ using Xunit;
 
 // 模块、切换和服务器替身的修正 (传说服装升星, 冒险模块的分享和上传, 出售列表, 联系人格子, 积分抽奖)
 [Collection("server")]
-public class ModuleFixesTests : IDisposable
+public class ModuleFixesTests : LoggedInTest
 {
-    readonly GameServer mServer = new GameServer();
-
-    public ModuleFixesTests()
-    {
-        mServer.Start(0);
-        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
-    }
-
-    public void Dispose()
-    {
-        CallCenter.Instance.Close();
-        mServer.Stop();
-    }
-
     [Fact]
     public void FailedPreRequestReportsItsErrorToItsOwnCallbackOnly()
     {
@@ -46,21 +31,6 @@ public class ModuleFixesTests : IDisposable
         TestClient.PumpUntil(() => MainStateManager.Instance.CurState.state == MainStateManager.State.WorldMatchList);
         Assert.Equal(1, calls);
         Assert.Equal(GameServer.ERROR_NOT_FOUND, err);
-    }
-
-    [Fact]
-    public void WalletShowsWhatTheServerHoldsAfterABuy()
-    {
-        int err = -1;
-        CallCenter.Instance.GetModule<IProp>().BuyProp(1, delegate(CallCenter.ResultType res, int e, int id, int n, ItemResult item)
-        {
-            err = e;
-        }, null);
-        TestClient.PumpUntil(() => err != -1);
-        Assert.Equal(0, err);
-        MobileCharInfo held = mServer.FindAccount(DataManager.Instance.UserInfo.AccountID).Role;
-        Assert.Equal(held.game_money, DataManager.Instance.CharInfo.game_money);
-        Assert.True(held.game_money < mServer.Data.GetProperty("role").GetProperty("game_money").GetInt32());
     }
 
     [Fact]

@@ -4,23 +4,8 @@ using Xunit;
 
 // 邮件/消息窗口/名片/社交/玩家信息/玩家设置 模块对着服务器替身
 [Collection("server")]
-public class Modules1Tests : IDisposable
+public class Modules1Tests : LoggedInTest
 {
-    readonly GameServer mServer = new GameServer();
-    readonly long mKey = DateTime.UtcNow.Ticks;
-
-    public Modules1Tests()
-    {
-        mServer.Start(0);
-        TestClient.LoginAs(mServer, mKey);
-    }
-
-    public void Dispose()
-    {
-        CallCenter.Instance.Close();
-        mServer.Stop();
-    }
-
     List<MailItemUIInf> ListMails(IMail mail, MailType type)
     {
         List<MailItemUIInf> got = null;

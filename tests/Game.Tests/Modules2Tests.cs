@@ -1,25 +1,10 @@
-using System;
 using System.Collections.Generic;
 using Xunit;
 
 // 排行/道具/商城/积分商城/传说服装/活动/冒险 模块对着服务器替身
 [Collection("server")]
-public class Modules2Tests : IDisposable
+public class Modules2Tests : LoggedInTest
 {
-    readonly GameServer mServer = new GameServer();
-
-    public Modules2Tests()
-    {
-        mServer.Start(0);
-        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
-    }
-
-    public void Dispose()
-    {
-        CallCenter.Instance.Close();
-        mServer.Stop();
-    }
-
     [Fact]
     public void RankListAndPlayerAvatar()
     {
@@ -64,6 +49,9 @@ public class Modules2Tests : IDisposable
         prop.BuyProp(1, (res, e, id, n, item) => err = e, null);
         TestClient.PumpUntil(() => err != -1);
         Assert.Equal(0, err);
+        MobileCharInfo held = mServer.FindAccount(DataManager.Instance.UserInfo.AccountID).Role;
+        Assert.Equal(held.game_money, DataManager.Instance.CharInfo.game_money);
+        Assert.True(held.game_money < mServer.Data.GetProperty("role").GetProperty("game_money").GetInt32());
 
         List<PropInfo> props = null;
         prop.ForceExpired();

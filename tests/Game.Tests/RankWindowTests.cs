@@ -6,22 +6,8 @@ using Xunit;
 
 // 排行榜界面、动态滚动列表和戒指商店, 在引擎替身上对着服务器替身
 [Collection("server")]
-public class RankWindowTests : IDisposable
+public class RankWindowTests : LoggedInTest
 {
-    readonly GameServer mServer = new GameServer();
-
-    public RankWindowTests()
-    {
-        mServer.Start(0);
-        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
-    }
-
-    public void Dispose()
-    {
-        CallCenter.Instance.Close();
-        mServer.Stop();
-    }
-
     // 预制体里列表的内容: pages 个页条目, 每页 rows 行
     static List<RenQiListItem> AddPages(UIDynamicScorllComp list, int pages, int rows)
     {

@@ -1,30 +1,10 @@
-using System;
 using System.Reflection;
 using Xunit;
 
 // 界面切换: 目标状态的请求回复之后才切换
 [Collection("server")]
-public class SwitchTests : IDisposable
+public class SwitchTests : LoggedInTest
 {
-    readonly GameServer mServer = new GameServer();
-
-    public SwitchTests()
-    {
-        mServer.Start(0);
-        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
-    }
-
-    public void Dispose()
-    {
-        CallCenter.Instance.Close();
-        mServer.Stop();
-    }
-
-    static MainStateManager.State Current
-    {
-        get { return MainStateManager.Instance.CurState.state; }
-    }
-
     [Fact]
     public void SwitchesOnlyAfterThePreRequestReplies()
     {

@@ -48,3 +48,27 @@ static class TestClient
         }
     }
 }
+
+// 测试基类: 起服务器替身并以新账号登录, 结束时断开
+public abstract class LoggedInTest : IDisposable
+{
+    protected readonly GameServer mServer = new GameServer();
+    protected readonly long mKey = DateTime.UtcNow.Ticks;
+
+    protected LoggedInTest()
+    {
+        mServer.Start(0);
+        TestClient.LoginAs(mServer, mKey);
+    }
+
+    public void Dispose()
+    {
+        CallCenter.Instance.Close();
+        mServer.Stop();
+    }
+
+    protected static MainStateManager.State Current
+    {
+        get { return MainStateManager.Instance.CurState.state; }
+    }
+}

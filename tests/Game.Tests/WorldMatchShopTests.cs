@@ -1,30 +1,10 @@
-using System;
 using UnityEngine;
 using Xunit;
 
 // 世界大赛大厅与结果, 道具商店, 开局道具面板, 背包与购买对话框: 由加载器进入, 对着服务器替身
 [Collection("server")]
-public class WorldMatchShopTests : IDisposable
+public class WorldMatchShopTests : LoggedInTest
 {
-    readonly GameServer mServer = new GameServer();
-
-    public WorldMatchShopTests()
-    {
-        mServer.Start(0);
-        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
-    }
-
-    public void Dispose()
-    {
-        CallCenter.Instance.Close();
-        mServer.Stop();
-    }
-
-    static MainStateManager.State Current
-    {
-        get { return MainStateManager.Instance.CurState.state; }
-    }
-
     static T Enter<T>() where T : Component
     {
         PanelPrefabComplexParamLoader loader = new GameObject("l").AddComponent<PanelPrefabComplexParamLoader>();
