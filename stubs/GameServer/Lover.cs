@@ -118,7 +118,7 @@ public partial class GameServer
         {
             if (!PlayerExists(req.playerId) || string.IsNullOrEmpty(req.msg))
                 return new ReplySendMiniMsgResult { nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT };
-            mChats.Add(new ChatMessage { msg_id = mNextChatId++, from_accid = s.Account.AccountId, to_accid = req.playerId, text = req.msg, send_time = new BaseUtil.time_t(DateTime.UtcNow) });
+            mChats.Add(new ChatMessage { msg_id = mNextChatId++, from_accid = s.Account.AccountId, to_accid = req.playerId, text = req.msg });
             return new ReplySendMiniMsgResult { contentList = new List<ChatContentInfo> { new ChatContentInfo { PlayerId = s.Account.AccountId, Text = req.msg } } };
         });
     }

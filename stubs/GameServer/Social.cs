@@ -534,7 +534,6 @@ public partial class GameServer
                 m.from_accid = s.Account.AccountId;
                 m.to_accid = req.target_accid;
                 m.text = req.text;
-                m.send_time = new BaseUtil.time_t(DateTime.UtcNow);
                 mChats.Add(m);
                 reply.new_messages = Conversation(s.Account.AccountId, req.target_accid);
             }
@@ -586,7 +585,6 @@ public partial class GameServer
                 recent.peer_accid = peer;
                 recent.peer_nick = CardOf(peer).name;
                 recent.last_message = m;
-                recent.new_msg_num = UnreadChats(s.Account, peer);
                 reply.recent_messages.Add(recent);
                 SocialUserBriefInfo brief = new SocialUserBriefInfo();
                 brief.accid = peer;

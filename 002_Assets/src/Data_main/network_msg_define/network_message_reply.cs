@@ -777,8 +777,6 @@ public class ChatMessage
 	public long						to_accid;
 	[ProtoBuf(Index = 4)]
 	public string					text;
-	[ProtoBuf(Index = 5)]
-	public time_t					send_time;
 }
 
 public class RecentChatMessage
@@ -789,6 +787,4 @@ public class RecentChatMessage
 	public string					peer_nick;
 	[ProtoBuf(Index = 3)]
 	public ChatMessage				last_message;
-	[ProtoBuf(Index = 4)]
-	public int						new_msg_num;	// 未读数
 }

@@ -23,7 +23,6 @@ namespace BaseUtilV2
             }
             FreshData fresh = new FreshData();
             fresh.Data1 = data1;
-            fresh.Data2 = data2;
             OnNoticeActivity(activity, storage, fresh);
         }
 
@@ -41,7 +40,6 @@ namespace BaseUtilV2
         public class FreshData
         {
             public int Data1;
-            public int Data2;
         }
     }
 }

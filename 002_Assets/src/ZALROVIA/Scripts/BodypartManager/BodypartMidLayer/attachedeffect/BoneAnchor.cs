@@ -6,7 +6,6 @@ namespace IxteTra
     public class BoneAnchor : MonoBehaviour
     {
         public GameObject mBoneRoot;
-        public string mBoneName;
 
         // 特效中指定了骨骼的节点, 挂上跟随该骨骼的控制器
         public static void BindEpNodeBoneEffect(Transform node, GameObject fig)
@@ -17,7 +16,6 @@ namespace IxteTra
 
             BoneAnchor anchor = node.gameObject.AddComponent<BoneAnchor>();
             anchor.mBoneRoot = fig;
-            anchor.mBoneName = bone_node.BoneName;
         }
     }
 }
