@@ -3,6 +3,5 @@ namespace IxteTra
     // 中间层资源对象
     public interface IMidLayerObj
     {
-        void Release();
     }
 }

@@ -1,11 +1,8 @@
-using UnityEngine;
-
 namespace IxteTra
 {
     // 挂接在角色上的特效
     public interface IAttachedEffect
     {
         void Release();
-        void Attach(GameObject fig);
     }
 }
