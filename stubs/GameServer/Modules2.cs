@@ -25,6 +25,7 @@ public partial class GameServer
     public const int ERROR_NOT_FOUND = 4;
     public const int ERROR_ALREADY_DONE = 5;
     public const int ERROR_NOT_ENOUGH_STAMINA = 6;
+    private const int InvitePageSize = 6, InviteFree = 3;                // 邀请伙伴: 一页的人数, 免费 (CST_FREE)
 
     private static readonly JsonSerializerOptions sJson = new JsonSerializerOptions { IncludeFields = true };
     private long mNextOrder = 1;
@@ -538,6 +539,26 @@ public partial class GameServer
             return new ReplyAddInvitePartnerResult();
         });
         On<RequestDelInvitePartner>((s, req) => new ReplyDelInvitePartnerResult { nRet = s.Account.Partners.Remove(req.accid) ? 0 : ERROR_NOT_FOUND });
+        // 可邀请的伙伴: 账号的联系人, 一页 InvitePageSize 个 (页从 0 起), 邀请免费
+        On<RequestQueryInvitePartner>(delegate(Session s, RequestQueryInvitePartner req)
+        {
+            List<long> ids = new List<long>(s.Account.Contacts.Keys);
+            ids.Sort();
+            ReplyQueryInvitePartner r = new ReplyQueryInvitePartner { playerList = new List<MobilePlayerInvitePartnerInfo>(), cur_page_id = req.page_id, total_pages = (ids.Count + InvitePageSize - 1) / InvitePageSize };
+            for (int i = req.page_id * InvitePageSize; i >= 0 && i < ids.Count && i < (req.page_id + 1) * InvitePageSize; i++)
+            {
+                UserInfoData c = CardOf(ids[i]);
+                r.playerList.Add(new MobilePlayerInvitePartnerInfo { accid = ids[i], level = (int)c.level, charm = c.Popularity, dress_rank = c.clothRank, name = c.name, head_img = c.head_image, is_friend = s.Account.Contacts[ids[i]] == ContactFriend, is_invited = s.Account.Partners.Contains(ids[i]), cost_type = InviteFree });
+            }
+            return r;
+        });
+        // 进大厅: 主线冒险的进度
+        On<RequestEnterLobbyInfo>(delegate(Session s, RequestEnterLobbyInfo req)
+        {
+            SimpleAdvInfo adv = new SimpleAdvInfo { passedMainAdvStage = s.Account.StageIndex - 1, curMainAdvName = Data.GetProperty("adventure").GetProperty("AdvName").GetString() };
+            adv.isFinishedMainAdventure = s.Account.StageIndex > Read<List<MainStageDesc>>("adventure", "stages").Count;
+            return new ReplayEnterLobbyInfoResult { mSimpleAdvInfo = adv };
+        });
         RegisterShare();
     }
 }

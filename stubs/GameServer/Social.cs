@@ -1,5 +1,5 @@
 // Stand-in for the game's server: contacts (friends, friend requests, contact slots), people around and in fate,
-// hearts and friend bonuses, user cards, gifts and chat between accounts. Other players are the server's
+// hearts and friend bonuses, user cards, gifts, friend challenges and chat between accounts. Other players are the server's
 // accounts and the non-player characters of ServerData.json ("social").
 using System;
 using System.Collections.Generic;
@@ -19,10 +19,22 @@ public partial class Account
     public int ChallengeCountBought;                                            // 买来的名片挑战次数
 }
 
+// 发给好友的挑战: 收到的一方在挑战消息列表里看到 Msg
+public class FriendChallenge
+{
+    public MyChallengeMsg Msg;
+    public long To;
+    public int SongId;
+    public DateTime SentAt;
+}
+
 public partial class GameServer
 {
     public const int ContactFriend = 1, ContactIdol = 2;
     private const int FriendBonusTimes = 5, FriendBonusGold = 10, ChallengeCountPrice = 100;
+    private const int ChallengeRead = 1, ChallengeAccepted = 2;                // 挑战消息的状态, 0 未读
+
+    private readonly List<FriendChallenge> mFriendChallenges = new List<FriendChallenge>();
 
     private readonly List<ChatMessage> mChats = new List<ChatMessage>();
     private long mNextChatId = 1;
@@ -499,10 +511,157 @@ public partial class GameServer
             }
             reply.max_chall_times = Data.GetProperty("user_card_challenge_times").GetInt32() + s.Account.ChallengeCountBought;
             reply.gold_to_refresh = ChallengeCountPrice;
+            reply.max_chall_time_expired = ChallengesLeft(s.Account) <= 0;
             return reply;
         });
 
         RegisterChat();
+        RegisterChallengeFriend();
+    }
+
+    private int ChaFrdStamina { get { return Data.GetProperty("challenge_friend").GetProperty("stamina_cost").GetInt32(); } }
+
+    // 今天还能发出的挑战次数
+    private int ChallengesLeft(Account a)
+    {
+        int sent = mFriendChallenges.FindAll(c => c.Msg.PlayerId == a.AccountId && c.SentAt.Date == DateTime.UtcNow.Date).Count;
+        return Data.GetProperty("user_card_challenge_times").GetInt32() + a.ChallengeCountBought - sent;
+    }
+
+    // 曲库里的一首歌 (id 0: 随机一首)
+    private JsonElement? Song(int id)
+    {
+        List<JsonElement> songs = new List<JsonElement>(Data.GetProperty("songs").GetProperty("list").EnumerateArray());
+        int i = id == 0 ? mRandom.Next(songs.Count) : songs.FindIndex(e => e.GetProperty("song_id").GetInt32() == id);
+        return i < 0 ? (JsonElement?)null : songs[i];
+    }
+
+    // 挑战好友: 对手要在, 今天还有次数, 体力够
+    private int ChaFrdCheck(Account a, long rival)
+    {
+        if (a.Role == null || rival == a.AccountId || !PlayerExists(rival))
+            return (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT;
+        if (ChallengesLeft(a) <= 0)
+            return (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_CONTACT_CHALLENGE_TODAY_DONE;
+        return a.Role.hp < ChaFrdStamina ? (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_HP : 0;
+    }
+
+    // 接受挑战: 要有这条未接受的挑战, 体力够
+    private int AcceptCheck(Account a, FriendChallenge c)
+    {
+        if (c == null)
+            return (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_HAVENOT_CONTACT_CHALLENGE;
+        if (c.Msg.ChallengeStatus == ChallengeAccepted)
+            return ERROR_ALREADY_DONE;
+        return a.Role.hp < ChaFrdStamina ? (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_HP : 0;
+    }
+
+    private void RegisterChallengeFriend()
+    {
+        // 预检: 服务器选一首歌
+        On<RequestChaFrdPreCheckMsg>(delegate(Session s, RequestChaFrdPreCheckMsg req)
+        {
+            CEventChaFrdPreCheckResult reply = new CEventChaFrdPreCheckResult();
+            reply.nRet = ChaFrdCheck(s.Account, req.rivalID);
+            if (reply.nRet != 0)
+                return reply;
+            JsonElement song = Song(0).Value;
+            reply.SongId = song.GetProperty("song_id").GetInt32();
+            reply.songName = song.GetProperty("path").GetString();
+            reply.stamina = s.Account.Role.hp;
+            reply.lastRecover = s.Account.Role.last_recover;
+            return reply;
+        });
+
+        // 自选歌曲的预检: 回对手在这首歌上的最高分
+        On<RequestChaFrdSelectedSongPreCheckMsg>(delegate(Session s, RequestChaFrdSelectedSongPreCheckMsg req)
+        {
+            CEventChaFrdSelectedSongPreCheckResult reply = new CEventChaFrdSelectedSongPreCheckResult();
+            JsonElement? song = Song(req.song_id);
+            reply.nRet = song == null ? (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT : ChaFrdCheck(s.Account, req.rivalID);
+            if (reply.nRet != 0)
+                return reply;
+            reply.SongId = req.song_id;
+            reply.songName = song.Value.GetProperty("path").GetString();
+            reply.stamina = s.Account.Role.hp;
+            reply.lastRecover = s.Account.Role.last_recover;
+            Account rival = FindAccount(req.rivalID);
+            if (rival != null)
+                rival.BestScores.TryGetValue(req.song_id, out reply.rival_score);
+            return reply;
+        });
+
+        // 发出挑战: 扣体力, 挑战留在服务器上给对方看
+        On<RequestChaFrdMsg>(delegate(Session s, RequestChaFrdMsg req)
+        {
+            CEventChaFrdResult reply = new CEventChaFrdResult();
+            JsonElement? song = Song(req.songId);
+            reply.nRet = song == null ? (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT : ChaFrdCheck(s.Account, req.rivalID);
+            if (reply.nRet != 0)
+                return reply;
+            MobileCharInfo role = s.Account.Role;
+            role.hp -= ChaFrdStamina;
+            FriendChallenge c = new FriendChallenge { To = req.rivalID, SongId = req.songId, SentAt = DateTime.UtcNow };
+            c.Msg = new MyChallengeMsg { ChallengeMsgId = mFriendChallenges.Count + 1, PlayerId = s.Account.AccountId, PlayerName = role.nick, PlayerSex = role.profile_sex, HeadImage = role.profile_pic_sm, SongName = song.Value.GetProperty("path").GetString(), Difficulty = req.difficulty };
+            mFriendChallenges.Add(c);
+            reply.SongId = req.songId;
+            reply.stamina = role.hp;
+            reply.lastRecover = role.last_recover;
+            reply.game_money = role.game_money;
+            reply.diamond = role.diamond;
+            return reply;
+        });
+
+        On<RequestMyChallengeMsgList>(delegate(Session s, RequestMyChallengeMsgList req)
+        {
+            ReplyMyChallengeMsgList reply = new ReplyMyChallengeMsgList();
+            reply.itemList = mFriendChallenges.FindAll(c => c.To == s.Account.AccountId).ConvertAll(c => c.Msg);
+            return reply;
+        });
+
+        On<RequestReadChallengeMsg>(delegate(Session s, RequestReadChallengeMsg req)
+        {
+            ReplyReadChallengeMsg reply = new ReplyReadChallengeMsg { ChallengeMsgId = req.ChallengeMsgId };
+            FriendChallenge c = mFriendChallenges.Find(f => f.To == s.Account.AccountId && f.Msg.ChallengeMsgId == req.ChallengeMsgId);
+            if (c == null)
+                reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_HAVENOT_CONTACT_CHALLENGE;
+            else
+            {
+                c.Msg.ChallengeStatus = Math.Max(c.Msg.ChallengeStatus, ChallengeRead);
+                reply.TotalFriendShipPoint = s.Account.Role.friendship_point;
+                reply.TotalGold = s.Account.Role.game_money;
+            }
+            return reply;
+        });
+
+        // 接受挑战: request_id 是挑战消息的编号, 回复取自留下的挑战
+        On<RequestAcceptChaFrdPreCheckMsg>(delegate(Session s, RequestAcceptChaFrdPreCheckMsg req)
+        {
+            FriendChallenge c = mFriendChallenges.Find(f => f.To == s.Account.AccountId && f.Msg.PlayerId == req.rivalID && f.Msg.ChallengeMsgId == req.request_id);
+            CEventAcceptChaFrdPreCheckResult reply = new CEventAcceptChaFrdPreCheckResult { nRet = AcceptCheck(s.Account, c) };
+            if (reply.nRet == 0)
+            {
+                reply.SongId = c.SongId;
+                reply.SongName = c.Msg.SongName;
+                reply.difficulty = c.Msg.Difficulty;
+            }
+            return reply;
+        });
+
+        On<RequestAcceptChaFrdMsg>(delegate(Session s, RequestAcceptChaFrdMsg req)
+        {
+            FriendChallenge c = mFriendChallenges.Find(f => f.To == s.Account.AccountId && f.Msg.PlayerId == req.rivalID && f.Msg.ChallengeMsgId == req.request_id);
+            CEventAcceptChaFrdResult reply = new CEventAcceptChaFrdResult { nRet = AcceptCheck(s.Account, c) };
+            if (reply.nRet == 0)
+            {
+                s.Account.Role.hp -= ChaFrdStamina;
+                c.Msg.ChallengeStatus = ChallengeAccepted;
+                reply.SongId = c.SongId;
+                reply.SongName = c.Msg.SongName;
+                reply.difficulty = c.Msg.Difficulty;
+            }
+            return reply;
+        });
     }
 
     private static GiftItemData GiftOf(JsonElement g)

@@ -1,6 +1,12 @@
 // Stand-in for the game's server: world match rounds, the result of one versus and a sent versus score, from
-// ServerData.json, the request and the account's role.
+// ServerData.json, the request and the account's role; pairing with another player and the start of a match.
 using System.Collections.Generic;
+using System.Text.Json;
+
+public partial class Account
+{
+    public WorldMatchInfoData WorldMatchRound;                              // 配对好的场次, 开始时收报名费
+}
 
 public partial class GameServer
 {
@@ -43,6 +49,59 @@ public partial class GameServer
             VersusResultDataInfo r = new VersusResultDataInfo { difficulty = req.result.game_result.song_diff, worldMatchScore = role.worldMatchScore, gold = role.game_money, diamonds = role.diamond };
             r.selfData = new VersusResultPlayerDataInfo { selfName = role.nick, photoUrl = s.Account.PicUrl, score = req.result.game_result.song_score, playerID = s.Account.AccountId, playSex = role.profile_sex };
             reply.world_vs_data = r;
+            return reply;
+        });
+
+        // 配对: RewardType 是所选的场次 (world_match_rounds 的 id); 对手是另一个账号或 NPC, 歌曲随机
+        On<RequestWorldMatchPairing>(delegate(Session s, RequestWorldMatchPairing req)
+        {
+            ReplyWorldMatchPairingResult reply = new ReplyWorldMatchPairingResult();
+            s.Account.WorldMatchRound = Read<List<WorldMatchInfoData>>("world_match_rounds").Find(w => w.id == req.RewardType);
+            if (s.Account.WorldMatchRound == null || s.Account.Role == null)
+            {
+                reply.Result = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_WORLD_CHALLENGE_ARENA_ID_ERROR;
+                return reply;
+            }
+            List<long> rivals = new List<long>();
+            foreach (Account a in mAccounts.Values)
+            {
+                if (a.Role != null && a != s.Account)
+                    rivals.Add(a.AccountId);
+            }
+            foreach (JsonElement npc in Social.GetProperty("npcs").EnumerateArray())
+                rivals.Add(npc.GetProperty("accid").GetInt64());
+            UserInfoData rival = CardOf(rivals[mRandom.Next(rivals.Count)]);
+            JsonElement song = Song(0).Value;
+            MobileCharInfo role = s.Account.Role;
+            reply.Gold = role.game_money;
+            reply.Diamond = role.diamond;
+            reply.PlayerCharm = role.Charm;
+            reply.RivalAccId = rival.playerID;
+            reply.RivalName = rival.name;
+            reply.RivalHeadImageURL = rival.head_image;
+            reply.RivalCharm = rival.Popularity;
+            reply.LevelId = song.GetProperty("song_id").GetInt32();
+            reply.SongName = song.GetProperty("path").GetString();
+            reply.Difficulty = s.Account.WorldMatchRound.difficulty;
+            return reply;
+        });
+
+        // 开始: 收配对场次的报名费 (moneyType 1 金币, 2 钻石)
+        On<RequestStartWorldMatch>(delegate(Session s, RequestStartWorldMatch req)
+        {
+            ReplyStartWorldMatchResult reply = new ReplyStartWorldMatchResult();
+            WorldMatchInfoData round = s.Account.WorldMatchRound;
+            if (round == null)
+            {
+                reply.Result = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_WORLD_CHALLENGE_HAVENOT_MATCHED;
+                return reply;
+            }
+            if (!Pay(s.Account, round.admission, round.moneyType))
+                reply.Result = (int)(round.moneyType == 2 ? MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_DIAMOND : MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_MONEY);
+            else
+                s.Account.WorldMatchRound = null;
+            reply.gold = s.Account.Role.game_money;
+            reply.diamond = s.Account.Role.diamond;
             return reply;
         });
     }
