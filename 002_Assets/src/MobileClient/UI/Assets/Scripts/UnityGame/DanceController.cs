@@ -63,7 +63,7 @@ public class DanceController
 		}
 	}
 
-	// 每帧调用: 按小节(四拍)推进动作, 跳舞时按动作序列的根骨骼偏移调整角色
+	// 每帧调用: 按小节(四拍)推进动作, 换动作时按其动作序列的根骨骼偏移调整角色
 	public void UpdateOffsetRoot(float abstime, float dtime)
 	{
 		if (!m_IsActionStart || m_Actions == null || m_Actions.Count == 0 || BPM <= 0)
@@ -82,20 +82,12 @@ public class DanceController
 			}
 			m_cur_action = m_Actions[m_next_action_index];
 			PlayerDoAction(m_next_action_index);
-			ActionSeq cur = CurSeq();
-			m_cur_action_end = m_start_time + (bar + (cur != null && cur.len > 0 ? cur.len : 1)) * bar_time;
+			ActionSeq seq = m_ActionMng != null ? m_ActionMng.GetActionSeq(m_cur_action) : null;
+			m_cur_action_end = m_start_time + (bar + (seq != null && seq.len > 0 ? seq.len : 1)) * bar_time;
+			if (seq != null)
+				m_Actor.transform.localPosition = new Vector3(seq.offsetX, m_Actor.transform.localPosition.y, seq.offsetY);
 			++m_next_action_index;
 		}
-
-		ActionSeq seq = CurSeq();
-		if (seq != null)
-			m_Actor.transform.localPosition = new Vector3(seq.offsetX, m_Actor.transform.localPosition.y, seq.offsetY);
-	}
-
-	// 当前动作所在的动作序列
-	ActionSeq CurSeq()
-	{
-		return (m_ActionMng != null && m_cur_action != null) ? m_ActionMng.GetActionSeq(m_cur_action) : null;
 	}
 
 	void PlayerDoAction(int index)
