@@ -120,15 +120,20 @@ public class TheMagicLampQuerry : MonoBehaviour
             PlayNext();
     }
 
-    // 一条的各段文字连起来, 有颜色的用 NGUI 的颜色标记
+    // 一条的各段文字连起来, 有颜色的用 NGUI 的颜色标记 (系统公告列表也用它)
+    public static string ContentText(TheMagicLampInfo info)
+    {
+        string text = "";
+        foreach (TheMagicLampContent c in info.content)
+            text += string.IsNullOrEmpty(c.color_text) ? c.text : "[" + c.color_text + "]" + c.text + "[-]";
+        return text;
+    }
+
     void PlayNext()
     {
         if (pause || mMagicLampInfoList == null || mCurrentIndex >= mMagicLampInfoList.Count)
             return;
-        TheMagicLampInfo info = mMagicLampInfoList[mCurrentIndex++];
-        string text = "";
-        foreach (TheMagicLampContent c in info.content)
-            text += string.IsNullOrEmpty(c.color_text) ? c.text : "[" + c.color_text + "]" + c.text + "[-]";
+        string text = ContentText(mMagicLampInfoList[mCurrentIndex++]);
         magicLampPlay.Play(text, m_riseTime, m_holdOnTime, m_fadeOutTime, m_scrollTime, m_freeTime, MainStateManager.Instance.CurState.state == MainStateManager.State.Lobby);
     }
 

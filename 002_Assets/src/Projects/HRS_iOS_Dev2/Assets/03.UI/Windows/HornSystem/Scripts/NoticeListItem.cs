@@ -18,9 +18,6 @@ public class NoticeListItem : MonoBehaviour {
         mPanel = panel;
         mWidget = widget;
         mData = data;
-        string text = "";
-        foreach (TheMagicLampContent c in data.content)
-            text += string.IsNullOrEmpty(c.color_text) ? c.text : "[" + c.color_text + "]" + c.text + "[-]";
-        contentLabel.text = text;
+        contentLabel.text = TheMagicLampQuerry.ContentText(data);
     }
 }
