@@ -64,27 +64,26 @@ public class ShareBoxSrc : MonoBehaviour
 
     static void InitQQ()
     {
-        instance.QQShareToOneIcon.gameObject.SetActive(true);
-        instance.QQShareToCircleIcon.gameObject.SetActive(true);
-        instance.QQShareToOneLabel.gameObject.SetActive(true);
-        instance.QQShareToCircleLabel.gameObject.SetActive(true);
-        instance.WeiXinShareToOneIcon.gameObject.SetActive(false);
-        instance.WeiXinShareToCircleIcon.gameObject.SetActive(false);
-        instance.WeiXinShareToOneLabel.gameObject.SetActive(false);
-        instance.WeiXinShareToCircleLabel.gameObject.SetActive(false);
+        ShowPlatformIcons(true);
     }
 
 
     static void InitWX()
     {
-        instance.QQShareToOneIcon.gameObject.SetActive(false);
-        instance.QQShareToCircleIcon.gameObject.SetActive(false);
-        instance.QQShareToOneLabel.gameObject.SetActive(false);
-        instance.QQShareToCircleLabel.gameObject.SetActive(false);
-        instance.WeiXinShareToOneIcon.gameObject.SetActive(true);
-        instance.WeiXinShareToCircleIcon.gameObject.SetActive(true);
-        instance.WeiXinShareToOneLabel.gameObject.SetActive(true);
-        instance.WeiXinShareToCircleLabel.gameObject.SetActive(true);
+        ShowPlatformIcons(false);
+    }
+
+    // qq: 显示 QQ 的图标和文字, 否则显示微信的
+    static void ShowPlatformIcons(bool qq)
+    {
+        instance.QQShareToOneIcon.gameObject.SetActive(qq);
+        instance.QQShareToCircleIcon.gameObject.SetActive(qq);
+        instance.QQShareToOneLabel.gameObject.SetActive(qq);
+        instance.QQShareToCircleLabel.gameObject.SetActive(qq);
+        instance.WeiXinShareToOneIcon.gameObject.SetActive(!qq);
+        instance.WeiXinShareToCircleIcon.gameObject.SetActive(!qq);
+        instance.WeiXinShareToOneLabel.gameObject.SetActive(!qq);
+        instance.WeiXinShareToCircleLabel.gameObject.SetActive(!qq);
     }
 
 
