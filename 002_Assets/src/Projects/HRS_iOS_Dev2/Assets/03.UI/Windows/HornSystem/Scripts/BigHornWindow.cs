@@ -47,24 +47,25 @@ public class BigHornWindow : MonoBehaviour {
 
     public void OnSelect0Change()
     {
-        menu0SelectSpr.gameObject.SetActive(true);
-        menu0SelectLabel.gameObject.SetActive(true);
-        menu0NormalLabel.gameObject.SetActive(false);
-        menu1SelectSpr.gameObject.SetActive(false);
-        menu1SelectLabel.gameObject.SetActive(false);
-        menu1NormalLabel.gameObject.SetActive(true);
+        SelectMenu(true);
         RequestNewMsgs();
     }
 
     public void OnSelect1Change()
     {
-        menu0SelectSpr.gameObject.SetActive(false);
-        menu0SelectLabel.gameObject.SetActive(false);
-        menu0NormalLabel.gameObject.SetActive(true);
-        menu1SelectSpr.gameObject.SetActive(true);
-        menu1SelectLabel.gameObject.SetActive(true);
-        menu1NormalLabel.gameObject.SetActive(false);
+        SelectMenu(false);
         CallCenter.Instance.GetModule<IBigHorn>().GetSystemNotice(OnGetSystemNoticeCallback);
+    }
+
+    // menu0: 选中喇叭页签, 否则选中公告页签
+    private void SelectMenu(bool menu0)
+    {
+        menu0SelectSpr.gameObject.SetActive(menu0);
+        menu0SelectLabel.gameObject.SetActive(menu0);
+        menu0NormalLabel.gameObject.SetActive(!menu0);
+        menu1SelectSpr.gameObject.SetActive(!menu0);
+        menu1SelectLabel.gameObject.SetActive(!menu0);
+        menu1NormalLabel.gameObject.SetActive(menu0);
     }
 
     public void OnHandleBigHornMessageCallback( List<ServerPushTrumpetBroadcast> msg_list)
