@@ -954,20 +954,22 @@ public class PanelUserCard : MonoBehaviour
 
 	private void ShareOneCallBack(object param)
 	{
-		ShareSrc share = gameObject.GetMissingComponent<ShareSrc>();
-		AddLoverTipsToHide(mBtnsToHide);
-		share.InitSharePhoto(mCameras, mBtnsToHide);
-		share.SetDisableBtnCallback(DisableBtnCallback);
-		share.SharePhoto(ShareSrc.ShareTo.Friend, ShareSrc.ShareTag.TAG_CARD.ToString(), ShareSrc.ShareContent.UserInfo, BeforeTakePhotoCall, AfterTakePhotoCall);
+		ShareCardPhoto(ShareSrc.ShareTo.Friend);
 	}
 
 	private void ShareCircleCallBack(object param)
+	{
+		ShareCardPhoto(ShareSrc.ShareTo.Circle);
+	}
+
+	// 名片拍照分享, 情侣提示也藏起
+	private void ShareCardPhoto(ShareSrc.ShareTo to)
 	{
 		ShareSrc share = gameObject.GetMissingComponent<ShareSrc>();
 		AddLoverTipsToHide(mBtnsToHide);
 		share.InitSharePhoto(mCameras, mBtnsToHide);
 		share.SetDisableBtnCallback(DisableBtnCallback);
-		share.SharePhoto(ShareSrc.ShareTo.Circle, ShareSrc.ShareTag.TAG_CARD.ToString(), ShareSrc.ShareContent.UserInfo, BeforeTakePhotoCall, AfterTakePhotoCall);
+		share.SharePhoto(to, ShareSrc.ShareTag.TAG_CARD.ToString(), ShareSrc.ShareContent.UserInfo, BeforeTakePhotoCall, AfterTakePhotoCall);
 	}
 
 	private void AddLoverTipsToHide(List<Transform> btnsToHide)
