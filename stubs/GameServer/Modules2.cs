@@ -142,9 +142,7 @@ public partial class GameServer
                 if (a.Role != null && a.BestScores.TryGetValue(req.stageIndex, out best) && (req.RankType != (int)SongRank.SongRankFriend || a == s.Account || s.Account.Contacts.ContainsKey(a.AccountId)))
                     list.Add(new SongRankInfo { PlayerID = a.AccountId, PlayerName = a.Role.nick, PlayerScore = best, PlayerLevel = a.Role.level, PlayerSex = a.Role.profile_sex });
             }
-            list.Sort((x, y) => y.PlayerScore.CompareTo(x.PlayerScore));
-            for (int i = 0; i < list.Count; i++)
-                list[i].Rank = i + 1;
+            list = Ranked(list, r => r.PlayerScore, (r, n) => r.Rank = n);
             SongRankInfo self = list.Find(r => r.PlayerID == s.Account.AccountId);
             return new ReplyMusicRankResult { RankInfos = list, RankType = req.RankType, self_rank = self != null ? self.Rank : 0, songId = req.stageIndex, difficulty = req.difficulty, gameModuleType = req.gameMode };
         });
@@ -157,9 +155,7 @@ public partial class GameServer
                 if (a.Role != null)
                     list.Add(new AdvStageRankInfo { PlayerID = a.AccountId, PlayerName = a.Role.nick, StageCount = a.StageIndex - 1, PlayerLevel = a.Role.level, PlayerSex = a.Role.profile_sex });
             }
-            list.Sort((x, y) => y.StageCount.CompareTo(x.StageCount));
-            for (int i = 0; i < list.Count; i++)
-                list[i].Rank = i + 1;
+            list = Ranked(list, r => r.StageCount, (r, n) => r.Rank = n);
             AdvStageRankInfo self = list.Find(r => r.PlayerID == s.Account.AccountId);
             return new ReplyAdvStageRankResult { RankInfos = list, self_rank = self != null ? self.Rank : 0 };
         });

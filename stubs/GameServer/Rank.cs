@@ -1,5 +1,6 @@
 // Stand-in for the game's server: the new rank lists (ranked by the value each rank type names, over the seeded
 // players of ServerData.json and the accounts held), the avatars of ranked players, and the wedding ring shop.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -38,6 +39,15 @@ public partial class GameServer
         return row;
     }
 
+    // 榜单: 按分值从高到低 (同分保持原先后), 名次从 1 起
+    private static List<T> Ranked<T>(List<T> rows, Func<T, int> score, Action<T, int> setRank)
+    {
+        List<T> list = rows.OrderByDescending(score).ToList();
+        for (int i = 0; i < list.Count; i++)
+            setRank(list[i], i + 1);
+        return list;
+    }
+
     // 账号的形象, 或种子玩家按性别的形象; 不认识的 id 返回 null
     private AvatarInfo RankAvatar(long id, int sex)
     {
@@ -69,9 +79,7 @@ public partial class GameServer
                 a.RankScores.TryGetValue(req.rank_type, out score);
                 rows.Add(RankRow(a.AccountId, a.Role.nick, a.Role.level, a.Role.profile_sex, a.PicUrl, 0, null, req.rank_type == (int)RankType.RankCharm ? a.Role.Charm : score));
             }
-            rows = rows.OrderByDescending(r => r.nScore).ToList();
-            for (int i = 0; i < rows.Count; i++)
-                rows[i].nRank = i + 1;
+            rows = Ranked(rows, r => r.nScore, (r, n) => r.nRank = n);
             ReplyGetNewRankInfo reply = new ReplyGetNewRankInfo { rank_datas = rows, lover_female_avt = new List<AvatarInfo>() };
             reply.avatar_index = rows.Count == 0 ? 0 : System.Math.Min(req.avatar_to_get, rows.Count - 1);
             if (rows.Count > 0)
