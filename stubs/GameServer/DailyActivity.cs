@@ -26,10 +26,11 @@ public partial class GameServer
         }
     }
 
-    private int DailyTaskRewardNum(Account a)
+    // 可领取 (状态 1) 的任务或活动个数
+    private static int Claimable(Dictionary<int, int> statuses)
     {
         int n = 0;
-        foreach (int status in a.DailyTaskStatus.Values)
+        foreach (int status in statuses.Values)
             n += status == 1 ? 1 : 0;
         return n;
     }
@@ -56,10 +57,7 @@ public partial class GameServer
             List<DailyActivityItemInfoData> list = Read<List<DailyActivityItemInfoData>>("daily_tasks");
             foreach (DailyActivityItemInfoData t in list)
                 t.ActivityStatus = s.Account.DailyTaskStatus[t.ActivityId];
-            int acts = 0;
-            foreach (int status in s.Account.ActivityStatus.Values)
-                acts += status == 1 ? 1 : 0;
-            return new ReplyGetDailyActInfosMsg { ActivityInfosList = list, CanReciveActivityCount = acts, CanReciveDailyActivityCount = CanReceiveBoxes(s.Account) };
+            return new ReplyGetDailyActInfosMsg { ActivityInfosList = list, CanReciveActivityCount = Claimable(s.Account.ActivityStatus), CanReciveDailyActivityCount = CanReceiveBoxes(s.Account) };
         });
         On<RequestGetDailyActRewardMsg>(delegate(Session s, RequestGetDailyActRewardMsg req)
         {
@@ -87,7 +85,7 @@ public partial class GameServer
             foreach (DailyActivityRewardInfo box in r.rewardInfoList)
                 box.hasGet = s.Account.DrawnBoxes.Contains(box.value);
             r.canReciveActivityCount = CanReceiveBoxes(s.Account);
-            r.canReciveQuestCount = DailyTaskRewardNum(s.Account);
+            r.canReciveQuestCount = Claimable(s.Account.DailyTaskStatus);
             return r;
         });
         On<RequestGetDailyActivityRewardMsg>(delegate(Session s, RequestGetDailyActivityRewardMsg req)

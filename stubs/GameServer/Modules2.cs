@@ -378,7 +378,7 @@ public partial class GameServer
             List<ActivityItemInfoData> list = Read<List<ActivityItemInfoData>>("activities");
             foreach (ActivityItemInfoData a in list)
                 a.ActivityStatus = s.Account.ActivityStatus[a.ActivityId];
-            return new ReplyGetActivityInfosMsg { ActivityInfosList = list, DailyTaskRewardNum = DailyTaskRewardNum(s.Account), CanReceiveDailyActivityCount = CanReceiveBoxes(s.Account) };
+            return new ReplyGetActivityInfosMsg { ActivityInfosList = list, DailyTaskRewardNum = Claimable(s.Account.DailyTaskStatus), CanReceiveDailyActivityCount = CanReceiveBoxes(s.Account) };
         });
         On<RequestGetActivityRewardsMsg>(delegate(Session s, RequestGetActivityRewardsMsg req)
         {
