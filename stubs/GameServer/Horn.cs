@@ -45,13 +45,13 @@ public partial class GameServer
 
         On<RequestStartWedding>(delegate(Session s, RequestStartWedding req)
         {
-            if (s.Account.WeddingSession == 0 || s.Account.WeddingSession != req.session_id)
+            if (!IsBookedWedding(s.Account, req.session_id))
                 return new ReplyStartWedding { nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT };
             return new ReplyStartWedding { marriage_record = new MobileMarriageRecord() };
         });
         On<RequestEnterWedding>(delegate(Session s, RequestEnterWedding req)
         {
-            if (s.Account.WeddingSession == 0 || s.Account.WeddingSession != req.session_id)
+            if (!IsBookedWedding(s.Account, req.session_id))
                 return new ReplyEnterWedding { nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT };
             return new ReplyEnterWedding { info = new WeddingInfo() };
         });

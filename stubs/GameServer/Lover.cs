@@ -40,6 +40,12 @@ public partial class GameServer
         }
     }
 
+    // 账号订下的婚礼是不是这一场
+    private static bool IsBookedWedding(Account a, long session)
+    {
+        return a.WeddingSession != 0 && a.WeddingSession == session;
+    }
+
     // 名片上的形象与伴侣; 看名片的人是伴侣时带上婚礼会话
     private void FillLover(Account viewer, UserInfoData card)
     {
@@ -91,13 +97,13 @@ public partial class GameServer
         });
         On<RequestCancelWedding>(delegate(Session s, RequestCancelWedding req)
         {
-            if (s.Account.WeddingSession == 0 || s.Account.WeddingSession != req.session_id)
+            if (!IsBookedWedding(s.Account, req.session_id))
                 return new ReplyCancelWedding { nRet = ERROR_NOT_FOUND };
             Marry(s.Account.AccountId, s.Account.Spouse, s.Account.Spouse, 0);
             return new ReplyCancelWedding();
         });
-        On<RequestQurryWeddingInfo>((s, req) => new ReplyQurryWeddingInfo { nRet = s.Account.WeddingSession != 0 && s.Account.WeddingSession == req.wedding_session_id ? 0 : ERROR_NOT_FOUND });
-        On<RequestSetPrepareWedding>((s, req) => new ReplySetPrepare { nRet = s.Account.WeddingSession != 0 && s.Account.WeddingSession == req.session_id ? 0 : ERROR_NOT_FOUND, ready = req.ready });
+        On<RequestQurryWeddingInfo>((s, req) => new ReplyQurryWeddingInfo { nRet = IsBookedWedding(s.Account, req.wedding_session_id) ? 0 : ERROR_NOT_FOUND });
+        On<RequestSetPrepareWedding>((s, req) => new ReplySetPrepare { nRet = IsBookedWedding(s.Account, req.session_id) ? 0 : ERROR_NOT_FOUND, ready = req.ready });
         On<RequestSetHideMarriage>(delegate(Session s, RequestSetHideMarriage req)
         {
             if (s.Account.Spouse == 0)
