@@ -14,7 +14,6 @@ public interface IWedding
     bool IsActive { get; set; }
     bool IsPlayBack { get; set; }
     void StartWedding(long sessionId, OnStartWedding callback);
-    void RequestEnterWedding(long session_id, OnEnterWeddingReply callback, object param);
     void KillMessage(long messageId);
     void TriggerMagicLampCallback();
 }

@@ -6,8 +6,7 @@ internal class UISwitchCmd_WeddingRoom : UISwitchCmd
 	public override void SendRequest(MainStateManagerImpl.ReadyToSwitchDelegate callback)
 	{
 		mReadyToSwitchCallback = callback;
-		IWedding wedding = CallCenter.Instance.GetModule<IWedding>();
-		wedding.RequestEnterWedding(wedding.SessionID, OnEnterWeddingReply, null);
+		CallCenter.Instance.GetModule<ILover>().RequestEnterWedding(CallCenter.Instance.GetModule<IWedding>().SessionID, OnEnterWeddingReply, null);
 	}
 	private void OnEnterWeddingReply(CallCenter.ResultType res, int error, object param)
 	{

@@ -28,18 +28,6 @@ public class WeddingModule : GameModule, IWedding
         }, null);
     }
 
-    public void RequestEnterWedding(long session_id, OnEnterWeddingReply callback, object param)
-    {
-        RequestEnterWedding req = new RequestEnterWedding();
-        req.session_id = session_id;
-        CallCenter.Instance.SendRequest(req, delegate(CallCenter.ResultType res, ReplyMessage msg, object p)
-        {
-            ReplyEnterWedding reply = msg as ReplyEnterWedding;
-            if (callback != null)
-                callback(res, reply != null ? reply.nRet : (int)MOBILE_SERVER_RESULT.MOBILE_FAILED, p);
-        }, param);
-    }
-
     // 婚礼通知已处理: 不再提示
     public void KillMessage(long messageId)
     {
