@@ -314,10 +314,10 @@ public class PropModule : GameModule, IProp
     {
         object[] args = (object[])param;
         RequestBuyPropCallBack callback = (RequestBuyPropCallBack)args[0];
-        if (callback == null)
-            return;
         if (result == CallCenter.ResultType.SUCCEED && errorCode == 0 && info != null)
             UpdateCharMoney(info.m_money, info.m_diamond);
+        if (callback == null)
+            return;
         if (result != CallCenter.ResultType.SUCCEED)
             callback(result, -1, 0, 0, 0, args[1]);
         else
