@@ -85,9 +85,10 @@ public class ActivityCenterModule : GameModule, IActivityCenter
         object[] args = (object[])param;
         ReplyGetActivityRewardsMsg reply = msg as ReplyGetActivityRewardsMsg;
         if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        {
             ChangeActivityInfosStatus((int)args[0], (ActivityStatusType)reply.nowActivityStatus);
-        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
             PropModule.UpdateCharMoney(reply.money, reply.diamond);
+        }
         OnRecvGetActivityRewardCallback callback = (OnRecvGetActivityRewardCallback)args[1];
         if (callback != null)
             callback(res, reply != null ? reply.Ret : -1, reply, args[2]);
@@ -670,9 +671,10 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         ReplyOpenAdvPacksResult reply = msg as ReplyOpenAdvPacksResult;
         if (reply != null && reply.Result == 0)
+        {
             mGiftRewardList = reply.reward_list ?? new List<RewardInfo>();
-        if (reply != null && reply.Result == 0)
             PropModule.UpdateCharMoney(reply.gameMoney, reply.Diamond);
+        }
         OnOpenAdvPacksCallback callback = (OnOpenAdvPacksCallback)param;
         if (callback != null)
             callback(res, reply != null ? reply.Result : -1, reply != null ? reply.reward_list : null);
@@ -689,9 +691,10 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         ReplyOpenRankPacksResult reply = msg as ReplyOpenRankPacksResult;
         if (reply != null && reply.Result == 0)
+        {
             mGiftRewardList = reply.reward_list ?? new List<RewardInfo>();
-        if (reply != null && reply.Result == 0)
             PropModule.UpdateCharMoney(reply.gameMoney, reply.Diamond);
+        }
         OnOpenAdvPacksCallback callback = (OnOpenAdvPacksCallback)param;
         if (callback != null)
             callback(res, reply != null ? reply.Result : -1, reply != null ? reply.reward_list : null);

@@ -383,9 +383,10 @@ public class SocialModule : GameModule, ISocial
     {
         ReplyReceiveFriendLoginBonus reply = msg as ReplyReceiveFriendLoginBonus;
         if (reply != null && reply.ReceiveResult == 0)
+        {
             SetBonusType(reply.FriendId, FriendLoginBonusType.None);   // 已领取
-        if (reply != null && reply.ReceiveResult == 0)
             PropModule.UpdateCharMoney(reply.TotalGold, -1);
+        }
         FriendBonusCallback callback = (FriendBonusCallback)param;
         if (callback != null)
             callback(result, reply != null ? reply.ReceiveResult : -1);
