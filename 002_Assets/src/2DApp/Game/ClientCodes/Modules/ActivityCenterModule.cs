@@ -779,7 +779,7 @@ public partial class AdventureModule : GameModule, IAdventure
         if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
         {
             mEnterGameClass = (RequestChaFrdEnterGame)args[0];
-            m_preCheckedAvatarInfoMap = reply.m_partner_avatar ?? new Dictionary<long, AvatarInfo>();
+            m_preCheckedAvatarInfoMap = reply.m_partner_avatar;
             RequestChaFrdUpdateCharInfo(reply.nRet, reply.lastRecover != null ? reply.lastRecover.ToSeconds() : 0, reply.stamina);
         }
         ChaFrdSelectedSongResultReply callback = (ChaFrdSelectedSongResultReply)args[1];
@@ -1027,11 +1027,11 @@ public partial class AdventureModule : GameModule, IAdventure
         if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
         {
             cachedTips = reply.tips;
-            cachedList = reply.playerList ?? new List<MobilePlayerInvitePartnerInfo>();
+            cachedList = reply.playerList;
             cachedInviteData.cur_page_id = reply.cur_page_id;
             cachedInviteData.total_pages = reply.total_pages;
-            cachedInviteData.invite_cd_cost = reply.invite_cd_cost ?? new List<InvitePartnerCostInfo>();
-            cachedInviteData.invite_normal_cost = reply.invite_normal_cost ?? new List<InvitePartnerCostInfo>();
+            cachedInviteData.invite_cd_cost = reply.invite_cd_cost;
+            cachedInviteData.invite_normal_cost = reply.invite_normal_cost;
             cachedInviteData.invite_cd = reply.invite_cd;
         }
         PlayerListGeted callback = (PlayerListGeted)args[0];

@@ -67,7 +67,7 @@ public class BigHornModule : GameModule, IBigHorn
         CallCenter.Instance.SendRequest(req, delegate(CallCenter.ResultType res, ReplyMessage msg, object param)
         {
             ReplyFetchLockScreenTrumpet reply = msg as ReplyFetchLockScreenTrumpet;
-            if (reply != null && reply.nRet == 0 && reply.trumpet_list != null)
+            if (reply != null && reply.nRet == 0)
             {
                 foreach (TrumpetBroadcastContent content in reply.trumpet_list)
                 {

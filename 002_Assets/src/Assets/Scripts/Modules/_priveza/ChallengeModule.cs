@@ -37,7 +37,7 @@ public class ChallengeModule : GameModule, IChallenge
         {
             MyChallengeMsg = new MyChallengeMsgResult();
             MyChallengeMsg.mChallengeMsgInfos = new List<MyChallengeMsgUIInf>();
-            foreach (MyChallengeMsg m in reply.itemList ?? new List<MyChallengeMsg>())
+            foreach (MyChallengeMsg m in reply.itemList)
                 MyChallengeMsg.mChallengeMsgInfos.Add(new MyChallengeMsgUIInf(m));
             MyChallengeMsg.mSongNameToday = reply.songNameToday;
         }

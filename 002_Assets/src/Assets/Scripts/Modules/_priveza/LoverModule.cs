@@ -30,7 +30,7 @@ public class LoverModule : GameModule, ILover
         {
             ReplyGetRingShopInfo reply = msg as ReplyGetRingShopInfo;
             if (reply != null && reply.nRet == 0)
-                mRingShopItems = reply.ring_items ?? new List<RingItemData>();
+                mRingShopItems = reply.ring_items;
             if (callback != null)
                 callback(res, reply != null ? reply.nRet : -1, mRingShopItems, p);
         }, param);

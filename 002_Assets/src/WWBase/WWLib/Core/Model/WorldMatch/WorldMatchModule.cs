@@ -93,7 +93,7 @@ public class WorldMatchModule : GameModule, IWorldMatch
         CallCenter.Instance.SendRequest(new RequsetGetWorldMatchRoundListInfoMsg(), delegate(CallCenter.ResultType result, ReplyMessage msg, object p)
         {
             ReplyWorldMatchRoundListResultMsg reply = msg as ReplyWorldMatchRoundListResultMsg;
-            if (reply != null && reply.matchRoundList != null)
+            if (reply != null)
                 mRoundList = reply.matchRoundList;
             if (cb != null)
                 cb();
