@@ -85,9 +85,10 @@ public class ActivityCenterModule : GameModule, IActivityCenter
         object[] args = (object[])param;
         ReplyGetActivityRewardsMsg reply = msg as ReplyGetActivityRewardsMsg;
         if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        {
             ChangeActivityInfosStatus((int)args[0], (ActivityStatusType)reply.nowActivityStatus);
-        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
             PropModule.UpdateCharMoney(reply.money, reply.diamond);
+        }
         OnRecvGetActivityRewardCallback callback = (OnRecvGetActivityRewardCallback)args[1];
         if (callback != null)
             callback(res, reply != null ? reply.Ret : -1, reply, args[2]);
@@ -670,9 +671,10 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         ReplyOpenAdvPacksResult reply = msg as ReplyOpenAdvPacksResult;
         if (reply != null && reply.Result == 0)
+        {
             mGiftRewardList = reply.reward_list ?? new List<RewardInfo>();
-        if (reply != null && reply.Result == 0)
             PropModule.UpdateCharMoney(reply.gameMoney, reply.Diamond);
+        }
         OnOpenAdvPacksCallback callback = (OnOpenAdvPacksCallback)param;
         if (callback != null)
             callback(res, reply != null ? reply.Result : -1, reply != null ? reply.reward_list : null);
@@ -689,9 +691,10 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         ReplyOpenRankPacksResult reply = msg as ReplyOpenRankPacksResult;
         if (reply != null && reply.Result == 0)
+        {
             mGiftRewardList = reply.reward_list ?? new List<RewardInfo>();
-        if (reply != null && reply.Result == 0)
             PropModule.UpdateCharMoney(reply.gameMoney, reply.Diamond);
+        }
         OnOpenAdvPacksCallback callback = (OnOpenAdvPacksCallback)param;
         if (callback != null)
             callback(res, reply != null ? reply.Result : -1, reply != null ? reply.reward_list : null);
@@ -776,7 +779,7 @@ public partial class AdventureModule : GameModule, IAdventure
         if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
         {
             mEnterGameClass = (RequestChaFrdEnterGame)args[0];
-            m_preCheckedAvatarInfoMap = reply.m_partner_avatar ?? new Dictionary<long, AvatarInfo>();
+            m_preCheckedAvatarInfoMap = reply.m_partner_avatar;
             RequestChaFrdUpdateCharInfo(reply.nRet, reply.lastRecover != null ? reply.lastRecover.ToSeconds() : 0, reply.stamina);
         }
         ChaFrdSelectedSongResultReply callback = (ChaFrdSelectedSongResultReply)args[1];
@@ -1024,11 +1027,11 @@ public partial class AdventureModule : GameModule, IAdventure
         if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
         {
             cachedTips = reply.tips;
-            cachedList = reply.playerList ?? new List<MobilePlayerInvitePartnerInfo>();
+            cachedList = reply.playerList;
             cachedInviteData.cur_page_id = reply.cur_page_id;
             cachedInviteData.total_pages = reply.total_pages;
-            cachedInviteData.invite_cd_cost = reply.invite_cd_cost ?? new List<InvitePartnerCostInfo>();
-            cachedInviteData.invite_normal_cost = reply.invite_normal_cost ?? new List<InvitePartnerCostInfo>();
+            cachedInviteData.invite_cd_cost = reply.invite_cd_cost;
+            cachedInviteData.invite_normal_cost = reply.invite_normal_cost;
             cachedInviteData.invite_cd = reply.invite_cd;
         }
         PlayerListGeted callback = (PlayerListGeted)args[0];
