@@ -23,4 +23,14 @@ public abstract class CoreGameComponent
     public virtual void UpdateComponent(int dtms, int timeStamp = 0)
     {
     }
+
+    // 特效计时: 满 length 毫秒时隐藏特效; 返回是否还在计时
+    protected static bool CountEffect(EffectObject effect, ref int time_count, int length, int dtms)
+    {
+        time_count += dtms;
+        if (time_count < length)
+            return true;
+        effect.gameObject.SetActive(false);
+        return false;
+    }
 }

@@ -78,13 +78,7 @@ public class CoreGameRelivePanel : CoreGameComponent
 
     public override void UpdateComponent(int dtms, int timeStamp = 0)
     {
-        if (!m_BeginCount)
-            return;
-        m_TimeCount += dtms;
-        if (m_TimeCount >= m_EffectLength)
-        {
-            m_BeginCount = false;
-            mResumeEffect.gameObject.SetActive(false);
-        }
+        if (m_BeginCount)
+            m_BeginCount = CountEffect(mResumeEffect, ref m_TimeCount, m_EffectLength, dtms);
     }
 }

@@ -42,13 +42,7 @@ public class TeachGamePausePanel : CoreGameComponent
 
     public override void UpdateComponent(int dtms, int timeStamp = 0)
     {
-        if (!m_BeginCount)
-            return;
-        m_TimeCount += dtms;
-        if (m_TimeCount >= m_Length)
-        {
-            m_BeginCount = false;
-            mResumeEffect.gameObject.SetActive(false);
-        }
+        if (m_BeginCount)
+            m_BeginCount = CountEffect(mResumeEffect, ref m_TimeCount, m_Length, dtms);
     }
 }
