@@ -43,6 +43,7 @@ public class PuppetActor
 
     private void showHeadPandingEffect(DummyPlayerOp dummy_op)
     {
-        m_game.UIMng.TrusteeshipEffect(new EffectObject(), CoreGameUIMng.EffectWrapper.ReturnType.Panding, dummy_op.result.ToString());
+        string path = dummy_op.result.ToString();
+        m_game.UIMng.TrusteeshipEffect(m_game.UIMng.GetPandingEffect(path), CoreGameUIMng.EffectWrapper.ReturnType.Panding, path);
     }
 }

@@ -136,6 +136,17 @@ public class CoreGameUIMng : CoreGameComponent
         mPanelCoreGame.Top.SetActive(show);
     }
 
+    // 取 path 的判定特效: 池里有放回的就复用
+    public EffectObject GetPandingEffect(string path)
+    {
+        List<EffectObject> pool;
+        if (!m_PandingEffects.TryGetValue(path, out pool) || pool.Count == 0)
+            return new EffectObject();
+        EffectObject obj = pool[pool.Count - 1];
+        pool.RemoveAt(pool.Count - 1);
+        return obj;
+    }
+
     // 接管一个特效: 显示 EFFECT_LENGTH 毫秒后放回 return_to
     public void TrusteeshipEffect(EffectObject obj, EffectWrapper.ReturnType return_to = EffectWrapper.ReturnType.Null, string path = "")
     {
