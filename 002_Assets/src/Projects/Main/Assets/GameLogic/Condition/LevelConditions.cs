@@ -17,12 +17,14 @@ public class FinishCondition : LevelCondition
 // 分数 / 最大连击达到 Params[0]
 public class ReachCondition : LevelCondition
 {
-    public ReachCondition(ConditionInfo info, CoreGame game) : base(info, game) { }
+    private readonly int m_Target;
+
+    public ReachCondition(ConditionInfo info, CoreGame game) : base(info, game) { m_Target = int.Parse(info.Params[0]); }
 
     public override LevelCondition.CanThrough CanThroughLevel(bool has_finished)
     {
         int value = m_Info.Type == ConditionType.Score ? m_Game.Statistics.Score : m_Game.Statistics.MaxCombo;
-        if (value >= int.Parse(m_Info.Params[0]))
+        if (value >= m_Target)
             return CanThrough.Yes;
         return has_finished ? CanThrough.No : CanThrough.Dunno;
     }
@@ -36,11 +38,13 @@ public class ReachCondition : LevelCondition
 // Miss 不超过 Params[0]: 超过时立即失败
 public class MissCondition : LevelCondition
 {
-    public MissCondition(ConditionInfo info, CoreGame game) : base(info, game) { }
+    private readonly int m_MaxMiss;
+
+    public MissCondition(ConditionInfo info, CoreGame game) : base(info, game) { m_MaxMiss = int.Parse(info.Params[0]); }
 
     public override LevelCondition.CanThrough CanThroughLevel(bool has_finished)
     {
-        if (m_Game.Statistics.GetCount(GameStatistics.Activity.Miss) > int.Parse(m_Info.Params[0]))
+        if (m_Game.Statistics.GetCount(GameStatistics.Activity.Miss) > m_MaxMiss)
             return CanThrough.No;
         return has_finished ? CanThrough.Yes : CanThrough.Dunno;
     }
