@@ -114,10 +114,16 @@ public class InGameEffectMng : CoreGameComponent
         foreach (InGameEffectData data in m_Game.GameInfo.PlayerEquippedItems)
         {
             InGameEffectType type = (InGameEffectType)data.Type;
-            if (!m_Effects.ContainsKey(type))
-                m_Effects[type] = CreateEffect(type);
-            if (m_Effects[type] != null)
-                m_Effects[type].AddEffect((InGameEffectSource)data.Source, data);
+            InGameEffectBase effect;
+            if (!m_Effects.TryGetValue(type, out effect))
+            {
+                // 没有效果类的类型 (空道具) 不记下
+                effect = CreateEffect(type);
+                if (effect == null)
+                    continue;
+                m_Effects[type] = effect;
+            }
+            effect.AddEffect((InGameEffectSource)data.Source, data);
         }
     }
 
@@ -145,10 +151,7 @@ public class InGameEffectMng : CoreGameComponent
     public override void LateUpdateComponent(int dtms, int timeStamp = 0)
     {
         foreach (InGameEffectBase effect in m_Effects.Values)
-        {
-            if (effect != null)
-                effect.Update(dtms);
-        }
+            effect.Update(dtms);
     }
 
     public delegate void AfterFillResult();
