@@ -143,7 +143,6 @@ public class ActivityCenListItem : MonoBehaviour
     private void DealWithTheRewardResult(ReplyGetActivityRewardsMsg rewards_result)
     {
         switchActivityStatus((ActivityStatusType)rewards_result.nowActivityStatus, mMsgData.ActivitySchedule);
-        DataManager.Instance.CharInfo.game_money = rewards_result.money;
         ui_instance.ShowActRewardTip(2f, "领取成功");
         ui_instance.ChangePositionInList(mMsgData.ActivityId);
     }

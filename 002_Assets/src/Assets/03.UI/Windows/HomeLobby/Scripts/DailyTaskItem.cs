@@ -74,8 +74,6 @@ public class DailyTaskItem : MonoBehaviour
     private void DealWithTheRewardResult(ReplyGetDailyActRewardMsg rewards_result)
     {
         SwithDailyTaskStatus((DailyActStatusType)rewards_result.nowActivityStatus);
-        DataManager.Instance.CharInfo.game_money = rewards_result.money;
-        DataManager.Instance.CharInfo.diamond = rewards_result.diamond;
         DataManager.Instance.CharInfo.hp = rewards_result.stamina;
         ui_instance.SetDailyTaskRewardNumReduce();
         ui_instance.ShowActRewardTip(2f, "获得" + rewardItemName);
