@@ -142,7 +142,6 @@ public class ActivityCenListItem : MonoBehaviour
 
     private void DealWithTheRewardResult(ReplyGetActivityRewardsMsg rewards_result)
     {
-        switchActivityStatus((ActivityStatusType)rewards_result.nowActivityStatus, mMsgData.ActivitySchedule);
         ui_instance.ShowActRewardTip(2f, "领取成功");
         ui_instance.ChangePositionInList(mMsgData.ActivityId);
     }
