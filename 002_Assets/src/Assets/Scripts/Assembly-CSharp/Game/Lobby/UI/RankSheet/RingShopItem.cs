@@ -36,8 +36,7 @@ public class RingShopItem : MonoBehaviourClicker {
     }
 
     private void OnSwitchPropResult(CallCenter.ResultType result, int errorCode) {
-        if (result != CallCenter.ResultType.SUCCEED)
-            UIHelper.AlertCallResult(result);
+        UIHelper.AlertCallResult(result);
     }
 
     // 戒指图片加载好后替换默认图

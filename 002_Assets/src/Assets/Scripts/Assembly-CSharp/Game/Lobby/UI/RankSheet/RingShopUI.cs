@@ -105,8 +105,7 @@ public class RingShopUI : MonoBehaviour {
     }
 
     private void OnSwitchPropResult(CallCenter.ResultType result, int errorCode) {
-        if (result != CallCenter.ResultType.SUCCEED)
-            UIHelper.AlertCallResult(result);
+        UIHelper.AlertCallResult(result);
     }
 
     private void DestroyCurrentItems(List<UnityEngine.GameObject> giftsList, UIGrid grid) {
