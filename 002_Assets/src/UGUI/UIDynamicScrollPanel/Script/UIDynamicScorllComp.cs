@@ -23,7 +23,7 @@ public class UIDynamicScorllComp : MonoBehaviour
             SetDynamicScrollItemIndex(dynamicItems[i], i, true);
     }
 
-    // 面板滚动后, 滚出视野的条目挪去显示另一头新露出的页
+    // 面板滚动后, 滚出视野的条目挪去显示另一头新露出的页 (页没变的条目不动)
     private void LateUpdate()
     {
         if (mDataSource == null)
@@ -35,15 +35,15 @@ public class UIDynamicScorllComp : MonoBehaviour
         for (int i = 0; i < n; i++)
         {
             changeTransForm = dynamicItems[i];
-            SetDynamicScrollItemIndex(changeTransForm, first + ((i - first) % n + n) % n);
+            int page = first + ((i - first) % n + n) % n;
+            if (changeTransForm.mPageIndex != page)
+                SetDynamicScrollItemIndex(changeTransForm, page);
         }
     }
 
     // 条目显示第 pageIndex 页的数据, 放到该页的位置
     public virtual void SetDynamicScrollItemIndex(UIDynamicScrollItem item, int pageIndex, bool force = false)
     {
-        if (item.mPageIndex == pageIndex && !force)
-            return;
         item.pageIndex = pageIndex;
         item.transform.localPosition = new Vector3(0f, -pageIndex * gpc.cellHeight, 0f);
         int start = Mathf.Min(pageIndex * pcc.pageSize, mDataSource.Count);
