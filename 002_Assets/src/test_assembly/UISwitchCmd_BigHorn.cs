@@ -15,7 +15,7 @@ internal class UISwitchCmd_BigHorn : UISwitchCmd
 	{
 		if (nRet != 0)
 		{
-			ShowErrorInfo(null, CallCenter.ResultType.SUCCEED, nRet);
+			ReportError(CallCenter.ResultType.SUCCEED, nRet);
 			return;
 		}
 		CallCenter.Instance.GetModule<IBigHorn>().GetLockScreenTrumpetList(OnGetLockScreenTrumpetList);
@@ -24,7 +24,7 @@ internal class UISwitchCmd_BigHorn : UISwitchCmd
 	{
 		if (nRet != 0)
 		{
-			ShowErrorInfo(null, CallCenter.ResultType.SUCCEED, nRet);
+			ReportError(CallCenter.ResultType.SUCCEED, nRet);
 			return;
 		}
 		TriggerReadyToSwitchCallback();

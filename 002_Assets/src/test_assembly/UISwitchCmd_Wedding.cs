@@ -13,7 +13,7 @@ internal class UISwitchCmd_Wedding : UISwitchCmd
 	{
 		if (nRet != 0)
 		{
-			ShowErrorInfo(null, CallCenter.ResultType.SUCCEED, nRet);
+			ReportError(CallCenter.ResultType.SUCCEED, nRet);
 			return;
 		}
 		TriggerReadyToSwitchCallback();

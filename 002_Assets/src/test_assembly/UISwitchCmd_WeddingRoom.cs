@@ -12,7 +12,7 @@ internal class UISwitchCmd_WeddingRoom : UISwitchCmd
 	{
 		if (res != CallCenter.ResultType.SUCCEED || error != 0)
 		{
-			ShowErrorInfo(null, res, error);
+			ReportError(res, error);
 			return;
 		}
 		TriggerReadyToSwitchCallback();

@@ -31,6 +31,13 @@ using UnityEngine;
 			}
 		}
 
+		// 预请求失败: 提示错误, 并把结果交给这次切换的回调
+		protected void ReportError(CallCenter.ResultType result, int err)
+		{
+			ShowErrorInfo(null, result, err);
+			SwitchStateHelper.ReportNetResult(result, err);
+		}
+
 		public UISwitchCmd(MainStateManagerImpl.OpType type, MainStateManagerImpl.DoChangeStateDelegate callback)
 		{
 			mOpType = type;

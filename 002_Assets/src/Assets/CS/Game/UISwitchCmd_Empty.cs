@@ -116,7 +116,7 @@ using UnityEngine;
 		{
 			if (result != CallCenter.ResultType.SUCCEED || err != 0)
 			{
-				SwitchStateHelper.ReportNetResult(result, err);
+				ReportError(result, err);
 				return;
 			}
 
@@ -204,7 +204,7 @@ using UnityEngine;
 		{
 			if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
 			{
-				SwitchStateHelper.ReportNetResult(result, errorCode);
+				ReportError(result, errorCode);
 				return;
 			}
 	        
@@ -270,7 +270,7 @@ using UnityEngine;
 		{
 			if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
 			{
-				SwitchStateHelper.ReportNetResult(result, errorCode);
+				ReportError(result, errorCode);
 				return;
 			}
 
@@ -304,11 +304,11 @@ using UnityEngine;
 				else
 				{
 					Debug.LogError("Got an error: " + errorCode);
-					SwitchStateHelper.ReportNetResult(result, errorCode);
+					ReportError(result, errorCode);
 					return;
 				}
 			}
-			SwitchStateHelper.ReportNetResult(result, errorCode);
+			ReportError(result, errorCode);
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{
@@ -401,7 +401,7 @@ using UnityEngine;
 		{
 			if (res != CallCenter.ResultType.SUCCEED || errorCode != 0)
 			{
-				SwitchStateHelper.ReportNetResult(res, errorCode);
+				ReportError(res, errorCode);
 				return;
 			}
 			TriggerReadyToSwitchCallback();
@@ -424,7 +424,7 @@ using UnityEngine;
 		{
 			if (res != CallCenter.ResultType.SUCCEED || errorCode != 0)
 			{
-				SwitchStateHelper.ReportNetResult(res, errorCode);
+				ReportError(res, errorCode);
 				return;
 			}
 			TriggerReadyToSwitchCallback();
@@ -479,7 +479,7 @@ using UnityEngine;
 			}
 			else
 			{
-				SwitchStateHelper.ReportNetResult(CallCenter.ResultType.SUCCEED, nRet);
+				ReportError(CallCenter.ResultType.SUCCEED, nRet);
 			}
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
@@ -554,7 +554,7 @@ using UnityEngine;
 
 			if (ret != 0)
 			{
-				SwitchStateHelper.ReportNetResult(CallCenter.ResultType.SUCCEED, ret);
+				ReportError(CallCenter.ResultType.SUCCEED, ret);
 				return;
 			}
 
@@ -624,7 +624,7 @@ using UnityEngine;
 				{
 					if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
 					{
-						SwitchStateHelper.ReportNetResult(result, errorCode);
+						ReportError(result, errorCode);
 						return;
 					}
 					TriggerReadyToSwitchCallback();
