@@ -183,40 +183,27 @@ namespace UnityEngine
             return null;
         }
 
-        // As Unity's: each component's method of that name taking no parameter, or one that the value fits.
+        // As Unity's: each component's method of that name taking no parameter, or one that the value fits; a private
+        // method of a base class counts too (an NGUI click reaches MonoBehaviourClicker.OnClick).
         public void SendMessage(string methodName, object value)
-        {
-            const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DoNotWrapExceptions;
-            foreach (Component c in m_Components.ToArray())
-            {
-                foreach (MethodInfo m in c.GetType().GetMethods(flags))
-                {
-                    ParameterInfo[] ps = m.GetParameters();
-                    if (m.Name != methodName || ps.Length > 1)
-                        continue;
-                    if (ps.Length == 0)
-                        m.Invoke(c, null);
-                    else if (ps[0].ParameterType.IsInstanceOfType(value))
-                        m.Invoke(c, new object[] { value });
-                    else
-                        continue;
-                    break;
-                }
-            }
-        }
-
-        // As Unity's, a private method of a base class counts too (an NGUI click reaches MonoBehaviourClicker.OnClick).
-        public void SendMessage(string methodName)
         {
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DoNotWrapExceptions;
             foreach (Component c in m_Components.ToArray())
             {
                 MethodInfo m = null;
                 for (Type t = c.GetType(); t != null && m == null; t = t.BaseType)
-                    m = t.GetMethod(methodName, flags, null, Type.EmptyTypes, null);
+                {
+                    m = Array.Find(t.GetMethods(flags), x => x.Name == methodName
+                        && (x.GetParameters().Length == 0 || (x.GetParameters().Length == 1 && x.GetParameters()[0].ParameterType.IsInstanceOfType(value))));
+                }
                 if (m != null)
-                    m.Invoke(c, null);
+                    m.Invoke(c, m.GetParameters().Length == 0 ? null : new object[] { value });
             }
+        }
+
+        public void SendMessage(string methodName)
+        {
+            SendMessage(methodName, null);
         }
     }
 
