@@ -151,20 +151,10 @@ namespace UnityEngine
                     continue;
                 GameObject child = new GameObject(field.Name);
                 child.transform.parent = transform;
-                field.SetValue(component, ft == typeof(GameObject) ? (object)child : child.GetComponent(ft) ?? child.AddComponent(ft));
+                field.SetValue(component, ft == typeof(GameObject) ? (object)child : ft.IsAssignableFrom(typeof(Transform)) ? child.transform : child.AddComponent(ft));
             }
             sFilling.RemoveAt(sFilling.Count - 1);
             return component;
-        }
-
-        public Component GetComponent(Type type)
-        {
-            foreach (Component c in m_Components)
-            {
-                if (type.IsInstanceOfType(c))
-                    return c;
-            }
-            return null;
         }
 
         internal IEnumerable<Component> Components
