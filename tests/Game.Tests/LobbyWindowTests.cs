@@ -6,18 +6,10 @@ using Xunit;
 [Collection("server")]
 public class LobbyWindowTests : LoggedInTest
 {
-    static T Enter<T>() where T : Component
-    {
-        PanelPrefabLoader loader = new GameObject("l").AddComponent<PanelPrefabLoader>();
-        loader.panelResPath = typeof(T).Name;
-        loader.gameObject.SendMessage("OnEnterUI");
-        return Assert.Single(loader.uiRoot.gameObject.GetComponentsInChildren<T>(true));
-    }
-
     [Fact]
     public void MailWindowListsFriendMailsAndDrawsOne()
     {
-        MailUI window = Enter<MailUI>();
+        MailUI window = TestClient.EnterWindow<MailUI>();
         TestClient.PumpUntil(() => window.gameObject.GetComponentsInChildren<friendMailItemSrc>(true).Length == 2);
         Assert.Equal("2", window.FriendMailNumTex.text);
         Assert.Equal("3", window.SystemMailNumTex.text);
@@ -33,7 +25,7 @@ public class LobbyWindowTests : LoggedInTest
     [Fact]
     public void ActivityCentreShowsRedDotsAndDrawsAnActivityReward()
     {
-        ActivityCenterUI window = Enter<ActivityCenterUI>();
+        ActivityCenterUI window = TestClient.EnterWindow<ActivityCenterUI>();
         TestClient.PumpUntil(() => window.gameObject.GetComponentsInChildren<ActivityCenListItem>(true).Length == 2);
         Assert.Equal("1", window.dailyTaskNum.text);
         Assert.Equal("1", window.dailyActivityNumLabel1.text);
@@ -52,7 +44,7 @@ public class LobbyWindowTests : LoggedInTest
     [Fact]
     public void ActivityRewardAlreadyDrawnIsRefused()
     {
-        ActivityCenterUI window = Enter<ActivityCenterUI>();
+        ActivityCenterUI window = TestClient.EnterWindow<ActivityCenterUI>();
         TestClient.PumpUntil(() => window.gameObject.GetComponentsInChildren<ActivityCenListItem>(true).Length == 2);
         ActivityCenListItem item = window.gameObject.GetComponentsInChildren<ActivityCenListItem>(true)[0];
         item.gameObject.SendMessage("OnClickDrawReward");
@@ -70,7 +62,7 @@ public class LobbyWindowTests : LoggedInTest
     [Fact]
     public void DailyActivityBoxIsDrawn()
     {
-        ActivityCenterUI window = Enter<ActivityCenterUI>();
+        ActivityCenterUI window = TestClient.EnterWindow<ActivityCenterUI>();
         window.gameObject.SendMessage("OnClickDayActivity");
         DayActivityUI day = window.panelDayActivity;
         TestClient.PumpUntil(() => day.gameObject.GetComponentsInChildren<DayActivityBoxItem>(true).Length == 3);
@@ -88,7 +80,7 @@ public class LobbyWindowTests : LoggedInTest
 
     static HornSubWindow EnterHorn()
     {
-        BigHornWindow window = Enter<BigHornWindow>();
+        BigHornWindow window = TestClient.EnterWindow<BigHornWindow>();
         TestClient.PumpUntil(() => window.gameObject.GetComponentsInChildren<HornSubWindow>(true).Length == 1);
         return window.gameObject.GetComponentsInChildren<HornSubWindow>(true)[0];
     }

@@ -1,5 +1,7 @@
 using System;
 using System.Threading;
+using UnityEngine;
+using Xunit;
 
 // 测试用: 驱动 CallCenter 直到条件满足; 以某个账号登录服务器替身
 static class TestClient
@@ -14,6 +16,15 @@ static class TestClient
             CallCenter.Instance.Update();
             Thread.Sleep(5);
         }
+    }
+
+    // 由加载器 (PanelPrefabLoader) 进入界面 T, 如宿主发来 OnEnterUI
+    public static T EnterWindow<T>() where T : Component
+    {
+        PanelPrefabLoader loader = new GameObject("l").AddComponent<PanelPrefabLoader>();
+        loader.panelResPath = typeof(T).Name;
+        loader.gameObject.SendMessage("OnEnterUI");
+        return Assert.Single(loader.uiRoot.gameObject.GetComponentsInChildren<T>(true));
     }
 
     public static void LoginAs(GameServer server, long uniqueKey, bool createRole = true)

@@ -125,10 +125,7 @@ public class UserCardChatTests : IDisposable
         TestClient.PumpUntil(() => info != null);
 
         LD.ChatPlayer = new FriendsInfo { mUid = (int)Tutu, mNickName = "Tutu" };
-        PanelPrefabLoader loader = new GameObject("l").AddComponent<PanelPrefabLoader>();
-        loader.panelResPath = "ChatUI";
-        loader.gameObject.SendMessage("OnEnterUI");
-        ChatUI chat = loader.uiRoot.gameObject.GetComponentsInChildren<ChatUI>(true)[0];
+        ChatUI chat = TestClient.EnterWindow<ChatUI>();
         Assert.Equal("Tutu", chat.mPlayerNameLable.text);
 
         chat.mInput.value = "hello";

@@ -87,10 +87,7 @@ public class WorldMatchShopTests : LoggedInTest
     [Fact]
     public void PropShopSellsAScorePropAndRefusesOneForWantOfGold()
     {
-        PanelPrefabLoader loader = new GameObject("l").AddComponent<PanelPrefabLoader>();
-        loader.panelResPath = "BuyPropUI";
-        loader.gameObject.SendMessage("OnEnterUI");
-        BuyPropUI shop = Assert.Single(loader.uiRoot.gameObject.GetComponentsInChildren<BuyPropUI>(true));
+        BuyPropUI shop = TestClient.EnterWindow<BuyPropUI>();
         shop.EnterBuyPropState(BuyPropType.WorldMatchScore);
         TestClient.PumpUntil(() => shop.listItemRoot.gameObject.GetComponentsInChildren<BuyPropItemScr>(true).Length == 1);
         BuyPropItemScr item = shop.listItemRoot.gameObject.GetComponentsInChildren<BuyPropItemScr>(true)[0];
@@ -116,10 +113,7 @@ public class WorldMatchShopTests : LoggedInTest
     [Fact]
     public void PreGamePanelStartsAnAdventure()
     {
-        PanelPrefabLoader loader = new GameObject("l").AddComponent<PanelPrefabLoader>();
-        loader.panelResPath = "BuyInGamePropPanelScr";
-        loader.gameObject.SendMessage("OnEnterUI");
-        BuyInGamePropPanelScr panel = Assert.Single(loader.uiRoot.gameObject.GetComponentsInChildren<BuyInGamePropPanelScr>(true));
+        BuyInGamePropPanelScr panel = TestClient.EnterWindow<BuyInGamePropPanelScr>();
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
         int hp = account.Role.hp;
 
