@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 
 // 一局的宿主: 测试扮演 Unity (建场景物体, 调 Start, 每帧 Update/LateUpdate), 按下经 GameLogic.OnPlayerPress 送入
@@ -33,21 +32,12 @@ public abstract class RoundHost : LoggedInTest
         return info;
     }
 
-    // 场景: GameLogic 和界面 (预制件里的控件由测试建出)
+    // 场景: GameLogic 和界面 (预制件里的控件由引擎替身建出)
     protected void StartRound(GameStartInfo info)
     {
         CommonUIInfo.Instance.GameInfo = info;
         mScene = new GameObject("GameScene");
         mPanel = mScene.AddComponent<PanelCoreGame>();
-        foreach (FieldInfo f in typeof(PanelCoreGame).GetFields())
-        {
-            if (f.FieldType == typeof(GameObject))
-                f.SetValue(mPanel, new GameObject(f.Name));
-            else if (f.FieldType == typeof(UILabel))
-                f.SetValue(mPanel, new GameObject(f.Name).AddComponent<UILabel>());
-            else if (f.FieldType == typeof(UISlider))
-                f.SetValue(mPanel, new GameObject(f.Name).AddComponent<UISlider>());
-        }
         Camera.main = new GameObject("Main Camera").AddComponent<Camera>();
         mScene.AddComponent<GameLogic>();
         mScene.SendMessage("Start");
