@@ -14,7 +14,6 @@ static class LaunchObject
         launch launchCom = go.AddComponent<launch>();
         launchCom.m_TTResLoader = go.AddComponent<EntryResLoader>();
         PanelMain panel = go.AddComponent<PanelMain>();
-        panel.panelH = new GameObject("panelH");
         panel.launchCom = launchCom;
         go.SendMessage("Awake");
         go.SendMessage("Start");
