@@ -63,4 +63,27 @@ public class SwitchTests : LoggedInTest
         TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
         Assert.Equal(CallCenter.ResultType.TIMEOUT, result);
     }
+
+    [Fact]
+    public void BackFromTheShopAndThePreGamePanelReachesTheLobby()
+    {
+        MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
+        int depth = MainStateManager.Instance.OldStates.Length;
+        SwitchStateHelper.SwitchStateAndPushOld(MainStateManager.State.BuyInGamePropUI, null);
+        BuyInGamePropPanelScr panel = TestClient.EnterWindow<BuyInGamePropPanelScr>();
+
+        // 体力不够开局: 去道具商店
+        MessageBox box = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("MessageBox"))).GetComponent<MessageBox>();
+        mServer.FindAccount(DataManager.Instance.CharInfo.accid).Role.hp = 0;
+        panel.OnClickStart();
+        TestClient.PumpUntil(() => !BuyInGamePropPanelScr.IsInStartAnimationState);
+        box.gameObject.SendMessage("OnClickBtn", box.btnOK.gameObject);
+        TestClient.PumpUntil(() => Current == MainStateManager.State.BuyProp);
+
+        TestClient.EnterWindow<BuyPropUI>().gameObject.SendMessage("OnClickGoBack");
+        Assert.Equal(MainStateManager.State.BuyInGamePropUI, Current);
+        panel.OnBackClicked();
+        Assert.Equal(MainStateManager.State.Lobby, Current);
+        Assert.Equal(depth, MainStateManager.Instance.OldStates.Length);
+    }
 }

@@ -100,6 +100,11 @@ using UnityEngine;
 			mOldStates.Push(mCurState);
 		}
 
+		public void PopState()
+		{
+			mOldStates.Pop();
+		}
+
 		private string mExistActionSeqConfig;
 
 		public void LoadExistActionSeqConfig(string config)
