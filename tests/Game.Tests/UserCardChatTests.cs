@@ -24,13 +24,13 @@ public class UserCardChatTests : IDisposable
         mServer.Stop();
     }
 
-    // 切换到名片 (切换命令取回资料), 再由加载器进入名片界面
-    static PanelUserCard EnterCard(long playerId)
+    // 切换到名片 (切换命令取回资料, 或 UserInfo 取缓存), 再由加载器进入名片界面
+    static PanelUserCard EnterCard(long playerId, MainStateManager.State state = MainStateManager.State.NewUserCard)
     {
         // 排行榜等打开名片前先记下要看的玩家
         DataManager.Instance.UserInfo.AccountID = playerId;
         CallCenter.ResultType? result = null;
-        SwitchStateHelper.SwitchState(MainStateManager.State.NewUserCard, (res, ret) => result = res);
+        SwitchStateHelper.SwitchState(state, (res, ret) => result = res);
         TestClient.PumpUntil(() => result != null);
 
         PanelUserCardPrefabLoader loader = new GameObject("loader").AddComponent<PanelUserCardPrefabLoader>();
@@ -114,6 +114,21 @@ public class UserCardChatTests : IDisposable
         MobileCharInfo role = mServer.FindAccount(DataManager.Instance.CharInfo.accid).Role;
         Assert.Equal((int)Gender.Female, role.profile_sex);
         Assert.Equal(panel.labelSelect.text, role.nick);
+    }
+
+    [Fact]
+    public void CachedCardKeepsItsTabs()
+    {
+        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
+        DataManager.Instance.reload_userinfo = true;
+        EnterCard(Xiaoyu, MainStateManager.State.UserInfo);
+        EnterCard(Tutu);
+        // 最后取回的是别人的名片, 小雨的名片取自缓存: 页签仍按她的资料显示
+        DataManager.Instance.reload_userinfo = false;
+        PanelUserCard card = EnterCard(Xiaoyu, MainStateManager.State.UserInfo);
+        Assert.Equal("Xiaoyu", card.mPlayerName.text);
+        Assert.True(card.mSelectMakeFriends.gameObject.activeSelf);
+        Assert.True(card.mSelectChat.gameObject.activeSelf);
     }
 
     [Fact]

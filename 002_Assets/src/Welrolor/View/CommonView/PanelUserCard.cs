@@ -223,6 +223,8 @@ public class PanelUserCard : MonoBehaviour
 
 	private long mPlayerID;
 
+	private UserInfoData mCardData;
+
 	public PartenTip mPartenTips;
 
 	public GameObject mBtnActor;
@@ -272,6 +274,7 @@ public class PanelUserCard : MonoBehaviour
 
 	public void SetSingleCard(UserInfoData userInfo)
 	{
+		mCardData = userInfo;
 		IsSingle = userInfo.lover_infos == null || userInfo.lover_infos.Count == 0;
 		SetUserInfo(userInfo.playerID, userInfo.name, userInfo.head_image, userInfo.level, userInfo.Popularity);
 		mPartenTips.gameObject.SetActive(!mIsSingle);
@@ -344,8 +347,7 @@ public class PanelUserCard : MonoBehaviour
 	private void SetTagsVisible()
 	{
 		// 自己的名片没有右边的关系页签; 联系人类型 1 好友, 3 情侣
-		ReplyCardInfoResult reply = CallCenter.Instance.GetModule<INewUserCard>().CardInfoReply;
-		UserInfoData card = reply != null && reply.cardInfo != null && reply.cardInfo.playerID == mPlayerID ? reply.cardInfo : null;
+		UserInfoData card = mCardData;
 		long self = DataManager.Instance.CharInfo.accid;
 		bool other = card != null && mPlayerID != self;
 		bool partner = other && card.lover_infos != null && card.lover_infos.Exists(l => l.accid == self);
