@@ -129,6 +129,7 @@ public partial class GameServer
                 role.nick = s.Account.PendingName;
                 role.profile_sex = req.sex;
                 role.level = 1;
+                role.clothRank = 1;
                 role.hp = Data.GetProperty("role").GetProperty("hp").GetInt32();
                 role.game_money = Data.GetProperty("role").GetProperty("game_money").GetInt32();
                 role.diamond = Data.GetProperty("role").GetProperty("diamond").GetInt32();

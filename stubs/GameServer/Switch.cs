@@ -95,7 +95,7 @@ public partial class GameServer
             }
             Account peer = FindAccount(req.PlayerId);
             if (peer != null && peer.Role != null)
-                reply.avata = peer.Role.avt;
+                reply.avata = peer.Role.avt ?? new AvatarInfo { Sex = peer.Role.profile_sex };
             UserInfoData card = CardOf(req.PlayerId);
             if (card != null)
                 reply.clothRank = card.clothRank;
