@@ -132,16 +132,21 @@ public class UserCardChatTests : IDisposable
     }
 
     [Fact]
-    public void ChatMessageSentAndShown()
+    public void ChatWithAPlayerOpensFromTheSwitchAndSends()
     {
-        TestClient.LoginAs(mServer, DateTime.UtcNow.Ticks);
-        ReplyCardInfoResult info = null;
-        CallCenter.Instance.GetModule<INewUserCard>().GetUserInfoFromServer(Tutu, (ret, reply) => info = reply);
-        TestClient.PumpUntil(() => info != null);
-
-        LD.ChatPlayer = new FriendsInfo { mUid = (int)Tutu, mNickName = "Tutu" };
+        long key = DateTime.UtcNow.Ticks;
+        TestClient.LoginAs(mServer, key + 1);
+        MobileCharInfo peer = DataManager.Instance.CharInfo;
+        TestClient.LoginAs(mServer, key);
+        // 看过TA的名片, 再切换到私聊
+        DataManager.Instance.reload_userinfo = true;
+        EnterCard(peer.accid, MainStateManager.State.UserInfo);
+        CallCenter.ResultType? result = null;
+        SwitchStateHelper.SwitchState(MainStateManager.State.ChatContent, (res, ret) => result = res, true, peer.accid);
+        TestClient.PumpUntil(() => result == CallCenter.ResultType.SUCCEED);
         ChatUI chat = TestClient.EnterWindow<ChatUI>();
-        Assert.Equal("Tutu", chat.mPlayerNameLable.text);
+        Assert.Equal(peer.nick, chat.mPlayerNameLable.text);
+        Assert.Equal("ClothRank1", chat.mClothRankSp.spriteName);
 
         chat.mInput.value = "hello";
         chat.gameObject.SendMessage("OnClickSend");
@@ -149,7 +154,7 @@ public class UserCardChatTests : IDisposable
         Assert.Equal("hello", chat.mListRoot.GetChild(0).GetComponent<ChatContentItem>().mText.text);
         Assert.Equal("", chat.mInput.value);
         ChatContentInfo[] history = null;
-        NetBase.GetHistoryRecord((int)Tutu, (ret, chats) => history = chats);
+        NetBase.GetHistoryRecord((int)peer.accid, (ret, chats) => history = chats);
         TestClient.PumpUntil(() => history != null);
         Assert.Equal("hello", Assert.Single(history).Text);
     }

@@ -520,6 +520,9 @@ using UnityEngine;
             MessageBox.refreshAcount = true;
 
             long peer_accid = (long)param;
+            UserInfoData card;
+            cachedUserInfoData.TryGetValue(peer_accid, out card);     // 聊天对象的名字取自缓存的个人资料
+            LD.ChatPlayer = new FriendsInfo { mUid = (int)peer_accid, mNickName = card != null ? card.name : null };
             List<ChatContentInfo> cached_data;
             if (!cachedChatContentData.TryGetValue(peer_accid, out cached_data))
             {
@@ -547,6 +550,7 @@ using UnityEngine;
             cachedChatContentData[peer_accid] = contents;
             cachedAvatas[peer_accid] = avata;
             cachedClothRank[peer_accid] = m_ClothRank;
+            GameCenter.mTianTian.SetPlayerInfo((int)peer_accid, avata, m_ClothRank);
             DataCenter.Set("CHAT_TARGETPLAYER_RANK", m_ClothRank);
 
             MainStateManager.Instance.SwitchState(MainStateManager.State.ChatContent, new object[] { contents, avata, m_ClothRank, peer_accid });

@@ -5,16 +5,16 @@ public class TianTianCenter
 {
     private Dictionary<int, TianTianInfo> mPlayerInfos = new Dictionary<int, TianTianInfo>();
 
-    // 按玩家id取信息: 名片模块取回过这名玩家的资料时由它得来, 没有时为null
+    // 按玩家id取信息: 私聊切换取回聊天记录时记下这名玩家的形象和服装星级, 没有时为null
     public TianTianInfo GetPlayerInfo(int uid)
     {
         TianTianInfo info;
-        ReplyCardInfoResult card = CallCenter.Instance.GetModule<INewUserCard>().CardInfoReply;
-        if (!mPlayerInfos.TryGetValue(uid, out info) && card != null && card.cardInfo != null && card.cardInfo.playerID == uid)
-        {
-            info = new TianTianInfo { mAvatar = card.cardInfo.Avatar, mClothRank = card.cardInfo.clothRank };
-            mPlayerInfos[uid] = info;
-        }
+        mPlayerInfos.TryGetValue(uid, out info);
         return info;
+    }
+
+    public void SetPlayerInfo(int uid, AvatarInfo avatar, int clothRank)
+    {
+        mPlayerInfos[uid] = new TianTianInfo { mAvatar = avatar, mClothRank = clothRank };
     }
 }
