@@ -1,4 +1,4 @@
-// Stand-in for the game's server: the result of a game round (exp, gold, level, best score, weekly rank).
+// Stand-in for the game's server: the result of a game round (exp, gold, level, best score, adventure progress, weekly rank).
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
@@ -48,6 +48,9 @@ public partial class GameServer
             s.Account.BestScores.TryGetValue(d.StageIndex, out best);
             r.IsNewRecord = d.SongScore > best;
             s.Account.BestScores[d.StageIndex] = Math.Max(best, d.SongScore);
+            // 过了冒险进行到的这一关: 进到下一关
+            if (d.IsCompleted && d.StageIndex == s.Account.StageIndex)
+                s.Account.StageIndex++;
             s.Account.WeekScore += d.SongScore;
             r.WeekScore = s.Account.WeekScore;
             r.TotalScore = s.Account.WeekScore;

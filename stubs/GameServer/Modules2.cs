@@ -435,7 +435,7 @@ public partial class GameServer
             }
             return r;
         });
-        // 开始关卡: 扣体力; 过关后(这里即开始时)留下一个宝箱
+        // 开始关卡: 扣体力; 过关后(这里即开始时)留下一个宝箱; 过关与否由一局的结果算
         On<RequestStartAdventure>(delegate(Session s, RequestStartAdventure req)
         {
             int cost = Data.GetProperty("adventure").GetProperty("stamina_cost").GetInt32();
@@ -447,8 +447,6 @@ public partial class GameServer
             else
             {
                 s.Account.Role.hp -= cost;
-                if (req.stage_index == s.Account.StageIndex)
-                    s.Account.StageIndex++;
                 s.Account.PendingPack = mNextOrder++;
             }
             if (s.Account.Role != null)

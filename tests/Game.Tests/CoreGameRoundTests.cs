@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Xunit;
 
 // 一局游戏: 判定, 得分, fever, 过关条件和服务器的结果 (宿主见 RoundHost)
@@ -65,6 +66,35 @@ public class CoreGameRoundTests : RoundHost
         Assert.Equal(0f, mPanel.Blood.value);
         TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
         Assert.Equal(10, CommonUIInfo.Instance.GameResult.Gold);
+    }
+
+    [Fact]
+    public void AdventureStageIsPassedByItsRoundAndTheWorldMapShowsIt()
+    {
+        Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
+        TestClient.EnterWindow<BuyInGamePropPanelScr>().OnClickStart();
+        TestClient.PumpUntil(() => !BuyInGamePropPanelScr.IsInStartAnimationState);
+        // 面板开始的这一关, 加上加载时的关卡文件和过关条件
+        GameStartInfo info = CommonUIInfo.Instance.GameInfo;
+        info.StageFileName = "stage_1.txt";
+        info.CondInfo = RoundInfo(ConditionType.Finish, "").CondInfo;
+
+        StartRound(info);
+        Play(7600, 10);
+        TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
+        Assert.Equal(1, account.StageIndex);        // 没过关: 不前进
+
+        CommonUIInfo.Instance.GameResult = null;
+        StartRound(info);
+        Play(7600, 10, FirstNotes(12));
+        TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
+        Assert.Equal(2, account.StageIndex);
+
+        List<WorldMapStationDynamicInfo> stations = null;
+        CallCenter.Instance.GetWorldMapStationDynamicInfo((res, ret, list, anim, p) => stations = list, null);
+        TestClient.PumpUntil(() => stations != null);
+        Assert.Equal(new[] { 1, 1 }, stations.ConvertAll(st => st.StationStatus));
+        Assert.Equal(new[] { 1, 0 }, stations.ConvertAll(st => st.FinishedLevelCount));
     }
 
     [Theory]

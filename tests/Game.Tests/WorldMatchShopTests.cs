@@ -120,7 +120,7 @@ public class WorldMatchShopTests : LoggedInTest
         panel.OnClickStart();
         TestClient.PumpUntil(() => !BuyInGamePropPanelScr.IsInStartAnimationState);
         Assert.Equal(hp - 1, account.Role.hp);
-        Assert.Equal(2, account.StageIndex);
+        Assert.Equal(1, account.StageIndex);        // 开始不算过关
         Assert.Equal(1, CommonUIInfo.Instance.GameInfo.LevelIndex);
     }
 }
