@@ -110,10 +110,13 @@ public partial class GameServer
             return reply;
         });
 
+        // 友情点抽奖: 这一抽奖类型 (DrawType) 在 friendship_rewards 里有奖励时开放
         On<RequestGetFriendShipRewardList>(delegate(Session s, RequestGetFriendShipRewardList req)
         {
-            Reply_GetFriendShipRewardList reply = new Reply_GetFriendShipRewardList();
-            reply.Open = Data.GetProperty("friendship_reward_open").GetInt32();
+            Reply_GetFriendShipRewardList reply;
+            if (!Read<Dictionary<int, Reply_GetFriendShipRewardList>>("friendship_rewards").TryGetValue(req.DrawType, out reply))
+                reply = new Reply_GetFriendShipRewardList { RewardList = new List<LotteryRewardInfo>() };
+            reply.Open = reply.RewardList.Count > 0 ? 1 : 0;
             reply.FriendShipPoint = s.Account != null && s.Account.Role != null ? s.Account.Role.friendship_point : 0;
             return reply;
         });
