@@ -16,6 +16,7 @@ public partial class Account
     public long PendingPack;                                            // 未打开的宝箱 (0 没有)
     public bool RankPackTaken;                                          // 排行礼包已领
     public List<long> Partners = new List<long>();                      // 邀请的伙伴
+    public bool AcceptChallenge = true;                                 // 接受好友挑战 (好友排行上显示)
 }
 
 public partial class GameServer
@@ -93,22 +94,22 @@ public partial class GameServer
         RegisterAdventure();
     }
 
+    // 好友排行的一行; 接受挑战取账号的设置 (种子玩家都接受)
+    private RankInfo RankInfoOf(UnifiedRankData row)
+    {
+        Account a = FindAccount(row.lPlayerID);
+        return new RankInfo { PlayerID = row.lPlayerID, PlayerName = row.sName, PlayerSex = row.nSex, PlayerLevel = row.nLevel, HeadImage = row.sAvatar, Score = row.nScore, Ranking = row.nRank, IsAcceptChallenge = a == null || a.AcceptChallenge };
+    }
+
     private void RegisterRankAndProps()
     {
+        // 好友排行: 自己和联系人, 按榜单类型所指的分值 (同新排行榜)
         On<RequestGetPlayerRank>(delegate(Session s, RequestGetPlayerRank req)
         {
-            List<RankInfo> ranks = Read<List<RankInfo>>("rank");
-            if (s.Account.Role != null)
-            {
-                RankInfo self = new RankInfo();
-                self.PlayerID = s.Account.AccountId;
-                self.PlayerName = s.Account.Role.nick;
-                ranks.Add(self);
-            }
-            for (int i = 0; i < ranks.Count; i++)
-                ranks[i].Ranking = i + 1;
+            List<RankInfo> ranks = RankRows(s.Account, req.RankType, true).ConvertAll(RankInfoOf);
+            RankInfo self = ranks.Find(x => x.PlayerID == s.Account.AccountId);
             CEventMobilePlayerRankResult r = new CEventMobilePlayerRankResult();
-            r.UserRank = s.Account.Role != null ? ranks.Count : 0;
+            r.UserRank = self != null ? self.Ranking : 0;
             r.TotalCount = ranks.Count;
             if (req.CountPerPage > 0 && ranks.Count > req.CountPerPage)
                 ranks = ranks.GetRange(0, req.CountPerPage);
@@ -120,16 +121,8 @@ public partial class GameServer
         });
         On<RequestGetRankInfo>(delegate(Session s, RequestGetRankInfo req)
         {
-            List<RankInfo> ranks = Read<List<RankInfo>>("rank");
-            if (s.Account.Role != null)
-                ranks.Add(new RankInfo { PlayerID = s.Account.AccountId, PlayerName = s.Account.Role.nick });
-            List<RankInfo> page = new List<RankInfo>();
-            for (int i = 0; i < ranks.Count; i++)
-            {
-                ranks[i].Ranking = i + 1;
-                if (i + 1 >= req.BeginRank && i + 1 <= req.EndRank)
-                    page.Add(ranks[i]);
-            }
+            List<RankInfo> ranks = RankRows(s.Account, req.RankType, true).ConvertAll(RankInfoOf);
+            List<RankInfo> page = ranks.FindAll(x => x.Ranking >= req.BeginRank && x.Ranking <= req.EndRank);
             return new CEventMobileRankInfoResult { RankInfos = page, RankType = req.RankType, TotalCount = ranks.Count, TimeLeft = new BaseUtil.time_t(DateTime.UtcNow.AddDays(3)) };
         });
         // 歌曲榜: 打过这一关的账号按最高分; 好友榜只有自己和联系人
@@ -512,7 +505,7 @@ public partial class GameServer
             ReliveConsume cost = costs[req.relive_count - 1];
             return new ReplyPlayerRelive { ret = Pay(s.Account, cost.num, cost.type) ? 0 : ERROR_NOT_ENOUGH_GOLD };
         });
-        On<RequestSetAcceptChallenge>((s, req) => new ReplaySetAcceptChallengeReply { accept_challenge = req.accept_challenge });
+        On<RequestSetAcceptChallenge>((s, req) => new ReplaySetAcceptChallengeReply { accept_challenge = s.Account.AcceptChallenge = req.accept_challenge });
         // 用掉的道具从账号里扣掉; 没有的道具不能用
         On<RequestSendUsedItems>(delegate(Session s, RequestSendUsedItems req)
         {

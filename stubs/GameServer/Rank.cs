@@ -1,25 +1,26 @@
-// Stand-in for the game's server: the new rank lists (ranked by the value each rank type names, over the seeded
-// players of ServerData.json and the accounts held), the avatars of ranked players, and the wedding ring shop.
+// Stand-in for the game's server: the rank lists, new and friend (ranked by the value each rank type names, over the
+// seeded players of ServerData.json and the accounts held), the avatars of ranked players, and the wedding ring shop.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
 public partial class Account
 {
-    public Dictionary<int, int> RankScores = new Dictionary<int, int>();    // 榜单类型 -> 分值 (魅力榜取角色魅力)
+    public Dictionary<int, int> RankScores = new Dictionary<int, int>();    // 榜单类型 -> 分值 (魅力榜取角色魅力, 周挑战榜取本周累计分)
     public List<int> Rings = new List<int>();                               // 买到的戒指
 }
 
 public partial class GameServer
 {
-    // ServerData.json "new_rank" 的一名玩家
+    // ServerData.json 种子玩家 ("social" 的 "npcs") 的一名
     public class RankPlayer
     {
-        public long id;
-        public string name;
+        public long accid;
+        public string nick;
         public int level;
         public int sex;
-        public string avatar;
+        public int charm;
+        public AvatarInfo avatar;
         public long partner_id;
         public Dictionary<int, int> scores;
     }
@@ -48,14 +49,53 @@ public partial class GameServer
         return list;
     }
 
-    // 账号的形象, 或种子玩家按性别的形象; 不认识的 id 返回 null
+    // 种子玩家在榜单上的分值: 魅力榜取魅力, 其余取 scores 里这一榜的 (没有的不上榜)
+    private static bool SeedScore(RankPlayer p, int rankType, out int score)
+    {
+        score = p.charm;
+        return rankType == (int)RankType.RankCharm || p.scores.TryGetValue(rankType, out score);
+    }
+
+    // 账号在榜单上的分值: 魅力榜取角色魅力, 周挑战榜取本周累计分, 其余取记下的分值
+    private static int AccountScore(Account a, int rankType)
+    {
+        int score;
+        a.RankScores.TryGetValue(rankType, out score);
+        return rankType == (int)RankType.RankCharm ? a.Role.Charm : rankType == (int)RankType.RankWeek ? a.WeekScore : score;
+    }
+
+    // 一个榜单的行: 种子玩家和有角色的账号, 按分值排名; 好友榜只有自己和联系人; 情侣榜一行以男方开头
+    private List<UnifiedRankData> RankRows(Account self, int rankType, bool friendRank)
+    {
+        bool lover = rankType == (int)RankType.RankLover;
+        List<UnifiedRankData> rows = new List<UnifiedRankData>();
+        List<RankPlayer> players = Read<List<RankPlayer>>("social", "npcs");
+        foreach (RankPlayer p in players)
+        {
+            int score;
+            if (!SeedScore(p, rankType, out score) || (friendRank && !self.Contacts.ContainsKey(p.accid)))
+                continue;
+            RankPlayer man = lover && p.sex == 2 ? players.Find(x => x.accid == p.partner_id) : p;
+            RankPlayer woman = !lover ? null : man == p ? players.Find(x => x.accid == p.partner_id) : p;
+            rows.Add(RankRow(man.accid, man.nick, man.level, man.sex, null, lover ? woman.accid : 0, lover ? woman.nick : null, score));
+        }
+        foreach (Account a in mAccounts.Values.ToList())
+        {
+            if (lover || a.Role == null || (friendRank && a != self && !self.Contacts.ContainsKey(a.AccountId)))
+                continue;
+            rows.Add(RankRow(a.AccountId, a.Role.nick, a.Role.level, a.Role.profile_sex, a.PicUrl, 0, null, AccountScore(a, rankType)));
+        }
+        return Ranked(rows, r => r.nScore, (r, n) => r.nRank = n);
+    }
+
+    // 账号的形象, 或种子玩家的形象; 不认识的 id 返回 null
     private AvatarInfo RankAvatar(long id, int sex)
     {
         Account a = FindAccount(id);
         if (a != null && a.Role != null)
             return a.Role.avt ?? new AvatarInfo { Sex = a.Role.profile_sex };
-        RankPlayer p = Read<List<RankPlayer>>("new_rank").Find(x => x.id == id);
-        return p == null ? null : new AvatarInfo { Sex = p.sex };
+        RankPlayer p = Read<List<RankPlayer>>("social", "npcs").Find(x => x.accid == id);
+        return p == null ? null : p.avatar;
     }
 
     private void RegisterNewRankAndRings()
@@ -63,23 +103,7 @@ public partial class GameServer
         On<RequestGetNewRankInfo>(delegate(Session s, RequestGetNewRankInfo req)
         {
             bool lover = req.rank_type == (int)RankType.RankLover;
-            List<UnifiedRankData> rows = new List<UnifiedRankData>();
-            List<RankPlayer> players = Read<List<RankPlayer>>("new_rank");
-            foreach (RankPlayer p in players)
-            {
-                int score;
-                if (p.scores.TryGetValue(req.rank_type, out score) && (!req.is_friend_rank || s.Account.Contacts.ContainsKey(p.id)))
-                    rows.Add(RankRow(p.id, p.name, p.level, p.sex, p.avatar, lover ? p.partner_id : 0, lover ? players.Find(x => x.id == p.partner_id).name : null, score));
-            }
-            foreach (Account a in mAccounts.Values.ToList())
-            {
-                if (lover || a.Role == null || (req.is_friend_rank && a != s.Account && !s.Account.Contacts.ContainsKey(a.AccountId)))
-                    continue;
-                int score;
-                a.RankScores.TryGetValue(req.rank_type, out score);
-                rows.Add(RankRow(a.AccountId, a.Role.nick, a.Role.level, a.Role.profile_sex, a.PicUrl, 0, null, req.rank_type == (int)RankType.RankCharm ? a.Role.Charm : score));
-            }
-            rows = Ranked(rows, r => r.nScore, (r, n) => r.nRank = n);
+            List<UnifiedRankData> rows = RankRows(s.Account, req.rank_type, req.is_friend_rank);
             ReplyGetNewRankInfo reply = new ReplyGetNewRankInfo { rank_datas = rows, lover_female_avt = new List<AvatarInfo>() };
             reply.avatar_index = rows.Count == 0 ? 0 : System.Math.Min(req.avatar_to_get, rows.Count - 1);
             if (rows.Count > 0)

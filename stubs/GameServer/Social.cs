@@ -447,7 +447,7 @@ public partial class GameServer
             return reply;
         });
 
-        // 送礼: 扣金币或钻石, 记入双方的礼物记录
+        // 送礼: 扣金币或钻石, 记入双方的礼物记录, 收礼的账号人气和魅力上涨
         On<RequestSendGift>(delegate(Session s, RequestSendGift req)
         {
             ReplySendGift reply = new ReplySendGift();
@@ -482,6 +482,10 @@ public partial class GameServer
                     recv.player_name = role.nick;
                     recv.gift_img_url = gift.gift_img_url;
                     peer.GiftsReceived.Add(recv);
+                    int care;
+                    peer.RankScores.TryGetValue((int)RankType.RankPopularity, out care);
+                    peer.RankScores[(int)RankType.RankPopularity] = care + gift.careValue;
+                    peer.Role.Charm += gift.charmValue;
                 }
                 reply.week_careValue = gift.careValue;
                 reply.week_charmValue = gift.charmValue;

@@ -8,10 +8,16 @@ public class Modules2Tests : LoggedInTest
     [Fact]
     public void RankListAndPlayerAvatar()
     {
+        int set = -1;
+        CallCenter.Instance.GetModule<IAdventure>().SetAcceptChallenge(false, (ret, accepted) => set = ret, null);
+        TestClient.PumpUntil(() => set != -1);
         List<RankInfo> ranks = null;
         CallCenter.Instance.GetRankList((nRet, type, rank, list, total, left, cha) => ranks = list);
         TestClient.PumpUntil(() => ranks != null);
-        Assert.Equal("Momo", ranks[0].PlayerName);
+        // 本周好友排行: 联系人和自己, 按本周分数; 自己的一行显示不接受挑战
+        Assert.Equal(new[] { "Momo", "Kiki", "Tutu", DataManager.Instance.CharInfo.nick }, ranks.ConvertAll(r => r.PlayerName));
+        Assert.True(ranks[0].IsAcceptChallenge);
+        Assert.False(ranks[3].IsAcceptChallenge);
 
         AvatarInfo avatar = null;
         SimpleAvatarInfo who = new SimpleAvatarInfo();

@@ -11,16 +11,21 @@ public class RankWindowTests : LoggedInTest
     // 预制体里列表的内容: pages 个页条目, 每页 rows 行
     static List<RenQiListItem> AddPages(UIDynamicScorllComp list, int pages, int rows)
     {
-        List<RenQiListItem> items = new List<RenQiListItem>();
+        return AddPages<DynamicScrollRenQiList, RenQiListItem>(list, pages, rows);
+    }
+
+    static List<TRow> AddPages<TPage, TRow>(UIDynamicScorllComp list, int pages, int rows) where TPage : UIDynamicScrollItem, new() where TRow : Component, new()
+    {
+        List<TRow> items = new List<TRow>();
         list.pcc.pageSize = rows;
         for (int p = 0; p < pages; p++)
         {
-            DynamicScrollRenQiList page = new GameObject("page" + p).AddComponent<DynamicScrollRenQiList>();
+            TPage page = new GameObject("page" + p).AddComponent<TPage>();
             page.transform.parent = list.transform;
             list.dynamicItems.Add(page);
             for (int r = 0; r < rows; r++)
             {
-                RenQiListItem row = new GameObject("row" + r).AddComponent<RenQiListItem>();
+                TRow row = new GameObject("row" + r).AddComponent<TRow>();
                 row.transform.parent = page.transform;
                 items.Add(row);
             }
@@ -98,6 +103,12 @@ public class RankWindowTests : LoggedInTest
         Assert.True(rows[2].backGround.gameObject.activeSelf);
         Assert.False(rows[0].backGround.gameObject.activeSelf);
         TestClient.PumpUntil(() => window.userName.text == "Nono");
+        ResourceManager.Instance.gameObject.SendMessage("Update");
+        TianTianActor male = Array.Find(window.mLeftWindow.GetComponentsInChildren<TianTianActor>(true), a => a.gender == 1);
+        Assert.Equal(1003, male.m_AvatarInfo[AvatarInfo.BODY_BACK].type_id);     // 种子玩家自己的形象
+        // 榜上的种子玩家可以加为好友
+        window.gameObject.SendMessage("SwitchFriendContactType", GameServer.ContactFriend);
+        TestClient.PumpUntil(() => mServer.FindAccount(DataManager.Instance.CharInfo.accid).Contacts.ContainsKey(900012));
 
         // 点自己这一行: 左边的女角色穿上服务器上存的形象
         rows[4].OnClick_Lock();
@@ -109,11 +120,36 @@ public class RankWindowTests : LoggedInTest
         Assert.Equal(1002, shown.m_AvatarInfo[AvatarInfo.BODY_UPPER].type_id);
         Assert.True(CommonTools.GetUnityObjectInChildren(shown.gameObject, "om_body_koubanclo").GetComponent<SkinnedMeshRenderer>().enabled);
 
-        // 情侣榜: 取回两人的形象后左边显示两人
+        // 情侣榜: 取回两人的形象后左边显示两人; 每一行男方在前
+        List<LoverListItem> couples = AddPages<DynamicScrollLoverList, LoverListItem>(window.gameObject.GetComponentsInChildren<RankLover>(true)[0].dySrllContainer, 1, 2);
         window.OnSelect5Change();
         TestClient.PumpUntil(() => window.mManName.text == "Pipi");
         Assert.Equal("Coco", window.mWomanName.text);
         Assert.True(window.mLeftWindowPartnerInfo.activeSelf);
+        Assert.Equal("Nono", couples[1].beforeThreePlayerName.text);
+        Assert.Equal("Lulu", couples[1].beforePlayerPartnerName.text);
+    }
+
+    [Fact]
+    public void GiftReceivedRaisesPopularityRowAndCharm()
+    {
+        // 另一个账号送来一顶皇冠 (关爱 5, 魅力 10)
+        long self = DataManager.Instance.CharInfo.accid;
+        CallCenter.Instance.Close();
+        TestClient.LoginAs(mServer, mKey + 1);
+        int sent = -1;
+        CallCenter.Instance.GetModule<INewUserCard>().SendGift(self, 2, (ret, reply) => sent = ret);
+        TestClient.PumpUntil(() => sent != -1);
+        Assert.Equal(0, sent);
+        CallCenter.Instance.Close();
+        TestClient.LoginAs(mServer, mKey);
+
+        RankMainWindow window = EnterRankWindow();
+        List<RenQiListItem> rows = AddPages(window.gameObject.GetComponentsInChildren<RankRenQi>(true)[0].dyScrllContainer, 1, 6);
+        window.OnSelect1Change();
+        TestClient.PumpUntil(() => rows[0].playerName.text != null);
+        Assert.Equal("5", rows.Find(r => r.playerName.text == DataManager.Instance.CharInfo.nick).playerScore.text);
+        Assert.Equal(10, mServer.FindAccount(self).Role.Charm);
     }
 
     [Fact]
