@@ -15,10 +15,11 @@ public partial class GameServer
             return reply;
         });
 
+        // 世界地图: 主线冒险的每一关是一站; 进行到的和过了的开放, 过了的记完成一关
         On<RequestGetWorldMapInfo>(delegate(Session s, RequestGetWorldMapInfo req)
         {
             ReplyGetWorldMapInfo reply = new ReplyGetWorldMapInfo();
-            reply.Stations = Read<List<WorldMapStationDynamicInfo>>("world_map");
+            reply.Stations = Read<List<MainStageDesc>>("adventure", "stages").ConvertAll(d => new WorldMapStationDynamicInfo { StationID = d.StageIndex, StationStatus = d.StageIndex <= s.Account.StageIndex ? 1 : 0, FinishedLevelCount = d.StageIndex < s.Account.StageIndex ? 1 : 0 });
             return reply;
         });
 
@@ -109,10 +110,13 @@ public partial class GameServer
             return reply;
         });
 
+        // 友情点抽奖: 这一抽奖类型 (DrawType) 在 friendship_rewards 里有奖励时开放
         On<RequestGetFriendShipRewardList>(delegate(Session s, RequestGetFriendShipRewardList req)
         {
-            Reply_GetFriendShipRewardList reply = new Reply_GetFriendShipRewardList();
-            reply.Open = Data.GetProperty("friendship_reward_open").GetInt32();
+            Reply_GetFriendShipRewardList reply;
+            if (!Read<Dictionary<int, Reply_GetFriendShipRewardList>>("friendship_rewards").TryGetValue(req.DrawType, out reply))
+                reply = new Reply_GetFriendShipRewardList { RewardList = new List<LotteryRewardInfo>() };
+            reply.Open = reply.RewardList.Count > 0 ? 1 : 0;
             reply.FriendShipPoint = s.Account != null && s.Account.Role != null ? s.Account.Role.friendship_point : 0;
             return reply;
         });
