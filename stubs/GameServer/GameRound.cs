@@ -28,9 +28,11 @@ public partial class GameServer
             MobileCharInfo role = s.Account.Role;
             r.Gold = cfg.GetProperty(d.IsCompleted ? "gold_pass" : "gold_fail").GetInt32();
             r.Exp = d.SongScore / cfg.GetProperty("score_per_exp").GetInt32();
-            // 用掉的经验, 金币道具加 Param1 %, 魅力道具加 Param1 点魅力
+            // 用掉的经验, 金币道具加 Param1 %, 魅力道具加 Param1 点魅力; 只算这一局开始时带进来的道具
             foreach (InGameEffectData e in d.UsedEffectItems ?? new List<InGameEffectData>())
             {
+                if (!s.Account.RoundItems.Remove(e.ID))
+                    continue;
                 if (e.Type == (int)InGameEffectType.RoundExpIncrease)
                     r.Exp += r.Exp * int.Parse(e.Param1) / 100;
                 else if (e.Type == (int)InGameEffectType.GoldIncrease)

@@ -7,6 +7,7 @@ using System.Text.Json;
 public partial class Account
 {
     public Dictionary<int, int> Props = new Dictionary<int, int>();     // 道具 id -> 数量
+    public List<int> RoundItems = new List<int>();                      // 这一局开始时带进来的道具 id
     public List<CartCommodity> Bought = new List<CartCommodity>();      // 商城买到的物品
     public int Score;                                                   // 积分商城的积分
     public List<int> Exchanged = new List<int>();                       // 已兑换的积分商品
@@ -435,7 +436,7 @@ public partial class GameServer
             }
             return r;
         });
-        // 开始关卡: 扣体力; 过关后(这里即开始时)留下一个宝箱
+        // 开始关卡: 扣体力, 收下带进这一局的道具 (没有的不带); 过关后(这里即开始时)留下一个宝箱
         On<RequestStartAdventure>(delegate(Session s, RequestStartAdventure req)
         {
             int cost = Data.GetProperty("adventure").GetProperty("stamina_cost").GetInt32();
@@ -450,6 +451,16 @@ public partial class GameServer
                 if (req.stage_index == s.Account.StageIndex)
                     s.Account.StageIndex++;
                 s.Account.PendingPack = mNextOrder++;
+                s.Account.RoundItems.Clear();
+                foreach (int id in req.Items)
+                {
+                    int n;
+                    if (s.Account.Props.TryGetValue(id, out n) && n > 0)
+                    {
+                        s.Account.Props[id] = n - 1;
+                        s.Account.RoundItems.Add(id);
+                    }
+                }
             }
             if (s.Account.Role != null)
             {
@@ -515,15 +526,13 @@ public partial class GameServer
             return new ReplyPlayerRelive { ret = Pay(s.Account, cost.num, cost.type) ? 0 : ERROR_NOT_ENOUGH_GOLD };
         });
         On<RequestSetAcceptChallenge>((s, req) => new ReplaySetAcceptChallengeReply { accept_challenge = req.accept_challenge });
-        // 用掉的道具从账号里扣掉; 没有的道具不能用
+        // 用掉的道具: 开始时已从账号里收下, 从这一局带进来的里划掉; 没带进来的道具不能用
         On<RequestSendUsedItems>(delegate(Session s, RequestSendUsedItems req)
         {
             foreach (InGameEffectData e in req.UsedEffectItems ?? new List<InGameEffectData>())
             {
-                int n;
-                if (!s.Account.Props.TryGetValue(e.ID, out n) || n < 1)
+                if (!s.Account.RoundItems.Remove(e.ID))
                     return new ReplySendUsedItem { nRet = ERROR_NOT_FOUND };
-                s.Account.Props[e.ID] = n - 1;
             }
             return new ReplySendUsedItem();
         });

@@ -68,19 +68,30 @@ public class InGameTests : RoundHost
         Assert.Equal(played.GameRank, replayed.GameRank);
     }
 
+    // 服务器只算这一局开始时带进来的道具: 经验和金币道具 (道具 1) 带了两个, 魅力道具 (道具 9) 账号从没有过
     [Fact]
-    public void ExpGoldAndCharmItemsRaiseTheServersResult()
+    public void ExpGoldAndCharmItemsRaiseTheServersResultOnlyWhenTheRoundTookThem()
     {
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
         int charm = account.Role.Charm;
-        StartRound(NewInfo(Item(InGameEffectType.RoundExpIncrease, "50"), Item(InGameEffectType.GoldIncrease, "100"), Item(InGameEffectType.RoleCharmIncrease, "5")));
+        account.Props[1] = 2;
+        StartAdventureEnterGame start = new StartAdventureEnterGame();
+        start.stage_index = 1;
+        start.start_items.AddRange(new[] { 1, 1, 9 });
+        int started = -1;
+        CallCenter.Instance.GetModule<IAdventure>().StartAdventure(start, (ret, d, a) => started = ret);
+        TestClient.PumpUntil(() => started != -1);
+        InGameEffectData never_had = Item(InGameEffectType.RoleCharmIncrease, "5");
+        never_had.ID = 9;
+        StartRound(NewInfo(Item(InGameEffectType.RoundExpIncrease, "50"), Item(InGameEffectType.GoldIncrease, "100"), never_had));
         Play(7600, 10, NoteTime(0), NoteTime(1));
 
         Assert.Equal(3, CommonUIInfo.Instance.ResultInfo.UsedEffectItem.Count);
         TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
         Assert.Equal(2 * 10, CommonUIInfo.Instance.GameResult.Gold);     // ServerData.json: 未过关 10 金币
         Assert.Equal(200 / 10 * 3 / 2, CommonUIInfo.Instance.GameResult.Exp);     // 200 分每 10 分 1 经验, 加 50 %
-        Assert.Equal(charm + 5, account.Role.Charm);
+        Assert.Equal(charm, account.Role.Charm);
+        Assert.Equal(0, account.Props[1]);
     }
 
     [Fact]
