@@ -434,6 +434,12 @@ public partial class GameServer
                 r.Gold = s.Account.Role.game_money;
                 r.Diamond = s.Account.Role.diamond;
             }
+            // 被邀请的伙伴带回形象
+            foreach (long p in req.partners)
+            {
+                if (s.Account.Partners.Contains(p))
+                    r.partnerInvitedMap[p] = RankAvatar(p, CardOf(p).gender) ?? new AvatarInfo { Sex = CardOf(p).gender };
+            }
             return r;
         });
         // 开始关卡: 扣体力, 收下带进这一局的道具 (没有的不带); 过关后(这里即开始时)留下一个宝箱

@@ -38,20 +38,6 @@ public class CoreGameRoundTests : RoundHost
     }
 
     [Fact]
-    public void WorldMatchRoundSendsItsScoreForTheResultWindow()
-    {
-        StartRound(RoundInfo(ConditionType.Finish, ""));
-        CommonUIInfo.Instance.GameInfo.worldMatchInvitedPartnersInfo = new WorldMatchAuxDisplayInfo();
-        Play(7600, 10, FirstNotes(12));
-
-        TestClient.PumpUntil(() => MainStateManager.Instance.CurState.state == MainStateManager.State.WorldMatchResult);
-        VersusResultDataInfo shown = CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult;
-        Assert.Equal(1400, shown.selfData.score);
-        Assert.Equal(DataManager.Instance.CharInfo.nick, shown.selfData.selfName);
-        Assert.Null(shown.rivalData);
-    }
-
-    [Fact]
     public void AllMissedEndsTheHpAndFailsTheLevel()
     {
         StartRound(RoundInfo(ConditionType.Finish, ""));

@@ -12,6 +12,18 @@ public abstract class RoundHost : LoggedInTest
     protected RoundHost()
     {
         CommonUIInfo.Instance.GameResult = null;
+        CommonUIInfo.Instance.GameInfo = null;
+    }
+
+    // 开局请求答复后, 宿主每帧应答资源请求, 直到按 ID 读的关卡给出关卡文件; 再进游戏场景
+    protected void StartLoadedRound()
+    {
+        TestClient.PumpUntil(delegate()
+        {
+            ResourceManager.Instance.gameObject.SendMessage("Update");
+            return CommonUIInfo.Instance.GameInfo != null && CommonUIInfo.Instance.GameInfo.StageFileName != null;
+        });
+        StartRound(CommonUIInfo.Instance.GameInfo);
     }
 
     // Data/Stage/stage_1.txt: 12 个音符, 1000 毫秒起每 500 毫秒一个, 7500 毫秒结束

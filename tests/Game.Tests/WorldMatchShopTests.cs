@@ -1,9 +1,9 @@
 using UnityEngine;
 using Xunit;
 
-// 世界大赛大厅与结果, 道具商店, 开局道具面板, 背包与购买对话框: 由加载器进入, 对着服务器替身
+// 世界大赛大厅与结果, 道具商店, 开局道具面板, 背包与购买对话框: 由加载器进入, 对着服务器替身; 开始的一局由 RoundHost 播放
 [Collection("server")]
-public class WorldMatchShopTests : LoggedInTest
+public class WorldMatchShopTests : RoundHost
 {
     static T Enter<T>() where T : Component
     {
@@ -22,8 +22,9 @@ public class WorldMatchShopTests : LoggedInTest
         return window;
     }
 
+    // 报名的场次在开局面板开始: 配对, 收报名费, 玩配到的关卡, 分数到结果界面
     [Fact]
-    public void WorldMatchTypeShowsItsRoundsAndARoundChecksIn()
+    public void WorldMatchTypeShowsItsRoundsAndACheckedInRoundPlaysToTheResult()
     {
         WorldMatchPanelUI window = EnterWorldMatch();
         WorldMatchTypeItem[] types = window.typeInner.GetComponentsInChildren<WorldMatchTypeItem>(true);
@@ -44,6 +45,14 @@ public class WorldMatchShopTests : LoggedInTest
         TestClient.PumpUntil(() => Current == MainStateManager.State.BuyInGamePropUI);
         Assert.Equal(11, CallCenter.Instance.GetModule<IWorldMatch>().curRoundId);
         Assert.Equal(WorldMatchUIState.CheckIn, CommonUIInfo.Instance.worldMatchUIState);
+
+        TestClient.EnterWindow<BuyInGamePropPanelScr>().OnClickStart();
+        StartLoadedRound();
+        Assert.Equal(900, mServer.FindAccount(DataManager.Instance.CharInfo.accid).Role.game_money);   // 场次 11 报名费 100
+        Play(7600, 10, 1000, 1500, 2000, 2500, 3000, 3500, 4000, 4500, 5000, 5500, 6000, 6500);
+        TestClient.PumpUntil(() => CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult.rivalData == null);
+        Assert.Equal(MainStateManager.State.WorldMatchResult, Current);
+        Assert.Equal(1400, CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult.selfData.score);
     }
 
     [Fact]
@@ -110,17 +119,30 @@ public class WorldMatchShopTests : LoggedInTest
         Assert.Equal("金币不足", box.sigleLabel.text);
     }
 
+    // 开局面板的开始: 带上买到的道具和邀请的伙伴, 玩 Data/Level/1.txt 给的关卡和过关条件
     [Fact]
-    public void PreGamePanelStartsAnAdventure()
+    public void PreGamePanelStartsAnAdventureWithAnOwnedPropAndAnInvitedPartner()
     {
-        BuyInGamePropPanelScr panel = TestClient.EnterWindow<BuyInGamePropPanelScr>();
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
         int hp = account.Role.hp;
+        account.Role.game_money = 5000;
+        int bought = -1, invited = -1;
+        CallCenter.Instance.GetModule<IProp>().BuyProp(2, (res, e, id, n, item) => bought = e, null);    // ServerData.json: 道具 2 分数翻倍
+        CallCenter.Instance.GetModule<IAdventure>().AddInvitePartner(900001, (ret, p) => invited = ret, null);
+        TestClient.PumpUntil(() => bought != -1 && invited != -1);
+        SwitchStateHelper.SwitchState(MainStateManager.State.BuyInGamePropUI, null);
+        TestClient.PumpUntil(() => Current == MainStateManager.State.BuyInGamePropUI);
+        BuyInGamePropPanelScr panel = TestClient.EnterWindow<BuyInGamePropPanelScr>();
+        panel.InvitedPlayerScr.Add(new GameObject("slot").AddComponent<InvitedSrc>());
 
         panel.OnClickStart();
-        TestClient.PumpUntil(() => !BuyInGamePropPanelScr.IsInStartAnimationState);
+        StartLoadedRound();
         Assert.Equal(hp - 1, account.Role.hp);
         Assert.Equal(2, account.StageIndex);
-        Assert.Equal(1, CommonUIInfo.Instance.GameInfo.LevelIndex);
+        Assert.Equal(0, account.Props[2]);
+        Assert.True(panel.InvitedPlayerScr[0].gameObject.activeSelf);
+        Play(7600, 10, 1000, 1500, 2000, 2500, 3000);   // 500 分, 过关要 600
+        Assert.False(CommonUIInfo.Instance.ResultInfo.IsThroughLevel);
+        Assert.Equal(1000, CommonUIInfo.Instance.ResultInfo.SongScore);
     }
 }

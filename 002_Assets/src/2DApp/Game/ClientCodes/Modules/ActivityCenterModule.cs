@@ -1043,13 +1043,20 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         RequestAddInvitePartner req = new RequestAddInvitePartner();
         req.accid = playerId;
-        CallCenter.Instance.SendRequest(req, OnInvitePartnerAdded, new object[] { callback, param });
+        CallCenter.Instance.SendRequest(req, OnInvitePartnerAdded, new object[] { callback, param, playerId });
     }
 
+    // 邀请到的伙伴记进开局的邀请列表
     private void OnInvitePartnerAdded(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         object[] args = (object[])param;
         ReplyAddInvitePartnerResult reply = msg as ReplyAddInvitePartnerResult;
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        {
+            if (CommonUIInfo.Instance.AdvInvitedList == null)
+                CommonUIInfo.Instance.AdvInvitedList = new List<MobilePlayerInvitePartnerInfo>();
+            CommonUIInfo.Instance.AdvInvitedList.Add(new MobilePlayerInvitePartnerInfo { accid = (long)args[2] });
+        }
         InvitePartnerAdded callback = (InvitePartnerAdded)args[0];
         if (callback != null)
             callback(res != CallCenter.ResultType.SUCCEED ? -1 : reply.nRet, args[1]);
@@ -1369,6 +1376,8 @@ public class WorldMatchEnterGame : EnterGameBase
             return;
         }
         LoadingDoneLock = true;
+        // 报名费已收: 读配到的关卡
+        CommonUIInfo.Instance.GameInfo.LoadLevel();
     }
 
     public override void OnExitBack()

@@ -149,15 +149,17 @@ using UnityEngine;
 
         static void SwitchToBuyInGameProp()
         {
-            onGetInGamePropsInfo(CallCenter.ResultType.SUCCEED, 0, DataManager.Instance.InGamePropList);
+            CallCenter.Instance.GetModule<IProp>().GetPropsInfo(onGetInGamePropsInfo, null);
         }
 
+        // 玩家的道具到了: 记下, 开局时带进游戏
         static void onGetInGamePropsInfo(CallCenter.ResultType result, int errorCode, List<PropInfo> propsInfo)
         {
             if (result != CallCenter.ResultType.SUCCEED)
             {
                 return;
             }
+            DataManager.Instance.InGamePropList = propsInfo ?? DataManager.Instance.InGamePropList;
             MainStateManager.Instance.SwitchState(MainStateManager.State.BuyInGamePropUI);
             ReportNetResult(result, errorCode);
         }

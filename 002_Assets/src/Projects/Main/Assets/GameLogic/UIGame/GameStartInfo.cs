@@ -59,7 +59,14 @@ public class GameStartInfo
 
     public LevelInfo Level { get { return m_LevelInfo; } }
 
-    // 关卡文件已加载: 解析出音符; 没有文件则提示后退出
+    // 按关卡 ID 经 ResourceManager 读关卡 (Data/Level/<ID>.txt), 读到后交给 OnLevelLoad
+    public void LoadLevel()
+    {
+        BeginLoadLevel = true;
+        ResourceManager.Instance.CreateResource("local:Level/" + m_LevelID + ".txt", OnLevelLoad);
+    }
+
+    // 关卡文件已加载: 按 ID 读的关卡每行一项: 关卡文件, 操作方式, 过关条件 (类型 参数...); 关卡文件解析出音符; 没有文件则提示后退出
     public void OnLevelLoad(string path, string name, object obj, object param)
     {
         IsLevelLoaded = obj != null;
@@ -69,6 +76,18 @@ public class GameStartInfo
             return;
         }
         LevelAsset = obj.ToString();
+        if (BeginLoadLevel)
+        {
+            BeginLoadLevel = false;
+            string[] lines = LevelAsset.Split('\n');
+            StageFileName = lines[0].Trim();
+            NoteOperateType = (OperateType)System.Enum.Parse(typeof(OperateType), lines[1].Trim());
+            CondInfo = new ConditionInfo();
+            CondInfo.Params = new List<string>(lines[2].Trim().Split(' '));
+            CondInfo.Type = (ConditionType)System.Enum.Parse(typeof(ConditionType), CondInfo.Params[0]);
+            CondInfo.Params.RemoveAt(0);
+            return;
+        }
         m_LevelInfo = new LevelInfo(LevelAsset);
         IsLevelParsed = true;
     }

@@ -127,7 +127,43 @@ public class BuyInGamePropPanelScr : MonoBehaviour
             foreach (MobilePlayerInvitePartnerInfo partner in CommonUIInfo.Instance.AdvInvitedList)
                 data.partners.Add(partner.accid);
         }
-        CallCenter.Instance.GetModule<IAdventure>().StartAdventure(data, OnStartAdvResult);
+        // 世界赛报名的场次: 配对后开始; 之后再进世界赛从选类型开始
+        if (CommonUIInfo.Instance.worldMatchUIState == WorldMatchUIState.CheckIn)
+        {
+            CommonUIInfo.Instance.worldMatchUIState = WorldMatchUIState.Type;
+            WorldMatchEnterGame match = new WorldMatchEnterGame();
+            match.difficulty = CallCenter.Instance.GetModule<IWorldMatch>().curDiffType;
+            match.RewardType = CallCenter.Instance.GetModule<IWorldMatch>().curRoundId;
+            match.partners = data.partners;
+            CallCenter.Instance.GetModule<IAdventure>().RequestWorldMatchPairing(match, OnWorldMatchPaired);
+            return;
+        }
+        // 先确认可以开始 (带回被邀请伙伴的形象), 再开始冒险
+        IAdventure adventure = CallCenter.Instance.GetModule<IAdventure>();
+        adventure.StartAdventurePreCheck(data, delegate(int ret, StartAdventureEnterGame d, Dictionary<long, AvatarInfo> avatars)
+        {
+            if (ret == 0)
+                adventure.StartAdventure(d, OnStartAdvResult);
+            else
+                OnStartAdvResult(ret, d, avatars);
+        });
+    }
+
+    // 配对好: 这一局是配到的关卡, 开始时由 WorldMatchEnterGame 收报名费
+    void OnWorldMatchPaired(ReplyWorldMatchPairingResult reply, WorldMatchEnterGame match)
+    {
+        IsInStartAnimationState = false;
+        if (reply == null || reply.Result != 0)
+        {
+            MessageBox.Alert("", "世界大赛配对失败");
+            return;
+        }
+        GameStartInfo info = new GameStartInfo();
+        info.LevelID = reply.LevelId;
+        info.Diffcult = (GameDiffcult)reply.Difficulty;
+        info.worldMatchInvitedPartnersInfo = new WorldMatchAuxDisplayInfo();
+        SetStartGameInfo(info);
+        match.EnterGame();
     }
 
     //获取对战的好友的头像图片.
@@ -191,6 +227,8 @@ public class BuyInGamePropPanelScr : MonoBehaviour
     {
         info.LevelIndex = stage.ID;
         info.AdventureID = stage.CourseID;
+        info.LevelID = stage.ID;
+        info.LoadLevel();
     }
 
     void SetLoadingInfoFromStage(StageInfo stage)
@@ -208,6 +246,7 @@ public class BuyInGamePropPanelScr : MonoBehaviour
     {
         GameStartInfo info = new GameStartInfo();
         SetGameStartInfoFromStage(info, DataManager.Instance.playing_stage);
+        info.PlayerEquippedItems = DataManager.Instance.InGamePropList.FindAll(p => p.Num > 0 && p.EffectData != null).ConvertAll(p => p.EffectData);
         SetLoadingInfoFromStage(DataManager.Instance.playing_stage);
         SetStartGameInfo(info);
     }
