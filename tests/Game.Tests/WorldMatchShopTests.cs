@@ -140,6 +140,7 @@ public class WorldMatchShopTests : RoundHost
         Assert.Equal(hp - 1, account.Role.hp);
         Assert.Equal(2, account.StageIndex);
         Assert.Equal(0, account.Props[2]);
+        Assert.Equal(0, DataManager.Instance.InGamePropList.Find(p => p.Id == 2).Num);
         Assert.True(panel.InvitedPlayerScr[0].gameObject.activeSelf);
         Play(7600, 10, 1000, 1500, 2000, 2500, 3000);   // 500 分, 过关要 600
         Assert.False(CommonUIInfo.Instance.ResultInfo.IsThroughLevel);

@@ -247,6 +247,8 @@ public class BuyInGamePropPanelScr : MonoBehaviour
         GameStartInfo info = new GameStartInfo();
         SetGameStartInfoFromStage(info, DataManager.Instance.playing_stage);
         info.PlayerEquippedItems = DataManager.Instance.InGamePropList.FindAll(p => p.Num > 0 && p.EffectData != null).ConvertAll(p => p.EffectData);
+        // 带进游戏的道具开始时已由服务器收下, 本地的数量也减一
+        DataManager.Instance.InGamePropList.ForEach(p => p.Num = System.Math.Max(p.Num - 1, 0));
         SetLoadingInfoFromStage(DataManager.Instance.playing_stage);
         SetStartGameInfo(info);
     }
