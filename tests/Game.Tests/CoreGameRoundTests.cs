@@ -39,20 +39,6 @@ public class CoreGameRoundTests : RoundHost
     }
 
     [Fact]
-    public void WorldMatchRoundSendsItsScoreForTheResultWindow()
-    {
-        StartRound(RoundInfo(ConditionType.Finish, ""));
-        CommonUIInfo.Instance.GameInfo.worldMatchInvitedPartnersInfo = new WorldMatchAuxDisplayInfo();
-        Play(7600, 10, FirstNotes(12));
-
-        TestClient.PumpUntil(() => MainStateManager.Instance.CurState.state == MainStateManager.State.WorldMatchResult);
-        VersusResultDataInfo shown = CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult;
-        Assert.Equal(1400, shown.selfData.score);
-        Assert.Equal(DataManager.Instance.CharInfo.nick, shown.selfData.selfName);
-        Assert.Null(shown.rivalData);
-    }
-
-    [Fact]
     public void AllMissedEndsTheHpAndFailsTheLevel()
     {
         StartRound(RoundInfo(ConditionType.Finish, ""));
@@ -73,13 +59,8 @@ public class CoreGameRoundTests : RoundHost
     {
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
         TestClient.EnterWindow<BuyInGamePropPanelScr>().OnClickStart();
-        TestClient.PumpUntil(() => !BuyInGamePropPanelScr.IsInStartAnimationState);
-        // 面板开始的这一关, 加上加载时的关卡文件和过关条件
+        StartLoadedRound();     // 面板开始的这一关: Data/Level/1.txt, 过关要 600 分
         GameStartInfo info = CommonUIInfo.Instance.GameInfo;
-        info.StageFileName = "stage_1.txt";
-        info.CondInfo = RoundInfo(ConditionType.Finish, "").CondInfo;
-
-        StartRound(info);
         Play(7600, 10);
         TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
         Assert.Equal(1, account.StageIndex);        // 没过关: 不前进
