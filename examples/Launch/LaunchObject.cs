@@ -15,7 +15,6 @@ static class LaunchObject
         launchCom.m_TTResLoader = go.AddComponent<EntryResLoader>();
         PanelMain panel = go.AddComponent<PanelMain>();
         panel.launchCom = launchCom;
-        go.SendMessage("Awake");
         go.SendMessage("Start");
         return go;
     }

@@ -19,7 +19,8 @@ namespace UnityEngine
 
         // A copy of the original; a GameObject's copy is a new object of the same name ("(Clone)") placed at
         // the position, carrying the same component types, their fields made anew as a prefab's would be; as in
-        // Unity, the copy's Awake and OnEnable run at once (Start, Update… are left to whoever plays the host).
+        // Unity, each copied component wakes as it is added and the copy's OnEnable runs at once (Start, Update… are
+        // left to whoever plays the host).
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             GameObject go = original as GameObject;
@@ -34,7 +35,6 @@ namespace UnityEngine
                 if (!(c is Transform))
                     copy.AddComponent(c.GetType());
             }
-            copy.SendMessage("Awake");
             copy.SendMessage("OnEnable");
             return copy;
         }

@@ -15,6 +15,8 @@ namespace UnityEngine
         {
             string name = path.Substring(path.LastIndexOf('/') + 1);
             GameObject prefab = new GameObject(name);
+            // An asset is not awake: the placeholder stays inactive, its copies (Instantiate) are made active.
+            prefab.SetActive(false);
             Type script = typeof(Resources).Assembly.GetType(name);
             if (script != null && typeof(MonoBehaviour).IsAssignableFrom(script) && !script.IsAbstract)
                 prefab.AddComponent(script);

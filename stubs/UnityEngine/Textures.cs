@@ -154,6 +154,13 @@ namespace UnityEngine
                 field.SetValue(component, ft == typeof(GameObject) ? (object)child : ft.IsAssignableFrom(typeof(Transform)) ? child.transform : child.AddComponent(ft));
             }
             sFilling.RemoveAt(sFilling.Count - 1);
+            // As in Unity, the component of an object active in the hierarchy wakes at once, its fields filled.
+            for (Transform t = transform; t != null; t = t.parent)
+            {
+                if (!t.gameObject.m_Active)
+                    return component;
+            }
+            Send(component, "Awake", null);
             return component;
         }
 
@@ -177,18 +184,21 @@ namespace UnityEngine
         // method of a base class counts too (an NGUI click reaches MonoBehaviourClicker.OnClick).
         public void SendMessage(string methodName, object value)
         {
-            const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DoNotWrapExceptions;
             foreach (Component c in m_Components.ToArray())
+                Send(c, methodName, value);
+        }
+
+        private static void Send(Component c, string methodName, object value)
+        {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DoNotWrapExceptions;
+            MethodInfo m = null;
+            for (Type t = c.GetType(); t != null && m == null; t = t.BaseType)
             {
-                MethodInfo m = null;
-                for (Type t = c.GetType(); t != null && m == null; t = t.BaseType)
-                {
-                    m = Array.Find(t.GetMethods(flags), x => x.Name == methodName
-                        && (x.GetParameters().Length == 0 || (x.GetParameters().Length == 1 && x.GetParameters()[0].ParameterType.IsInstanceOfType(value))));
-                }
-                if (m != null)
-                    m.Invoke(c, m.GetParameters().Length == 0 ? null : new object[] { value });
+                m = Array.Find(t.GetMethods(flags), x => x.Name == methodName
+                    && (x.GetParameters().Length == 0 || (x.GetParameters().Length == 1 && x.GetParameters()[0].ParameterType.IsInstanceOfType(value))));
             }
+            if (m != null)
+                m.Invoke(c, m.GetParameters().Length == 0 ? null : new object[] { value });
         }
 
         public void SendMessage(string methodName)

@@ -75,7 +75,6 @@ public class AvatarTests
         // 启动时的资源加载给出动作管理器, 读入动作映射和本地的动作序列
         GameObject launch = new GameObject("launch");
         EntryResLoader loader = launch.AddComponent<EntryResLoader>();
-        launch.SendMessage("Awake");
         loader.LoadPreRes();
         for (int i = 0; i < 10 && GameWorld.Instance.m_ActionMng.GetActionSeq("dance_a") == null; i++)
         {

@@ -69,7 +69,6 @@ public class DialogTests : LoggedInTest
     {
         GameObject go = new GameObject("lamp");
         TheMagicLampQuerry querry = go.AddComponent<TheMagicLampQuerry>();
-        querry.magicLampPlay.gameObject.SendMessage("Awake");
         go.SendMessage("Start");
         UILabel label = querry.magicLampPlay.mContentTrans.GetComponent<UILabel>();
 
@@ -102,7 +101,6 @@ public class DialogTests : LoggedInTest
     public void SharePhotoShootsTheCamerasAndSharesTheShot()
     {
         ShareSrc share = new GameObject("share").AddComponent<ShareSrc>();
-        share.gameObject.SendMessage("Awake");
         GameObject btn = new GameObject("btn");
         share.InitSharePhoto(new List<Camera> { new GameObject("cam").AddComponent<Camera>() }, new List<Transform> { btn.transform });
         int shared = 0;
@@ -120,7 +118,6 @@ public class DialogTests : LoggedInTest
     public void ShareThroughTheChooserReachesItsCallback()
     {
         ShareSrc share = new GameObject("share").AddComponent<ShareSrc>();
-        share.gameObject.SendMessage("Awake");
         int shared = 0;
         share.SetDisableBtnCallback(() => shared++);
         ShareBoxSrc box = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("ShareBoxSrc"))).GetComponent<ShareBoxSrc>();

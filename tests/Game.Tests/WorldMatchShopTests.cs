@@ -59,6 +59,12 @@ public class WorldMatchShopTests : LoggedInTest
         Assert.True(result.mSpeWinUp.activeSelf);
         Assert.Equal("Love Story", result.mMusicName.text);
 
+        // 炫耀: 在分享框里选朋友圈, 结果界面拍照分享, 之后炫耀按钮收起
+        ShareBoxSrc box = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("ShareBoxSrc"))).GetComponent<ShareBoxSrc>();
+        result.gameObject.SendMessage("OnClickShowOff");
+        box.gameObject.SendMessage("ShareToCircle");
+        Assert.False(result.mBtnShowOff.activeSelf);
+
         result.gameObject.SendMessage("OnClickReturn");
         TestClient.PumpUntil(() => Current == MainStateManager.State.WorldMatch);
         Assert.Null(CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult);
