@@ -60,8 +60,29 @@ public class DialogTests : LoggedInTest
         // 没有订下婚礼: 服务器拒绝举办
         SwitchStateHelper.SwitchState(MainStateManager.State.Wedding, null);
         TestClient.PumpUntil(() => mBox.gameObject.activeSelf);
-        Assert.Equal("AbendMessageBox" + (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT, mBox.sigleLabel.text);
+        // 错误码的文字取自语言表
+        Assert.Equal("对象不存在", mBox.sigleLabel.text);
         Assert.Equal(MainStateManager.State.Lobby, MainStateManager.Instance.CurState.state);
+    }
+
+    [Fact]
+    public void MessageAndRankWindowSwitchErrorsShowAndReport()
+    {
+        MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
+        MessageBox.OnClose();
+        mServer.ForcedErrors[typeof(RequestContactGetRequest)] = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_MONEY;
+        SwitchStateHelper.SwitchState(MainStateManager.State.MessageMainWindow, null);
+        TestClient.PumpUntil(() => mBox.gameObject.activeSelf);
+        Assert.Equal("金币不足", mBox.sigleLabel.text);
+        Assert.False(mBox.btnCancle.gameObject.activeSelf);
+        Click(mBox.btnOK.gameObject);
+
+        mServer.ForcedErrors[typeof(RequestGetNewRankInfo)] = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT;
+        int ret = 0;
+        SwitchStateHelper.SwitchState(MainStateManager.State.RankMainWindow, (res, r) => ret = r);
+        TestClient.PumpUntil(() => ret != 0);
+        Assert.Equal("对象不存在", mBox.sigleLabel.text);
+        Assert.Equal(MainStateManager.State.Lobby, Current);
     }
 
     [Fact]

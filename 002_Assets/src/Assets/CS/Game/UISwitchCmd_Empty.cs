@@ -606,6 +606,10 @@ using UnityEngine;
 				RankMainWindow.Instance.mWeekRankData.mWomanAvatarInfo = Woman_avatar;
 				TriggerReadyToSwitchCallback();
 			}
+			else
+			{
+				ReportError(CallCenter.ResultType.SUCCEED, nRet);
+			}
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
 		{

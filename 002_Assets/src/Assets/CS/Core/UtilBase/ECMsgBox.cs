@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-// 按键显示的消息框: 记下当前显示的框和它的确定/取消回调
+// 按键显示的消息框: 显示键的文字, 确定/取消时调它们的回调 (没有取消回调时没有取消按钮)
 public class ECMsgBox
 {
     private static ECMsgBox sInstance;
@@ -14,14 +14,11 @@ public class ECMsgBox
         }
     }
 
-    public string CurrentKey;
-    private ResultMethod mOnOk;
-    private ResultMethod mOnCancel;
-
     public void Show(string key, ResultMethod onOk, ResultMethod onCancel)
     {
-        CurrentKey = key;
-        mOnOk = onOk;
-        mOnCancel = onCancel;
+        BtnClickCallBack cancel = null;
+        if (onCancel != null)
+            cancel = delegate(object param) { onCancel(); };
+        MessageBox.Alert(null, ECTranslateManager.Instance.Translate(key), delegate(object param) { if (onOk != null) onOk(); }, null, cancel, null);
     }
 }

@@ -1,4 +1,4 @@
-// 文字表: 没有表时返回编号
+// 文字表: 与翻译同一张语言表, 键是编号
 public class StringManager
 {
     private static StringManager sInstance;
@@ -14,22 +14,18 @@ public class StringManager
 
     public string SpawnString(int id)
     {
-        return id.ToString();
+        return ECTranslateManager.Instance.Translate(id.ToString());
     }
 }
 
-// 区域提示控件
+// 区域提示控件: 与其它提示一样用提示条显示
 public static class RegionAuthDatas
 {
     public class TipsWidget
     {
-        public string text;
-        public bool opened;
-
         public void OpenAndSetText(string text)
         {
-            this.text = text;
-            opened = true;
+            GameUI.tipManagger.OnPromptEvent(text);
         }
     }
 
