@@ -12,6 +12,7 @@ public partial class Account
 public partial class GameServer
 {
     private readonly List<TrumpetBroadcastContent> mTrumpets = new List<TrumpetBroadcastContent>();
+    private readonly BaseUtil.time_t mStartTime = new BaseUtil.time_t(DateTime.UtcNow);
 
     private void RegisterDialogs()
     {
@@ -41,7 +42,13 @@ public partial class GameServer
             return new ReplyFetchLockScreenTrumpet { trumpet_list = mTrumpets.FindAll(t => t.create_time.ToSeconds() > last) };
         });
         On<RequestGetSystemNoticeRequest>((s, req) => new ReplyGetSystemNoticeReply { lampInfoList = Read<List<TheMagicLampInfo>>("big_horn", "system_notices") });
-        On<RequestMagicLampList>((s, req) => new ReplyMagicLampListResult { lampInfoList = Read<List<TheMagicLampInfo>>("magic_lamp"), lastRequestTime = new BaseUtil.time_t(DateTime.UtcNow) });
+        // 种子里的神灯广播记为开服时的; 只给客户端上次取到之后的
+        On<RequestMagicLampList>(delegate(Session s, RequestMagicLampList req)
+        {
+            long last = req.lastRequestListTime != null ? req.lastRequestListTime.ToSeconds() : -1;
+            List<TheMagicLampInfo> lines = mStartTime.ToSeconds() > last ? Read<List<TheMagicLampInfo>>("magic_lamp") : new List<TheMagicLampInfo>();
+            return new ReplyMagicLampListResult { lampInfoList = lines, lastRequestTime = new BaseUtil.time_t(DateTime.UtcNow) };
+        });
 
         On<RequestStartWedding>(delegate(Session s, RequestStartWedding req)
         {

@@ -92,30 +92,38 @@ public class DialogTests : LoggedInTest
         TheMagicLampQuerry querry = go.AddComponent<TheMagicLampQuerry>();
         go.SendMessage("Start");
         UILabel label = querry.magicLampPlay.mContentTrans.GetComponent<UILabel>();
+        // 一条放完: 展开、停留、滚动、淡出、空闲
+        System.Action playOne = delegate()
+        {
+            for (int i = 0; i < 5; i++)
+            {
+                Time.time += 10;
+                querry.magicLampPlay.gameObject.SendMessage("Update");
+            }
+        };
 
         Time.time = 0;
         go.SendMessage("LateUpdate");
         TestClient.PumpUntil(() => label.text != null);
         Assert.Equal("[ff9900]Kiki[-] got the Star Dress!", label.text);
-
-        // 一条放完 (展开、停留、滚动、淡出、空闲) 后放下一条
-        for (int i = 0; i < 5; i++)
-        {
-            Time.time += 10;
-            querry.magicLampPlay.gameObject.SendMessage("Update");
-        }
+        playOne();
         Assert.Equal("[ff9900]Lulu[-] reached level 30!", label.text);
 
         // 服务器推来的大喇叭排在正在放的这条之后
         bool sent = false;
         CallCenter.Instance.GetModule<IBigHorn>().SendHornMessage("Dance with me", (ret, num) => sent = true);
         TestClient.PumpUntil(() => sent);
-        for (int i = 0; i < 5; i++)
-        {
-            Time.time += 10;
-            querry.magicLampPlay.gameObject.SendMessage("Update");
-        }
-        Assert.Equal(DataManager.Instance.CharInfo.nick + ": Dance with me", label.text);
+        Assert.Equal("[ff9900]Lulu[-] reached level 30!", label.text);
+        playOne();
+        string horn = DataManager.Instance.CharInfo.nick + ": Dance with me";
+        Assert.Equal(horn, label.text);
+
+        // 再取列表: 服务器只给上次之后的广播, 放过的不再重放
+        Time.time += 120;
+        go.SendMessage("LateUpdate");
+        TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
+        playOne();
+        Assert.Equal(horn, label.text);
     }
 
     [Fact]
@@ -143,7 +151,9 @@ public class DialogTests : LoggedInTest
         share.SetDisableBtnCallback(() => shared++);
         ShareBoxSrc box = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("ShareBoxSrc"))).GetComponent<ShareBoxSrc>();
         ShareBoxSrc.ResetSharedFlag();
+        MainStateManager.Instance.SwitchState(MainStateManager.State.Empty);
         ShareBoxSrc.Show(p => share.ShareMessage((ShareSrc.ShareTo)p, "Star Dress", "I got it!", "TAG_CARD", ShareSrc.ShareContent.UserInfo), ShareSrc.ShareTo.Friend, null, null);
+        box.gameObject.SendMessage("Start");
         Assert.True(box.QQShareToOneIcon.gameObject.activeSelf);
 
         box.gameObject.SendMessage("ShareToOne");
@@ -152,5 +162,11 @@ public class DialogTests : LoggedInTest
         // 只能分享给好友一次
         box.gameObject.SendMessage("ShareToOne");
         Assert.Equal(1, shared);
+
+        // 回到大厅再打开: 第一帧不会因界面变了而关闭
+        MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
+        ShareBoxSrc.Show(null, null, null, null);
+        box.gameObject.SendMessage("Update");
+        Assert.True(box.gameObject.activeSelf);
     }
 }

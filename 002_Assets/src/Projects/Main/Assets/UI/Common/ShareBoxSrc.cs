@@ -49,17 +49,17 @@ public class ShareBoxSrc : MonoBehaviour
 		instance = this;
 	}
 
-	// 已分享过的 (不允许多次分享给好友时) 按钮不可按
+	// 已分享过的 (不允许多次分享给好友时) 按钮不可按; 记下打开时所在的界面, 界面切换后关闭
 	void OnEnable ()
 	{
 		ShareToOneBtn.enabled = enable_share_to_one_multi_times || !mIsOneFriendShared;
 		ShareToCircleBtn.enabled = !mIsCircleShared;
+		state = MainStateManager.Instance.CurState.state;
 	}
 
-	// 打开时所在的界面, 界面切换后关闭
 	void Start ()
 	{
-		state = MainStateManager.Instance.CurState.state;
+
 	}
 
     static void InitQQ()

@@ -19,6 +19,7 @@ public class TheMagicLampPlay : MonoBehaviour
     
     bool isPlaying;
     bool isFadingOut;
+    public bool IsPlaying { get { return isPlaying; } }
 
     //div
     TweenScale tweenScale;

@@ -103,20 +103,18 @@ public class TheMagicLampQuerry : MonoBehaviour
             return;
         }
         RemainRetryTimes = RetryTimes;
-        bool idle = mMagicLampInfoList == null || mCurrentIndex >= mMagicLampInfoList.Count;
         mMagicLampInfoList = lampInfoList != null ? lampInfoList : new List<TheMagicLampInfo>();
         mCurrentIndex = 0;
-        if (idle)
+        if (!magicLampPlay.IsPlaying)
             PlayNext();
     }
 
     void InsertList(List<TheMagicLampInfo> magicLampInfoList)
     {
-        bool idle = mMagicLampInfoList == null || mCurrentIndex >= mMagicLampInfoList.Count;
         if (mMagicLampInfoList == null)
             mMagicLampInfoList = new List<TheMagicLampInfo>();
         mMagicLampInfoList.InsertRange(mCurrentIndex, magicLampInfoList);
-        if (idle)
+        if (!magicLampPlay.IsPlaying)
             PlayNext();
     }
 
