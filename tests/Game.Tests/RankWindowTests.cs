@@ -132,15 +132,16 @@ public class RankWindowTests : LoggedInTest
         Assert.Equal("Silver ring", items[0].mLbName.text);
 
         // 点银戒指, 确认购买: 扣金币, 商店带着剩下的戒指关闭
+        MessageBox box = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("MessageBox"))).GetComponent<MessageBox>();
         items[0].gameObject.SendMessage("OnBuyRing");
-        shop.gameObject.SendMessage("OnClickConfirm", rings[0]);
+        Assert.Equal("确定购买Silver ring吗？", box.sigleLabel.text);
+        box.gameObject.SendMessage("OnClickBtn", box.btnOK.gameObject);
         TestClient.PumpUntil(() => left != null);
         Assert.Equal(400, DataManager.Instance.CharInfo.game_money);
         Assert.DoesNotContain(left, r => r.item_id == 301);
         Assert.False(shop.gameObject.activeSelf);
 
         // 金戒指金币不够: 被拒并提示, 商店还开着, 服务器没有卖出
-        MessageBox box = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("MessageBox"))).GetComponent<MessageBox>();
         left = null;
         shop.Init(1, rings, null, true);
         shop.gameObject.SendMessage("OnClickConfirm", rings[0]);

@@ -58,6 +58,10 @@ public class WorldMatchShopTests : LoggedInTest
         Assert.StartsWith(result.mLabelNameUp.text, DataManager.Instance.CharInfo.nick);
         Assert.True(result.mSpeWinUp.activeSelf);
         Assert.Equal("Love Story", result.mMusicName.text);
+        // 对手的头像是服务器给的地址上的图片; 自己没有头像
+        ResourceManager.Instance.gameObject.SendMessage("Update");
+        Assert.True(result.mHeadImgDown.gameObject.activeSelf);
+        Assert.False(result.mHeadImgUp.gameObject.activeSelf);
 
         // 炫耀: 在分享框里选朋友圈, 结果界面拍照分享, 之后炫耀按钮收起
         ShareBoxSrc box = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("ShareBoxSrc"))).GetComponent<ShareBoxSrc>();

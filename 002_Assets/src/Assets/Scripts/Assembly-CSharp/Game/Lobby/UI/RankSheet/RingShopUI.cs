@@ -64,7 +64,7 @@ public class RingShopUI : MonoBehaviour {
     // 选中一枚戒指: 先确认
     private void OnBuyRing(RingItemData data, Texture2D tex) {
         mBoughtRingTex = tex;
-        MessageBox.AlertBuyRing("", "", data.name, OnClickConfirm, data, null, null);
+        MessageBox.AlertBuyRing("", "确定购买{0}吗？", data.name, OnClickConfirm, data, null, null);
     }
 
     private void BuyRing(RingItemData data) {
