@@ -60,7 +60,8 @@ public class DialogTests : LoggedInTest
         // 没有订下婚礼: 服务器拒绝举办
         SwitchStateHelper.SwitchState(MainStateManager.State.Wedding, null);
         TestClient.PumpUntil(() => mBox.gameObject.activeSelf);
-        Assert.Equal("AbendMessageBox" + (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT, mBox.sigleLabel.text);
+        // 错误码的文字取自语言表
+        Assert.Equal("对象不存在", mBox.sigleLabel.text);
         Assert.Equal(MainStateManager.State.Lobby, MainStateManager.Instance.CurState.state);
     }
 
@@ -80,44 +81,70 @@ public class DialogTests : LoggedInTest
     }
 
     [Fact]
+    public void MessageAndRankWindowSwitchErrorsShowAndReport()
+    {
+        MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
+        MessageBox.OnClose();
+        mServer.ForcedErrors[typeof(RequestContactGetRequest)] = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_MONEY;
+        SwitchStateHelper.SwitchState(MainStateManager.State.MessageMainWindow, null);
+        TestClient.PumpUntil(() => mBox.gameObject.activeSelf);
+        Assert.Equal("金币不足", mBox.sigleLabel.text);
+        Assert.False(mBox.btnCancle.gameObject.activeSelf);
+        Click(mBox.btnOK.gameObject);
+
+        mServer.ForcedErrors[typeof(RequestGetNewRankInfo)] = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT;
+        int ret = 0;
+        SwitchStateHelper.SwitchState(MainStateManager.State.RankMainWindow, (res, r) => ret = r);
+        TestClient.PumpUntil(() => ret != 0);
+        Assert.Equal("对象不存在", mBox.sigleLabel.text);
+        Assert.Equal(MainStateManager.State.Lobby, Current);
+    }
+
+    [Fact]
     public void MagicLampPlaysTheLinesTheServerReturns()
     {
         GameObject go = new GameObject("lamp");
         TheMagicLampQuerry querry = go.AddComponent<TheMagicLampQuerry>();
-        querry.magicLampPlay.gameObject.SendMessage("Awake");
         go.SendMessage("Start");
         UILabel label = querry.magicLampPlay.mContentTrans.GetComponent<UILabel>();
+        // 一条放完: 展开、停留、滚动、淡出、空闲
+        System.Action playOne = delegate()
+        {
+            for (int i = 0; i < 5; i++)
+            {
+                Time.time += 10;
+                querry.magicLampPlay.gameObject.SendMessage("Update");
+            }
+        };
 
         Time.time = 0;
         go.SendMessage("LateUpdate");
         TestClient.PumpUntil(() => label.text != null);
         Assert.Equal("[ff9900]Kiki[-] got the Star Dress!", label.text);
-
-        // 一条放完 (展开、停留、滚动、淡出、空闲) 后放下一条
-        for (int i = 0; i < 5; i++)
-        {
-            Time.time += 10;
-            querry.magicLampPlay.gameObject.SendMessage("Update");
-        }
+        playOne();
         Assert.Equal("[ff9900]Lulu[-] reached level 30!", label.text);
 
         // 服务器推来的大喇叭排在正在放的这条之后
         bool sent = false;
         CallCenter.Instance.GetModule<IBigHorn>().SendHornMessage("Dance with me", (ret, num) => sent = true);
         TestClient.PumpUntil(() => sent);
-        for (int i = 0; i < 5; i++)
-        {
-            Time.time += 10;
-            querry.magicLampPlay.gameObject.SendMessage("Update");
-        }
-        Assert.Equal(DataManager.Instance.CharInfo.nick + ": Dance with me", label.text);
+        Assert.Equal("[ff9900]Lulu[-] reached level 30!", label.text);
+        playOne();
+        string horn = DataManager.Instance.CharInfo.nick + ": Dance with me";
+        Assert.Equal(horn, label.text);
+
+        // 再取列表: 服务器只给上次之后的广播, 放过的不再重放
+        Time.time += 120;
+        go.SendMessage("LateUpdate");
+        TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
+        playOne();
+        Assert.Equal(horn, label.text);
     }
 
     [Fact]
     public void SharePhotoShootsTheCamerasAndSharesTheShot()
     {
         ShareSrc share = new GameObject("share").AddComponent<ShareSrc>();
-        share.gameObject.SendMessage("Awake");
         GameObject btn = new GameObject("btn");
         share.InitSharePhoto(new List<Camera> { new GameObject("cam").AddComponent<Camera>() }, new List<Transform> { btn.transform });
         int shared = 0;
@@ -135,12 +162,13 @@ public class DialogTests : LoggedInTest
     public void ShareThroughTheChooserReachesItsCallback()
     {
         ShareSrc share = new GameObject("share").AddComponent<ShareSrc>();
-        share.gameObject.SendMessage("Awake");
         int shared = 0;
         share.SetDisableBtnCallback(() => shared++);
         ShareBoxSrc box = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("ShareBoxSrc"))).GetComponent<ShareBoxSrc>();
         ShareBoxSrc.ResetSharedFlag();
+        MainStateManager.Instance.SwitchState(MainStateManager.State.Empty);
         ShareBoxSrc.Show(p => share.ShareMessage((ShareSrc.ShareTo)p, "Star Dress", "I got it!", "TAG_CARD", ShareSrc.ShareContent.UserInfo), ShareSrc.ShareTo.Friend, null, null);
+        box.gameObject.SendMessage("Start");
         Assert.True(box.QQShareToOneIcon.gameObject.activeSelf);
 
         box.gameObject.SendMessage("ShareToOne");
@@ -149,5 +177,11 @@ public class DialogTests : LoggedInTest
         // 只能分享给好友一次
         box.gameObject.SendMessage("ShareToOne");
         Assert.Equal(1, shared);
+
+        // 回到大厅再打开: 第一帧不会因界面变了而关闭
+        MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
+        ShareBoxSrc.Show(null, null, null, null);
+        box.gameObject.SendMessage("Update");
+        Assert.True(box.gameObject.activeSelf);
     }
 }
