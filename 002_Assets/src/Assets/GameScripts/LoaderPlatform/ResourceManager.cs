@@ -5,9 +5,9 @@ public class ResourceManager : MonoBehaviour
 {
     private static ResourceManager sInstance;
 
-    // 已提交、尚未加载完成的资源请求（路径 -> 回调）
+    // 已提交、尚未加载完成的资源请求（路径 -> 回调, 同一路径的每个请求都回调）
     private Dictionary<string, ResCallback> mResRequests = new Dictionary<string, ResCallback>();
-    private Dictionary<string, KeyValuePair<AssetBundleCallback, object>> mBundleRequests = new Dictionary<string, KeyValuePair<AssetBundleCallback, object>>();
+    private Dictionary<string, List<KeyValuePair<AssetBundleCallback, object>>> mBundleRequests = new Dictionary<string, List<KeyValuePair<AssetBundleCallback, object>>>();
     private Dictionary<string, WWW> mWWWs = new Dictionary<string, WWW>();
 
     public static ResourceManager Instance
@@ -42,10 +42,11 @@ public class ResourceManager : MonoBehaviour
         }
         foreach (string res in new List<string>(mBundleRequests.Keys))
         {
-            KeyValuePair<AssetBundleCallback, object> request = mBundleRequests[res];
+            List<KeyValuePair<AssetBundleCallback, object>> requests = mBundleRequests[res];
             mBundleRequests.Remove(res);
             LoadText(res);
-            request.Key(res, res.Substring(res.IndexOf(':') + 1), true, request.Value);
+            foreach (KeyValuePair<AssetBundleCallback, object> request in requests)
+                request.Key(res, res.Substring(res.IndexOf(':') + 1), true, request.Value);
         }
     }
 
@@ -67,12 +68,14 @@ public class ResourceManager : MonoBehaviour
 
     public void CreateResource(string res, ResCallback callback)
     {
-        mResRequests[res] = callback;
+        mResRequests[res] = mResRequests.ContainsKey(res) ? mResRequests[res] + callback : callback;
     }
 
     public void CreateResource(string res, AssetBundleCallback callback, object param)
     {
-        mBundleRequests[res] = new KeyValuePair<AssetBundleCallback, object>(callback, param);
+        if (!mBundleRequests.ContainsKey(res))
+            mBundleRequests[res] = new List<KeyValuePair<AssetBundleCallback, object>>();
+        mBundleRequests[res].Add(new KeyValuePair<AssetBundleCallback, object>(callback, param));
     }
 
     // 按职业创建角色, 之后由调用者换装并加载
