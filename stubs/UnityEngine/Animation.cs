@@ -20,6 +20,12 @@ namespace UnityEngine
             }
         }
 
+        // The clip becomes the state of that name (as in Unity).
+        public void AddClip(AnimationClip clip, string newName)
+        {
+            m_States[newName] = new AnimationState { name = newName, clip = clip };
+        }
+
         public bool Play(string animation)
         {
             AnimationState state = this[animation];

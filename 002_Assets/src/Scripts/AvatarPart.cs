@@ -62,7 +62,7 @@ public class ChaBundle
 // 头部模板
 public class ImpTmpRes : AvatarPart
 {
-    public static string[] eye_action_names = new string[0];
+    public static string[] eye_action_names = new string[] { "eye_blink" };
 }
 
 public class Body : AvatarPart

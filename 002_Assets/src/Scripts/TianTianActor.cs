@@ -392,6 +392,9 @@ public partial class TianTianActor : MidAvatar
     /// </summary>
     private void OnBptBundleLoaded(string res, string resPath, bool success, object param)
     {
+        // 头部模板载入后才有眨眼动作
+        if (success && (string)param == AvatarInfo.BODY_HEAD + "bptmsk")
+            ImpTmpResRef.Res = new AvatarPartRes();
         m_WorkingOnTask[AvatarInfo.TIANTIAN_BODYPART_COUNTS].finish_state[(string)param] = true;
         CheckInvisible();
     }

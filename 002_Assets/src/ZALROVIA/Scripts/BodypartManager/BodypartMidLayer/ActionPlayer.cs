@@ -54,6 +54,12 @@ namespace IxteTra
         public void PlayAction(string actionName, int channel)
         {
             AnimationState state = m_animComponent[actionName];
+            // 动作的序列已在本地: 动作加到角色的动画上
+            if (state == null && GameWorld.Instance.m_ActionMng != null && GameWorld.Instance.m_ActionMng.GetActionSeq(actionName) != null)
+            {
+                m_animComponent.AddClip(new AnimationClip(), actionName);
+                state = m_animComponent[actionName];
+            }
             if (state == null)
             {
                 DebugConsole.LogError("Action LOST! " + actionName);
