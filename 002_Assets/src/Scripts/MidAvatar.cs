@@ -121,11 +121,18 @@ public class MidAvatar : MonoBehaviour
         }
     }
 
-    // 空白基础模型(骨骼根与Animation)上建立中间层角色与动作播放器
+    // 空白基础模型(骨骼根、左右手与Animation)上建立中间层角色与动作播放器
     private void InitMidLayer()
     {
         if (CommonTools.Find(gameObject, "Bip01") == null)
+        {
             new GameObject("Bip01").transform.parent = transform;
+            new GameObject("Bip01 L Hand").transform.parent = transform.Find("Bip01");
+            new GameObject("Bip01 R Hand").transform.parent = transform.Find("Bip01");
+        }
+        // 左右手骨骼作特效挂点
+        mFE_Left = CommonTools.GetUnityObjectInChildren(gameObject, "Bip01 L Hand");
+        mFE_Right = CommonTools.GetUnityObjectInChildren(gameObject, "Bip01 R Hand");
         if (Animation == null)
             gameObject.AddComponent<Animation>();
         mAvatar = new IxteTra.Avatar();
