@@ -69,10 +69,9 @@ public class AvatarTests
         Assert.Same(root, Part(actor, "om_body_koubanclo").rootBone);
     }
 
-    [Fact]
-    public void DanceAdvancesItsActionWithTheBarAndLoops()
+    // 启动时的资源加载给出动作管理器, 读入动作映射和本地的动作序列
+    static void LoadActions()
     {
-        // 启动时的资源加载给出动作管理器, 读入动作映射和本地的动作序列
         GameObject launch = new GameObject("launch");
         EntryResLoader loader = launch.AddComponent<EntryResLoader>();
         launch.SendMessage("Awake");
@@ -82,6 +81,12 @@ public class AvatarTests
             launch.SendMessage("Update");
             PumpResources();
         }
+    }
+
+    [Fact]
+    public void DanceAdvancesItsActionWithTheBarAndLoops()
+    {
+        LoadActions();
 
         TianTianActor actor = new GameObject("dancer").AddComponent<TianTianActor>();
         actor.DanceController = new DanceController(actor);
@@ -99,6 +104,38 @@ public class AvatarTests
 
         Assert.Equal(new string[] { "dance_a", "dance_a", "dance_a", "dance_a", "dance_b", "dance_b", "dance_a", "dance_a" }, played);
         Assert.Equal(new Vector3(0.5f, 0.0f, -0.25f), actor.transform.localPosition);
+    }
+
+    [Fact]
+    public void ActorsSharingAPartDressInOneFrameAndTheOneWithAHeadBlinks()
+    {
+        LoadActions();
+        // 本地没有的动作序列 (包在网上) 在启动时取来
+        PumpResources();
+        Assert.NotNull(ResourceManager.Instance.GetWWW("action/seq_dance_b"));
+
+        // 同一帧给两个角色换装, 两人穿同一件上衣, 只有一人有头部模板
+        TianTianActor self = ResourceManager.Instance.LoadActorFromChachType(default(UnitType), 0, EntityType.ENTITY_TYPE_LOCALPLAYER, ActorCacheType.ACTOR_UI);
+        TianTianActor rival = ResourceManager.Instance.LoadActorFromChachType(default(UnitType), 1, EntityType.ENTITY_TYPE_LOCALPLAYER, ActorCacheType.ACTOR_UI);
+        int finished = 0;
+        self.AvatarFinishedEvent += delegate() { finished++; };
+        rival.AvatarFinishedEvent += delegate() { finished++; };
+        AvatarInfo info = new AvatarInfo();
+        info.item_info.Add(Item(AvatarInfo.BODY_UPPER, "upper_01"));
+        info.item_info.Add(Item(AvatarInfo.BODY_HEAD, "face_01"));
+        self.SetAvatar(info);
+        rival.SetAvatar(new AvatarInfo { item_info = { Item(AvatarInfo.BODY_UPPER, "upper_01") } });
+        PumpResources();
+
+        Assert.Equal(2, finished);
+        Assert.NotNull(Part(self, "om_body_koubanclo"));
+        Assert.NotNull(Part(rival, "om_body_koubanclo"));
+
+        self.UpdateTianTianActor(0.0f, 0.1f);
+        rival.UpdateTianTianActor(0.0f, 0.1f);
+        Assert.True(self.Animation["eye_blink"].enabled);
+        Assert.Equal(2, self.Animation["eye_blink"].layer);
+        Assert.Null(rival.Animation["eye_blink"]);
     }
 
     [Fact]

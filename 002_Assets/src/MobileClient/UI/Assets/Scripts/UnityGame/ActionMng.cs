@@ -42,9 +42,10 @@ public class ActionMng : MonoBehaviour
         {
             MainStateManager.Instance.LoadExistActionSeqConfig(((Object)obj).ToString());
             LoadExistSeqs(((Object)obj).ToString());
+            StartDownloadUnexistActionSeq();
         }
     }
-    // 本地已有的动作序列, 每行: 包路径;根骨骼偏移X;偏移Y;小节数;动作1,动作2...
+    // 动作序列, 每行: 包路径;根骨骼偏移X;偏移Y;小节数;动作1,动作2... 包在网上(web:)的是本地还没有的
     void LoadExistSeqs(string config)
     {
         foreach (string line in config.Split('\n'))
@@ -58,7 +59,7 @@ public class ActionMng : MonoBehaviour
             seq.offsetY = float.Parse(f[2], System.Globalization.CultureInfo.InvariantCulture);
             seq.len = int.Parse(f[3]);
             seq.actions = new List<string>(f[4].Split(','));
-            m_exist_seqs.Add(seq);
+            (seq.bundle_path.StartsWith("web:") ? m_unexist_seqs : m_exist_seqs).Add(seq);
         }
     }
     void OnMapConfigLoad(string path, string obj_name, object obj, object param)

@@ -25,6 +25,16 @@ public class DownloadManager
     {
         m_SeqTasks[path] = seqs;
         m_Callbacks[path] = callback;
+        foreach (ActionSeq seq in m_SeqTasks[path])
+            ResourceManager.Instance.CreateResource(seq.bundle_path, OnSeqDownloaded, path);
+    }
+
+    // 取到一个序列: 任务还没停下时回调
+    void OnSeqDownloaded(string res, string res_path, bool suc, object param)
+    {
+        DownloadCallback callback;
+        if (m_Callbacks.TryGetValue((string)param, out callback))
+            callback(res_path, suc, null);
     }
 
     public void DeleteCallback(string path)
