@@ -337,7 +337,7 @@ public partial class GameServer
         {
             List<ItemTemplate> templates = new List<ItemTemplate>();
             foreach (JsonElement c in Data.GetProperty("rare_clothes").EnumerateArray())
-                templates.Add(new ItemTemplate { type_id = c.GetProperty("type_id").GetInt32(), name = c.GetProperty("name").GetString(), is_rare_dress = true, max_star = c.GetProperty("max_star").GetInt32(), max_star_level = c.GetProperty("max_star_level").GetInt32() });
+                templates.Add(new ItemTemplate { type_id = c.GetProperty("type_id").GetInt32(), name = c.GetProperty("name").GetString(), icon_file = c.GetProperty("icon_file").GetString(), is_rare_dress = true, max_star = c.GetProperty("max_star").GetInt32(), max_star_level = c.GetProperty("max_star_level").GetInt32() });
             return new ReplyRareBptList { item_list = s.Account.RareClothes, item_template_list = templates };
         });
         On<RequestAllPromoteInfo>(delegate(Session s, RequestAllPromoteInfo req)

@@ -85,6 +85,22 @@ public class WorldMatchShopTests : LoggedInTest
     }
 
     [Fact]
+    public void BagShowsARareClothAndItsLevelUpOpens()
+    {
+        SwitchStateHelper.SwitchState(MainStateManager.State.RareCloth, null);
+        TestClient.PumpUntil(() => Current == MainStateManager.State.RareCloth);
+        RareBptData cloth = CallCenter.Instance.GetModule<IRareBpt>().ItemDescList[0];
+        BagItemSrc item = new GameObject("bag").AddComponent<BagItemSrc>();
+        item.SetData(cloth.name, cloth, new System.Collections.Generic.Dictionary<string, Texture>(), null);
+        Assert.Equal("Phoenix dress", item.LbName.text);
+        Assert.Equal("1/10", item.LbLevelBarTitle.text);
+
+        item.gameObject.SendMessage("OnClickLevelUp");
+        TestClient.PumpUntil(() => Current == MainStateManager.State.ClothLevelUp);
+        Assert.Equal(cloth.id, CallCenter.Instance.GetModule<IRareBpt>().LastAllPromoteInfo.item.type_id);
+    }
+
+    [Fact]
     public void PropShopSellsAScorePropAndRefusesOneForWantOfGold()
     {
         BuyPropUI shop = TestClient.EnterWindow<BuyPropUI>();

@@ -108,6 +108,7 @@ public class BagItemSrc : MonoBehaviour
 
     public void OnClickLevelUp()
     {
+        CallCenter.Instance.GetModule<IRareBpt>().SetLastRequestItemId(rare_data.id);
         SwitchStateHelper.SwitchStateAndPushOld(MainStateManager.State.ClothLevelUp, null);
     }
 
