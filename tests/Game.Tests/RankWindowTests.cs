@@ -153,5 +153,10 @@ public class RankWindowTests : LoggedInTest
         lover.RequestGetRingShopItems((res, err, list, p) => rings = list, null);
         TestClient.PumpUntil(() => rings != null);
         Assert.Equal(new[] { 302, 303 }, rings.ConvertAll(r => r.item_id));
+
+        // 去买金币: 道具商店开在金币上
+        box.gameObject.SendMessage("OnClickBtn", box.btnOK.gameObject);
+        TestClient.PumpUntil(() => Current == MainStateManager.State.BuyProp);
+        Assert.Equal("购买金币", TestClient.EnterWindow<BuyPropUI>().titleLable.text);
     }
 }

@@ -117,6 +117,7 @@ public class WorldMatchShopTests : LoggedInTest
         TestClient.PumpUntil(() => DataManager.Instance.CharInfo.game_money == money - 200);
         Assert.Equal(money - 200, account.Role.game_money);
         Assert.Equal(score + 10, account.Role.worldMatchScore);
+        Assert.Equal(score + 10, DataManager.Instance.CharInfo.worldMatchScore);
 
         account.Role.game_money = 150;
         item.gameObject.SendMessage("OnClickBuyItem");
@@ -136,6 +137,7 @@ public class WorldMatchShopTests : LoggedInTest
         panel.OnClickStart();
         TestClient.PumpUntil(() => !BuyInGamePropPanelScr.IsInStartAnimationState);
         Assert.Equal(hp - 1, account.Role.hp);
+        Assert.Equal(hp - 1, DataManager.Instance.CharInfo.hp);
         Assert.Equal(2, account.StageIndex);
         Assert.Equal(1, CommonUIInfo.Instance.GameInfo.LevelIndex);
     }

@@ -112,6 +112,7 @@ public class BuyStateSrc : MonoBehaviour
     private void OnPopupCallback1(object par)
     {
         // 金币不足: 去道具商店买金币
+        CommonInfo.Instance.buyPropType = BuyPropType.Gold;
         SwitchStateHelper.SwitchStateAndPushOld(MainStateManager.State.BuyProp, OnSwitchResult);
     }
 

@@ -467,6 +467,8 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         if (ret == 0)
             PropModule.UpdateCharMoney(money, diamonds);
+        if (ret == 0 && stamina >= 0)
+            DataManager.Instance.CharInfo.hp = stamina;
         // 新的体力/金币/钻石也随回复交给 StartAdventureEnterGame
         if (mEnterGameClass is StartAdventureEnterGame && ret == 0)
         {

@@ -406,6 +406,8 @@ public class PropModule : GameModule, IProp
     void OnSellWorldMatchScorePropBuy(CallCenter.ResultType result, ReplyMessage msg, object param)
     {
         ReplyOnBuyWorldMatchScore reply = msg as ReplyOnBuyWorldMatchScore;
+        if (reply != null && reply.ret == 0)
+            DataManager.Instance.CharInfo.worldMatchScore = reply.score;
         OnSellPropBought(result, reply != null ? reply.ret : -1, reply != null ? reply.info : null, param);
     }
 

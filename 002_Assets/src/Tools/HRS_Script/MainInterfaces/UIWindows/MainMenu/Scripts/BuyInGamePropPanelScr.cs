@@ -144,7 +144,7 @@ public class BuyInGamePropPanelScr : MonoBehaviour
         if (ret != 0)
         {
             // 体力不足等: 去道具商店
-            MessageBox.Alert("", "无法开始游戏, 是否购买体力?", delegate(object p) { SwitchStateHelper.SwitchStateAndPushOld(MainStateManager.State.BuyProp, OnSwitchPropResult); }, null, null, null);
+            MessageBox.Alert("", "无法开始游戏, 是否购买体力?", delegate(object p) { CommonInfo.Instance.buyPropType = BuyPropType.Stamina; SwitchStateHelper.SwitchStateAndPushOld(MainStateManager.State.BuyProp, OnSwitchPropResult); }, null, null, null);
             return;
         }
         FillInvitePartnerAvatar(invitePartnerAvatarInfos);

@@ -43,7 +43,7 @@ public class BuyPropUI : MonoBehaviour
     {
         mMain = uiRoot.GetComponent<LobbyMain>();
         toastsrc = GameUI.tipManagger;
-        EnterBuyPropState(preBuyPropType);
+        EnterBuyPropState(CommonInfo.Instance.buyPropType);
     }
 
     void EnterBuyStaminaState()

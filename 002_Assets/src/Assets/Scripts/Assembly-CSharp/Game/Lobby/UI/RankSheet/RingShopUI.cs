@@ -116,6 +116,7 @@ public class RingShopUI : MonoBehaviour {
 
     // 金币不足: 去买金币
     private void OnMsgBoxClosed1(object param) {
+        CommonInfo.Instance.buyPropType = BuyPropType.Gold;
         SwitchStateHelper.SwitchStateAndPushOld(MainStateManager.State.BuyProp, OnSwitchPropResult);
     }
 

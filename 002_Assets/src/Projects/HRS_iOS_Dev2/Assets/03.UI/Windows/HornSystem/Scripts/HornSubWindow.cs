@@ -94,6 +94,7 @@ public class HornSubWindow : MonoBehaviour {
         if (nRet == (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_PROP)
         {
             // 喇叭不够: 去买
+            CommonInfo.Instance.buyPropType = BuyPropType.BigHorn;
             SwitchStateHelper.SwitchState(MainStateManager.State.BuyProp, OnSwitchPropResult);
             return;
         }
