@@ -30,6 +30,7 @@ public partial class GameServer
                 mail.PlayerSex = m.GetProperty("sex").GetInt32();
                 mail.MailContent = m.GetProperty("content").GetString();
                 mail.MailRewardType = m.GetProperty("reward_type").GetInt32();
+                mail.MailGiftsIconName = ItemData.REWARD_SPRITE[mail.MailRewardType];
                 mail.MailGiftsCounts = m.GetProperty("count").GetInt32();
                 mail.mailReceiveTime = new BaseUtil.time_t(DateTime.UtcNow);
                 account.Mails.Add(mail);

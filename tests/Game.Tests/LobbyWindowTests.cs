@@ -16,6 +16,8 @@ public class LobbyWindowTests : LoggedInTest
         int money = mServer.FindAccount(10001).Role.game_money;
 
         friendMailItemSrc item = window.gameObject.GetComponentsInChildren<friendMailItemSrc>(true)[0];
+        item.gameObject.SendMessage("Start");
+        Assert.Equal("RewardGold", item.mItemIcon.spriteName);
         item.gameObject.SendMessage("OnClickDrawSingleMailReward");
         TestClient.PumpUntil(() => window.gameObject.GetComponentsInChildren<friendMailItemSrc>(true).Length == 1);
         Assert.Equal("1", window.FriendMailNumTex.text);
