@@ -35,6 +35,19 @@ public partial class GameServer
         return n;
     }
 
+    // 领取任务 (daily_tasks) 或活动 (activities) 的奖励: 可领取 (状态 1) 时记为已领取, 发列表里给出的奖励
+    private int Claim(Account a, Dictionary<int, int> statuses, string kind, int id)
+    {
+        int status;
+        if (!statuses.TryGetValue(id, out status))
+            return ERROR_NOT_FOUND;
+        if (status != 1)
+            return ERROR_ALREADY_DONE;
+        statuses[id] = 2;
+        Grant(a, Read<List<DailyActivityItemInfoData>>(kind).Find(t => t.ActivityId == id).ActivityRewardInfos);
+        return 0;
+    }
+
     private int CanReceiveBoxes(Account a)
     {
         int n = 0;
@@ -62,17 +75,8 @@ public partial class GameServer
         On<RequestGetDailyActRewardMsg>(delegate(Session s, RequestGetDailyActRewardMsg req)
         {
             ReplyGetDailyActRewardMsg r = new ReplyGetDailyActRewardMsg();
-            int status;
-            if (!s.Account.DailyTaskStatus.TryGetValue(req.activity_id, out status))
-                r.Ret = ERROR_NOT_FOUND;
-            else if (status != 1)
-                r.Ret = ERROR_ALREADY_DONE;
-            else
-            {
-                s.Account.DailyTaskStatus[req.activity_id] = 2;
-                Grant(s.Account, Read<List<DailyActivityItemInfoData>>("daily_tasks").Find(t => t.ActivityId == req.activity_id).ActivityRewardInfos);
-            }
-            r.nowActivityStatus = status == 1 ? 2 : status;
+            r.Ret = Claim(s.Account, s.Account.DailyTaskStatus, "daily_tasks", req.activity_id);
+            r.nowActivityStatus = s.Account.DailyTaskStatus.GetValueOrDefault(req.activity_id);
             r.money = s.Account.Role.game_money;
             r.diamond = s.Account.Role.diamond;
             r.stamina = s.Account.Role.hp;

@@ -383,21 +383,8 @@ public partial class GameServer
         On<RequestGetActivityRewardsMsg>(delegate(Session s, RequestGetActivityRewardsMsg req)
         {
             ReplyGetActivityRewardsMsg r = new ReplyGetActivityRewardsMsg();
-            int status;
-            if (!s.Account.ActivityStatus.TryGetValue(req.activity_id, out status))
-                r.Ret = ERROR_NOT_FOUND;
-            else if (status != 1)
-                r.Ret = ERROR_ALREADY_DONE;
-            else
-            {
-                s.Account.ActivityStatus[req.activity_id] = 2;
-                foreach (JsonElement a in Data.GetProperty("activities").EnumerateArray())
-                {
-                    if (a.GetProperty("ActivityId").GetInt32() == req.activity_id && s.Account.Role != null)
-                        s.Account.Role.game_money += a.GetProperty("reward_gold").GetInt32();
-                }
-            }
-            r.nowActivityStatus = s.Account.ActivityStatus.ContainsKey(req.activity_id) ? s.Account.ActivityStatus[req.activity_id] : 0;
+            r.Ret = Claim(s.Account, s.Account.ActivityStatus, "activities", req.activity_id);
+            r.nowActivityStatus = s.Account.ActivityStatus.GetValueOrDefault(req.activity_id);
             r.money = s.Account.Role != null ? s.Account.Role.game_money : 0;
             r.diamond = s.Account.Role != null ? s.Account.Role.diamond : 0;
             return r;

@@ -35,8 +35,10 @@ public class LobbyWindowTests : LoggedInTest
         Account account = mServer.FindAccount(10001);
         int money = account.Role.game_money;
 
-        // 可领取的活动排在最前
-        window.gameObject.GetComponentsInChildren<ActivityCenListItem>(true)[0].gameObject.SendMessage("OnClickDrawReward");
+        // 可领取的活动排在最前, 显示它的奖励
+        ActivityCenListItem item = window.gameObject.GetComponentsInChildren<ActivityCenListItem>(true)[0];
+        Assert.Equal("200", item.numOrTime1.text);
+        item.gameObject.SendMessage("OnClickDrawReward");
         TestClient.PumpUntil(() => window.activityCenterLabel2.text == "0");
         Assert.Equal(2, account.ActivityStatus[1]);
         Assert.Equal(money + 200, account.Role.game_money);
