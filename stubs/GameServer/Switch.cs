@@ -38,14 +38,14 @@ public partial class GameServer
                 else
                     reply.masterPlayerCount++;
             }
-            reply.resultListCount = Read<List<VersusListItemMsgInfo>>("versus_list").FindAll(v => v.IsFinished != 0).Count;
+            reply.resultListCount = s.Account.Versus.FindAll(v => v.IsFinished != 0).Count;
             return reply;
         });
 
         On<RequestGetVersusListMsg>(delegate(Session s, RequestGetVersusListMsg req)
         {
             ReplyVersusListResultMsg reply = new ReplyVersusListResultMsg();
-            reply.VersusListInfos = Read<List<VersusListItemMsgInfo>>("versus_list");
+            reply.VersusListInfos = s.Account.Versus;
             foreach (VersusListItemMsgInfo v in reply.VersusListInfos)
             {
                 if (s.Account != null && s.Account.Role != null)

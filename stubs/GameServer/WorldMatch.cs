@@ -6,19 +6,23 @@ using System.Text.Json;
 public partial class Account
 {
     public WorldMatchInfoData WorldMatchRound;                              // 配对好的场次, 开始时收报名费
+    public List<VersusListItemMsgInfo> Versus;                              // 对战列表: 配对时加入, 上报时记分, 看过结果的除去
 }
 
 public partial class GameServer
 {
+    private long mNextVersusId = 100;                                       // 配对新建的对战 id (versus_list 里的在它之下)
+
     private void RegisterWorldMatch()
     {
+        mSeeders.Add(a => a.Versus = Read<List<VersusListItemMsgInfo>>("versus_list"));
         On<RequsetGetWorldMatchRoundListInfoMsg>((s, req) => new ReplyWorldMatchRoundListResultMsg { matchRoundList = Read<List<WorldMatchInfoData>>("world_match_rounds") });
 
         // 对战结果: 自己一方是账号的角色
         On<RequestGetVersusResultMsg>(delegate(Session s, RequestGetVersusResultMsg req)
         {
             ReplyVersusResultResultMsg reply = new ReplyVersusResultResultMsg();
-            VersusListItemMsgInfo v = Read<List<VersusListItemMsgInfo>>("versus_list").Find(i => i.VersusId == req.versusId);
+            VersusListItemMsgInfo v = s.Account.Versus.Find(i => i.VersusId == req.versusId);
             if (v == null || s.Account == null || s.Account.Role == null)
             {
                 reply.Ret = ERROR_NOT_FOUND;
@@ -33,6 +37,8 @@ public partial class GameServer
             r.selfData = new VersusResultPlayerDataInfo { selfName = s.Account.Role.nick, photoUrl = s.Account.PicUrl, score = v.SelfScore, whetherWin = v.WinOrNot, rank = v.WinOrNot != 0 ? 1 : 2, playerID = s.Account.AccountId, playSex = s.Account.Role.profile_sex };
             r.rivalData = new VersusResultPlayerDataInfo { selfName = v.RivalName, photoUrl = v.RivalPhotoUrl, score = v.RivalScore, whetherWin = v.WinOrNot != 0 ? 0 : 1, rank = v.WinOrNot != 0 ? 2 : 1, playerID = v.RivalPlayerId };
             reply.versusResult = r;
+            if (v.IsFinished != 0)
+                s.Account.Versus.Remove(v);
             return reply;
         });
 
@@ -46,6 +52,9 @@ public partial class GameServer
                 return reply;
             }
             MobileCharInfo role = s.Account.Role;
+            VersusListItemMsgInfo v = s.Account.Versus.FindLast(i => i.IsFinished == 0);
+            if (v != null)
+                v.SelfScore = req.result.game_result.song_score;
             VersusResultDataInfo r = new VersusResultDataInfo { difficulty = req.result.game_result.song_diff, worldMatchScore = role.worldMatchScore, gold = role.game_money, diamonds = role.diamond };
             r.selfData = new VersusResultPlayerDataInfo { selfName = role.nick, photoUrl = s.Account.PicUrl, score = req.result.game_result.song_score, playerID = s.Account.AccountId, playSex = role.profile_sex };
             reply.world_vs_data = r;
@@ -83,6 +92,7 @@ public partial class GameServer
             reply.LevelId = song.GetProperty("song_id").GetInt32();
             reply.SongName = song.GetProperty("path").GetString();
             reply.Difficulty = s.Account.WorldMatchRound.difficulty;
+            s.Account.Versus.Add(new VersusListItemMsgInfo { VersusId = mNextVersusId++, SongName = reply.SongName, RivalName = rival.name, RivalPhotoUrl = rival.head_image, RivalPlayerId = rival.playerID });
             return reply;
         });
 

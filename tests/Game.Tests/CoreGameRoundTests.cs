@@ -40,6 +40,11 @@ public class CoreGameRoundTests : RoundHost
     [Fact]
     public void WorldMatchRoundSendsItsScoreForTheResultWindow()
     {
+        WorldMatchEnterGame match = new WorldMatchEnterGame();
+        match.RewardType = 11;
+        ReplyWorldMatchPairingResult paired = null;
+        CallCenter.Instance.GetModule<IAdventure>().RequestWorldMatchPairing(match, (r, d) => paired = r);
+        TestClient.PumpUntil(() => paired != null);
         StartRound(RoundInfo(ConditionType.Finish, ""));
         CommonUIInfo.Instance.GameInfo.worldMatchInvitedPartnersInfo = new WorldMatchAuxDisplayInfo();
         Play(7600, 10, FirstNotes(12));
@@ -49,6 +54,12 @@ public class CoreGameRoundTests : RoundHost
         Assert.Equal(1400, shown.selfData.score);
         Assert.Equal(DataManager.Instance.CharInfo.nick, shown.selfData.selfName);
         Assert.Null(shown.rivalData);
+
+        // 下过的这一场在对战列表里, 带着自己的分数
+        VersusListUIResult list = null;
+        CallCenter.Instance.GetModule<IWorldMatch>().GetVersusList((res, err, l, p) => list = l, null);
+        TestClient.PumpUntil(() => list != null);
+        Assert.Equal(1400, list.mVersusListItems.FindLast(v => v.RivalPlayerId == paired.RivalAccId).SelfScore);
     }
 
     [Fact]

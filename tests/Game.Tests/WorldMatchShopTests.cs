@@ -62,6 +62,11 @@ public class WorldMatchShopTests : LoggedInTest
         result.gameObject.SendMessage("OnClickReturn");
         TestClient.PumpUntil(() => Current == MainStateManager.State.WorldMatch);
         Assert.Null(CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult);
+
+        // 看过的结果不再列出, 再进来不再弹出
+        EnterWorldMatch();
+        Assert.Equal(MainStateManager.State.WorldMatch, Current);
+        Assert.Single(CallCenter.Instance.GetModule<IWorldMatch>().MyVersusListInfosMsg.mVersusListItems);
     }
 
     [Fact]
