@@ -53,6 +53,11 @@ public class WorldMatchShopTests : RoundHost
         TestClient.PumpUntil(() => CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult.rivalData == null);
         Assert.Equal(MainStateManager.State.WorldMatchResult, Current);
         Assert.Equal(1400, CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult.selfData.score);
+        // 下过的这一场在对战列表里, 带着自己的分数
+        VersusListUIResult list = null;
+        CallCenter.Instance.GetModule<IWorldMatch>().GetVersusList((res, err, l, p) => list = l, null);
+        TestClient.PumpUntil(() => list != null);
+        Assert.Contains(list.mVersusListItems, v => v.SelfScore == 1400);
     }
 
     [Fact]
@@ -81,6 +86,11 @@ public class WorldMatchShopTests : RoundHost
         result.gameObject.SendMessage("OnClickReturn");
         TestClient.PumpUntil(() => Current == MainStateManager.State.WorldMatch);
         Assert.Null(CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult);
+
+        // 看过的结果不再列出, 再进来不再弹出
+        EnterWorldMatch();
+        Assert.Equal(MainStateManager.State.WorldMatch, Current);
+        Assert.Single(CallCenter.Instance.GetModule<IWorldMatch>().MyVersusListInfosMsg.mVersusListItems);
     }
 
     [Fact]
@@ -104,6 +114,22 @@ public class WorldMatchShopTests : RoundHost
     }
 
     [Fact]
+    public void BagShowsARareClothAndItsLevelUpOpens()
+    {
+        SwitchStateHelper.SwitchState(MainStateManager.State.RareCloth, null);
+        TestClient.PumpUntil(() => Current == MainStateManager.State.RareCloth);
+        RareBptData cloth = CallCenter.Instance.GetModule<IRareBpt>().ItemDescList[0];
+        BagItemSrc item = new GameObject("bag").AddComponent<BagItemSrc>();
+        item.SetData(cloth.name, cloth, new System.Collections.Generic.Dictionary<string, Texture>(), null);
+        Assert.Equal("Phoenix dress", item.LbName.text);
+        Assert.Equal("1/10", item.LbLevelBarTitle.text);
+
+        item.gameObject.SendMessage("OnClickLevelUp");
+        TestClient.PumpUntil(() => Current == MainStateManager.State.ClothLevelUp);
+        Assert.Equal(cloth.id, CallCenter.Instance.GetModule<IRareBpt>().LastAllPromoteInfo.item.type_id);
+    }
+
+    [Fact]
     public void PropShopSellsAScorePropAndRefusesOneForWantOfGold()
     {
         BuyPropUI shop = TestClient.EnterWindow<BuyPropUI>();
@@ -120,6 +146,7 @@ public class WorldMatchShopTests : RoundHost
         TestClient.PumpUntil(() => DataManager.Instance.CharInfo.game_money == money - 200);
         Assert.Equal(money - 200, account.Role.game_money);
         Assert.Equal(score + 10, account.Role.worldMatchScore);
+        Assert.Equal(score + 10, DataManager.Instance.CharInfo.worldMatchScore);
 
         account.Role.game_money = 150;
         item.gameObject.SendMessage("OnClickBuyItem");
@@ -148,6 +175,7 @@ public class WorldMatchShopTests : RoundHost
         panel.OnClickStart();
         StartLoadedRound();
         Assert.Equal(hp - 1, account.Role.hp);
+        Assert.Equal(hp - 1, DataManager.Instance.CharInfo.hp);
         Assert.Equal(1, account.StageIndex);        // 开始不算过关
         Assert.Equal(1, CommonUIInfo.Instance.GameInfo.LevelIndex);
         Assert.Equal(0, account.Props[2]);
