@@ -764,7 +764,7 @@ public partial class GameServer
                 return reply;
             }
             reply.new_friend_request_num = s.Account.ContactRequests.Count;
-            reply.new_chat_msg_num = UnreadChats(s.Account, 0);
+            reply.new_chat_msg_num = UnreadChats(s.Account);
             reply.new_friend_reward_num = s.Account.Mails.FindAll(m => m.MailItemType == (int)MailType.MAILTYPE_FRIEND_POINT).Count;
             reply.new_system_msg_num = s.Account.Mails.FindAll(m => m.MailItemType == (int)MailType.MAILTYPE_SYSTEM).Count;
             reply.mailPanle_data = MailPanel(s.Account);
@@ -786,9 +786,9 @@ public partial class GameServer
         });
     }
 
-    // 未读消息数 (peer = 0: 所有人发来的)
-    private int UnreadChats(Account me, long peer)
+    // 未读消息数 (所有人发来的)
+    private int UnreadChats(Account me)
     {
-        return mChats.FindAll(m => m.to_accid == me.AccountId && (peer == 0 || m.from_accid == peer) && !me.ReadChatIds.Contains(m.msg_id)).Count;
+        return mChats.FindAll(m => m.to_accid == me.AccountId && !me.ReadChatIds.Contains(m.msg_id)).Count;
     }
 }

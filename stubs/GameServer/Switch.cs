@@ -105,7 +105,6 @@ public partial class GameServer
         On<RequestGetAstrologyFragmentList>(delegate(Session s, RequestGetAstrologyFragmentList req)
         {
             ReplyGetAstroloyFragmentList reply = Read<ReplyGetAstroloyFragmentList>("astrology");
-            reply.seInfoList = reply.seInfoList ?? new List<ScrapExchangeItemInfo>();
             return reply;
         });
 

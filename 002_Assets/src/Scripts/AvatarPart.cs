@@ -9,14 +9,9 @@ public class AvatarPart
     public AvatarPartRes Res;
     public ChaBundle chaBundle = new ChaBundle();
 
-    protected GameObject mModule;
-    protected int mBptID;
-
     // 切换到角色包中编号为bpt_id的部件
     public void SwitchModule(GameObject module, int bpt_id)
     {
-        mModule = module;
-        mBptID = bpt_id;
     }
 }
 
@@ -67,14 +62,9 @@ public class ImpTmpRes : AvatarPart
 
 public class Body : AvatarPart
 {
-    protected int mSex;
-    protected int mFat;
-
     // 按性别胖瘦换基础模型
     public void ReSetBaseModel(int sex, int fat)
     {
-        mSex = sex;
-        mFat = fat;
     }
 }
 

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 // 系统接口: 声音等系统服务
 public class IDemoSystem
 {
@@ -10,10 +8,7 @@ public class IDemoSystem
 
 public class DemoSoundSystem
 {
-    private HashSet<string> mLoadedMusic = new HashSet<string>();
-
     public void unloadMusic(string music_path)
     {
-        mLoadedMusic.Remove(music_path);
     }
 }

@@ -19,15 +19,8 @@ public class ActionChannel
 // 按性别胖瘦与头部模板调整体型
 public class AvatarResizer
 {
-    protected int mGender;
-    protected int mFat;
-    protected int mImpTmpID;
-
     public void SetGender(int gender, int fat, int imp_tmp_id)
     {
-        mGender = gender;
-        mFat = fat;
-        mImpTmpID = imp_tmp_id;
     }
 }
 
@@ -73,8 +66,6 @@ public class MidAvatar : MonoBehaviour
 
     protected ActionPlayer mActionPlayer;
     protected ActionChannel[] mActionChannels = { new ActionChannel(), new ActionChannel(), new ActionChannel() };
-    protected HashSet<int> mBoundToBone = new HashSet<int>();
-    protected bool mIsSit;
 
     // 手指、脚踝弯曲角度的上限
     public float mHandAngleLimit = 360.0f;
@@ -167,7 +158,6 @@ public class MidAvatar : MonoBehaviour
 
     protected void UnBindToBone(int part)
     {
-        mBoundToBone.Remove(part);
     }
 
     // 换了性别: 停下原基础模型的动作
@@ -196,7 +186,7 @@ public class MidAvatar : MonoBehaviour
 
     public bool IsSit()
     {
-        return mIsSit;
+        return false;
     }
 
     public void PlayAction(string action_name, int channel)

@@ -19,10 +19,7 @@ public class Game
 
 public class ResourceLoader
 {
-    private bool mBackgroundLoaderEnabled = true;
-
     public void EnableBackgroundLoader(bool enable)
     {
-        mBackgroundLoaderEnabled = enable;
     }
 }

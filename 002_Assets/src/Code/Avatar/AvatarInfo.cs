@@ -88,22 +88,19 @@ public class AvatarInfo
 	public Dictionary<int, AvatarItemInfo> AvatarItemInfoMap = new Dictionary<int, AvatarItemInfo>();
 
 	// 以下不在协议中
-	public int Fat;
-	public int ImpTmpID;
 	public int KnifeMisc;
 	public int HairMisc;
 	public int PonyTailMisc;
 	public int mChacType;							// 职业, CHAC_TYPE
-	public LegendaryClothSoundMap mSoundEffect;	// 穿着传说服装时的展示音效, 没有时为null
 
 	public Shape ShapeType
 	{
-		get { return new Shape { SexV0 = Sex, FatV1 = Fat, ImpTmpID2 = ImpTmpID }; }
+		get { return new Shape { SexV0 = Sex }; }
 	}
 
 	public LegendaryClothSoundMap GetSoundEffect()
 	{
-		return mSoundEffect;
+		return null;
 	}
 
 	// 各部位穿戴的部件

@@ -100,11 +100,8 @@ using UnityEngine;
 			mOldStates.Push(mCurState);
 		}
 
-		private string mExistActionSeqConfig;
-
 		public void LoadExistActionSeqConfig(string config)
 		{
-			mExistActionSeqConfig = config;
 		}
 	}
 

@@ -49,7 +49,6 @@ public class DataManager
 
     private int mCredits;
     private int mEnergy;
-    private readonly List<int> mAchievementStatusList = new List<int>();
 
     public int Get_Credits()
     {
@@ -70,6 +69,5 @@ public class DataManager
 
     public void ClearAchievementStatusList()
     {
-        mAchievementStatusList.Clear();
     }
 }
