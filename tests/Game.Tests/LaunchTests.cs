@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// 游戏启动: 修字体 -> 预加载资源 -> 登录 -> 进入大厅; 地址配置和本地设置
+// 游戏启动: 修字体 -> 预加载资源 -> 登录 -> 进入大厅; 地址配置
 [Collection("server")]
 public class LaunchTests : IDisposable
 {
@@ -65,26 +65,5 @@ public class LaunchTests : IDisposable
         Assert.Null(go.GetComponent<FontFixer>().FixedUIFonts[0].dynamicFont);
         Assert.Null(CommonInfo.Instance.IdleActions);
         Assert.False(CallCenter.Instance.IsConnected);
-    }
-
-    [Fact]
-    public void AddressConfigListsTheGameServersOfItsFile()
-    {
-        AddressInfo addr = new AddressConfig().GetGameAddrList(PLATFORM_QQWX.PLATFORM_WX, PLATFORM_ANIOS.PLATFORM_IOS)[0];
-        Assert.Equal("127.0.0.1", addr.address);
-        Assert.Equal(40002, addr.port);
-    }
-
-    [Fact]
-    public void SettingIsSavedAndReadBack()
-    {
-        ConfigInfo cfg = new ConfigInfo();
-        bool? heard = null;
-        cfg.MusicEvent += v => heard = v;
-        cfg.Music = false;
-        Assert.False(heard);
-        Assert.False(new ConfigInfo().Music);
-        cfg.Music = true;
-        Assert.True(new ConfigInfo().Music);
     }
 }

@@ -318,17 +318,5 @@ public class WorldMatchResult : MonoBehaviour
 
     private void TestCase(bool bMatchMode)
     {
-        // 没有服务器时的假数据: 对战模式下对手成绩未到
-        VersusResultDataInfo r = new VersusResultDataInfo();
-        r.songName = "test";
-        r.selfData = new VersusResultPlayerDataInfo();
-        r.selfData.selfName = "self";
-        if (!bMatchMode)
-        {
-            r.rivalData = new VersusResultPlayerDataInfo();
-            r.rivalData.selfName = "rival";
-        }
-        CallCenter.Instance.GetModule<IWorldMatchResult>().SetVSData(null, r, bMatchMode);
-        _Start();
     }
 }

@@ -8,7 +8,7 @@ using System.Text;
 namespace BaseUtil
 {
     // 按字段的 [ProtoBuf(Index = N)] 把消息编码为 protocol buffers:
-    //   int/long/bool/枚举 -> varint, float -> fixed32, double -> fixed64, string/byte[] -> 长度前缀,
+    //   int/long/bool/枚举 -> varint, float -> fixed32, string/byte[] -> 长度前缀,
     //   time_t -> varint(秒), 类 -> 嵌套消息, List<T> -> 重复字段(每个元素一个字段),
     //   List<List<T>> 的内层列表 -> 嵌套消息(字段1重复), Dictionary<K,V> -> 重复的嵌套消息 {1: key, 2: value}
     public static class ProtoBufSerializer
@@ -92,11 +92,6 @@ namespace BaseUtil
             {
                 WriteVarint(s, (ulong)((index << 3) | WT_FIXED32));
                 s.Write(BitConverter.GetBytes((float)value), 0, 4);
-            }
-            else if (type == typeof(double))
-            {
-                WriteVarint(s, (ulong)((index << 3) | WT_FIXED64));
-                s.Write(BitConverter.GetBytes((double)value), 0, 8);
             }
             else if (IsVarint(type))
             {
@@ -213,12 +208,6 @@ namespace BaseUtil
                 pos += 4;
                 return f;
             }
-            if (type == typeof(double))
-            {
-                double d = BitConverter.ToDouble(data, pos);
-                pos += 8;
-                return d;
-            }
             if (IsVarint(type))
                 return FromVarint(type, ReadVarint(data, ref pos));
 
@@ -293,8 +282,7 @@ namespace BaseUtil
         private static bool IsVarint(Type type)
         {
             return type.IsEnum || type == typeof(int) || type == typeof(long) || type == typeof(bool)
-                || type == typeof(uint) || type == typeof(ulong) || type == typeof(short) || type == typeof(ushort)
-                || type == typeof(byte) || type == typeof(sbyte) || type == typeof(time_t);
+                || type == typeof(uint) || type == typeof(ulong) || type == typeof(byte) || type == typeof(time_t);
         }
 
         private static bool IsList(Type type)

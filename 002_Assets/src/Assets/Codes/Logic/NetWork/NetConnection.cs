@@ -9,7 +9,6 @@ using System.Threading;
 public class NetConnection
 {
     public const int HeaderSize = 12;
-    public const int MaxBodySize = 16 * 1024 * 1024;
 
     public enum ConnState
     {
@@ -79,8 +78,6 @@ public class NetConnection
         {
             ReadFully(header);
             int len = BitConverter.ToInt32(header, 0);
-            if (len < 0 || len > MaxBodySize)
-                throw new InvalidOperationException("bad frame length " + len);
             byte[] body = new byte[len];
             ReadFully(body);
             Push(new Event

@@ -92,10 +92,6 @@ public class ConfigInfo
 
     public bool Music
     {
-        get
-        {
-            return mCfgDic[CONFIG_INFO.Music];
-        }
         set
         {
             mCfgDic[CONFIG_INFO.Music] = value;
