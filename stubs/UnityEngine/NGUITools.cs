@@ -12,13 +12,6 @@ public static class NGUITools
         return list;
     }
 
-    // The component of type T on go, added when it has none.
-    public static T AddMissingComponent<T>(GameObject go) where T : Component, new()
-    {
-        T comp = go.GetComponent<T>();
-        return comp != null ? comp : go.AddComponent<T>();
-    }
-
     // A copy of the prefab made a child of parent, on the parent's layer.
     public static GameObject AddChild(GameObject parent, GameObject prefab)
     {

@@ -6,7 +6,7 @@ public class TweenAlpha : UITweener
     // NGUI fades the widgets to alpha over the duration; the plain tween only turns itself on.
     public static TweenAlpha Begin(GameObject go, float duration, float alpha)
     {
-        TweenAlpha comp = NGUITools.AddMissingComponent<TweenAlpha>(go);
+        TweenAlpha comp = go.GetMissingComponent<TweenAlpha>();
         comp.enabled = true;
         return comp;
     }

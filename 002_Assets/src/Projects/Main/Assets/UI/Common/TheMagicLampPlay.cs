@@ -103,9 +103,9 @@ public class TheMagicLampPlay : MonoBehaviour
 
     void Awake()
     {
-        tweenScale = NGUITools.AddMissingComponent<TweenScale>(gameObject);
-        mLabel = NGUITools.AddMissingComponent<UILabel>(mContentTrans.gameObject);
-        tweenAlpha = NGUITools.AddMissingComponent<TweenAlpha>(mContentTrans.gameObject);
+        tweenScale = gameObject.GetMissingComponent<TweenScale>();
+        mLabel = mContentTrans.gameObject.GetMissingComponent<UILabel>();
+        tweenAlpha = mContentTrans.gameObject.GetMissingComponent<TweenAlpha>();
     }
 
     public void SetShow(bool b,bool isLobby)

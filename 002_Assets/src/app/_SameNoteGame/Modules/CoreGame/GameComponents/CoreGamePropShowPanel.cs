@@ -47,7 +47,7 @@ public class CoreGamePropShowPanel : MonoBehaviour
     public void InitData(List<InGameEffectData> data)
     {
         mData = data;
-        mPanel = NGUITools.AddMissingComponent<UIPanel>(gameObject);
+        mPanel = gameObject.GetMissingComponent<UIPanel>();
         currentShowTypes = new List<InGameEffectType>();
         foreach (InGameEffectData d in data)
         {

@@ -18,7 +18,7 @@ public class TeachGameTeachPanel : CoreGameComponent
         m_game = core_game;
         m_panel_click = NGUITools.AddChild(core_game.UIRoot, (GameObject)Resources.Load("UI/CoreGame/TeachGameTeachPanelClick")).GetComponent<TeachGameTeachPanelClick>();
         m_panel_click.init(this);
-        m_ui_panel = NGUITools.AddMissingComponent<UIPanel>(m_panel_click.gameObject);
+        m_ui_panel = m_panel_click.gameObject.GetMissingComponent<UIPanel>();
         m_panel_click.gameObject.SetActive(false);
     }
 
