@@ -71,7 +71,7 @@ public class WorldMatchResult : MonoBehaviour
         InitUI();
         IWorldMatchResult itf = CallCenter.Instance.GetModule<IWorldMatchResult>();
         mVSResult = itf.VSResult;
-        // 对手的成绩还没有时先等待, 向服务器查询
+        // No rival result yet: wait and ask the server for it
         bool bWait = mVSResult.rivalData == null;
         UpdateUITopBar(itf);
         UpdateUISelf(itf, bWait);
@@ -165,7 +165,7 @@ public class WorldMatchResult : MonoBehaviour
 
     private void SetQQWXVIP(VersusResultPlayerDataInfo player)
     {
-        // 对战数据不带 QQ/微信 会员标记
+        // The versus data carries no QQ/WeChat VIP flag
         mQQVIP.gameObject.SetActive(false);
         mWXVIP.gameObject.SetActive(false);
     }
@@ -305,7 +305,7 @@ public class WorldMatchResult : MonoBehaviour
 
     private void OnRecvResultFromServer(CallCenter.ResultType result, int errorCode, VersusResultDataInfo mVersusResult, object param)
     {
-        // 对手成绩到了才刷新
+        // Refresh only once the rival's result has come
         if (result != CallCenter.ResultType.SUCCEED || errorCode != 0 || mVersusResult == null || mVersusResult.rivalData == null)
             return;
         _Start();

@@ -39,19 +39,19 @@ public class SingleGameCameraMng : CoreGameCameraMng
 
 	override public void UpdateComponent(int dtms, int timeStamp = 0)
 	{
-        base.UpdateComponent(dtms, timeStamp);
+		base.UpdateComponent(dtms, timeStamp);
 	}
 	
 	void AddGameCamera(string cam_name, float fov, int timems, CameraPoint cam)
 	{
-        AddCamera(cam_name, NewCamera(fov, timems, cam));
+		AddCamera(cam_name, NewCamera(fov, timems, cam));
 	}
 	
 	void AddGameCameraToSeq(string cam_name, float fov, int timems, CameraPoint cam)
 	{
-        CoreCamera camera = NewCamera(fov, timems, cam);
-        AddCamera(cam_name, camera);
-        AddCamerToSeq(camera);
+		CoreCamera camera = NewCamera(fov, timems, cam);
+		AddCamera(cam_name, camera);
+		AddCamerToSeq(camera);
 	}
 
     // 从 cam 出发, 定时的到时间后移到挑战终点

@@ -126,177 +126,177 @@ public class ShareSrc : MonoBehaviour
     // 读出本地图片后分享
     private void GetBytesFromJPG(string path)
     {
-		_Share(mShareTo, System.IO.File.ReadAllBytes(path));
+        _Share(mShareTo, System.IO.File.ReadAllBytes(path));
     }
 
 
     // 包里的分享图片加载好了
     public void OnLoaded(string path, string name, System.Object obj, System.Object param)
     {
-		OnTexLoad(path, name, obj, param);
+        OnTexLoad(path, name, obj, param);
 	}
 
     void Awake()
     {
-		instance = this;
-		ScreenShotFileName = Application.persistentDataPath + "/ScreenShot.jpg";
-		ResetTakePhotoEffect();
+        instance = this;
+        ScreenShotFileName = Application.persistentDataPath + "/ScreenShot.jpg";
+        ResetTakePhotoEffect();
 	}
 
 
     // 拍照时藏起界面上的按钮
     private void SetBtnsVisible(bool b)
     {
-		if (InvisibleBtns == null)
-			return;
-		foreach (Transform btn in InvisibleBtns)
-			btn.gameObject.SetActive(b);
+        if (InvisibleBtns == null)
+            return;
+        foreach (Transform btn in InvisibleBtns)
+            btn.gameObject.SetActive(b);
 	}
 
 	void ResetTakePhotoEffect()
 	{
-		TakePhotoEffectTrans.gameObject.SetActive(false);
+        TakePhotoEffectTrans.gameObject.SetActive(false);
 	}
 
     // 分享成功后分享按钮不再可按
     private void OnShareCallback(MSDK.eFlag flag)
     {
-		if (flag == MSDK.eFlag.Succ && mDisableBtnCallback != null)
-			mDisableBtnCallback();
+        if (flag == MSDK.eFlag.Succ && mDisableBtnCallback != null)
+            mDisableBtnCallback();
     }
 
     public void SetDisableBtnCallback(DisableShareBtnCallback callback)
     {
-		mDisableBtnCallback = callback;
+        mDisableBtnCallback = callback;
     }
 
 	public void InitSharePhoto(List<Camera> cameras, List<Transform> btnsToHide)
 	{
-		TakePhotoCameras = cameras;
-		InvisibleBtns = btnsToHide;
+        TakePhotoCameras = cameras;
+        InvisibleBtns = btnsToHide;
 	}
     // 经服务器分享给某个好友
     public void ShareMessageToSomeOne(long playerId, string title, string tag, string desc, string imageUrl, int act, OnShareToOneCallback callback,string messageExt = "")
     {
-		mShareToOneCallback = callback;
-		mShareTag = tag;
-		mShareDesc = desc;
-		msdk_share_content_to_server content = new msdk_share_content_to_server();
-		content.player_id = playerId;
-		content.title = title;
-		content.tag = tag;
-		content.desc = desc;
-		content.image_url = imageUrl;
-		content.act = act;
-		content.message_ext = messageExt;
-		CallCenter.Instance.GetModule<IAdventure>().ShareToOne(content, SharedToOne, playerId);
+        mShareToOneCallback = callback;
+        mShareTag = tag;
+        mShareDesc = desc;
+        msdk_share_content_to_server content = new msdk_share_content_to_server();
+        content.player_id = playerId;
+        content.title = title;
+        content.tag = tag;
+        content.desc = desc;
+        content.image_url = imageUrl;
+        content.act = act;
+        content.message_ext = messageExt;
+        CallCenter.Instance.GetModule<IAdventure>().ShareToOne(content, SharedToOne, playerId);
 	}
 
     private void SharedToOne(CallCenter.ResultType res, int ret, string msg, System.Object param)
     {
-		if (mShareToOneCallback != null)
-			mShareToOneCallback(res, ret, msg, param);
+        if (mShareToOneCallback != null)
+            mShareToOneCallback(res, ret, msg, param);
 	}
 
     // 拍照分享: 藏起按钮, 相机按渲染顺序画到一张高不超过 MaxShootScreenHeight 的图上, 再分享截图
     public void SharePhoto(ShareTo to, string tag, ShareContent content, BeforeTakePhotoCallback beforeCallback, AfterTakePhotoCallback afterCallback)
     {
-		mShareTo = to;
-		mShareTag = tag;
-		mSharePhotoContent = content;
-		mBeforeCallback = beforeCallback;
-		mAfterCallback = afterCallback;
-		if (mBeforeCallback != null)
-			mBeforeCallback();
-		SetBtnsVisible(false);
-		TakePhotoEffectTrans.gameObject.SetActive(true);
+        mShareTo = to;
+        mShareTag = tag;
+        mSharePhotoContent = content;
+        mBeforeCallback = beforeCallback;
+        mAfterCallback = afterCallback;
+        if (mBeforeCallback != null)
+            mBeforeCallback();
+        SetBtnsVisible(false);
+        TakePhotoEffectTrans.gameObject.SetActive(true);
 
-		int height = Mathf.Min(Screen.height, MaxShootScreenHeight);
-		int width = Screen.width * height / Screen.height;
-		RenderTexture rt = new RenderTexture(width, height, 24);
-		TakePhotoCameras.Sort(new CameraComparer());
-		foreach (Camera cam in TakePhotoCameras)
-		{
-			cam.targetTexture = rt;
-			cam.Render();
-			cam.targetTexture = null;
-		}
-		RenderTexture.active = rt;
-		Texture2D tex = new Texture2D(width, height);
-		tex.ReadPixels(new Rect(0, 0, width, height), 0, 0);
-		tex.Apply();
-		RenderTexture.active = null;
-		OnScreenShootOver(tex, null);
+        int height = Mathf.Min(Screen.height, MaxShootScreenHeight);
+        int width = Screen.width * height / Screen.height;
+        RenderTexture rt = new RenderTexture(width, height, 24);
+        TakePhotoCameras.Sort(new CameraComparer());
+        foreach (Camera cam in TakePhotoCameras)
+        {
+            cam.targetTexture = rt;
+            cam.Render();
+            cam.targetTexture = null;
+        }
+        RenderTexture.active = rt;
+        Texture2D tex = new Texture2D(width, height);
+        tex.ReadPixels(new Rect(0, 0, width, height), 0, 0);
+        tex.Apply();
+        RenderTexture.active = null;
+        OnScreenShootOver(tex, null);
 	}
 
     void ResetMsgBoxSharedFlag()
     {
-		ShareBoxSrc.ResetSharedFlag();
+        ShareBoxSrc.ResetSharedFlag();
     }
     // 文字分享, 链接是消息的链接地址
     public void ShareMessage(ShareTo to, string title, string desc, string tag, ShareContent content)
     {
-		mShareTo = to;
-		mShareTag = tag;
-		mShareDesc = desc;
-		ShareTitle = title;
-		_Share(to, mMessageLinkUrl);
+        mShareTo = to;
+        mShareTag = tag;
+        mShareDesc = desc;
+        ShareTitle = title;
+        _Share(to, mMessageLinkUrl);
     }
     
     // 截屏完成: 按钮放回, 分享截图
     void OnScreenShootOver(Texture2D tex2d, System.Object param)
     {
-		SetBtnsVisible(true);
-		ResetTakePhotoEffect();
-		if (mAfterCallback != null)
-			mAfterCallback();
-		Share(mShareTo, tex2d != null ? tex2d.EncodeToJPG() : null, null);
+        SetBtnsVisible(true);
+        ResetTakePhotoEffect();
+        if (mAfterCallback != null)
+            mAfterCallback();
+        Share(mShareTo, tex2d != null ? tex2d.EncodeToJPG() : null, null);
 	}
 
     void Share(ShareTo to, byte[] imageBytes, string imageUrl)
     {
-		if (imageBytes != null)
-			SaveAndShare(to, imageBytes);
-		else
-			DownloadAndShare(to, imageUrl);
+        if (imageBytes != null)
+            SaveAndShare(to, imageBytes);
+        else
+            DownloadAndShare(to, imageUrl);
 	}
 
     void SaveAndShare(ShareTo to, byte[] imageBytes)
     {
-		System.IO.File.WriteAllBytes(ScreenShotFileName, imageBytes);
-		_SharePhoto(to, ScreenShotFileName);
+        System.IO.File.WriteAllBytes(ScreenShotFileName, imageBytes);
+        _SharePhoto(to, ScreenShotFileName);
     }
 
     void DownloadAndShare(ShareTo to, string imageUrl)
     {
-		mShareTo = to;
-		ResourceManager.Instance.CreateResource(imageUrl, OnTexLoad);
+        mShareTo = to;
+        ResourceManager.Instance.CreateResource(imageUrl, OnTexLoad);
 	}
     
 
     void OnTexLoad(string path, string name, System.Object obj, System.Object param)
     {
-		Texture2D tex = obj as Texture2D;
-		_Share(mShareTo, tex != null ? tex.EncodeToJPG() : null);
+        Texture2D tex = obj as Texture2D;
+        _Share(mShareTo, tex != null ? tex.EncodeToJPG() : null);
 	}
 
 
     void _Share(ShareTo to, byte[] imageBytes)
     {
-		WGPlatform.WGSendToFriendWithPhoto((int)to, imageBytes, OnShareCallback);
+        WGPlatform.WGSendToFriendWithPhoto((int)to, imageBytes, OnShareCallback);
 	}
 
 
     void _Share(ShareTo to, string imageUrl)
     {
-		WGPlatform.WGSendToFriend((int)to, ShareTitle, mShareDesc, imageUrl, OnShareCallback);
+        WGPlatform.WGSendToFriend((int)to, ShareTitle, mShareDesc, imageUrl, OnShareCallback);
 	}
 
 
     void _SharePhoto(ShareTo to, string localImageFilePath)
     {
-		mShareTo = to;
-		GetBytesFromJPG(localImageFilePath);
+        mShareTo = to;
+        GetBytesFromJPG(localImageFilePath);
     }
 
     public void HandleMessageExt(string messageExt)

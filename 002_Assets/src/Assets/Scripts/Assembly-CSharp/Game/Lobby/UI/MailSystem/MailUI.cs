@@ -123,8 +123,7 @@ public class MailUI : MonoBehaviour {
     public void GetAllUnreceivedHPCounts() {
         totalHpCounts = 0;
         totalFsPCounts = 0;
-        foreach (UnityEngine.GameObject go in mMsgMailItemList)
-        {
+        foreach (UnityEngine.GameObject go in mMsgMailItemList) {
             MailItemUIInf inf = go.GetComponent<friendMailItemSrc>().mMailItemdata;
             if (inf.MailRewardType == (int)RewardType.RT_HP)
                 totalHpCounts += inf.MailGiftsCounts;
@@ -150,8 +149,7 @@ public class MailUI : MonoBehaviour {
         CallCenter.Instance.GetModule<IMail>().GetMailRewards(currentMailType, ids, OnGetAllMailRewards, null);
     }
     private void OnGetAllMailRewards(CallCenter.ResultType result, int errorCode, MyMailPanelInfosResult myMailPanelInfosResult, int mail_id, MailType type, System.Object param) {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
-        {
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0) {
             MessageBox.Alert("", "领取失败", currentMailType == MailType.MAILTYPE_SYSTEM ? s_MsgBoxCallback2 : s_MsgBoxCallback1, this);
             return;
         }
@@ -166,8 +164,7 @@ public class MailUI : MonoBehaviour {
         CallCenter.Instance.GetModule<IMail>().GetAllMailsPanelList(currentMailType, GetMyFriendsMailListCallback, null);
     }
     private void GetMyFriendsMailListCallback(CallCenter.ResultType result, int errorCode, List<MailItemUIInf> myAllMailsResult, MyMailPanelInfosResult myMailPanelInfosResult, MailType type, object param) {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
-        {
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0) {
             MessageBox.Alert("", "获取邮件失败", s_MsgBoxCallback1, this);
             return;
         }
@@ -181,8 +178,7 @@ public class MailUI : MonoBehaviour {
     }
 
     private void GetMySystemMailListCallback(CallCenter.ResultType result, int errorCode, List<MailItemUIInf> myAllMailsResult, MyMailPanelInfosResult myMailPanelInfosResult, MailType type, object param) {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
-        {
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0) {
             MessageBox.Alert("", "获取邮件失败", s_MsgBoxCallback2, this);
             return;
         }
@@ -196,8 +192,7 @@ public class MailUI : MonoBehaviour {
     }
 
     private void GetMyNoticeListCallback(CallCenter.ResultType result, int errorCode, List<NoticeItemUIInf> myNoticeResult, MyMailPanelInfosResult myMailPanelInfosResult, object param) {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
-        {
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0) {
             MessageBox.Alert("", "获取公告失败", s_MsgBoxCallback3, this);
             return;
         }
