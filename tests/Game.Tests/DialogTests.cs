@@ -57,10 +57,16 @@ public class DialogTests : LoggedInTest
     {
         MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
         MessageBox.OnClose();
+        // 米大师未支付: 准备界面的切换没有结果, 它的回调也不由下一次切换触发
+        int calls = 0;
+        SwitchStateHelper.SwitchState(MainStateManager.State.PrepareUI, (res, ret) => calls++);
         // 没有订下婚礼: 服务器拒绝举办
-        SwitchStateHelper.SwitchState(MainStateManager.State.Wedding, null);
+        int err = 0;
+        SwitchStateHelper.SwitchState(MainStateManager.State.Wedding, (res, ret) => err = ret);
         TestClient.PumpUntil(() => mBox.gameObject.activeSelf);
         Assert.Equal("AbendMessageBox" + (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT, mBox.sigleLabel.text);
+        Assert.Equal((int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT, err);
+        Assert.Equal(0, calls);
         Assert.Equal(MainStateManager.State.Lobby, MainStateManager.Instance.CurState.state);
     }
 

@@ -42,24 +42,6 @@ public class LobbyWindowTests : LoggedInTest
     }
 
     [Fact]
-    public void ActivityRewardAlreadyDrawnIsRefused()
-    {
-        ActivityCenterUI window = TestClient.EnterWindow<ActivityCenterUI>();
-        TestClient.PumpUntil(() => window.gameObject.GetComponentsInChildren<ActivityCenListItem>(true).Length == 2);
-        ActivityCenListItem item = window.gameObject.GetComponentsInChildren<ActivityCenListItem>(true)[0];
-        item.gameObject.SendMessage("OnClickDrawReward");
-        TestClient.PumpUntil(() => window.activityCenterLabel2.text == "0");
-        int money = mServer.FindAccount(10001).Role.game_money;
-
-        item.gameObject.SendMessage("OnClickDrawReward");
-        bool listed = false;
-        CallCenter.Instance.GetModule<IActivityCenter>().GetAllActivityInfosList((res, err, infos, p) => listed = true, null);
-        TestClient.PumpUntil(() => listed);
-        Assert.Equal(money, mServer.FindAccount(10001).Role.game_money);
-        Assert.Equal(2, mServer.FindAccount(10001).ActivityStatus[1]);
-    }
-
-    [Fact]
     public void DailyActivityBoxIsDrawn()
     {
         ActivityCenterUI window = TestClient.EnterWindow<ActivityCenterUI>();

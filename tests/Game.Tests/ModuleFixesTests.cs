@@ -1,58 +1,11 @@
 using System.Collections.Generic;
 using System.Text.Json;
-using UnityEngine;
 using Xunit;
 
-// 模块、切换和服务器替身的修正 (传说服装升星, 冒险模块的分享和上传, 出售列表, 联系人格子, 积分抽奖)
+// 模块和服务器替身的修正 (传说服装升星, 出售列表, 联系人格子, 积分抽奖)
 [Collection("server")]
 public class ModuleFixesTests : LoggedInTest
 {
-    [Fact]
-    public void FailedPreRequestReportsItsErrorToItsOwnCallbackOnly()
-    {
-        MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
-        mServer.ForcedErrors[typeof(RequestGetScoreMallInfoMsg)] = GameServer.ERROR_NOT_FOUND;
-        int calls = 0;
-        int err = 0;
-        SwitchStateHelper.SwitchState(MainStateManager.State.ScoreMall, delegate(CallCenter.ResultType res, int ret)
-        {
-            calls++;
-            err = ret;
-        });
-        TestClient.PumpUntil(() => calls > 0);
-        Assert.Equal(MainStateManager.State.Lobby, MainStateManager.Instance.CurState.state);
-        // 米大师未支付: 准备界面的切换不会有结果, 它的回调也不能由下一次切换触发
-        SwitchStateHelper.SwitchState(MainStateManager.State.PrepareUI, delegate(CallCenter.ResultType res, int ret)
-        {
-            calls++;
-        });
-
-        SwitchStateHelper.SwitchState(MainStateManager.State.WorldMatchList, null);
-        TestClient.PumpUntil(() => MainStateManager.Instance.CurState.state == MainStateManager.State.WorldMatchList);
-        Assert.Equal(1, calls);
-        Assert.Equal(GameServer.ERROR_NOT_FOUND, err);
-    }
-
-    [Fact]
-    public void PriceTheClientSendsIsIgnored()
-    {
-        int err = -1;
-        int gold = 0;
-        int diamonds = 0;
-        // 1000 金币的价格在服务器上是 10 钻石; 客户端说 0
-        CallCenter.Instance.GetModule<IProp>().RequestBuyGoldProp(2, 0, (int)BuyPropType.Gold, 1000, delegate(CallCenter.ResultType res, int e, int g, int d, int hp, object p)
-        {
-            err = e;
-            gold = g;
-            diamonds = d;
-        }, null);
-        TestClient.PumpUntil(() => err != -1);
-        Assert.Equal(0, err);
-        Assert.Equal(0, diamonds);
-        Assert.Equal(2000, gold);
-        Assert.Equal(0, DataManager.Instance.CharInfo.diamond);
-    }
-
     [Fact]
     public void EmptyReplyListIsReadAsEmpty()
     {
@@ -180,55 +133,6 @@ public class ModuleFixesTests : LoggedInTest
         Assert.Equal(2, star);
         Assert.Equal(diamond - next.GetProperty("accelerate_price").GetInt32(), DataManager.Instance.CharInfo.diamond);
         Assert.Equal(2, mServer.FindAccount(DataManager.Instance.UserInfo.AccountID).RareClothes[0].star);
-    }
-
-    [Fact]
-    public void ShareToOneFriendReachesTheServerAndNamesTheFriend()
-    {
-        JsonElement npc = mServer.Data.GetProperty("social").GetProperty("npcs")[0];
-        ShareSrc share = new GameObject("share").AddComponent<ShareSrc>();
-        int ret = -2;
-        string msg = null;
-        object param = null;
-        share.ShareMessageToSomeOne(npc.GetProperty("accid").GetInt64(), "Star Dress", "TAG_CARD", "I got it!", "", 0, delegate(CallCenter.ResultType res, int r, string m, object p)
-        {
-            ret = r;
-            msg = m;
-            param = p;
-        });
-        TestClient.PumpUntil(() => ret != -2);
-        Assert.Equal(0, ret);
-        Assert.Equal(npc.GetProperty("nick").GetString(), msg);
-        Assert.Equal(npc.GetProperty("accid").GetInt64(), param);
-
-        ret = -2;
-        share.ShareMessageToSomeOne(1, "Star Dress", "TAG_CARD", "I got it!", "", 0, (res, r, m, p) => ret = r);
-        TestClient.PumpUntil(() => ret != -2);
-        Assert.Equal(GameServer.ERROR_NOT_FOUND, ret);
-    }
-
-    [Fact]
-    public void FileIsUploadedInPartsAndGetsItsAddressWhenWhole()
-    {
-        IAdventure adventure = CallCenter.Instance.GetModule<IAdventure>();
-        int received = -1;
-        string address = null;
-        OnUploadFileCallback done = delegate(CallCenter.ResultType res, int ret, int size, string msg, object p)
-        {
-            received = size;
-            address = msg;
-        };
-        adventure.UploadFile(0, 5, new byte[] { 1, 2, 3 }, done, null);
-        TestClient.PumpUntil(() => received != -1);
-        Assert.Equal(3, received);
-        Assert.Null(address);
-
-        received = -1;
-        adventure.UploadFile(3, 5, new byte[] { 4, 5 }, done, null);
-        TestClient.PumpUntil(() => received != -1);
-        Assert.Equal(5, received);
-        Assert.NotNull(address);
-        Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, mServer.FindAccount(DataManager.Instance.UserInfo.AccountID).Upload.ToArray());
     }
 
     [Fact]

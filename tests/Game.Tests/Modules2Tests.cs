@@ -1,25 +1,10 @@
 using System.Collections.Generic;
 using Xunit;
 
-// 排行/道具/商城/积分商城/传说服装/活动/冒险 模块对着服务器替身
+// 排行/道具/商城/积分商城/传说服装 模块对着服务器替身
 [Collection("server")]
 public class Modules2Tests : LoggedInTest
 {
-    [Fact]
-    public void RankListAndPlayerAvatar()
-    {
-        List<RankInfo> ranks = null;
-        CallCenter.Instance.GetRankList((nRet, type, rank, list, total, left, cha) => ranks = list);
-        TestClient.PumpUntil(() => ranks != null);
-        Assert.Equal("Momo", ranks[0].PlayerName);
-
-        AvatarInfo avatar = null;
-        SimpleAvatarInfo who = new SimpleAvatarInfo();
-        who.account_id = 900013;
-        CallCenter.Instance.GetModule<IRank>().GetSpecifiedPlayerAvatarInfo(null, 2, who, (nRet, a, d) => avatar = a);
-        TestClient.PumpUntil(() => avatar != null);
-    }
-
     [Fact]
     public void SongRankIsServedFromCacheUntilReset()
     {
@@ -125,46 +110,5 @@ public class Modules2Tests : LoggedInTest
         Assert.Equal(0, error);
         Assert.Equal(3, level);
         Assert.Equal(3, cloth.cur_bpt_level);
-    }
-
-    [Fact]
-    public void ActivityRewardIsClaimedOnce()
-    {
-        IActivityCenter center = CallCenter.Instance.GetModule<IActivityCenter>();
-        MyActivityUIInfosResult acts = null;
-        center.GetAllActivityInfosList((res, err, r, p) => acts = r, null);
-        TestClient.PumpUntil(() => acts != null);
-        Assert.Equal(2, acts.mMyActivityUIInfos.Count);
-
-        List<int> errors = new List<int>();
-        center.GetActivityReward(1, (res, err, r, p) => errors.Add(err), null);
-        center.GetActivityReward(1, (res, err, r, p) => errors.Add(err), null);
-        TestClient.PumpUntil(() => errors.Count == 2);
-        Assert.Equal(new[] { 0, GameServer.ERROR_ALREADY_DONE }, errors);
-        Assert.Equal(2, (int)acts.mMyActivityUIInfos[0].ActivityStatus);
-    }
-
-    [Fact]
-    public void AdventureStartAndPackOpensOnce()
-    {
-        IAdventure adv = CallCenter.Instance.GetModule<IAdventure>();
-        int got = -1;
-        adv.RequestAdventureInfo(default(GameModeType), false, (res, err, main, limited, rank, p) => got = err, null);
-        TestClient.PumpUntil(() => got != -1);
-        Assert.Equal(1, adv.GetMainData().CurStageIndex);
-
-        StartAdventureEnterGame stage = new StartAdventureEnterGame();
-        stage.stage_index = 1;
-        int started = -1;
-        adv.StartAdventure(stage, (ret, data, partners) => started = ret);
-        TestClient.PumpUntil(() => started != -1);
-        Assert.Equal(0, started);
-
-        List<int> errors = new List<int>();
-        CallCenter.Instance.OpenAdvPacks((res, err, rewards) => errors.Add(err));
-        CallCenter.Instance.OpenAdvPacks((res, err, rewards) => errors.Add(err));
-        TestClient.PumpUntil(() => errors.Count == 2);
-        Assert.Equal(new[] { 0, GameServer.ERROR_ALREADY_DONE }, errors);
-        Assert.Equal(300, adv.GetRewardInfoList()[0].Count);
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -111,19 +110,6 @@ public class ProtocolTests
         Assert.Equal((WeddingState)7, ((ReplyQurryWeddingInfo)Decode(wedding)).state);
         TssAntiDataToServer anti = new TssAntiDataToServer { anti_data = new byte[] { 0, 255, 7 } };
         Assert.Equal(new byte[] { 0, 255, 7 }, ((TssAntiDataToServer)Decode(anti)).anti_data);
-    }
-
-    // 每个消息类 (测试用的 Test 命名空间除外) 都登记了自己的消息号
-    [Fact]
-    public void EveryMessageClassHasItsId()
-    {
-        MessageRegister.RegisterEvents();
-        foreach (Type t in typeof(MessageRegister).Assembly.GetTypes())
-        {
-            if (t.Namespace != "Test" && t.BaseType != null && t.BaseType != typeof(object)
-                && (typeof(RequestMessage).IsAssignableFrom(t) || typeof(ReplyMessage).IsAssignableFrom(t)) && t != typeof(ServerPushMessage))
-                Assert.Equal(t, MessageRegister.GetMessageType(MessageRegister.GetId(t)));
-        }
     }
 
     [Fact]

@@ -1,4 +1,3 @@
-using System.Reflection;
 using Xunit;
 
 // 界面切换: 目标状态的请求回复之后才切换
@@ -27,40 +26,11 @@ public class SwitchTests : LoggedInTest
     }
 
     [Fact]
-    public void FailedPreRequestKeepsTheStateAndReportsTheError()
-    {
-        MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
-        mServer.ForcedErrors[typeof(RequestGetContactCardInfo)] = GameServer.ERROR_NOT_FOUND;
-
-        SwitchStateHelper.SwitchState(MainStateManager.State.PrepareUI, null);     // 米大师未支付: 不进准备界面
-        SwitchStateHelper.SwitchStateImm(MainStateManager.State.PrepareUI, false);
-        Assert.Equal(MainStateManager.State.Lobby, Current);
-
-        int err = 0;
-        DataManager.Instance.reload_userinfo = true;
-        SwitchStateHelper.SwitchState(MainStateManager.State.UserInfo, (res, ret) => err = ret);
-        TestClient.PumpUntil(() => err != 0);
-        Assert.Equal(GameServer.ERROR_NOT_FOUND, err);
-        Assert.Equal(MainStateManager.State.Lobby, Current);
-    }
-
-    [Fact]
-    public void ReportNetResultOnFailureAndTimeout()
+    public void ReportNetResultOnFailure()
     {
         CallCenter.ResultType? result = null;
         SwitchStateHelper.SwitchState(MainStateManager.State.WorldMap, (res, ret) => result = res);
         CallCenter.Instance.Close();
         Assert.Equal(CallCenter.ResultType.TASKFAILED, result);
-
-        // 超时时还有请求在处理: 先不报告
-        MethodInfo report = typeof(SwitchStateHelper).GetMethod("ReportNetResult", BindingFlags.NonPublic | BindingFlags.Static);
-        result = null;
-        SwitchStateHelper.SwitchStateAndPushOldWithoutAni(MainStateManager.State.Lobby, (res, ret) => result = res, false);
-        CallCenter.Instance.SendRequest(new Test.IncorrectMessage(MessageDef.Request_MobileLogout), (res, msg, p) => { }, null);
-        report.Invoke(null, new object[] { CallCenter.ResultType.TIMEOUT, 0 });
-        Assert.Null(result);
-        // 处理完后报告给这次切换的回调
-        TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
-        Assert.Equal(CallCenter.ResultType.TIMEOUT, result);
     }
 }

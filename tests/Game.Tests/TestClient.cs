@@ -18,13 +18,16 @@ static class TestClient
         }
     }
 
-    // 由加载器 (PanelPrefabLoader) 进入界面 T, 如宿主发来 OnEnterUI
-    public static T EnterWindow<T>() where T : Component
+    // 由加载器进入界面 T, 如宿主发来 OnEnterUI; OnEnterUI 收加载器本身的界面 (complexParam) 由 PanelPrefabComplexParamLoader 进入
+    public static T EnterWindow<T>(bool complexParam = false) where T : Component
     {
-        PanelPrefabLoader loader = new GameObject("l").AddComponent<PanelPrefabLoader>();
-        loader.panelResPath = typeof(T).Name;
-        loader.gameObject.SendMessage("OnEnterUI");
-        return Assert.Single(loader.uiRoot.gameObject.GetComponentsInChildren<T>(true));
+        GameObject loader = new GameObject("l");
+        if (complexParam)
+            loader.AddComponent<PanelPrefabComplexParamLoader>().panelResPath = typeof(T).Name;
+        else
+            loader.AddComponent<PanelPrefabLoader>().panelResPath = typeof(T).Name;
+        loader.SendMessage("OnEnterUI");
+        return Assert.Single(loader.GetComponentsInChildren<T>(true));
     }
 
     public static void LoginAs(GameServer server, long uniqueKey, bool createRole = true)

@@ -5,19 +5,11 @@ using Xunit;
 [Collection("server")]
 public class WorldMatchShopTests : LoggedInTest
 {
-    static T Enter<T>() where T : Component
-    {
-        PanelPrefabComplexParamLoader loader = new GameObject("l").AddComponent<PanelPrefabComplexParamLoader>();
-        loader.panelResPath = typeof(T).Name;
-        loader.OnEnterUI();
-        return Assert.Single(loader.uiRoot.gameObject.GetComponentsInChildren<T>(true));
-    }
-
     static WorldMatchPanelUI EnterWorldMatch()
     {
         SwitchStateHelper.SwitchState(MainStateManager.State.WorldMatch, null);
         TestClient.PumpUntil(() => Current == MainStateManager.State.WorldMatch);
-        WorldMatchPanelUI window = Enter<WorldMatchPanelUI>();
+        WorldMatchPanelUI window = TestClient.EnterWindow<WorldMatchPanelUI>(true);
         TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
         return window;
     }
@@ -53,7 +45,7 @@ public class WorldMatchShopTests : LoggedInTest
         Assert.Equal(MainStateManager.State.WorldMatchResult, Current);
         Assert.Equal(2, CallCenter.Instance.GetModule<IWorldMatch>().MyVersusListInfosMsg.mVersusListItems.Count);
 
-        WorldMatchResult result = Enter<WorldMatchResult>();
+        WorldMatchResult result = TestClient.EnterWindow<WorldMatchResult>(true);
         Assert.Equal("Momo", result.mLabelNameDown.text);
         Assert.StartsWith(result.mLabelNameUp.text, DataManager.Instance.CharInfo.nick);
         Assert.True(result.mSpeWinUp.activeSelf);
@@ -122,5 +114,10 @@ public class WorldMatchShopTests : LoggedInTest
         Assert.Equal(hp - 1, account.Role.hp);
         Assert.Equal(2, account.StageIndex);
         Assert.Equal(1, CommonUIInfo.Instance.GameInfo.LevelIndex);
+
+        // 关卡的宝箱: 切换到礼包界面时打开
+        SwitchStateHelper.SwitchState(MainStateManager.State.GiftBag, null);
+        TestClient.PumpUntil(() => Current == MainStateManager.State.GiftBag);
+        Assert.Equal(300, CallCenter.Instance.GetModule<IAdventure>().GetRewardInfoList()[0].Count);
     }
 }
