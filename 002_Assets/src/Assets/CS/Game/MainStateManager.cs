@@ -105,11 +105,8 @@ using UnityEngine;
 			mOldStates.Pop();
 		}
 
-		private string mExistActionSeqConfig;
-
 		public void LoadExistActionSeqConfig(string config)
 		{
-			mExistActionSeqConfig = config;
 		}
 	}
 
