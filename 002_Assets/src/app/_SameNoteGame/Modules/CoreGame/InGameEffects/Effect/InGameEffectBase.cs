@@ -22,6 +22,9 @@ public abstract class InGameEffectBase
     {
         if (!m_Cauculators.ContainsKey(source))
             m_Cauculators[source] = new List<EffectCalculator>();
+        // 不可叠加的效果只算一个道具
+        if (m_Cauculators[source].Count > 0 && !CanOverlay)
+            return;
         EffectCalculator cal = CreateCalculator(source);
         cal.m_game = m_Game;
         cal.Init(data);
