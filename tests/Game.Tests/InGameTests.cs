@@ -40,7 +40,8 @@ public class InGameTests : RoundHost
     [Fact]
     public void PerfectScoreItemRaisesTheScore()
     {
-        StartRound(NewInfo(Item(InGameEffectType.PerfectScoreIncrease, "50")));
+        // 两个不可叠加的道具只算一次
+        StartRound(NewInfo(Item(InGameEffectType.PerfectScoreIncrease, "50"), Item(InGameEffectType.PerfectScoreIncrease, "50")));
         Play(7600, 10, NoteTime(0), NoteTime(1));
 
         Assert.Equal(2 * 150, CommonUIInfo.Instance.ResultInfo.SongScore);
