@@ -70,6 +70,31 @@ public class InGameTests : RoundHost
     }
 
     [Fact]
+    public void GivenUpRoundReplaysToItsEndWithoutTheRelivePanel()
+    {
+        StartRound(NewInfo());
+        WaitReliveData();
+        Play(NoteTime(10), 10);                        // 10 个 Miss, 血尽
+        Panel<RelivePanelClick>().gameObject.SendMessage("OnClickGiveUp");
+        GameResult played = CommonUIInfo.Instance.ResultInfo;
+        CommonUIInfo.Instance.record_player.saveRecord("giveup.rcd");
+        mScene.SendMessage("OnDestroy");
+
+        Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
+        account.Role.game_money = 1000;
+        GameStartInfo info = NewInfo();
+        info.record_file_name = "giveup.rcd";
+        StartRound(info);
+        WaitReliveData();
+        Play(NoteTime(10), 10);
+
+        Assert.False(Panel<RelivePanelClick>().gameObject.activeSelf);
+        Assert.NotSame(played, CommonUIInfo.Instance.ResultInfo);
+        Assert.Equal(10, CommonUIInfo.Instance.ResultInfo.NoteResultStat[NoteResult.NR_MISS]);
+        Assert.Equal(1000, account.Role.game_money);
+    }
+
+    [Fact]
     public void ExpGoldAndCharmItemsRaiseTheServersResult()
     {
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);

@@ -161,7 +161,7 @@ public abstract class CoreGame : IGame
     // 进行中: 血量耗尽或条件已不能达成则失败, 到歌曲结束时间则结束
     private GameStateType UpdatePlaying(int t)
     {
-        if (m_StatisticInfo.HP <= 0 && m_relive_panel.CanRelive)
+        if (!m_is_replay_mode && m_StatisticInfo.HP <= 0 && m_relive_panel.CanRelive)
         {
             ShowRelivePanel();
             return GameStateType.Playing;
@@ -362,6 +362,11 @@ public abstract class CoreGame : IGame
     {
         WriteDebugLine("special op " + type + " " + param);
         m_record_player.handleSpecialOpEvent(type, param);
+        // 回放: 录下的复活照样复活, 放弃则这局结束
+        if (m_is_replay_mode && type == SpecialOpType.Relive)
+            playerRelive();
+        else if (m_is_replay_mode)
+            StopGame();
     }
 
     protected void setConditionTextColor(LevelCondition.CanThrough res)

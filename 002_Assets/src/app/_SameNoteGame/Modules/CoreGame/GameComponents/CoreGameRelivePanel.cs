@@ -44,6 +44,7 @@ public class CoreGameRelivePanel : CoreGameComponent
     {
         m_is_waitfor = false;
         m_panel.SetActive(false);
+        m_game.handleSpecialOp(SpecialOpType.GiveUp, 0);
         m_game.StopGame();
     }
 
@@ -61,6 +62,7 @@ public class CoreGameRelivePanel : CoreGameComponent
         m_BeginCount = true;
         m_TimeCount = 0;
         mResumeEffect.gameObject.SetActive(true);
+        m_game.handleSpecialOp(SpecialOpType.Relive, m_relive_count.Value);
         m_game.playerRelive();
     }
 
