@@ -174,6 +174,29 @@ public class InGameTests : RoundHost
     }
 
     [Fact]
+    public void RefusedRestartShowsThePausePanelAgainAndARestartLeavesOne()
+    {
+        StartRound(NewInfo());
+        Play(NoteTime(0), 10);
+        mScene.GetComponent<GameLogic>().GamePause();
+        GameObject button = new GameObject("restart");
+        button.AddComponent<PauseRestartButton>();
+        button.transform.parent = Panel<PausePanelClick>().transform;
+        Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
+        int hp = account.Role.hp;
+        account.Role.hp = 0;                           // 体力不足, 服务器拒绝
+        button.SendMessage("OnPress", false);
+        TestClient.PumpUntil(() => Panel<PausePanelClick>().gameObject.activeSelf);
+
+        account.Role.hp = hp;
+        PausePanelClick old = Panel<PausePanelClick>();
+        button.SendMessage("OnPress", false);
+        TestClient.PumpUntil(() => Panel<PausePanelClick>() != old);
+        Assert.Single(mScene.GetComponentsInChildren<PausePanelClick>(true));
+        Assert.False(Panel<PausePanelClick>().gameObject.activeSelf);
+    }
+
+    [Fact]
     public void ReliveIsRefusedWithoutGoldAndBoughtWithIt()
     {
         MessageBox box = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("MessageBox"))).GetComponent<MessageBox>();

@@ -85,6 +85,11 @@ public class CoreGameCharmPanel : CoreGameComponent
         m_charm_panel.effect2.SetActive(true);
     }
 
+    public override void Release()
+    {
+        Object.Destroy(m_charm_panel.gameObject);
+    }
+
     public override void UpdateComponent(int dtms, int timeStamp = 0)
     {
         if (!m_begin_count)

@@ -38,6 +38,7 @@ public class CoreGamePausePanel : CoreGameComponent
         if (ret != 0)
         {
             MessageBox.Alert("", "重新开始失败 (" + ret + ")");
+            ShowPanelInner(true);
             return;
         }
         m_Game.UIRoot.SendMessage("OnDestroy");
@@ -95,6 +96,12 @@ public class CoreGamePausePanel : CoreGameComponent
     {
         if (m_BeginCount)
             m_BeginCount = CountEffect(mResumeEffect, ref m_TimeCount, m_Length, dtms);
+    }
+
+    // 这一局结束: 界面随之去掉 (重新开始时由新的一局再建)
+    public override void Release()
+    {
+        Object.Destroy(m_Panel);
     }
 
     private static void OnSwitchResult(CallCenter.ResultType result, int nRet)

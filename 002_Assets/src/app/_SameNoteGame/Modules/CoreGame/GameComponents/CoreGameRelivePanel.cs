@@ -78,6 +78,11 @@ public class CoreGameRelivePanel : CoreGameComponent
         m_panel.SetActive(true);
     }
 
+    public override void Release()
+    {
+        Object.Destroy(m_panel);
+    }
+
     public override void UpdateComponent(int dtms, int timeStamp = 0)
     {
         if (m_BeginCount)
