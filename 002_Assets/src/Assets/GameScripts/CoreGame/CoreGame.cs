@@ -438,9 +438,10 @@ public abstract class CoreGame : IGame
         return m_StatisticInfo.Score;
     }
 
+    // 关卡得分即歌曲得分 (同 FillGameResult)
     public int GetLevelScore()
     {
-        return 0;
+        return m_StatisticInfo.Score;
     }
 
     public List<byte> GetFTT()
