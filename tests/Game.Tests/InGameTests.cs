@@ -25,7 +25,7 @@ public class InGameTests : RoundHost
     [Fact]
     public void MissToGreatItemTurnsTheFirstMissesIntoGreats()
     {
-        StartRound(NewInfo(Item(InGameEffectType.NoteResultMissToGreat, "3")));
+        StartRound(NewInfo(Item(InGameEffectType.NoteResultMissToGreat, "3"), Item(InGameEffectType.InGameEffectTypeEmpty, "")));
         Play(7600, 10);
 
         GameResult result = CommonUIInfo.Instance.ResultInfo;
@@ -34,7 +34,9 @@ public class InGameTests : RoundHost
         Assert.Equal(3 * 50, result.SongScore);
         Assert.Single(result.UsedEffectItem);
         TestClient.PumpUntil(() => mScene.GetComponentsInChildren<CoreGamePropShowAniItem>(true).Length == 1);
-        Assert.Equal("prop_" + (int)InGameEffectType.NoteResultMissToGreat, mScene.GetComponentsInChildren<CoreGamePropShowAniItem>(true)[0].propSpr.spriteName);
+        CoreGamePropShowAniItem shown = Assert.Single(mScene.GetComponentsInChildren<CoreGamePropShowAniItem>(true));
+        Assert.Equal("prop_" + (int)InGameEffectType.NoteResultMissToGreat, shown.propSpr.spriteName);
+        Assert.Equal("stamina +5", shown.propDescriptLabel.text);       // ServerData.json: 道具 1 的说明
     }
 
     [Fact]

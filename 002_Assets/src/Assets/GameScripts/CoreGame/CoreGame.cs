@@ -127,8 +127,10 @@ public abstract class CoreGame : IGame
         m_EffectMng = new InGameEffectMng(this);
         AddComponent(m_EffectMng);
         m_EffectMng.Init();
-        if (GameInfo.PlayerEquippedItems != null && GameInfo.PlayerEquippedItems.Count > 0)
-            NGUITools.AddChild(UIRoot, (GameObject)Resources.Load("UI/CoreGame/CoreGamePropShowPanel")).GetComponent<CoreGamePropShowPanel>().InitData(GameInfo.PlayerEquippedItems);
+        // 只显示有效果的道具 (没有效果类的类型 InGameEffectMng 不记下)
+        List<InGameEffectData> shown_items = GameInfo.PlayerEquippedItems == null ? null : GameInfo.PlayerEquippedItems.FindAll(d => m_EffectMng.HasEffect((InGameEffectType)d.Type));
+        if (shown_items != null && shown_items.Count > 0)
+            NGUITools.AddChild(UIRoot, (GameObject)Resources.Load("UI/CoreGame/CoreGamePropShowPanel")).GetComponent<CoreGamePropShowPanel>().InitData(shown_items);
         AddComponent(new FeverTimeMng(this));
         m_PausePanel = new CoreGamePausePanel(this);
         AddComponent(m_PausePanel);

@@ -37,7 +37,9 @@ public class CoreGamePropShowPanel : MonoBehaviour
         propItems = new CoreGamePropShowAniItem[currentShowTypes.Count];
         for (int i = 0; i < propItems.Length; i++)
         {
-            PropInfo prop = propsInfo.Find(p => p.EffectData != null && p.EffectData.Type == (int)currentShowTypes[i]);
+            // 说明取自所带道具的 ID (InGameEffectData.ID) 对应的道具
+            InGameEffectData data = mData.Find(d => d.Type == (int)currentShowTypes[i]);
+            PropInfo prop = propsInfo.Find(p => p.Id == data.ID);
             propItems[i] = NGUITools.AddChild(gameObject, (GameObject)Resources.Load("UI/CoreGame/CoreGamePropShowAniItem")).GetComponent<CoreGamePropShowAniItem>();
             propItems[i].SetData(currentShowTypes[i], prop != null ? prop.Description : "");
         }

@@ -127,6 +127,11 @@ public class InGameEffectMng : CoreGameComponent
         }
     }
 
+    public bool HasEffect(InGameEffectType type)
+    {
+        return m_Effects.ContainsKey(type);
+    }
+
     private InGameEffectBase CreateEffect(InGameEffectType type)
     {
         switch (type)
