@@ -122,6 +122,7 @@ public class InGameTests : RoundHost
 
         GameStartInfo info = NewInfo();
         info.be_challenge_player_buffer = recorded;
+        info.challenge_type = ChallengeType.RespondChallenge;
         StartRound(info);
         Play(7600, 10, NoteTime(0), NoteTime(1), NoteTime(2), NoteTime(3), NoteTime(4), NoteTime(5), NoteTime(6), NoteTime(7), NoteTime(8), NoteTime(9), NoteTime(10), NoteTime(11));
 
@@ -139,6 +140,22 @@ public class InGameTests : RoundHost
         Assert.Equal(CommonUIInfo.Instance.ResultInfo.SongScore / 10, reply.exp);
         Assert.Equal(reply.refresh_exp, mServer.FindAccount(DataManager.Instance.CharInfo.accid).Exp);
         Assert.Equal(reply.refresh_gold, DataManager.Instance.CharInfo.game_money);
+    }
+
+    [Fact]
+    public void ChallengeSentToAFriendSendsItsResult()
+    {
+        CommonUIInfo.Instance.ChallengeResult = null;
+        GameStartInfo info = NewInfo();
+        info.be_challenge_player_buffer = new PlayerSaveBuffer();      // 被挑战者的存档
+        info.challenge_type = ChallengeType.SendChallenge;
+        StartRound(info);
+        Play(7600, 10, NoteTime(0));
+
+        TestClient.PumpUntil(() => CommonUIInfo.Instance.ChallengeResult != null);
+        Assert.Equal(10, CommonUIInfo.Instance.ChallengeResult.exp);    // 100 分每 10 分 1 经验
+        Assert.Equal(CommonUIInfo.Instance.ChallengeResult.refresh_exp, mServer.FindAccount(DataManager.Instance.CharInfo.accid).Exp);
+        TestClient.PumpUntil(() => Current == MainStateManager.State.ChallengeResultInfoWindow);
     }
 
     T Panel<T>() where T : Component

@@ -1382,4 +1382,7 @@ public delegate void BtnClickCallBack(object param);
 
 public enum ChallengeType
 {
+    None,               // 不是挑战
+    SendChallenge,      // 向好友发起挑战: 结果作为挑战发出
+    RespondChallenge,   // 应答好友的挑战
 }

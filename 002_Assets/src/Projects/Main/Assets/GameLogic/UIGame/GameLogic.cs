@@ -198,7 +198,7 @@ public class GameLogic : MonoBehaviour
 
     private void RequestChallengeResult()
     {
-        if (CommonUIInfo.Instance.GameInfo.be_challenge_player_buffer != null)
+        if (CommonUIInfo.Instance.GameInfo.challenge_type == ChallengeType.RespondChallenge)
             sendRespondChallengeResultToServer();
         else
             sendChallengeGameResultToServer();
