@@ -35,10 +35,22 @@ public class RhythmSoundEffectMng : CoreGameSoundEffectMng
 
     private List<RhythmBGSoundTrack> m_SoundTracks;
 
+    // 关卡的背景音轨: 关卡文件旁的同名 .xml, 没有则不放
+    const string TRACK_PATH = "Data/Stage/";
+
     public RhythmSoundEffectMng(RhythmGame game)
     {
         m_Game = game;
         m_SoundTracks = new List<RhythmBGSoundTrack>();
+        string path = TRACK_PATH + System.IO.Path.ChangeExtension(game.GameInfo.StageFileName, ".xml");
+        if (!System.IO.File.Exists(path))
+            return;
+        System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+        doc.Load(path);
+        BGSoundEffect bg = new BGSoundEffect();
+        bg.Parse(doc.DocumentElement);
+        foreach (SoundEffectSeqData data in bg.SoundTracks)
+            m_SoundTracks.Add(new RhythmBGSoundTrack(data));
     }
 
     public override void LateUpdateComponent(int dtms, int timeStamp = 0)
