@@ -128,6 +128,7 @@ public partial class GameServer
                 role.accid = s.Account.AccountId;
                 role.nick = s.Account.PendingName;
                 role.profile_sex = req.sex;
+                role.avt = new AvatarInfo { Sex = req.sex };
                 role.level = 1;
                 role.hp = Data.GetProperty("role").GetProperty("hp").GetInt32();
                 role.game_money = Data.GetProperty("role").GetProperty("game_money").GetInt32();

@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 // 一局游戏: 判定, 得分, fever, 过关条件和服务器的结果 (宿主见 RoundHost)
@@ -35,6 +36,19 @@ public class CoreGameRoundTests : RoundHost
         Assert.True(reply.level_up_data.is_level_up);
         Assert.Equal(reply.refresh_gold, DataManager.Instance.CharInfo.game_money);
         Assert.Equal(140, mServer.FindAccount(DataManager.Instance.CharInfo.accid).Exp);
+    }
+
+    [Fact]
+    public void PlayersActorDancesByTheBarAndEndsWithAResultAction()
+    {
+        StartRound(RoundInfo(ConditionType.Finish, ""));
+        TianTianActor actor = Assert.Single(mScene.GetComponentsInChildren<TianTianActor>(true));
+        Play(100, 10);
+        Assert.Equal("dance_a", actor.GetActionChannelByIndex(0).Action);       // Data/client/action_seq_md5.bytes
+        Assert.Equal(new Vector3(0.5f, 0.0f, -0.25f), actor.transform.localPosition);
+
+        Play(7600, 10);
+        Assert.Contains(actor.GetActionChannelByIndex(0).Action, CommonInfo.Instance.ResultPanleActionsMale);
     }
 
     [Fact]

@@ -12,6 +12,16 @@ public abstract class RoundHost : LoggedInTest
     protected RoundHost()
     {
         CommonUIInfo.Instance.GameResult = null;
+        // 启动时的资源加载 (EntryResLoader): 动作管理器, 舞蹈动作序列和结算动作
+        GameObject launch = new GameObject("launch");
+        EntryResLoader loader = launch.AddComponent<EntryResLoader>();
+        launch.SendMessage("Awake");
+        loader.LoadPreRes();
+        for (int i = 0; i < 10 && GameWorld.Instance.m_ActionMng.GetActionSeq("dance_a") == null; i++)
+        {
+            launch.SendMessage("Update");
+            ResourceManager.Instance.gameObject.SendMessage("Update");
+        }
     }
 
     // Data/Stage/stage_1.txt: 12 个音符, 1000 毫秒起每 500 毫秒一个, 7500 毫秒结束

@@ -102,6 +102,8 @@ public abstract class CoreGame : IGame
             comp.Release();
         m_components.Clear();
         m_record_player.clearRefGameRes();
+        m_PlayerActor.Release();
+        Object.Destroy(m_PlayerActor.gameObject);
     }
 
     // 建一局的各部件: 摄像机, 音符, 音乐, 舞台, 界面, 声音, 道具, fever, 统计, 过关条件
@@ -158,6 +160,11 @@ public abstract class CoreGame : IGame
         m_MainProcedure.AddState(new CoreGameState(GameStateType.Playing, UpdatePlaying));
         m_MainProcedure.AddState(new CoreGameState(GameStateType.Over, delegate(int t) { return GameStateType.Over; }));
         initActionList();
+        // 玩家的角色: 穿上玩家的装扮, 放在游戏场景里随小节跳舞
+        m_PlayerActor = new GameObject("PlayerActor").AddComponent<TianTianActor>();
+        m_PlayerActor.transform.parent = UIRoot.transform;
+        m_PlayerActor.SetAvatar(DataManager.Instance.CharInfo.avt);
+        m_PlayerActor.DanceController = new DanceController(m_PlayerActor);
     }
 
     // 进行中: 血量耗尽或条件已不能达成则失败, 到歌曲结束时间则结束
@@ -216,6 +223,7 @@ public abstract class CoreGame : IGame
             return;
         foreach (CoreGameComponent comp in m_components)
             comp.LateUpdateComponent((int)(t * 1000 + 0.5f), m_LevelCountTime);
+        m_PlayerActor.UpdateTianTianActor(m_LevelCountTime / 1000f, t);
         m_UIMng.ShowStatistics(m_StatisticInfo);
         m_UIMng.SetProgressPercent(GameInfo.Level.EndTime > 0 ? (float)m_LevelCountTime / GameInfo.Level.EndTime : 0);
         setConditionTextColor(m_Cond.CanThroughLevel(false));
@@ -271,9 +279,15 @@ public abstract class CoreGame : IGame
         m_EffectMng.handleResultInfo();
     }
 
+    // 关卡文件没有节拍数: 舞蹈按每分钟 120 拍推进 (每小节 2 秒)
+    private const float DANCE_BPM = 120f;
+
     private void StartGame()
     {
         m_Music.Play();
+        m_PlayerActor.DanceController.LoopDance = true;
+        m_PlayerActor.DanceController.SetActions(m_show_action_list.ConvertAll(a => a.action), DANCE_BPM);
+        m_PlayerActor.DanceController.StartAction(0);
         if (m_is_challenge_mode)
             m_CameraMng.StartCameraSeq();
         else
@@ -293,6 +307,8 @@ public abstract class CoreGame : IGame
         foreach (CoreGameComponent comp in m_components)
             comp.StopComponent();
         FillGameResult();
+        m_PlayerActor.DanceController.StopAction();
+        m_PlayerActor.PlayAction(m_result_action_list[0].action, 0.1f);
         m_EffectMng.GameEnd();
         if (CommonUIInfo.Instance.ResultInfo.MaxCombo == GameInfo.Level.Notes.Count)
             m_SoundMng.PlaySoundEffect(InGameSoundEffect.AllCombo);
@@ -376,10 +392,18 @@ public abstract class CoreGame : IGame
         m_UIMng.SetConditionState(res);
     }
 
+    // 展示动作: 本地已有的舞蹈动作; 结算动作: 按玩家性别取; 各按随机权重排序, 排在前面的先做
     private void initActionList()
     {
         m_show_action_list = new List<RandomAction>();
         m_result_action_list = new List<RandomAction>();
+        foreach (string action in GameWorld.Instance.m_ActionMng.GetExistActions())
+            m_show_action_list.Add(new RandomAction(action));
+        bool female = DataManager.Instance.CharInfo.profile_sex == (int)Gender.Female;
+        foreach (string action in female ? CommonInfo.Instance.ResultPanleActionsFemale : CommonInfo.Instance.ResultPanleActionsMale)
+            m_result_action_list.Add(new RandomAction(action));
+        m_show_action_list.Sort(new RandomActionCompare());
+        m_result_action_list.Sort(new RandomActionCompare());
     }
 
     public void showHideCharmPanel(bool is_show)

@@ -168,6 +168,15 @@ public class ActionMng : MonoBehaviour
         return null;
     }
 
+    // 本地已有的动作序列里的全部动作
+    public List<string> GetExistActions()
+    {
+        List<string> actions = new List<string>();
+        foreach (ActionSeq seq in m_exist_seqs)
+            actions.AddRange(seq.actions);
+        return actions;
+    }
+
     public void StartDownloadUnexistActionSeq()
     {
         StopDownloadUnexistActionSeq();
