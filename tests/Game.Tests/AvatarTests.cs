@@ -69,23 +69,10 @@ public class AvatarTests
         Assert.Same(root, Part(actor, "om_body_koubanclo").rootBone);
     }
 
-    // 启动时的资源加载给出动作管理器, 读入动作映射和本地的动作序列
-    static void LoadActions()
-    {
-        GameObject launch = new GameObject("launch");
-        EntryResLoader loader = launch.AddComponent<EntryResLoader>();
-        loader.LoadPreRes();
-        for (int i = 0; i < 10 && GameWorld.Instance.m_ActionMng.GetActionSeq("dance_a") == null; i++)
-        {
-            launch.SendMessage("Update");
-            PumpResources();
-        }
-    }
-
     [Fact]
     public void DanceAdvancesItsActionWithTheBarAndLoops()
     {
-        LoadActions();
+        TestClient.LoadActions();
 
         TianTianActor actor = new GameObject("dancer").AddComponent<TianTianActor>();
         actor.DanceController = new DanceController(actor);
@@ -108,7 +95,7 @@ public class AvatarTests
     [Fact]
     public void ActorsSharingAPartDressInOneFrameAndTheOneWithAHeadBlinks()
     {
-        LoadActions();
+        TestClient.LoadActions();
         // 本地没有的动作序列 (包在网上) 在启动时取来
         PumpResources();
         Assert.NotNull(ResourceManager.Instance.GetWWW("action/seq_dance_b"));

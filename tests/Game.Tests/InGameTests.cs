@@ -25,7 +25,7 @@ public class InGameTests : RoundHost
     [Fact]
     public void MissToGreatItemTurnsTheFirstMissesIntoGreats()
     {
-        StartRound(NewInfo(Item(InGameEffectType.NoteResultMissToGreat, "3")));
+        StartRound(NewInfo(Item(InGameEffectType.NoteResultMissToGreat, "3"), Item(InGameEffectType.InGameEffectTypeEmpty, "")));
         Play(7600, 10);
 
         GameResult result = CommonUIInfo.Instance.ResultInfo;
@@ -34,13 +34,16 @@ public class InGameTests : RoundHost
         Assert.Equal(3 * 50, result.SongScore);
         Assert.Single(result.UsedEffectItem);
         TestClient.PumpUntil(() => mScene.GetComponentsInChildren<CoreGamePropShowAniItem>(true).Length == 1);
-        Assert.Equal("prop_" + (int)InGameEffectType.NoteResultMissToGreat, mScene.GetComponentsInChildren<CoreGamePropShowAniItem>(true)[0].propSpr.spriteName);
+        CoreGamePropShowAniItem shown = Assert.Single(mScene.GetComponentsInChildren<CoreGamePropShowAniItem>(true));
+        Assert.Equal("prop_" + (int)InGameEffectType.NoteResultMissToGreat, shown.propSpr.spriteName);
+        Assert.Equal("stamina +5", shown.propDescriptLabel.text);       // ServerData.json: 道具 1 的说明
     }
 
     [Fact]
     public void PerfectScoreItemRaisesTheScore()
     {
-        StartRound(NewInfo(Item(InGameEffectType.PerfectScoreIncrease, "50")));
+        // 两个不可叠加的道具只算一次
+        StartRound(NewInfo(Item(InGameEffectType.PerfectScoreIncrease, "50"), Item(InGameEffectType.PerfectScoreIncrease, "50")));
         Play(7600, 10, NoteTime(0), NoteTime(1));
 
         Assert.Equal(2 * 150, CommonUIInfo.Instance.ResultInfo.SongScore);
@@ -69,6 +72,31 @@ public class InGameTests : RoundHost
     }
 
     // 服务器只算这一局开始时带进来的道具: 经验和金币道具 (道具 1) 带了两个, 魅力道具 (道具 9) 账号从没有过
+    [Fact]
+    public void GivenUpRoundReplaysToItsEndWithoutTheRelivePanel()
+    {
+        StartRound(NewInfo());
+        WaitReliveData();
+        Play(NoteTime(10), 10);                        // 10 个 Miss, 血尽
+        Panel<RelivePanelClick>().gameObject.SendMessage("OnClickGiveUp");
+        GameResult played = CommonUIInfo.Instance.ResultInfo;
+        CommonUIInfo.Instance.record_player.saveRecord("giveup.rcd");
+        mScene.SendMessage("OnDestroy");
+
+        Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
+        account.Role.game_money = 1000;
+        GameStartInfo info = NewInfo();
+        info.record_file_name = "giveup.rcd";
+        StartRound(info);
+        WaitReliveData();
+        Play(NoteTime(10), 10);
+
+        Assert.False(Panel<RelivePanelClick>().gameObject.activeSelf);
+        Assert.NotSame(played, CommonUIInfo.Instance.ResultInfo);
+        Assert.Equal(10, CommonUIInfo.Instance.ResultInfo.NoteResultStat[NoteResult.NR_MISS]);
+        Assert.Equal(1000, account.Role.game_money);
+    }
+
     [Fact]
     public void ExpGoldAndCharmItemsRaiseTheServersResultOnlyWhenTheRoundTookThem()
     {
@@ -105,6 +133,7 @@ public class InGameTests : RoundHost
 
         GameStartInfo info = NewInfo();
         info.be_challenge_player_buffer = recorded;
+        info.challenge_type = ChallengeType.RespondChallenge;
         StartRound(info);
         Play(7600, 10, NoteTime(0), NoteTime(1), NoteTime(2), NoteTime(3), NoteTime(4), NoteTime(5), NoteTime(6), NoteTime(7), NoteTime(8), NoteTime(9), NoteTime(10), NoteTime(11));
 
@@ -122,6 +151,22 @@ public class InGameTests : RoundHost
         Assert.Equal(CommonUIInfo.Instance.ResultInfo.SongScore / 10, reply.exp);
         Assert.Equal(reply.refresh_exp, mServer.FindAccount(DataManager.Instance.CharInfo.accid).Exp);
         Assert.Equal(reply.refresh_gold, DataManager.Instance.CharInfo.game_money);
+    }
+
+    [Fact]
+    public void ChallengeSentToAFriendSendsItsResult()
+    {
+        CommonUIInfo.Instance.ChallengeResult = null;
+        GameStartInfo info = NewInfo();
+        info.be_challenge_player_buffer = new PlayerSaveBuffer();      // 被挑战者的存档
+        info.challenge_type = ChallengeType.SendChallenge;
+        StartRound(info);
+        Play(7600, 10, NoteTime(0));
+
+        TestClient.PumpUntil(() => CommonUIInfo.Instance.ChallengeResult != null);
+        Assert.Equal(10, CommonUIInfo.Instance.ChallengeResult.exp);    // 100 分每 10 分 1 经验
+        Assert.Equal(CommonUIInfo.Instance.ChallengeResult.refresh_exp, mServer.FindAccount(DataManager.Instance.CharInfo.accid).Exp);
+        TestClient.PumpUntil(() => Current == MainStateManager.State.ChallengeResultInfoWindow);
     }
 
     T Panel<T>() where T : Component
@@ -156,6 +201,29 @@ public class InGameTests : RoundHost
         Play(NoteTime(1) + 5000, 10, NoteTime(1) + 5000);
         Assert.Equal("NR_PERFECT_1", mPanel.Result.text);
         Assert.Equal("2", mPanel.Combo.text);
+    }
+
+    [Fact]
+    public void RefusedRestartShowsThePausePanelAgainAndARestartLeavesOne()
+    {
+        StartRound(NewInfo());
+        Play(NoteTime(0), 10);
+        mScene.GetComponent<GameLogic>().GamePause();
+        GameObject button = new GameObject("restart");
+        button.AddComponent<PauseRestartButton>();
+        button.transform.parent = Panel<PausePanelClick>().transform;
+        Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
+        int hp = account.Role.hp;
+        account.Role.hp = 0;                           // 体力不足, 服务器拒绝
+        button.SendMessage("OnPress", false);
+        TestClient.PumpUntil(() => Panel<PausePanelClick>().gameObject.activeSelf);
+
+        account.Role.hp = hp;
+        PausePanelClick old = Panel<PausePanelClick>();
+        button.SendMessage("OnPress", false);
+        TestClient.PumpUntil(() => Panel<PausePanelClick>() != old);
+        Assert.Single(mScene.GetComponentsInChildren<PausePanelClick>(true));
+        Assert.False(Panel<PausePanelClick>().gameObject.activeSelf);
     }
 
     [Fact]

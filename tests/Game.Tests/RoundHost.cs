@@ -13,6 +13,7 @@ public abstract class RoundHost : LoggedInTest
     {
         CommonUIInfo.Instance.GameResult = null;
         CommonUIInfo.Instance.GameInfo = null;
+        TestClient.LoadActions();     // 一局要启动时读入的动作和结算动作
     }
 
     // 开局请求答复后, 宿主每帧应答资源请求, 直到按 ID 读的关卡给出关卡文件; 再进游戏场景

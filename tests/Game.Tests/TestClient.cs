@@ -30,6 +30,19 @@ static class TestClient
         return Assert.Single(loader.GetComponentsInChildren<T>(true));
     }
 
+    // 启动时的资源加载 (EntryResLoader) 给出动作管理器, 读入动作映射、本地的动作序列和结算动作
+    public static void LoadActions()
+    {
+        GameObject launch = new GameObject("launch");
+        EntryResLoader loader = launch.AddComponent<EntryResLoader>();
+        loader.LoadPreRes();
+        for (int i = 0; i < 10 && GameWorld.Instance.m_ActionMng.GetActionSeq("dance_a") == null; i++)
+        {
+            launch.SendMessage("Update");
+            ResourceManager.Instance.gameObject.SendMessage("Update");
+        }
+    }
+
     public static void LoginAs(GameServer server, long uniqueKey, bool createRole = true)
     {
         bool connected = false;
