@@ -75,11 +75,6 @@ public partial class GameServer
         On<RequestMobileRoleLogin>(delegate(Session s, RequestMobileRoleLogin req)
         {
             ReplyMobileRoleLoginResult reply = new ReplyMobileRoleLoginResult();
-            if (s.Account == null)
-            {
-                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-                return reply;
-            }
             if (s.Account.Role == null)
             {
                 // 还没有角色
@@ -96,11 +91,6 @@ public partial class GameServer
         On<GetRoleInfoMsg>(delegate(Session s, GetRoleInfoMsg req)
         {
             CEventMobileRoleGetInfoResult reply = new CEventMobileRoleGetInfoResult();
-            if (s.Account == null)
-            {
-                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-                return reply;
-            }
             if (s.Account.Role != null)
             {
                 reply.result = s.Account.Role;
@@ -117,7 +107,7 @@ public partial class GameServer
         On<CreateRoleMsg>(delegate(Session s, CreateRoleMsg req)
         {
             CEventCreateRoleResult reply = new CEventCreateRoleResult();
-            if (s.Account == null || s.Account.PendingName == null)
+            if (s.Account.PendingName == null)
             {
                 reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_FAILED;
                 return reply;

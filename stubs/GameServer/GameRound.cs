@@ -19,7 +19,7 @@ public partial class GameServer
         {
             ReplyGameResultReply r = new ReplyGameResultReply();
             GameResultDataToServer d = req.Result;
-            if (s.Account == null || s.Account.Role == null || d == null)
+            if (s.Account.Role == null || d == null)
             {
                 r.Result = ERROR_NOT_FOUND;
                 return r;

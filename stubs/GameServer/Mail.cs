@@ -54,11 +54,6 @@ public partial class GameServer
         {
             ReplyAllMailsMsg reply = new ReplyAllMailsMsg();
             reply.mail_type = req.mail_type;
-            if (s.Account == null)
-            {
-                reply.Ret = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-                return reply;
-            }
             reply.AllMailsList = s.Account.Mails.FindAll(m => m.MailItemType == req.mail_type);
             reply.mailPanle_data = MailPanel(s.Account);
             return reply;
@@ -67,11 +62,6 @@ public partial class GameServer
         On<RequestGetActivityNoticesMsg>(delegate(Session s, RequestGetActivityNoticesMsg req)
         {
             ReplyActivityNoticesMsg reply = new ReplyActivityNoticesMsg();
-            if (s.Account == null)
-            {
-                reply.Ret = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-                return reply;
-            }
             reply.NoticesList = s.Account.Notices;
             reply.mailPanle_data = MailPanel(s.Account);
             return reply;
@@ -82,7 +72,7 @@ public partial class GameServer
         {
             ReplyMailRewardMsg reply = new ReplyMailRewardMsg();
             reply.mail_type = req.mail_type;
-            if (s.Account == null || s.Account.Role == null)
+            if (s.Account.Role == null)
             {
                 reply.Ret = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
                 return reply;
@@ -115,8 +105,7 @@ public partial class GameServer
         On<RequestLoadFriendPointNewMsg>(delegate(Session s, RequestLoadFriendPointNewMsg req)
         {
             ReplyLoadFriendPointNewMsg reply = new ReplyLoadFriendPointNewMsg();
-            if (s.Account != null)
-                reply.num = s.Account.Mails.FindAll(m => m.MailItemType == (int)MailType.MAILTYPE_FRIEND_POINT).Count;
+            reply.num = s.Account.Mails.FindAll(m => m.MailItemType == (int)MailType.MAILTYPE_FRIEND_POINT).Count;
             return reply;
         });
     }

@@ -17,7 +17,7 @@ public partial class GameServer
         On<GetTopbarInfoMsg>(delegate(Session s, GetTopbarInfoMsg req)
         {
             CEventGetTopbarInfoResult reply = new CEventGetTopbarInfoResult();
-            if (s.Account == null || s.Account.Role == null)
+            if (s.Account.Role == null)
             {
                 reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
                 return reply;
@@ -34,7 +34,7 @@ public partial class GameServer
         On<RequestRefreshDiamond>(delegate(Session s, RequestRefreshDiamond req)
         {
             ReplyRefreshDiamondResult reply = new ReplyRefreshDiamondResult();
-            if (s.Account == null || s.Account.Role == null)
+            if (s.Account.Role == null)
                 reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
             else
                 reply.diamond = s.Account.Role.diamond;
@@ -44,7 +44,7 @@ public partial class GameServer
         On<RequestInviteFriendPlayGame>(delegate(Session s, RequestInviteFriendPlayGame req)
         {
             ReplyInviteFriendPlayGame reply = new ReplyInviteFriendPlayGame();
-            if (s.Account == null || s.Account.Role == null)
+            if (s.Account.Role == null)
                 reply.InviteRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
             return reply;
         });
@@ -59,11 +59,8 @@ public partial class GameServer
             JsonElement songs = Data.GetProperty("songs");
             reply.iSongCount = songs.GetProperty("list").GetArrayLength();
             reply.SelfWholeScore = 0;
-            if (s.Account != null)
-            {
-                foreach (int best in s.Account.BestScores.Values)
-                    reply.SelfWholeScore += best;
-            }
+            foreach (int best in s.Account.BestScores.Values)
+                reply.SelfWholeScore += best;
             return reply;
         });
 

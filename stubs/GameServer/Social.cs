@@ -136,11 +136,6 @@ public partial class GameServer
         On<RequestAddFriendRequestPreCheck>(delegate(Session s, RequestAddFriendRequestPreCheck req)
         {
             ReplyAddFriendRequestPreCheck reply = new ReplyAddFriendRequestPreCheck();
-            if (s.Account == null)
-            {
-                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-                return reply;
-            }
             JsonElement conf = Social.GetProperty("contact_config");
             reply.config = new ContactConfig();
             reply.config.contact_num_default = conf.GetProperty("default").GetInt32();
@@ -156,7 +151,7 @@ public partial class GameServer
         On<RequestAddFriendRequest>(delegate(Session s, RequestAddFriendRequest req)
         {
             ReplyAddFriendRequestResult reply = new ReplyAddFriendRequestResult();
-            if (s.Account == null || s.Account.Role == null)
+            if (s.Account.Role == null)
                 reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
             else if (req.peer_accid == s.Account.AccountId || !PlayerExists(req.peer_accid))
                 reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT;
@@ -187,21 +182,13 @@ public partial class GameServer
         On<RequestContactGetRequest>(delegate(Session s, RequestContactGetRequest req)
         {
             ReplyContactGetRequest reply = new ReplyContactGetRequest();
-            if (s.Account == null)
-                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-            else
-                reply.requests = s.Account.ContactRequests;
+            reply.requests = s.Account.ContactRequests;
             return reply;
         });
 
         On<RequestAddFriendResponse>(delegate(Session s, RequestAddFriendResponse req)
         {
             ReplyAddFriendResponseResult reply = new ReplyAddFriendResponseResult();
-            if (s.Account == null)
-            {
-                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-                return reply;
-            }
             if (s.Account.ContactRequests.RemoveAll(r => r.accid == req.from_accid) == 0)
             {
                 reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT;
@@ -218,9 +205,7 @@ public partial class GameServer
         On<Request_DelFriend>(delegate(Session s, Request_DelFriend req)
         {
             ReplyDelFriendResult reply = new ReplyDelFriendResult();
-            if (s.Account == null)
-                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-            else if (!s.Account.Contacts.Remove(req.peer_accid))
+            if (!s.Account.Contacts.Remove(req.peer_accid))
                 reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_PLAYER_NOT_FRIEND;
             else
             {
@@ -236,11 +221,6 @@ public partial class GameServer
         {
             ReplyGetContactsResult reply = new ReplyGetContactsResult();
             reply.Contacts = new List<ContactInfo>();
-            if (s.Account == null)
-            {
-                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-                return reply;
-            }
             int memberType = req.contact_type == 1 ? ContactIdol : ContactFriend;
             List<ContactInfo> all = new List<ContactInfo>();
             foreach (KeyValuePair<long, int> c in s.Account.Contacts)
@@ -261,7 +241,7 @@ public partial class GameServer
         On<Request_BuyContactNum>(delegate(Session s, Request_BuyContactNum req)
         {
             ReplyBuyContactNumResult reply = new ReplyBuyContactNumResult();
-            if (s.Account == null || s.Account.Role == null)
+            if (s.Account.Role == null)
             {
                 reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
                 return reply;
@@ -296,7 +276,7 @@ public partial class GameServer
                 p.charm = npc.GetProperty("charm").GetInt32();
                 p.level = npc.GetProperty("level").GetInt32();
                 int type;
-                p.frdContactType = s.Account != null && s.Account.Contacts.TryGetValue(id, out type) ? type : 0;
+                p.frdContactType = s.Account.Contacts.TryGetValue(id, out type) ? type : 0;
                 reply.playerList.Add(p);
             }
             return reply;
@@ -311,7 +291,7 @@ public partial class GameServer
             List<JsonElement> strangers = new List<JsonElement>();
             foreach (JsonElement npc in Social.GetProperty("npcs").EnumerateArray())
             {
-                if (s.Account == null || !s.Account.Contacts.ContainsKey(npc.GetProperty("accid").GetInt64()))
+                if (!s.Account.Contacts.ContainsKey(npc.GetProperty("accid").GetInt64()))
                     strangers.Add(npc);
             }
             if (strangers.Count > 0)
@@ -330,7 +310,7 @@ public partial class GameServer
             ReplySendHeartResult reply = new ReplySendHeartResult();
             reply.FriendAccid = req.FriendAccid;
             DateTime next;
-            if (s.Account == null || s.Account.Role == null)
+            if (s.Account.Role == null)
                 reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
             else if (!s.Account.Contacts.ContainsKey(req.FriendAccid))
                 reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_PLAYER_NOT_FRIEND;
@@ -350,7 +330,7 @@ public partial class GameServer
         {
             ReplyReceiveFriendLoginBonus reply = new ReplyReceiveFriendLoginBonus();
             reply.FriendId = req.FriendId;
-            if (s.Account == null || s.Account.Role == null)
+            if (s.Account.Role == null)
                 reply.ReceiveResult = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
             else if (!s.Account.Contacts.ContainsKey(req.FriendId))
                 reply.ReceiveResult = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_PLAYER_NOT_FRIEND;
@@ -361,7 +341,7 @@ public partial class GameServer
                 s.Account.Role.game_money += FriendBonusGold;
                 reply.FriendBonusMoneyCount = FriendBonusGold;
             }
-            if (s.Account != null && s.Account.Role != null)
+            if (s.Account.Role != null)
             {
                 reply.RemainReceiveBonusTimes = FriendBonusTimes - s.Account.FriendBonusTaken.Count;
                 reply.TotalGold = s.Account.Role.game_money;
@@ -373,7 +353,7 @@ public partial class GameServer
         {
             ReplyInviteFriendLogin reply = new ReplyInviteFriendLogin();
             reply.FriendId = req.FriendId;
-            if (s.Account == null || !s.Account.Contacts.ContainsKey(req.FriendId))
+            if (!s.Account.Contacts.ContainsKey(req.FriendId))
                 reply.InviteResult = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_PLAYER_NOT_FRIEND;
             else if (s.Account.Role != null)
             {
@@ -386,11 +366,6 @@ public partial class GameServer
         On<RequestGetContactCardInfo>(delegate(Session s, RequestGetContactCardInfo req)
         {
             ReplyCardInfoResult reply = new ReplyCardInfoResult();
-            if (s.Account == null)
-            {
-                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-                return reply;
-            }
             reply.cardInfo = CardOf(req.friendId);
             if (reply.cardInfo == null)
                 reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT;
@@ -406,13 +381,13 @@ public partial class GameServer
         On<RequestBuyChallengeCount>(delegate(Session s, RequestBuyChallengeCount req)
         {
             ReplyBuyChallengeCount reply = new ReplyBuyChallengeCount();
-            if (s.Account == null || s.Account.Role == null)
+            if (s.Account.Role == null)
                 reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
             else if (!Pay(s.Account, ChallengeCountPrice))
                 reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_MONEY;
             else
                 s.Account.ChallengeCountBought++;
-            if (s.Account != null && s.Account.Role != null)
+            if (s.Account.Role != null)
                 reply.game_money = s.Account.Role.game_money;
             return reply;
         });
@@ -457,7 +432,7 @@ public partial class GameServer
                 if (g.GetProperty("id").GetInt32() == req.giftID)
                     gift = GiftOf(g);
             }
-            if (s.Account == null || s.Account.Role == null)
+            if (s.Account.Role == null)
             {
                 reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
                 return reply;
@@ -686,9 +661,7 @@ public partial class GameServer
         On<RequestChatSendMsg>(delegate(Session s, RequestChatSendMsg req)
         {
             ReplyChatSendMsg reply = new ReplyChatSendMsg();
-            if (s.Account == null)
-                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-            else if (!PlayerExists(req.target_accid) || string.IsNullOrEmpty(req.text))
+            if (!PlayerExists(req.target_accid) || string.IsNullOrEmpty(req.text))
                 reply.nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT;
             else
             {
@@ -707,11 +680,6 @@ public partial class GameServer
         On<RequestChatGetNewMsg>(delegate(Session s, RequestChatGetNewMsg req)
         {
             ReplyChatGetNewMsg reply = new ReplyChatGetNewMsg();
-            if (s.Account == null)
-            {
-                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-                return reply;
-            }
             Account me = s.Account;
             reply.new_messages = mChats.FindAll(m => m.from_accid == req.peer_accid && m.to_accid == me.AccountId && !me.ReadChatIds.Contains(m.msg_id));
             return reply;
@@ -719,7 +687,7 @@ public partial class GameServer
 
         On<RequestChatConfirmMsg>(delegate(Session s, RequestChatConfirmMsg req)
         {
-            if (s.Account != null && req.msg_ids != null)
+            if (req.msg_ids != null)
                 s.Account.ReadChatIds.UnionWith(req.msg_ids);
             return new ReplyChatConfirmMsg();
         });
@@ -730,11 +698,6 @@ public partial class GameServer
             ReplyChatGetRecentMsg reply = new ReplyChatGetRecentMsg();
             reply.recent_messages = new List<RecentChatMessage>();
             reply.recent_contacts = new List<SocialUserBriefInfo>();
-            if (s.Account == null)
-            {
-                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-                return reply;
-            }
             long me = s.Account.AccountId;
             for (int i = mChats.Count - 1; i >= 0; i--)
             {
@@ -762,11 +725,6 @@ public partial class GameServer
         On<RequestGetNewMsgCount>(delegate(Session s, RequestGetNewMsgCount req)
         {
             ReplyGetNewMsgCount reply = new ReplyGetNewMsgCount();
-            if (s.Account == null)
-            {
-                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-                return reply;
-            }
             reply.new_friend_request_num = s.Account.ContactRequests.Count;
             reply.new_chat_msg_num = UnreadChats(s.Account);
             reply.new_friend_reward_num = s.Account.Mails.FindAll(m => m.MailItemType == (int)MailType.MAILTYPE_FRIEND_POINT).Count;
@@ -778,11 +736,6 @@ public partial class GameServer
         On<RequestGetChaMsgList>(delegate(Session s, RequestGetChaMsgList req)
         {
             ReplyGetChaMsgListResult reply = new ReplyGetChaMsgListResult();
-            if (s.Account == null)
-            {
-                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-                return reply;
-            }
             reply.MsgListInfos = new List<WeekChaMsgInfo>(s.Account.WeekChallenges);
             reply.max_chall_times = Data.GetProperty("week_challenges").GetProperty("max_chall_times").GetInt32();
             reply.gold_to_refresh = Data.GetProperty("week_challenges").GetProperty("gold_to_refresh").GetInt32();

@@ -49,7 +49,7 @@ public partial class GameServer
             reply.VersusListInfos = s.Account.Versus;
             foreach (VersusListItemMsgInfo v in reply.VersusListInfos)
             {
-                if (s.Account != null && s.Account.Role != null)
+                if (s.Account.Role != null)
                 {
                     v.SelfName = s.Account.Role.nick;
                     v.SelfPlayerId = s.Account.AccountId;
@@ -69,7 +69,7 @@ public partial class GameServer
         {
             ReplyWeeklyChalMusicListLastTime reply = new ReplyWeeklyChalMusicListLastTime();
             reply.levels = Read<List<WeeklyChallengeLevelInfo>>("weekly_challenge_last");
-            if (s.Account != null && s.Account.Role != null)
+            if (s.Account.Role != null)
             {
                 reply.userMoneyNum = s.Account.Role.game_money;
                 reply.userDiamondNum = s.Account.Role.diamond;
@@ -81,11 +81,6 @@ public partial class GameServer
         On<RequestGetPlayerChat>(delegate(Session s, RequestGetPlayerChat req)
         {
             ReplyGetPlayerChatResult reply = new ReplyGetPlayerChatResult();
-            if (s.Account == null)
-            {
-                reply.nRet = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
-                return reply;
-            }
             reply.contentList = new List<ChatContentInfo>();
             foreach (ChatMessage m in Conversation(s.Account.AccountId, req.PlayerId))
             {
@@ -116,7 +111,7 @@ public partial class GameServer
             if (!Read<Dictionary<int, Reply_GetFriendShipRewardList>>("friendship_rewards").TryGetValue(req.DrawType, out reply))
                 reply = new Reply_GetFriendShipRewardList { RewardList = new List<LotteryRewardInfo>() };
             reply.Open = reply.RewardList.Count > 0 ? 1 : 0;
-            reply.FriendShipPoint = s.Account != null && s.Account.Role != null ? s.Account.Role.friendship_point : 0;
+            reply.FriendShipPoint = s.Account.Role != null ? s.Account.Role.friendship_point : 0;
             return reply;
         });
     }

@@ -23,7 +23,7 @@ public partial class GameServer
         {
             ReplyVersusResultResultMsg reply = new ReplyVersusResultResultMsg();
             VersusListItemMsgInfo v = s.Account.Versus.Find(i => i.VersusId == req.versusId);
-            if (v == null || s.Account == null || s.Account.Role == null)
+            if (v == null || s.Account.Role == null)
             {
                 reply.Ret = ERROR_NOT_FOUND;
                 return reply;
