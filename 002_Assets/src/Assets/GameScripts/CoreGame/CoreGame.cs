@@ -392,12 +392,12 @@ public abstract class CoreGame : IGame
         m_UIMng.SetConditionState(res);
     }
 
-    // 展示动作: 本地已有的舞蹈动作; 结算动作: 按玩家性别取; 各按随机权重排序, 排在前面的先做
+    // 展示动作: 本地已有的舞蹈动作 (dance_ 开头; 待机、结算等动作不算); 结算动作: 按玩家性别取; 各按随机权重排序, 排在前面的先做
     private void initActionList()
     {
         m_show_action_list = new List<RandomAction>();
         m_result_action_list = new List<RandomAction>();
-        foreach (string action in GameWorld.Instance.m_ActionMng.GetExistActions())
+        foreach (string action in GameWorld.Instance.m_ActionMng.GetExistActions().FindAll(a => a.StartsWith("dance_")))
             m_show_action_list.Add(new RandomAction(action));
         bool female = DataManager.Instance.CharInfo.profile_sex == (int)Gender.Female;
         foreach (string action in female ? CommonInfo.Instance.ResultPanleActionsFemale : CommonInfo.Instance.ResultPanleActionsMale)
