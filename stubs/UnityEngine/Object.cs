@@ -35,6 +35,16 @@ namespace UnityEngine
                 if (!(c is Transform))
                     copy.AddComponent(c.GetType());
             }
+            // The children come along under their own names; those the copy's components already made stay single.
+            for (int i = 0; i < go.transform.childCount; i++)
+            {
+                Transform child = go.transform.GetChild(i);
+                if (copy.transform.FindChild(child.gameObject.name) != null)
+                    continue;
+                GameObject childCopy = (GameObject)Instantiate(child.gameObject, child.localPosition, child.localRotation);
+                childCopy.name = child.gameObject.name;
+                childCopy.transform.parent = copy.transform;
+            }
             copy.SendMessage("OnEnable");
             return copy;
         }

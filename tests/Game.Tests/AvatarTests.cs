@@ -142,8 +142,20 @@ public class AvatarTests
     public void FeverAndFootEffectsComeAndGoOnTheActor()
     {
         TianTianActor actor = new GameObject("fever").AddComponent<TianTianActor>();
+        AvatarInfo info = new AvatarInfo();
+        info.item_info.Add(Item(AvatarInfo.BODY_UPPER, "upper_01"));
+        actor.SetAvatar(info, true);
+        PumpResources();
+        // 美术的 fever 特效带左右手挂点; 占位资源上由宿主给出
+        GameObject art = (GameObject)ResourceLoadManager.GetLoadedResource("UI/Game/Assets/Prefab/GameAsset/ChargingPower.prefab");
+        new GameObject("EffAttachBip01 L Hand").transform.parent = art.transform;
+        new GameObject("EffAttachBip01 R Hand").transform.parent = art.transform;
         actor.ActiveFeverEffect(true);
         actor.ActiveFootEffect(true);
+
+        // 挂点跟着手的骨骼
+        Assert.Equal("Bip01 L Hand", CommonTools.GetUnityObjectInChildren(actor.gameObject, "EffAttachBip01 L Hand").transform.parent.gameObject.name);
+        Assert.Equal("Bip01 R Hand", CommonTools.GetUnityObjectInChildren(actor.gameObject, "EffAttachBip01 R Hand").transform.parent.gameObject.name);
 
         Assert.Equal(0.33f, actor.transform.Find("ChargingPower.prefab(Clone)").localPosition.y);
         Assert.Equal(0.078f, actor.transform.Find("FootSupport.prefab(Clone)").localPosition.y);
