@@ -74,6 +74,9 @@ public partial class GameServer
         On<RequestSendChallengeGameResult>(delegate(Session s, RequestSendChallengeGameResult req)
         {
             ChallengeGameResultDataToServer d = req.result;
+            FriendChallenge sent = mFriendChallenges.FindLast(c => c.Msg.PlayerId == s.Account.AccountId);     // 存档留在最近发出的挑战上
+            if (sent != null)
+                sent.Buffer = d.player_save_buffer_binary;
             ReplyGameResultReply g = ChallengeRound(s, d.song_id, d.difficulty, d.song_score, d.game_mode, d.used_effect_items);
             return new ReplayChallengeGameResultReply { result = g.Result, level_up_data = g.level_up_data, is_new_record = g.IsNewRecord, gold = g.Gold, exp = g.Exp, refresh_gold = g.refresh_gold, refresh_exp = g.refresh_exp, m_hp = g.hp };
         });

@@ -26,6 +26,7 @@ public class FriendChallenge
     public long To;
     public int SongId;
     public DateTime SentAt;
+    public byte[] Buffer = new byte[0];                                         // 发出者这一局的存档 (PlayerSaveBuffer), 交结果前是空的
 }
 
 public partial class GameServer
@@ -635,6 +636,7 @@ public partial class GameServer
             {
                 s.Account.Role.hp -= ChaFrdStamina;
                 c.Msg.ChallengeStatus = ChallengeAccepted;
+                reply.playerSaveBufferBinary = c.Buffer;
                 reply.SongId = c.SongId;
                 reply.SongName = c.Msg.SongName;
                 reply.difficulty = c.Msg.Difficulty;

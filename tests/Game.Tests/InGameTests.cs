@@ -125,16 +125,27 @@ public class InGameTests : RoundHost
     [Fact]
     public void ChallengePuppetPlaysTheRecordedResults()
     {
-        StartRound(NewInfo());
+        // 另一个账号向本测试的账号发起挑战并打完这一局; 本账号接受挑战, 对手按挑战者交给服务器的存档出结果
+        long friend = DataManager.Instance.CharInfo.accid;
+        CallCenter.Instance.Close();
+        TestClient.LoginAs(mServer, mKey + 1);
+        long sender = DataManager.Instance.CharInfo.accid;
+        CommonUIInfo.Instance.ChallengeResult = null;
+        new RequestChaFrdEnterGame { rivalId = friend, song_id = 101, difficulty = 1 }.EnterGame();
+        StartLoadedRound();
         Play(7600, 10, NoteTime(0), NoteTime(1) + 150);
-        PlayerSaveBuffer recorded = new PlayerSaveBuffer();
-        CommonUIInfo.Instance.record_player.getPlayerSaveBuffer(1, recorded);
+        TestClient.PumpUntil(() => CommonUIInfo.Instance.ChallengeResult != null);
         mScene.SendMessage("OnDestroy");
 
-        GameStartInfo info = NewInfo();
-        info.be_challenge_player_buffer = recorded;
-        info.challenge_type = ChallengeType.RespondChallenge;
-        StartRound(info);
+        CallCenter.Instance.Close();
+        TestClient.LoginAs(mServer, mKey);
+        MyChallengeMsgResult list = null;
+        CallCenter.Instance.GetModule<IChallenge>().GetMyChallengeMessageList((res, err, l, p) => list = l, null);
+        TestClient.PumpUntil(() => list != null);
+        CommonUIInfo.Instance.GameInfo = null;
+        CommonUIInfo.Instance.RespondChallengeResult = null;
+        new RequestAcceptChaFrdEnterGame { rivalId = sender, request_id = (int)list.mChallengeMsgInfos[0].ChallengeMsgId }.EnterGame();
+        StartLoadedRound();
         Play(7600, 10, NoteTime(0), NoteTime(1), NoteTime(2), NoteTime(3), NoteTime(4), NoteTime(5), NoteTime(6), NoteTime(7), NoteTime(8), NoteTime(9), NoteTime(10), NoteTime(11));
 
         List<DummyPlayerOp> rival = new List<DummyPlayerOp>();
@@ -144,23 +155,22 @@ public class InGameTests : RoundHost
         Assert.Equal(NoteResult.NR_GREAT, rival[1].result);
         Assert.Equal(NoteResult.NR_MISS, rival[11].result);
 
-        // 应答挑战的结果交给服务器, 转到挑战结果界面
-        TestClient.PumpUntil(() => MainStateManager.Instance.CurState.state == MainStateManager.State.ChallengeResultInfoWindow);
+        // 应答挑战的结果交给服务器
+        TestClient.PumpUntil(() => CommonUIInfo.Instance.RespondChallengeResult != null);
         ReplayRespondChallengeResultReply reply = CommonUIInfo.Instance.RespondChallengeResult;
         Assert.Equal(100, reply.gold);                  // ServerData.json: 过关 100 金币
         Assert.Equal(CommonUIInfo.Instance.ResultInfo.SongScore / 10, reply.exp);
-        Assert.Equal(reply.refresh_exp, mServer.FindAccount(DataManager.Instance.CharInfo.accid).Exp);
+        Assert.Equal(reply.refresh_exp, mServer.FindAccount(friend).Exp);
         Assert.Equal(reply.refresh_gold, DataManager.Instance.CharInfo.game_money);
     }
 
     [Fact]
     public void ChallengeSentToAFriendSendsItsResult()
     {
+        // 名片上向好友 (NPC Momo) 发起挑战: 读这首歌的关卡, 结果作为挑战交给服务器
         CommonUIInfo.Instance.ChallengeResult = null;
-        GameStartInfo info = NewInfo();
-        info.be_challenge_player_buffer = new PlayerSaveBuffer();      // 被挑战者的存档
-        info.challenge_type = ChallengeType.SendChallenge;
-        StartRound(info);
+        new RequestChaFrdEnterGame { rivalId = 900001, song_id = 101, difficulty = 1 }.EnterGame();
+        StartLoadedRound();
         Play(7600, 10, NoteTime(0));
 
         TestClient.PumpUntil(() => CommonUIInfo.Instance.ChallengeResult != null);

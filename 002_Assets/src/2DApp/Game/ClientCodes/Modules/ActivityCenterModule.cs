@@ -851,7 +851,7 @@ public partial class AdventureModule : GameModule, IAdventure
             mEnterGameClass = data;
             RequestChaFrdUpdateCharInfo(ret, reply.lastRecover != null ? reply.lastRecover.ToSeconds() : 0, reply.stamina);
             PropModule.UpdateCharMoney(reply.game_money, reply.diamond);
-            data.OnStartAdvResult(default(ChallengeType), ret, reply.SongId, data.songName, reply.rivalInfo, reply.stamina, reply.lastRecover, data);
+            data.OnStartAdvResult(ChallengeType.SendChallenge, ret, reply.SongId, data.songName, reply.rivalInfo, reply.stamina, reply.lastRecover, data);
         }
         ChaFrdResultReply callback = (ChaFrdResultReply)args[1];
         if (callback != null)
@@ -938,7 +938,7 @@ public partial class AdventureModule : GameModule, IAdventure
         if (ret == 0)
         {
             mEnterGameClass = data;
-            data.OnStartAdvResult(default(ChallengeType), ret, reply.SongId, reply.rivalInfo, reply.playerSaveBufferBinary, reply.difficulty, reply.SongName, data);
+            data.OnStartAdvResult(ChallengeType.RespondChallenge, ret, reply.SongId, reply.rivalInfo, reply.playerSaveBufferBinary, reply.difficulty, reply.SongName, data);
         }
         AcceptChaFrdResultReply callback = (AcceptChaFrdResultReply)args[1];
         if (callback != null)
@@ -1307,6 +1307,14 @@ public class RequestChaFrdEnterGame : EnterGameBase
         this.songName = songName;
         oldStamina = newStamina;
         oldStaminaGrowTime = lastRecover != null ? lastRecover.ToSeconds() : 0;
+        // 挑战的一局: 读这首歌的关卡; 对手还没有这首歌的存档, 只带对手的信息
+        GameStartInfo info = new GameStartInfo();
+        info.LevelID = songId;
+        info.Diffcult = (GameDiffcult)difficulty;
+        info.challenge_type = type;
+        info.be_challenge_player_buffer = new PlayerSaveBuffer { player_info = rivalInfo };
+        CommonUIInfo.Instance.GameInfo = info;
+        info.LoadLevel();
     }
 
     public override void OnExitBack()
@@ -1344,6 +1352,14 @@ public class RequestAcceptChaFrdEnterGame : EnterGameBase
         LoadingDoneLock = true;
         this.difficulty = difficulty;
         cb(adventureData);
+        // 应答的一局: 读这首歌的关卡, 挑战者的存档由服务器转来
+        GameStartInfo info = new GameStartInfo();
+        info.LevelID = songId;
+        info.Diffcult = (GameDiffcult)difficulty;
+        info.challenge_type = type;
+        info.be_challenge_player_buffer = (PlayerSaveBuffer)BaseUtil.ProtoBufSerializer.Deserialize(typeof(PlayerSaveBuffer), buffer);
+        CommonUIInfo.Instance.GameInfo = info;
+        info.LoadLevel();
     }
 
     public override void OnExitBack()

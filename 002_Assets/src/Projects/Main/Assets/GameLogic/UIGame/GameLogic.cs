@@ -215,6 +215,10 @@ public class GameLogic : MonoBehaviour
         data.perfect_count = PerfectCount(result);
         data.great_count = result.NoteResultStat[NoteResult.NR_GREAT];
         data.miss_count = result.NoteResultStat[NoteResult.NR_MISS];
+        // 本机选手 (1 号位) 这一局的存档随结果交给服务器, 应答挑战的一方与它对战
+        PlayerSaveBuffer buffer = new PlayerSaveBuffer();
+        CommonUIInfo.Instance.record_player.getPlayerSaveBuffer(1, buffer);
+        data.player_save_buffer_binary = BaseUtil.ProtoBufSerializer.Serialize(buffer);
         CallCenter.Instance.GetModule<IChallenge>().SendChallengeGameResult(delegate(CallCenter.ResultType res, ReplayChallengeGameResultReply r)
         {
             if (r == null)
