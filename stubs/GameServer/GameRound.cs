@@ -28,11 +28,12 @@ public partial class GameServer
             MobileCharInfo role = s.Account.Role;
             r.Gold = cfg.GetProperty(d.IsCompleted ? "gold_pass" : "gold_fail").GetInt32();
             r.Exp = d.SongScore / cfg.GetProperty("score_per_exp").GetInt32();
-            // 用掉的经验, 金币道具加 Param1 %, 魅力道具加 Param1 点魅力; 只算这一局开始时带进来的道具
-            foreach (InGameEffectData e in d.UsedEffectItems ?? new List<InGameEffectData>())
+            // 用掉的经验, 金币道具加 Param1 %, 魅力道具加 Param1 点魅力; 只算这一局开始时带进来的道具, 效果按服务器的道具表
+            foreach (InGameEffectData used in d.UsedEffectItems ?? new List<InGameEffectData>())
             {
-                if (!s.Account.RoundItems.Remove(e.ID))
+                if (!s.Account.RoundItems.Remove(used.ID))
                     continue;
+                InGameEffectData e = Read<List<PropInfo>>("props").Find(p => p.Id == used.ID).EffectData ?? new InGameEffectData();
                 if (e.Type == (int)InGameEffectType.RoundExpIncrease)
                     r.Exp += r.Exp * int.Parse(e.Param1) / 100;
                 else if (e.Type == (int)InGameEffectType.GoldIncrease)
@@ -50,9 +51,15 @@ public partial class GameServer
             s.Account.BestScores.TryGetValue(d.StageIndex, out best);
             r.IsNewRecord = d.SongScore > best;
             s.Account.BestScores[d.StageIndex] = Math.Max(best, d.SongScore);
-            // 过了冒险进行到的这一关: 进到下一关
-            if (d.IsCompleted && d.StageIndex == s.Account.StageIndex)
-                s.Account.StageIndex++;
+            // 开始过的这一关 (一次开始算一局): 过了留下一个宝箱, 过了冒险进行到的这一关就进到下一关
+            if (s.Account.StartedStage != 0 && d.StageIndex == s.Account.StartedStage)
+            {
+                s.Account.StartedStage = 0;
+                if (d.IsCompleted)
+                    s.Account.PendingPack = mNextOrder++;
+                if (d.IsCompleted && d.StageIndex == s.Account.StageIndex)
+                    s.Account.StageIndex++;
+            }
             s.Account.WeekScore += d.SongScore;
             r.WeekScore = s.Account.WeekScore;
             r.TotalScore = s.Account.WeekScore;

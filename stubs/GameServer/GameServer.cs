@@ -119,19 +119,19 @@ public partial class GameServer
                         Console.WriteLine(type.Name + ": no handler, not answered");
                         continue;
                     }
-                    try
-                    {
-                        reply = handler(session, request);
-                    }
-                    catch (NullReferenceException) when (session.Account == null)
-                    {
-                        // 登录前的请求: 回会话错误
-                        reply = (ReplyMessage)Activator.CreateInstance(MessageRegister.GetMessageType(msgId + 1));
-                        SetError(reply, (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR);
-                    }
+                    // 登录前的请求 (登录本身除外) 回会话错误; 设置了错误码的请求不经处理直接回错误
                     int error;
-                    if (ForcedErrors.TryGetValue(type, out error))
+                    if (session.Account == null && type != typeof(EventMobileLogin))
+                        error = (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR;
+                    else
+                        ForcedErrors.TryGetValue(type, out error);
+                    if (error == 0)
+                        reply = handler(session, request);
+                    else
+                    {
+                        reply = (ReplyMessage)Activator.CreateInstance(MessageRegister.GetMessageType(msgId + 1));
                         SetError(reply, error);
+                    }
                 }
                 if (reply != null)
                     Send(session, msgId + 1, seq, reply);

@@ -14,6 +14,7 @@ public partial class Account
     public List<Item> RareClothes = new List<Item>();
     public Dictionary<int, int> ActivityStatus = new Dictionary<int, int>();   // 0 进行中 1 可领取 2 已领取
     public int StageIndex = 1;                                          // 主线冒险进行到的关卡
+    public int StartedStage;                                            // 开始了还没交结果的关卡 (0 没有)
     public long PendingPack;                                            // 未打开的宝箱 (0 没有)
     public bool RankPackTaken;                                          // 排行礼包已领
     public List<long> Partners = new List<long>();                      // 邀请的伙伴
@@ -422,7 +423,7 @@ public partial class GameServer
             }
             return r;
         });
-        // 开始关卡: 扣体力, 收下带进这一局的道具 (没有的不带); 过关后(这里即开始时)留下一个宝箱; 过关与否由一局的结果算
+        // 开始关卡: 扣体力, 收下带进这一局的道具 (没有的不带); 过关与否和过关的宝箱由一局的结果算
         On<RequestStartAdventure>(delegate(Session s, RequestStartAdventure req)
         {
             int cost = Data.GetProperty("adventure").GetProperty("stamina_cost").GetInt32();
@@ -434,7 +435,7 @@ public partial class GameServer
             else
             {
                 s.Account.Role.hp -= cost;
-                s.Account.PendingPack = mNextOrder++;
+                s.Account.StartedStage = req.stage_index;
                 s.Account.RoundItems.Clear();
                 foreach (int id in req.Items)
                 {

@@ -516,11 +516,14 @@ public partial class GameServer
         return i < 0 ? (JsonElement?)null : songs[i];
     }
 
-    // 挑战好友: 对手要在, 今天还有次数, 体力够
+    // 挑战好友: 对手要在并接受挑战, 今天还有次数, 体力够
     private int ChaFrdCheck(Account a, long rival)
     {
         if (a.Role == null || rival == a.AccountId || !PlayerExists(rival))
             return (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT;
+        Account r = FindAccount(rival);
+        if (r != null && !r.AcceptChallenge)
+            return (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_PLAYER_CLOSED_CHALLENGE;
         if (ChallengesLeft(a) <= 0)
             return (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_CONTACT_CHALLENGE_TODAY_DONE;
         return a.Role.hp < ChaFrdStamina ? (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_HP : 0;

@@ -74,16 +74,31 @@ public class CoreGameRoundTests : RoundHost
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
         TestClient.EnterWindow<BuyInGamePropPanelScr>().OnClickStart();
         StartLoadedRound();     // 面板开始的这一关: Data/Level/1.txt, 过关要 600 分
-        GameStartInfo info = CommonUIInfo.Instance.GameInfo;
         Play(7600, 10);
         TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
-        Assert.Equal(1, account.StageIndex);        // 没过关: 不前进
+        Assert.Equal(1, account.StageIndex);        // 没过关: 不前进, 没有宝箱
+        Assert.Equal(0, account.PendingPack);
+
+        // 没有开始的一局: 结果不算
+        CommonUIInfo.Instance.GameResult = null;
+        StartRound(CommonUIInfo.Instance.GameInfo);
+        Play(7600, 10, FirstNotes(12));
+        TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
+        Assert.Equal(1, account.StageIndex);
+        Assert.Equal(0, account.PendingPack);
 
         CommonUIInfo.Instance.GameResult = null;
-        StartRound(info);
+        CommonUIInfo.Instance.GameInfo = null;
+        TestClient.EnterWindow<BuyInGamePropPanelScr>().OnClickStart();
+        StartLoadedRound();
         Play(7600, 10, FirstNotes(12));
         TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
         Assert.Equal(2, account.StageIndex);
+
+        // 过关的宝箱: 切换到礼包界面时打开
+        SwitchStateHelper.SwitchState(MainStateManager.State.GiftBag, null);
+        TestClient.PumpUntil(() => Current == MainStateManager.State.GiftBag);
+        Assert.Equal(300, CallCenter.Instance.GetModule<IAdventure>().GetRewardInfoList()[0].Count);
 
         List<WorldMapStationDynamicInfo> stations = null;
         CallCenter.Instance.GetWorldMapStationDynamicInfo((res, ret, list, anim, p) => stations = list, null);

@@ -98,28 +98,33 @@ public class InGameTests : RoundHost
     }
 
     [Fact]
-    public void ExpGoldAndCharmItemsRaiseTheServersResultOnlyWhenTheRoundTookThem()
+    public void ItemsAreCreditedByTheServersPropTableOnlyWhenTheRoundTookThem()
     {
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
         int charm = account.Role.Charm;
-        account.Props[1] = 2;
+        account.Props[1] = 1;
+        account.Props[2] = 1;
         StartAdventureEnterGame start = new StartAdventureEnterGame();
         start.stage_index = 1;
-        start.start_items.AddRange(new[] { 1, 1, 9 });
+        start.start_items.AddRange(new[] { 1, 2, 9 });
         int started = -1;
         CallCenter.Instance.GetModule<IAdventure>().StartAdventure(start, (ret, d, a) => started = ret);
         TestClient.PumpUntil(() => started != -1);
+        InGameEffectData gold = Item(InGameEffectType.GoldIncrease, "100");
+        gold.ID = 2;
         InGameEffectData never_had = Item(InGameEffectType.RoleCharmIncrease, "5");
         never_had.ID = 9;
-        StartRound(NewInfo(Item(InGameEffectType.RoundExpIncrease, "50"), Item(InGameEffectType.GoldIncrease, "100"), never_had));
+        StartRound(NewInfo(Item(InGameEffectType.RoundExpIncrease, "50"), gold, never_had));
         Play(7600, 10, NoteTime(0), NoteTime(1));
 
         Assert.Equal(3, CommonUIInfo.Instance.ResultInfo.UsedEffectItem.Count);
         TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
-        Assert.Equal(2 * 10, CommonUIInfo.Instance.GameResult.Gold);     // ServerData.json: 未过关 10 金币
-        Assert.Equal(200 / 10 * 3 / 2, CommonUIInfo.Instance.GameResult.Exp);     // 200 分每 10 分 1 经验, 加 50 %
+        // ServerData.json 的道具表: 1 体力药水, 2 分数翻倍; 报成经验, 金币道具也不加
+        Assert.Equal(10, CommonUIInfo.Instance.GameResult.Gold);     // 未过关 10 金币
+        Assert.Equal(200 / 10, CommonUIInfo.Instance.GameResult.Exp);     // 200 分每 10 分 1 经验
         Assert.Equal(charm, account.Role.Charm);
         Assert.Equal(0, account.Props[1]);
+        Assert.Equal(0, account.Props[2]);
     }
 
     [Fact]

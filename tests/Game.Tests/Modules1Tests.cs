@@ -27,6 +27,7 @@ public class Modules1Tests : LoggedInTest
         TestClient.PumpUntil(() => claimErr != -1);
         Assert.Equal(7, claimErr);
         Assert.Single(mail.MyFriendsMailsMsg.mFriendsMailMsgInfos);
+        Assert.Equal(2, mServer.FindAccount(DataManager.Instance.CharInfo.accid).Mails.FindAll(m => m.MailItemType == (int)MailType.MAILTYPE_FRIEND_OLD).Count);   // 被拒绝的领取: 服务器上没领
     }
 
     [Fact]

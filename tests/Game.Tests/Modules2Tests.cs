@@ -18,6 +18,27 @@ public class Modules2Tests : LoggedInTest
         Assert.Equal(new[] { "Momo", "Kiki", "Tutu", DataManager.Instance.CharInfo.nick }, ranks.ConvertAll(r => r.PlayerName));
         Assert.True(ranks[0].IsAcceptChallenge);
         Assert.False(ranks[3].IsAcceptChallenge);
+
+        // 另一个账号向不接受挑战的玩家发起挑战: 被拒绝
+        long me = DataManager.Instance.CharInfo.accid;
+        CallCenter.Instance.Close();
+        TestClient.LoginAs(mServer, mKey + 1);
+        int refused = -2;
+        CallCenter.Instance.GetModule<IAdventure>().RequestChaFrd(new RequestChaFrdEnterGame { rivalId = me, song_id = 101, difficulty = 1 }, r => refused = r.errorCode);
+        TestClient.PumpUntil(() => refused != -2);
+        Assert.Equal((int)MOBILE_SERVER_RESULT.MOBILE_ERROR_PLAYER_CLOSED_CHALLENGE, refused);
+    }
+
+    [Fact]
+    public void RequestBeforeLoginGetsTheSessionError()
+    {
+        CallCenter.Instance.Close();
+        CallCenter.Instance.Connect("127.0.0.1", mServer.Port);
+        TestClient.PumpUntil(() => CallCenter.Instance.IsConnected);
+        int ret = 0;
+        CallCenter.Instance.GetModule<IRank>().GetNewRank(default(RankType), false, 0, 0f, (r, v, i, a, d, w) => ret = r);
+        TestClient.PumpUntil(() => ret != 0);
+        Assert.Equal((int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_SESSION_ERROR, ret);
     }
 
     [Fact]

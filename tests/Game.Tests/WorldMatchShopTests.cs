@@ -176,10 +176,5 @@ public class WorldMatchShopTests : RoundHost
         Play(7600, 10, 1000, 1500, 2000, 2500, 3000);   // 500 分, 过关要 600
         Assert.False(CommonUIInfo.Instance.ResultInfo.IsThroughLevel);
         Assert.Equal(1000, CommonUIInfo.Instance.ResultInfo.SongScore);
-
-        // 关卡的宝箱: 切换到礼包界面时打开
-        SwitchStateHelper.SwitchState(MainStateManager.State.GiftBag, null);
-        TestClient.PumpUntil(() => Current == MainStateManager.State.GiftBag);
-        Assert.Equal(300, CallCenter.Instance.GetModule<IAdventure>().GetRewardInfoList()[0].Count);
     }
 }
