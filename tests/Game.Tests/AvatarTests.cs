@@ -133,9 +133,10 @@ public class AvatarTests
         PumpResources();
 
         Camera[] cameras = lib.gameObject.GetComponentsInChildren<Camera>(true);
-        Assert.Equal(2, cameras.Length);
+        Assert.Equal(3, cameras.Length);     // 两个配置共用 camera/CloseCamera
         Assert.Equal(45.0f, Assert.Single(cameras, c => c.gameObject.name == "Camera_Stage").fieldOfView);
         Assert.Equal(30.0f, Assert.Single(cameras, c => c.gameObject.name == "Camera_Close").fieldOfView);
+        Assert.Equal(20.0f, Assert.Single(cameras, c => c.gameObject.name == "Camera_Near").fieldOfView);
     }
 
     [Fact]

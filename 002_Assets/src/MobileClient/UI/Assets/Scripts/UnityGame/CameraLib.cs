@@ -31,8 +31,10 @@ public class CameraLib : MonoBehaviour
             CameraInfo info = new CameraInfo();
             info.ResName = fields[1];
             info.Fov = float.Parse(fields[2], System.Globalization.CultureInfo.InvariantCulture);
+            // 同一相机资源只请求一次: 它的应答生成所有用它的相机
+            if (!new List<CameraInfo>(m_CameraLib.Values).Exists(c => c.ResName == info.ResName))
+                ResourceManager.Instance.CreateResource(info.ResName, CreateCamera);
             m_CameraLib[fields[0]] = info;
-            ResourceManager.Instance.CreateResource(info.ResName, CreateCamera);
         }
         m_Loaded = true;
     }
