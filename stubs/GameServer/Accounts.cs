@@ -101,6 +101,7 @@ public partial class GameServer
             reply.result = new MobileCharInfo();
             reply.result.accid = s.Account.AccountId;
             reply.result.nick = s.Account.PendingName;
+            reply.result.profile_sex = mRandom.Next((int)Gender.Male, (int)Gender.Female + 1);
             return reply;
         });
 

@@ -44,12 +44,20 @@ public class CoreGameRoundTests : RoundHost
     {
         StartRound(RoundInfo(ConditionType.Finish, ""));
         TianTianActor actor = Assert.Single(mScene.GetComponentsInChildren<TianTianActor>(true));
-        Play(100, 10);
-        Assert.Equal("dance_a", actor.GetActionChannelByIndex(0).Action);       // Data/client/action_seq_md5.bytes
-        Assert.Equal(new Vector3(0.5f, 0.0f, -0.25f), actor.transform.localPosition);
+        Assert.Equal((int)Gender.Female, actor.gender);     // 测试账号的角色是女性
+        // Data/client/action_seq_md5.bytes: 本地的 dance_a 两小节, 启动时取来的 dance_b 一小节, 次序随机
+        HashSet<string> danced = new HashSet<string>();
+        for (int t = 100; t < 6000; t += 2000)
+        {
+            Play(t, 10);
+            danced.Add(actor.GetActionChannelByIndex(0).Action);
+        }
+        Assert.Equal(new HashSet<string> { "dance_a", "dance_b" }, danced);
+        ActionSeq seq = GameWorld.Instance.m_ActionMng.GetActionSeq(actor.GetActionChannelByIndex(0).Action);
+        Assert.Equal(new Vector3(seq.offsetX, 0.0f, seq.offsetY), actor.transform.localPosition);
 
         Play(7600, 10);
-        Assert.Contains(actor.GetActionChannelByIndex(0).Action, CommonInfo.Instance.ResultPanleActionsMale);
+        Assert.Contains(actor.GetActionChannelByIndex(0).Action, CommonInfo.Instance.ResultPanleActionsFemale);
     }
 
     [Fact]

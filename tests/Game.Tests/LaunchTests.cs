@@ -50,6 +50,7 @@ public class LaunchTests : IDisposable
         Assert.Equal(key, account.UniqueKey);
         Assert.Equal("launcher", account.PlatformNickName);
         Assert.Equal(account.Role.nick, DataManager.Instance.CharInfo.nick);
+        Assert.Contains((Gender)account.Role.profile_sex, new[] { Gender.Male, Gender.Female });
     }
 
     [Fact]

@@ -70,7 +70,7 @@ static class TestClient
             MobileCharInfo name = null;
             logic.RequestRandomCharName((ok, c) => name = c);
             PumpUntil(() => name != null);
-            logic.SendCreateRoleMsg(0, 0, name.nick);
+            logic.SendCreateRoleMsg(0, (int)Gender.Female, name.nick);
             PumpUntil(() => DataManager.Instance.CharInfo != null && DataManager.Instance.CharInfo.nick == name.nick);
         }
     }

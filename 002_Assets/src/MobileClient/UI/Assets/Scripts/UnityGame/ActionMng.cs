@@ -202,9 +202,13 @@ public class ActionMng : MonoBehaviour
             MainAction.GetInstance().AddDownloaded();
         }
     }
+    // 取到的序列加入本地已有的序列
     void OnActionSeqDownloaded(string res_path, bool is_suc, object param)
     {
         MainAction.GetInstance().AddDownloaded();
+        ActionSeq seq = m_unexist_seqs.Find(s => s.bundle_path == "web:" + res_path);
+        if (is_suc && m_unexist_seqs.Remove(seq))
+            m_exist_seqs.Add(seq);
     }
 
     public void LoadActionBundle(string res, AssetBundleCallback callback, object param)
