@@ -89,6 +89,7 @@ public class AvatarTests
         }
 
         Assert.Equal(new string[] { "dance_a", "dance_a", "dance_a", "dance_a", "dance_b", "dance_b", "dance_a", "dance_a" }, played);
+        Assert.NotNull(actor.Animation["dance_b"]);     // 启动时取来的 (web:) 序列里的动作
         Assert.Equal(new Vector3(0.5f, 0.0f, -0.25f), actor.transform.localPosition);
     }
 
@@ -133,9 +134,10 @@ public class AvatarTests
         PumpResources();
 
         Camera[] cameras = lib.gameObject.GetComponentsInChildren<Camera>(true);
-        Assert.Equal(2, cameras.Length);
+        Assert.Equal(3, cameras.Length);     // 两个配置共用 camera/CloseCamera
         Assert.Equal(45.0f, Assert.Single(cameras, c => c.gameObject.name == "Camera_Stage").fieldOfView);
         Assert.Equal(30.0f, Assert.Single(cameras, c => c.gameObject.name == "Camera_Close").fieldOfView);
+        Assert.Equal(20.0f, Assert.Single(cameras, c => c.gameObject.name == "Camera_Near").fieldOfView);
     }
 
     [Fact]
