@@ -54,13 +54,13 @@ public partial class GameServer
         {
             if (!IsBookedWedding(s.Account, req.session_id))
                 return new ReplyStartWedding { nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT };
-            return new ReplyStartWedding { marriage_record = MarriageRecord(s.Account) };
+            return new ReplyStartWedding { marriage_record = new MobileMarriageRecord() };
         });
         On<RequestEnterWedding>(delegate(Session s, RequestEnterWedding req)
         {
             if (!IsBookedWedding(s.Account, req.session_id))
                 return new ReplyEnterWedding { nRet = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT };
-            return new ReplyEnterWedding { info = new WeddingInfo { marriage_record = MarriageRecord(s.Account) } };
+            return new ReplyEnterWedding { info = new WeddingInfo() };
         });
     }
 }

@@ -46,18 +46,10 @@ public partial class GameServer
         return a.WeddingSession != 0 && a.WeddingSession == session;
     }
 
-    // 订下婚礼的两人 (男方在前) 与婚礼会话
-    private MobileMarriageRecord MarriageRecord(Account a)
-    {
-        UserInfoData self = CardOf(a.AccountId), spouse = CardOf(a.Spouse);
-        UserInfoData male = self.gender == 1 ? self : spouse, female = male == self ? spouse : self;
-        return new MobileMarriageRecord { session_id = a.WeddingSession, male_accid = male.playerID, male_nick = male.name, female_accid = female.playerID, female_nick = female.name };
-    }
-
     // 名片上的形象与伴侣; 看名片的人是伴侣时带上婚礼会话
     private void FillLover(Account viewer, UserInfoData card)
     {
-        card.Avatar = RankAvatar(card.playerID, card.gender) ?? new AvatarInfo { Sex = card.gender };
+        card.Avatar = RankAvatar(card.playerID) ?? new AvatarInfo { Sex = card.gender };
         long spouse = SpouseOf(card.playerID);
         if (spouse == 0)
             return;

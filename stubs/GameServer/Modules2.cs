@@ -418,7 +418,7 @@ public partial class GameServer
             foreach (long p in req.partners)
             {
                 if (s.Account.Partners.Contains(p))
-                    r.partnerInvitedMap[p] = RankAvatar(p, CardOf(p).gender) ?? new AvatarInfo { Sex = CardOf(p).gender };
+                    r.partnerInvitedMap[p] = RankAvatar(p);
             }
             return r;
         });

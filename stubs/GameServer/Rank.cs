@@ -89,7 +89,7 @@ public partial class GameServer
     }
 
     // 账号的形象, 或种子玩家的形象; 不认识的 id 返回 null
-    private AvatarInfo RankAvatar(long id, int sex)
+    private AvatarInfo RankAvatar(long id)
     {
         Account a = FindAccount(id);
         if (a != null && a.Role != null)
@@ -109,21 +109,21 @@ public partial class GameServer
             if (rows.Count > 0)
             {
                 UnifiedRankData top = rows[reply.avatar_index];
-                reply.avatar = RankAvatar(top.lPlayerID, top.nSex);
+                reply.avatar = RankAvatar(top.lPlayerID);
                 if (lover)
-                    reply.lover_female_avt.Add(RankAvatar(top.lPartnerID, 2));
+                    reply.lover_female_avt.Add(RankAvatar(top.lPartnerID));
             }
             return reply;
         });
         On<RequestGetSpecifiedPlayerAvatar>(delegate(Session s, RequestGetSpecifiedPlayerAvatar req)
         {
-            AvatarInfo avatar = req.simple_avatar == null ? null : RankAvatar(req.simple_avatar.account_id, req.sex);
+            AvatarInfo avatar = req.simple_avatar == null ? null : RankAvatar(req.simple_avatar.account_id);
             return new ReplyGetSpecifiedPlayerAvatar { nRet = avatar == null ? ERROR_NOT_FOUND : 0, avatar = avatar };
         });
         On<RequestGetSpecifiedLoverAvatar>(delegate(Session s, RequestGetSpecifiedLoverAvatar req)
         {
-            AvatarInfo male = req.male_avt == null ? null : RankAvatar(req.male_avt.account_id, 1);
-            AvatarInfo female = req.female_avt == null ? null : RankAvatar(req.female_avt.account_id, 2);
+            AvatarInfo male = req.male_avt == null ? null : RankAvatar(req.male_avt.account_id);
+            AvatarInfo female = req.female_avt == null ? null : RankAvatar(req.female_avt.account_id);
             return new ReplyGetSpecifiedLoverAvatar { nRet = male == null || female == null ? ERROR_NOT_FOUND : 0, male_avatar_info = male, female_avatar_info = female };
         });
 

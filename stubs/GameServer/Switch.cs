@@ -15,13 +15,7 @@ public partial class GameServer
             return reply;
         });
 
-        // 世界地图: 主线冒险的每一关是一站; 进行到的和过了的开放, 过了的记完成一关
-        On<RequestGetWorldMapInfo>(delegate(Session s, RequestGetWorldMapInfo req)
-        {
-            ReplyGetWorldMapInfo reply = new ReplyGetWorldMapInfo();
-            reply.Stations = Read<List<MainStageDesc>>("adventure", "stages").ConvertAll(d => new WorldMapStationDynamicInfo { StationID = d.StageIndex, StationStatus = d.StageIndex <= s.Account.StageIndex ? 1 : 0, FinishedLevelCount = d.StageIndex < s.Account.StageIndex ? 1 : 0 });
-            return reply;
-        });
+        On<RequestGetWorldMapInfo>((s, req) => new ReplyGetWorldMapInfo());
 
         On<RequestGetWorldMatchTypeInfoMsg>(delegate(Session s, RequestGetWorldMatchTypeInfoMsg req)
         {

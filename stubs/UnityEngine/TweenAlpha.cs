@@ -6,7 +6,9 @@ public class TweenAlpha : UITweener
     // NGUI fades the widgets to alpha over the duration; the plain tween only turns itself on.
     public static TweenAlpha Begin(GameObject go, float duration, float alpha)
     {
-        TweenAlpha comp = go.GetMissingComponent<TweenAlpha>();
+        TweenAlpha comp = go.GetComponent<TweenAlpha>();
+        if (comp == null)
+            comp = go.AddComponent<TweenAlpha>();
         comp.enabled = true;
         return comp;
     }

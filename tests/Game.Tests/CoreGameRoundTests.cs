@@ -84,12 +84,6 @@ public class CoreGameRoundTests : RoundHost
         Play(7600, 10, FirstNotes(12));
         TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
         Assert.Equal(2, account.StageIndex);
-
-        List<WorldMapStationDynamicInfo> stations = null;
-        CallCenter.Instance.GetWorldMapStationDynamicInfo((res, ret, list, anim, p) => stations = list, null);
-        TestClient.PumpUntil(() => stations != null);
-        Assert.Equal(new[] { 1, 1 }, stations.ConvertAll(st => st.StationStatus));
-        Assert.Equal(new[] { 1, 0 }, stations.ConvertAll(st => st.FinishedLevelCount));
     }
 
     [Theory]

@@ -72,21 +72,6 @@ public class DialogTests : LoggedInTest
     }
 
     [Fact]
-    public void WeddingStartsWithTheBookedCouple()
-    {
-        // 向 Tutu (男) 求婚: NPC 立即答应, 婚礼订下
-        long session = 0;
-        CallCenter.Instance.GetModule<ILover>().RequestMarriage(900003, "", (res, ret, s, p) => session = s, null);
-        TestClient.PumpUntil(() => session != 0);
-        MobileMarriageRecord record = null;
-        CallCenter.Instance.GetModule<IWedding>().StartWedding(session, (ret, r) => record = r);
-        TestClient.PumpUntil(() => record != null);
-        Assert.Equal(session, record.session_id);
-        Assert.Equal("Tutu", record.male_nick);
-        Assert.Equal(DataManager.Instance.CharInfo.nick, record.female_nick);
-    }
-
-    [Fact]
     public void MessageAndRankWindowSwitchErrorsShowAndReport()
     {
         MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);

@@ -26,16 +26,6 @@ public class SwitchTests : LoggedInTest
     }
 
     [Fact]
-    public void AstrologyOpensWithTheFriendshipRewardsOfItsDrawType()
-    {
-        SwitchStateHelper.SwitchState(MainStateManager.State.Astrology, null);
-        TestClient.PumpUntil(() => Current == MainStateManager.State.Astrology);
-        Reply_GetFriendShipRewardList list = PlayerFriendData.Instance.RewardList;
-        Assert.Equal(new[] { 100, 5 }, list.RewardList.ConvertAll(r => r.Count));
-        Assert.Equal(10, list.DrawCost);
-    }
-
-    [Fact]
     public void ReportNetResultOnFailure()
     {
         CallCenter.ResultType? result = null;

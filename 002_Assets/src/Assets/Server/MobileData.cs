@@ -1147,8 +1147,6 @@ public enum WeddingState
 
 public class WeddingInfo
 {
-    [ProtoBuf(Index = 1)]
-    public MobileMarriageRecord marriage_record;    // 新人和订下的婚礼
 }
 
 public class RingItemData
@@ -1167,16 +1165,6 @@ public class RingItemData
 
 public class MobileMarriageRecord
 {
-    [ProtoBuf(Index = 1)]
-    public long session_id;             // 婚礼会话
-    [ProtoBuf(Index = 2)]
-    public long male_accid;
-    [ProtoBuf(Index = 3)]
-    public string male_nick;
-    [ProtoBuf(Index = 4)]
-    public long female_accid;
-    [ProtoBuf(Index = 5)]
-    public string female_nick;
 }
 
 public class TrumpetBroadcastContent

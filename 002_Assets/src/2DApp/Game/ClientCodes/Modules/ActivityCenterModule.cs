@@ -1307,12 +1307,18 @@ public class RequestChaFrdEnterGame : EnterGameBase
         this.songName = songName;
         oldStamina = newStamina;
         oldStaminaGrowTime = lastRecover != null ? lastRecover.ToSeconds() : 0;
-        // 挑战的一局: 读这首歌的关卡; 对手还没有这首歌的存档, 只带对手的信息
+        // 挑战的一局: 对手还没有这首歌的存档, 只带对手的信息
+        StartChallengeLevel(type, songId, difficulty, new PlayerSaveBuffer { player_info = rivalInfo });
+    }
+
+    // 挑战双方的一局: 读这首歌的关卡, 带上对手的存档
+    public static void StartChallengeLevel(ChallengeType type, int songId, int difficulty, PlayerSaveBuffer rivalBuffer)
+    {
         GameStartInfo info = new GameStartInfo();
         info.LevelID = songId;
         info.Diffcult = (GameDiffcult)difficulty;
         info.challenge_type = type;
-        info.be_challenge_player_buffer = new PlayerSaveBuffer { player_info = rivalInfo };
+        info.be_challenge_player_buffer = rivalBuffer;
         CommonUIInfo.Instance.GameInfo = info;
         info.LoadLevel();
     }
@@ -1352,14 +1358,8 @@ public class RequestAcceptChaFrdEnterGame : EnterGameBase
         LoadingDoneLock = true;
         this.difficulty = difficulty;
         cb(adventureData);
-        // 应答的一局: 读这首歌的关卡, 挑战者的存档由服务器转来
-        GameStartInfo info = new GameStartInfo();
-        info.LevelID = songId;
-        info.Diffcult = (GameDiffcult)difficulty;
-        info.challenge_type = type;
-        info.be_challenge_player_buffer = (PlayerSaveBuffer)BaseUtil.ProtoBufSerializer.Deserialize(typeof(PlayerSaveBuffer), buffer);
-        CommonUIInfo.Instance.GameInfo = info;
-        info.LoadLevel();
+        // 应答的一局: 挑战者的存档由服务器转来
+        RequestChaFrdEnterGame.StartChallengeLevel(type, songId, difficulty, (PlayerSaveBuffer)BaseUtil.ProtoBufSerializer.Deserialize(typeof(PlayerSaveBuffer), buffer));
     }
 
     public override void OnExitBack()
