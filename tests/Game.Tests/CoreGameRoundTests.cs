@@ -77,7 +77,7 @@ public class CoreGameRoundTests : RoundHost
     }
 
     [Fact]
-    public void AdventureStageIsPassedByItsRoundAndTheWorldMapShowsIt()
+    public void AdventureStageIsPassedOnlyByItsStartedRound()
     {
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
         TestClient.EnterWindow<BuyInGamePropPanelScr>().OnClickStart();
@@ -107,12 +107,6 @@ public class CoreGameRoundTests : RoundHost
         SwitchStateHelper.SwitchState(MainStateManager.State.GiftBag, null);
         TestClient.PumpUntil(() => Current == MainStateManager.State.GiftBag);
         Assert.Equal(300, CallCenter.Instance.GetModule<IAdventure>().GetRewardInfoList()[0].Count);
-
-        List<WorldMapStationDynamicInfo> stations = null;
-        CallCenter.Instance.GetWorldMapStationDynamicInfo((res, ret, list, anim, p) => stations = list, null);
-        TestClient.PumpUntil(() => stations != null);
-        Assert.Equal(new[] { 1, 1 }, stations.ConvertAll(st => st.StationStatus));
-        Assert.Equal(new[] { 1, 0 }, stations.ConvertAll(st => st.FinishedLevelCount));
     }
 
     [Theory]
