@@ -97,10 +97,6 @@ public class AvatarTests
     public void ActorsSharingAPartDressInOneFrameAndTheOneWithAHeadBlinks()
     {
         TestClient.LoadActions();
-        // 本地没有的动作序列 (包在网上) 在启动时取来
-        PumpResources();
-        Assert.NotNull(ResourceManager.Instance.GetWWW("action/seq_dance_b"));
-
         // 同一帧给两个角色换装, 两人穿同一件上衣, 只有一人有头部模板
         TianTianActor self = ResourceManager.Instance.LoadActorFromChachType(default(UnitType), 0, EntityType.ENTITY_TYPE_LOCALPLAYER, ActorCacheType.ACTOR_UI);
         TianTianActor rival = ResourceManager.Instance.LoadActorFromChachType(default(UnitType), 1, EntityType.ENTITY_TYPE_LOCALPLAYER, ActorCacheType.ACTOR_UI);

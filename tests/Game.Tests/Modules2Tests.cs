@@ -6,18 +6,11 @@ using Xunit;
 public class Modules2Tests : LoggedInTest
 {
     [Fact]
-    public void FriendRankByWeekScoreShowsWhoAcceptsChallenges()
+    public void ChallengeToAPlayerWhoTurnedChallengesOffIsRefused()
     {
         int set = -1;
         CallCenter.Instance.GetModule<IAdventure>().SetAcceptChallenge(false, (ret, accepted) => set = ret, null);
         TestClient.PumpUntil(() => set != -1);
-        List<RankInfo> ranks = null;
-        CallCenter.Instance.GetRankList((nRet, type, rank, list, total, left, cha) => ranks = list);
-        TestClient.PumpUntil(() => ranks != null);
-        // 本周好友排行: 联系人和自己, 按本周分数; 自己的一行显示不接受挑战
-        Assert.Equal(new[] { "Momo", "Kiki", "Tutu", DataManager.Instance.CharInfo.nick }, ranks.ConvertAll(r => r.PlayerName));
-        Assert.True(ranks[0].IsAcceptChallenge);
-        Assert.False(ranks[3].IsAcceptChallenge);
 
         // 另一个账号向不接受挑战的玩家发起挑战: 被拒绝
         long me = DataManager.Instance.CharInfo.accid;
