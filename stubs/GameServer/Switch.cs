@@ -89,9 +89,7 @@ public partial class GameServer
                 c.Text = m.text;
                 reply.contentList.Add(c);
             }
-            Account peer = FindAccount(req.PlayerId);
-            if (peer != null && peer.Role != null)
-                reply.avata = peer.Role.avt ?? new AvatarInfo { Sex = peer.Role.profile_sex };
+            reply.avata = RankAvatar(req.PlayerId, 0);
             UserInfoData card = CardOf(req.PlayerId);
             if (card != null)
                 reply.clothRank = card.clothRank;

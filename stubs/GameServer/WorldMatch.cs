@@ -42,7 +42,7 @@ public partial class GameServer
             return reply;
         });
 
-        // 上报的世界赛成绩: 自己一方是账号的角色和上报的分数; 对手还没有成绩
+        // 上报的世界赛成绩: 自己一方是账号的角色和上报的分数; 这一场对战以对手的世界赛积分 (账号的, 或种子玩家的) 结束
         On<RequestSendWorldVSResult>(delegate(Session s, RequestSendWorldVSResult req)
         {
             ReplyWorldVSResultReply reply = new ReplyWorldVSResultReply();
@@ -53,9 +53,17 @@ public partial class GameServer
             }
             MobileCharInfo role = s.Account.Role;
             VersusListItemMsgInfo v = s.Account.Versus.FindLast(i => i.IsFinished == 0);
-            if (v != null)
-                v.SelfScore = req.result.game_result.song_score;
             VersusResultDataInfo r = new VersusResultDataInfo { difficulty = req.result.game_result.song_diff, worldMatchScore = role.worldMatchScore, gold = role.game_money, diamonds = role.diamond };
+            if (v != null)
+            {
+                Account rival = FindAccount(v.RivalPlayerId);
+                v.SelfScore = req.result.game_result.song_score;
+                v.RivalScore = rival != null ? rival.Role.worldMatchScore : FindNpc(v.RivalPlayerId).Value.GetProperty("world_match_score").GetInt32();
+                v.WinOrNot = v.SelfScore > v.RivalScore ? 1 : 0;
+                v.IsFinished = 1;
+                r.versusId = v.VersusId;
+                r.songName = v.SongName;
+            }
             r.selfData = new VersusResultPlayerDataInfo { selfName = role.nick, photoUrl = s.Account.PicUrl, score = req.result.game_result.song_score, playerID = s.Account.AccountId, playSex = role.profile_sex };
             reply.world_vs_data = r;
             return reply;

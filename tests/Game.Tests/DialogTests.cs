@@ -130,13 +130,19 @@ public class DialogTests : LoggedInTest
         playOne();
         Assert.Equal("[ff9900]Lulu[-] reached level 30!", label.text);
 
-        // 服务器推来的大喇叭排在正在放的这条之后
-        bool sent = false;
-        CallCenter.Instance.GetModule<IBigHorn>().SendHornMessage("Dance with me", (ret, num) => sent = true);
-        TestClient.PumpUntil(() => sent);
+        // 服务器推来的两条大喇叭依次排在正在放的这条之后, 其间取到的列表不丢掉它们
+        int sent = 0;
+        CallCenter.Instance.GetModule<IBigHorn>().SendHornMessage("Dance with me", (ret, num) => sent++);
+        CallCenter.Instance.GetModule<IBigHorn>().SendHornMessage("Sing with me", (ret, num) => sent++);
+        TestClient.PumpUntil(() => sent == 2);
+        Time.time += 120;
+        go.SendMessage("LateUpdate");
+        TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
         Assert.Equal("[ff9900]Lulu[-] reached level 30!", label.text);
         playOne();
-        string horn = DataManager.Instance.CharInfo.nick + ": Dance with me";
+        Assert.Equal(DataManager.Instance.CharInfo.nick + ": Dance with me", label.text);
+        playOne();
+        string horn = DataManager.Instance.CharInfo.nick + ": Sing with me";
         Assert.Equal(horn, label.text);
 
         // 再取列表: 服务器只给上次之后的广播, 放过的不再重放

@@ -80,6 +80,16 @@ public class LobbyWindowTests : LoggedInTest
         TestClient.PumpUntil(() => Array.Exists(horn.gameObject.GetComponentsInChildren<HornListItem>(true), i => i.contentLabel.text == "Dance with me tonight"));
         TestClient.PumpUntil(() => horn.hornNum.text == "2");
         Assert.Equal(2, mServer.FindAccount(10001).HornNum);
+
+        // 喇叭用完: 去商店买, 商店的返回回到大喇叭
+        SwitchStateHelper.SwitchState(MainStateManager.State.BigHorn, null);
+        TestClient.PumpUntil(() => Current == MainStateManager.State.BigHorn);
+        mServer.FindAccount(10001).HornNum = 0;
+        horn.input.value = "One more";
+        horn.gameObject.SendMessage("OnClickSendButton");
+        TestClient.PumpUntil(() => Current == MainStateManager.State.BuyProp);
+        TestClient.EnterWindow<BuyPropUI>().gameObject.SendMessage("OnClickGoBack");
+        Assert.Equal(MainStateManager.State.BigHorn, Current);
     }
 
     [Fact]

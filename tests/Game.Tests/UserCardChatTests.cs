@@ -157,5 +157,11 @@ public class UserCardChatTests : IDisposable
         NetBase.GetHistoryRecord((int)peer.accid, (ret, chats) => history = chats);
         TestClient.PumpUntil(() => history != null);
         Assert.Equal("hello", Assert.Single(history).Text);
+
+        // 与种子玩家私聊: 带着TA的形象和衣服等级打开
+        result = null;
+        SwitchStateHelper.SwitchState(MainStateManager.State.ChatContent, (res, ret) => result = res, true, Tutu);
+        TestClient.PumpUntil(() => result == CallCenter.ResultType.SUCCEED);
+        Assert.Equal("ClothRank4", TestClient.EnterWindow<ChatUI>().mClothRankSp.spriteName);
     }
 }

@@ -45,16 +45,21 @@ public class WorldMatchShopTests : RoundHost
         TestClient.PumpUntil(() => CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult.rivalData == null);
         Assert.Equal(MainStateManager.State.WorldMatchResult, Current);
         Assert.Equal(1400, CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult.selfData.score);
-        // 下过的这一场在对战列表里, 带着自己的分数
-        VersusListUIResult list = null;
-        CallCenter.Instance.GetModule<IWorldMatch>().GetVersusList((res, err, l, p) => list = l, null);
-        TestClient.PumpUntil(() => list != null);
-        Assert.Contains(list.mVersusListItems, v => v.SelfScore == 1400);
+        // 下过的这一场带着自己的分数, 以对手的世界赛积分结束; 结果界面等来对手的成绩
+        VersusListItemMsgInfo played = mServer.FindAccount(DataManager.Instance.CharInfo.accid).Versus.Find(v => v.SelfScore == 1400);
+        Assert.Equal(1, played.IsFinished);
+        WorldMatchResult result = TestClient.EnterWindow<WorldMatchResult>(true);
+        TestClient.PumpUntil(() => !result.mSongScoreWaitDown.activeSelf);
+        Assert.Equal(played.SongName, result.mMusicName.text);
+        Assert.Equal(played.RivalName, result.mLabelNameDown.text);
+        Assert.Equal(played.RivalScore, CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult.rivalData.score);
+        Assert.Equal(1400 > played.RivalScore, result.mSpeWinUp.activeSelf);
     }
 
     [Fact]
     public void VersusListPopsAFinishedVersusResult()
     {
+        int depth = MainStateManager.Instance.OldStates.Length;
         EnterWorldMatch();
         Assert.Equal(MainStateManager.State.WorldMatchResult, Current);
         Assert.Equal(2, CallCenter.Instance.GetModule<IWorldMatch>().MyVersusListInfosMsg.mVersusListItems.Count);
@@ -78,6 +83,7 @@ public class WorldMatchShopTests : RoundHost
         result.gameObject.SendMessage("OnClickReturn");
         TestClient.PumpUntil(() => Current == MainStateManager.State.WorldMatch);
         Assert.Null(CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult);
+        Assert.Equal(depth, MainStateManager.Instance.OldStates.Length);
 
         // 看过的结果不再列出, 再进来不再弹出
         EnterWorldMatch();
@@ -181,5 +187,11 @@ public class WorldMatchShopTests : RoundHost
         SwitchStateHelper.SwitchState(MainStateManager.State.GiftBag, null);
         TestClient.PumpUntil(() => Current == MainStateManager.State.GiftBag);
         Assert.Equal(300, CallCenter.Instance.GetModule<IAdventure>().GetRewardInfoList()[0].Count);
+        // 再打开一次: 宝箱已打开过, 显示文字表里的文字
+        MessageBox box = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("MessageBox"))).GetComponent<MessageBox>();
+        int ret = 0;
+        SwitchStateHelper.SwitchState(MainStateManager.State.GiftBag, (res, r) => ret = r);
+        TestClient.PumpUntil(() => ret != 0);
+        Assert.Equal("已经领取过了", box.sigleLabel.text);
     }
 }

@@ -241,7 +241,7 @@ public class WorldMatchPanelUI : MonoBehaviour
         CallCenter.Instance.GetModule<IWorldMatch>().RemoveResultItemById((long)param);
         CallCenter.Instance.GetModule<IWorldMatchResult>().SetVSData(GoOnGetResultFromCache, msgBanlancedResult, false);
         CommonUIInfo.Instance.IsPopedVSResult = true;
-        SwitchStateHelper.SwitchStateAndPushOld(MainStateManager.State.WorldMatchResult, null);
+        SwitchStateHelper.SwitchState(MainStateManager.State.WorldMatchResult, null);
     }
 
     private void PopMessageBox()

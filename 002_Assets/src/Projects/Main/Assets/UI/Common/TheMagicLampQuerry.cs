@@ -75,15 +75,18 @@ public class TheMagicLampQuerry : MonoBehaviour
         mBigHornMsgList = null;
     }
 
-    // 大喇叭作为一条神灯广播插到前面
+    // 大喇叭作为一条神灯广播按收到的先后排在列表前面, 放过才除去
     void OnReceiveMagicBigHornMsgCallback(ServerPushTrumpetBroadcast msg)
     {
         TheMagicLampContent content = new TheMagicLampContent();
         content.text = msg.msg.nick + ": " + msg.msg.text;
         TheMagicLampInfo info = new TheMagicLampInfo();
         info.content = new List<TheMagicLampContent> { content };
-        mBigHornMsgList = new List<TheMagicLampInfo> { info };
-        InsertList(mBigHornMsgList);
+        if (mBigHornMsgList == null)
+            mBigHornMsgList = new List<TheMagicLampInfo>();
+        mBigHornMsgList.Add(info);
+        if (!magicLampPlay.IsPlaying)
+            PlayNext();
     }
 
     // 自己得到稀有物品的广播插到前面
@@ -129,9 +132,12 @@ public class TheMagicLampQuerry : MonoBehaviour
 
     void PlayNext()
     {
-        if (pause || mMagicLampInfoList == null || mCurrentIndex >= mMagicLampInfoList.Count)
+        bool horn = mBigHornMsgList != null && mBigHornMsgList.Count > 0;
+        if (pause || !horn && (mMagicLampInfoList == null || mCurrentIndex >= mMagicLampInfoList.Count))
             return;
-        string text = ContentText(mMagicLampInfoList[mCurrentIndex++]);
+        string text = ContentText(horn ? mBigHornMsgList[0] : mMagicLampInfoList[mCurrentIndex++]);
+        if (horn)
+            mBigHornMsgList.RemoveAt(0);
         magicLampPlay.Play(text, m_riseTime, m_holdOnTime, m_fadeOutTime, m_scrollTime, m_freeTime, MainStateManager.Instance.CurState.state == MainStateManager.State.Lobby);
     }
 

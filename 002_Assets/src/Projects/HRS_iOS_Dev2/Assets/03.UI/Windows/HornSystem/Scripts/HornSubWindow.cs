@@ -95,7 +95,7 @@ public class HornSubWindow : MonoBehaviour {
         {
             // 喇叭不够: 去买
             CommonInfo.Instance.buyPropType = BuyPropType.BigHorn;
-            SwitchStateHelper.SwitchState(MainStateManager.State.BuyProp, OnSwitchPropResult);
+            SwitchStateHelper.SwitchStateAndPushOld(MainStateManager.State.BuyProp, OnSwitchPropResult);
             return;
         }
         if (nRet != 0)
