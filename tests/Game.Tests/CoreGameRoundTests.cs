@@ -107,6 +107,12 @@ public class CoreGameRoundTests : RoundHost
         SwitchStateHelper.SwitchState(MainStateManager.State.GiftBag, null);
         TestClient.PumpUntil(() => Current == MainStateManager.State.GiftBag);
         Assert.Equal(300, CallCenter.Instance.GetModule<IAdventure>().GetRewardInfoList()[0].Count);
+        // 再打开一次: 宝箱已打开过, 显示文字表里的文字
+        MessageBox box = TestClient.CreateMessageBox();
+        int ret = 0;
+        SwitchStateHelper.SwitchState(MainStateManager.State.GiftBag, (res, r) => ret = r);
+        TestClient.PumpUntil(() => ret != 0);
+        Assert.Equal("已经领取过了", box.sigleLabel.text);
     }
 
     [Theory]

@@ -244,7 +244,7 @@ public class InGameTests : RoundHost
     [Fact]
     public void ReliveIsRefusedWithoutGoldAndBoughtWithIt()
     {
-        MessageBox box = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("MessageBox"))).GetComponent<MessageBox>();
+        MessageBox box = TestClient.CreateMessageBox();
         StartRound(NewInfo());
         WaitReliveData();
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);

@@ -168,7 +168,7 @@ public class RankWindowTests : LoggedInTest
         Assert.Equal("Silver ring", items[0].mLbName.text);
 
         // 点银戒指, 确认购买: 扣金币, 商店带着剩下的戒指关闭
-        MessageBox box = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("MessageBox"))).GetComponent<MessageBox>();
+        MessageBox box = TestClient.CreateMessageBox();
         items[0].gameObject.SendMessage("OnBuyRing");
         Assert.Equal("确定购买Silver ring吗？", box.sigleLabel.text);
         box.gameObject.SendMessage("OnClickBtn", box.btnOK.gameObject);

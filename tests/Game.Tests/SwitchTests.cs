@@ -43,7 +43,7 @@ public class SwitchTests : LoggedInTest
         BuyInGamePropPanelScr panel = TestClient.EnterWindow<BuyInGamePropPanelScr>();
 
         // 体力不够开局: 去道具商店
-        MessageBox box = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("MessageBox"))).GetComponent<MessageBox>();
+        MessageBox box = TestClient.CreateMessageBox();
         mServer.FindAccount(DataManager.Instance.CharInfo.accid).Role.hp = 0;
         panel.OnClickStart();
         TestClient.PumpUntil(() => !BuyInGamePropPanelScr.IsInStartAnimationState);

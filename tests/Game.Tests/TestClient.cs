@@ -30,6 +30,12 @@ static class TestClient
         return Assert.Single(loader.GetComponentsInChildren<T>(true));
     }
 
+    // 场景里的消息框 (预制体 MessageBox), 切换出错时由它显示
+    public static MessageBox CreateMessageBox()
+    {
+        return ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("MessageBox"))).GetComponent<MessageBox>();
+    }
+
     // 启动时的资源加载 (EntryResLoader) 给出动作管理器, 读入动作映射、本地的动作序列和结算动作
     public static void LoadActions()
     {
