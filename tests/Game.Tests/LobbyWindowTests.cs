@@ -43,6 +43,12 @@ public class LobbyWindowTests : LoggedInTest
         Assert.Equal(2, account.ActivityStatus[1]);
         Assert.Equal(money + 200, account.Role.game_money);
         Assert.Equal(account.Role.game_money, DataManager.Instance.CharInfo.game_money);
+
+        // 已领取过: 再领被拒绝, 不再发奖励
+        MessageBox box = TestClient.CreateMessageBox();
+        item.gameObject.SendMessage("OnClickDrawReward");
+        TestClient.PumpUntil(() => box.sigleLabel.text == "领取失败");
+        Assert.Equal(money + 200, account.Role.game_money);
     }
 
     [Fact]

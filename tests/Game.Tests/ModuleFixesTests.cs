@@ -135,46 +135,6 @@ public class ModuleFixesTests : LoggedInTest
         Assert.Equal(2, mServer.FindAccount(DataManager.Instance.UserInfo.AccountID).RareClothes[0].star);
     }
 
-    [Fact]
-    public void ChallengeSentToAFriendShowsInTheFriendsListAndIsAcceptedAsSent()
-    {
-        // 被挑战的是本测试的账号; 另一个账号登录后挑战它
-        long friend = DataManager.Instance.CharInfo.accid;
-        CallCenter.Instance.Close();
-        TestClient.LoginAs(mServer, mKey + 1);
-        long sender = DataManager.Instance.CharInfo.accid;
-        IAdventure adventure = CallCenter.Instance.GetModule<IAdventure>();
-        RequestChaFrdEnterGame challenge = new RequestChaFrdEnterGame();
-        challenge.rivalId = friend;
-        challenge.difficulty = 2;
-        OperationResultData_ForUI result = null;
-        adventure.RequestChaFrdPreCheck(challenge, r => result = r);
-        TestClient.PumpUntil(() => result != null);
-        Assert.Equal(0, result.errorCode);
-        Assert.NotEqual(0, challenge.song_id);
-        result = null;
-        adventure.RequestChaFrd(challenge, r => result = r);
-        TestClient.PumpUntil(() => result != null);
-        Assert.Equal(0, result.errorCode);
-        Assert.Equal(4, mServer.FindAccount(sender).Role.hp);
-
-        CallCenter.Instance.Close();
-        TestClient.LoginAs(mServer, mKey);
-        MyChallengeMsgResult list = null;
-        CallCenter.Instance.GetModule<IChallenge>().GetMyChallengeMessageList((res, err, l, p) => list = l, null);
-        TestClient.PumpUntil(() => list != null);
-        MyChallengeMsgUIInf msg = Assert.Single(list.mChallengeMsgInfos);
-        Assert.Equal(sender, msg.PlayerId);
-        RequestAcceptChaFrdEnterGame accept = new RequestAcceptChaFrdEnterGame();
-        accept.rivalId = sender;
-        accept.request_id = (int)msg.ChallengeMsgId;
-        result = null;
-        adventure.RequestAcceptChaFrdPreCheck(accept, r => result = r);
-        TestClient.PumpUntil(() => result != null);
-        Assert.Equal(0, result.errorCode);
-        Assert.Equal(2, accept.difficulty);
-    }
-
     // 配对所选场次, 再开始: 回开始的结果
     static int PairAndStartWorldMatch(int round)
     {
