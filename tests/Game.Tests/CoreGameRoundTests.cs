@@ -73,7 +73,7 @@ public class CoreGameRoundTests : RoundHost
     {
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
         TestClient.EnterWindow<BuyInGamePropPanelScr>().OnClickStart();
-        StartLoadedRound();     // 面板开始的这一关: Data/Level/1.txt, 过关要 600 分
+        StartLoadedRound();     // 面板开始的这一关: 这一关的歌 101 的关卡 Data/Level/101.txt
         GameStartInfo info = CommonUIInfo.Instance.GameInfo;
         Play(7600, 10);
         TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
@@ -90,6 +90,20 @@ public class CoreGameRoundTests : RoundHost
         TestClient.PumpUntil(() => stations != null);
         Assert.Equal(new[] { 1, 1 }, stations.ConvertAll(st => st.StationStatus));
         Assert.Equal(new[] { 1, 0 }, stations.ConvertAll(st => st.FinishedLevelCount));
+
+        // 第 2 关 (冒险进度由已通过的副本列表读入) 也从面板开始, 玩它的歌 102 的关卡
+        SwitchStateHelper.SwitchState(MainStateManager.State.PassedAdventureListUI, null);
+        TestClient.PumpUntil(() => Current == MainStateManager.State.PassedAdventureListUI);
+        CommonUIInfo.Instance.GameResult = null;
+        CommonUIInfo.Instance.GameInfo = null;
+        TestClient.EnterWindow<BuyInGamePropPanelScr>().OnClickStart();
+        StartLoadedRound();
+        Assert.Equal(2, CommonUIInfo.Instance.GameInfo.LevelIndex);
+        Play(7600, 10, FirstNotes(12));
+        TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
+        Assert.Equal(3, account.StageIndex);
+        DataManager.Instance.AdventureInfo = null;          // 别的测试的新账号从第 1 关开始
+        DataManager.Instance.IsLocalAdventureListLoaded = false;
     }
 
     [Theory]

@@ -42,8 +42,10 @@ public class InGameTests : RoundHost
     [Fact]
     public void PerfectScoreItemRaisesTheScore()
     {
-        // 两个不可叠加的道具只算一次
-        StartRound(NewInfo(Item(InGameEffectType.PerfectScoreIncrease, "50"), Item(InGameEffectType.PerfectScoreIncrease, "50")));
+        // 不可叠加的道具只算一次, 固定道具和服装上的也一样
+        InGameEffectData cloth = Item(InGameEffectType.PerfectScoreIncrease, "50");
+        cloth.Source = (int)InGameEffectSource.Cloth;
+        StartRound(NewInfo(Item(InGameEffectType.PerfectScoreIncrease, "50"), Item(InGameEffectType.PerfectScoreIncrease, "50"), cloth));
         Play(7600, 10, NoteTime(0), NoteTime(1));
 
         Assert.Equal(2 * 150, CommonUIInfo.Instance.ResultInfo.SongScore);
@@ -102,7 +104,7 @@ public class InGameTests : RoundHost
     {
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
         int charm = account.Role.Charm;
-        account.Props[1] = 2;
+        account.Props[1] = 4;
         StartAdventureEnterGame start = new StartAdventureEnterGame();
         start.stage_index = 1;
         start.start_items.AddRange(new[] { 1, 1, 9 });
@@ -112,7 +114,19 @@ public class InGameTests : RoundHost
         InGameEffectData never_had = Item(InGameEffectType.RoleCharmIncrease, "5");
         never_had.ID = 9;
         StartRound(NewInfo(Item(InGameEffectType.RoundExpIncrease, "50"), Item(InGameEffectType.GoldIncrease, "100"), never_had));
-        Play(7600, 10, NoteTime(0), NoteTime(1));
+        // 重新开始: 服务器再收下这一局的道具; 新的一局只有一个道具展示面板
+        Play(10, 10);
+        mScene.GetComponent<GameLogic>().GamePause();
+        GameObject button = new GameObject("restart");
+        button.AddComponent<PauseRestartButton>();
+        button.transform.parent = Panel<PausePanelClick>().transform;
+        PausePanelClick old = Panel<PausePanelClick>();
+        button.SendMessage("OnPress", false);
+        TestClient.PumpUntil(() => Panel<PausePanelClick>() != old && mScene.GetComponentsInChildren<CoreGamePropShowAniItem>(true).Length >= 3);
+        Assert.Equal(3, mScene.GetComponentsInChildren<CoreGamePropShowAniItem>(true).Length);
+        Play(7610, 10, NoteTime(0) + 10, NoteTime(1) + 10);    // 新的一局从第 10 毫秒起; 血尽时放弃
+        Panel<RelivePanelClick>().gameObject.SendMessage("OnClickGiveUp");
+        Play(7620, 10);
 
         Assert.Equal(3, CommonUIInfo.Instance.ResultInfo.UsedEffectItem.Count);
         TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
@@ -257,8 +271,19 @@ public class InGameTests : RoundHost
         panel.gameObject.SendMessage("OnClickRelive");
         TestClient.PumpUntil(() => !panel.gameObject.activeSelf);
         Assert.Equal(900, account.Role.game_money);
-        Play(8000, 10);                                // 复活满血, 剩下 2 个 Miss
+        Play(8310, 10, NoteTime(10) + 310, NoteTime(11) + 310);    // 复活满血, 剩下 2 个命中 (血尽的第 5690 毫秒起这局停着)
         Assert.True(CommonUIInfo.Instance.ResultInfo.IsThroughLevel);
-        Assert.Equal(12, CommonUIInfo.Instance.ResultInfo.NoteResultStat[NoteResult.NR_MISS]);
+        Assert.Equal(200, CommonUIInfo.Instance.ResultInfo.SongScore);
+        string action = Panel<TianTianActor>().GetActionChannelByIndex(0).Action;
+
+        // 回放: 血尽处等录下的复活, 打到同样的分数, 做同样的结算动作
+        CommonUIInfo.Instance.record_player.saveRecord("relive.rcd");
+        mScene.SendMessage("OnDestroy");
+        GameStartInfo info = NewInfo();
+        info.record_file_name = "relive.rcd";
+        StartRound(info);
+        Play(8000, 10);
+        Assert.Equal(200, CommonUIInfo.Instance.ResultInfo.SongScore);
+        Assert.Equal(action, Panel<TianTianActor>().GetActionChannelByIndex(0).Action);
     }
 }

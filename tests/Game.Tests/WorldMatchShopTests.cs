@@ -38,7 +38,16 @@ public class WorldMatchShopTests : RoundHost
         Assert.Equal(11, CallCenter.Instance.GetModule<IWorldMatch>().curRoundId);
         Assert.Equal(WorldMatchUIState.CheckIn, CommonUIInfo.Instance.worldMatchUIState);
 
-        TestClient.EnterWindow<BuyInGamePropPanelScr>().OnClickStart();
+        // 配对失败 (服务器上没有角色): 报名留着, 再按开始重新配对
+        Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
+        MobileCharInfo role = account.Role;
+        account.Role = null;
+        BuyInGamePropPanelScr panel = TestClient.EnterWindow<BuyInGamePropPanelScr>();
+        panel.OnClickStart();
+        TestClient.PumpUntil(() => !BuyInGamePropPanelScr.IsInStartAnimationState);
+        account.Role = role;
+        Assert.Equal(WorldMatchUIState.CheckIn, CommonUIInfo.Instance.worldMatchUIState);
+        panel.OnClickStart();
         StartLoadedRound();
         Assert.Equal(900, mServer.FindAccount(DataManager.Instance.CharInfo.accid).Role.game_money);   // 场次 11 报名费 100
         Play(7600, 10, 1000, 1500, 2000, 2500, 3000, 3500, 4000, 4500, 5000, 5500, 6000, 6500);
@@ -148,19 +157,27 @@ public class WorldMatchShopTests : RoundHost
         Assert.Equal("金币不足", box.sigleLabel.text);
     }
 
-    // 开局面板的开始: 带上买到的道具和邀请的伙伴, 玩 Data/Level/1.txt 给的关卡和过关条件
+    // 开局面板的开始: 带上买到的一局里有效果的道具和邀请的伙伴, 玩第 1 关的歌的关卡 (Data/Level/101.txt)
     [Fact]
     public void PreGamePanelStartsAnAdventureWithAnOwnedPropAndAnInvitedPartner()
     {
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
         int hp = account.Role.hp;
-        account.Role.game_money = 5000;
-        int bought = -1, invited = -1;
+        account.Role.game_money = 5300;
+        int bought = -1, stamina = -1, invited = -1, other = -1, deleted = -1;
+        IAdventure adventure = CallCenter.Instance.GetModule<IAdventure>();
         CallCenter.Instance.GetModule<IProp>().BuyProp(2, (res, e, id, n, item) => bought = e, null);    // ServerData.json: 道具 2 分数翻倍
-        CallCenter.Instance.GetModule<IAdventure>().AddInvitePartner(900001, (ret, p) => invited = ret, null);
-        TestClient.PumpUntil(() => bought != -1 && invited != -1);
+        CallCenter.Instance.GetModule<IProp>().BuyProp(1, (res, e, id, n, item) => stamina = e, null);   // 道具 1 体力, 一局里没有效果
+        adventure.AddInvitePartner(900001, (ret, p) => invited = ret, null);
+        adventure.AddInvitePartner(900002, (ret, p) => other = ret, null);
+        TestClient.PumpUntil(() => bought != -1 && stamina != -1 && invited != -1 && other != -1);
+        adventure.DeleteInvitePartner(900002, (ret, p) => deleted = ret, null);
+        System.Collections.Generic.List<PropInfo> props = null;
+        CallCenter.Instance.GetModule<IProp>().GetPropsInfo((res, e, list) => props = list, null);
+        TestClient.PumpUntil(() => deleted != -1 && props != null);
+        Assert.DoesNotContain(CommonUIInfo.Instance.AdvInvitedList, p => p.accid == 900002);
         SwitchStateHelper.SwitchState(MainStateManager.State.BuyInGamePropUI, null);
-        TestClient.PumpUntil(() => Current == MainStateManager.State.BuyInGamePropUI);
+        Assert.Equal(MainStateManager.State.BuyInGamePropUI, Current);      // 道具已在手边, 不等请求
         BuyInGamePropPanelScr panel = TestClient.EnterWindow<BuyInGamePropPanelScr>();
         panel.InvitedPlayerScr.Add(new GameObject("slot").AddComponent<InvitedSrc>());
 
@@ -171,11 +188,14 @@ public class WorldMatchShopTests : RoundHost
         Assert.Equal(1, account.StageIndex);        // 开始不算过关
         Assert.Equal(1, CommonUIInfo.Instance.GameInfo.LevelIndex);
         Assert.Equal(0, account.Props[2]);
+        Assert.Equal(1, account.Props[1]);
         Assert.Equal(0, DataManager.Instance.InGamePropList.Find(p => p.Id == 2).Num);
         Assert.True(panel.InvitedPlayerScr[0].gameObject.activeSelf);
-        Play(7600, 10, 1000, 1500, 2000, 2500, 3000);   // 500 分, 过关要 600
-        Assert.False(CommonUIInfo.Instance.ResultInfo.IsThroughLevel);
+        Play(7600, 10, 1000, 1500, 2000, 2500, 3000);   // 500 分
         Assert.Equal(1000, CommonUIInfo.Instance.ResultInfo.SongScore);
+        Assert.Equal(2, Assert.Single(CommonUIInfo.Instance.ResultInfo.UsedEffectItem).ID);
+        TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
+        Assert.Empty(account.RoundItems);
 
         // 关卡的宝箱: 切换到礼包界面时打开
         SwitchStateHelper.SwitchState(MainStateManager.State.GiftBag, null);

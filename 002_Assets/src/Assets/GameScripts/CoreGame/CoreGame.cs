@@ -104,6 +104,8 @@ public abstract class CoreGame : IGame
         m_record_player.clearRefGameRes();
         m_PlayerActor.Release();
         Object.Destroy(m_PlayerActor.gameObject);
+        foreach (CoreGamePropShowPanel panel in UIRoot.GetComponentsInChildren<CoreGamePropShowPanel>(true))
+            Object.Destroy(panel.gameObject);
     }
 
     // 建一局的各部件: 摄像机, 音符, 音乐, 舞台, 界面, 声音, 道具, fever, 统计, 过关条件
@@ -167,9 +169,11 @@ public abstract class CoreGame : IGame
         m_PlayerActor.DanceController = new DanceController(m_PlayerActor);
     }
 
-    // 进行中: 血量耗尽或条件已不能达成则失败, 到歌曲结束时间则结束
+    // 进行中: 血量耗尽或条件已不能达成则失败, 到歌曲结束时间则结束; 回放血尽时等录下的复活或放弃
     private GameStateType UpdatePlaying(int t)
     {
+        if (m_is_replay_mode && m_StatisticInfo.HP <= 0 && m_record_player.HasOpLeft())
+            return GameStateType.Playing;
         if (!m_is_replay_mode && m_StatisticInfo.HP <= 0 && m_relive_panel.CanRelive)
         {
             ShowRelivePanel();
@@ -275,8 +279,8 @@ public abstract class CoreGame : IGame
         result.LevelScore = result.SongScore;
         result.IsThroughLevel = m_StatisticInfo.HP > 0 && m_Cond.CanThroughLevel(true) == LevelCondition.CanThrough.Yes;
         result.ConditionDesc = m_Cond.GetDescription();
-        m_EffectMng.FillUsedEffectItem();
         m_EffectMng.handleResultInfo();
+        m_EffectMng.FillUsedEffectItem();
     }
 
     // 关卡文件没有节拍数: 舞蹈按每分钟 120 拍推进 (每小节 2 秒)
@@ -400,10 +404,16 @@ public abstract class CoreGame : IGame
         foreach (string action in GameWorld.Instance.m_ActionMng.GetExistActions().FindAll(a => a.StartsWith("dance_")))
             m_show_action_list.Add(new RandomAction(action));
         bool female = DataManager.Instance.CharInfo.profile_sex == (int)Gender.Female;
-        foreach (string action in female ? CommonInfo.Instance.ResultPanleActionsFemale : CommonInfo.Instance.ResultPanleActionsMale)
+        List<string> results = female ? CommonInfo.Instance.ResultPanleActionsFemale : CommonInfo.Instance.ResultPanleActionsMale;
+        foreach (string action in results)
             m_result_action_list.Add(new RandomAction(action));
         m_show_action_list.Sort(new RandomActionCompare());
         m_result_action_list.Sort(new RandomActionCompare());
+        // 结算动作记进录像; 回放做录下的那个
+        if (m_is_replay_mode)
+            m_result_action_list.Insert(0, new RandomAction(results[m_record_player.ResultRandomAction]));
+        else
+            m_record_player.ResultRandomAction = results.IndexOf(m_result_action_list[0].action);
     }
 
     public void showHideCharmPanel(bool is_show)

@@ -177,7 +177,7 @@ public class RecordPlayer
         m_record_op_data = new Dictionary<int, List<RecordOpData>>();
     }
 
-    // 正常模式录下本局; 回放模式读入录像 (及其带的道具与过关条件), 由 update 送回逻辑
+    // 正常模式录下本局; 回放模式读入录像 (及其带的道具, 过关条件与结算动作), 由 update 送回逻辑
     public void init(CoreGame game, bool is_normal_mode)
     {
         m_game = game;
@@ -193,6 +193,7 @@ public class RecordPlayer
         game.GameInfo.CondInfo = new ConditionInfo();
         game.GameInfo.CondInfo.Type = (ConditionType)buffer.start_info.condition_type;
         game.GameInfo.CondInfo.Params = buffer.start_info.condition_params ?? new List<string>();
+        m_result_random_action = buffer.result_info.result_random_action;
         for (int i = 0; i < buffer.player_data.Count; i++)
             m_record_op_data[m_local_seat_id + i] = buffer.player_data[i].player_op_list;
         CorrectNoteID();
@@ -213,6 +214,13 @@ public class RecordPlayer
             else
                 sendNoteResultToLogic(op);
         }
+    }
+
+    // 回放: 录像里还有没送出的操作
+    public bool HasOpLeft()
+    {
+        List<RecordOpData> ops;
+        return m_record_op_data.TryGetValue(m_local_seat_id, out ops) && ops.Count > 0;
     }
 
     // 毫秒换成逻辑帧 (1/60 秒)
@@ -337,6 +345,7 @@ public class RecordPlayer
 
     public int ResultRandomAction
     {
+        get { return m_result_random_action; }
         set
         {
             m_result_random_action = value;

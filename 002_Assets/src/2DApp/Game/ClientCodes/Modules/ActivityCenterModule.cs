@@ -1068,13 +1068,16 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         RequestDelInvitePartner req = new RequestDelInvitePartner();
         req.accid = playerId;
-        CallCenter.Instance.SendRequest(req, OnInvitePartnerDeleted, new object[] { callback, param });
+        CallCenter.Instance.SendRequest(req, OnInvitePartnerDeleted, new object[] { callback, param, playerId });
     }
 
+    // 删掉的伙伴移出开局的邀请列表
     private void OnInvitePartnerDeleted(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         object[] args = (object[])param;
         ReplyDelInvitePartnerResult reply = msg as ReplyDelInvitePartnerResult;
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0 && CommonUIInfo.Instance.AdvInvitedList != null)
+            CommonUIInfo.Instance.AdvInvitedList.RemoveAll(p => p.accid == (long)args[2]);
         InvitePartnerDeleted callback = (InvitePartnerDeleted)args[0];
         if (callback != null)
             callback(res != CallCenter.ResultType.SUCCEED ? -1 : reply.nRet, args[1]);

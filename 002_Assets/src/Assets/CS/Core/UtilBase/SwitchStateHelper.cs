@@ -149,17 +149,15 @@ using UnityEngine;
 
         static void SwitchToBuyInGameProp()
         {
-            CallCenter.Instance.GetModule<IProp>().GetPropsInfo(onGetInGamePropsInfo, null);
+            onGetInGamePropsInfo(CallCenter.ResultType.SUCCEED, 0, DataManager.Instance.InGamePropList);
         }
 
-        // 玩家的道具到了: 记下, 开局时带进游戏
         static void onGetInGamePropsInfo(CallCenter.ResultType result, int errorCode, List<PropInfo> propsInfo)
         {
             if (result != CallCenter.ResultType.SUCCEED)
             {
                 return;
             }
-            DataManager.Instance.InGamePropList = propsInfo ?? DataManager.Instance.InGamePropList;
             MainStateManager.Instance.SwitchState(MainStateManager.State.BuyInGamePropUI);
             ReportNetResult(result, errorCode);
         }

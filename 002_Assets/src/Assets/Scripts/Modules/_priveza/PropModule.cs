@@ -88,6 +88,7 @@ public class PropModule : GameModule, IProp
         if (replyMsg.GetResult == 0)
         {
             propInfos = replyMsg.PropsInfo ?? new List<PropInfo>();
+            DataManager.Instance.InGamePropList = propInfos;     // 开局面板带进游戏的道具
             InitTimer();
         }
         if (callback != null)

@@ -63,6 +63,7 @@ public class CoreGamePausePanel : CoreGameComponent
         StartAdventureEnterGame data = new StartAdventureEnterGame();
         data.adventure_id = m_Game.GameInfo.AdventureID;
         data.stage_index = m_Game.GameInfo.LevelIndex;
+        data.start_items = m_Game.GameInfo.PlayerEquippedItems.ConvertAll(d => d.ID);     // 这一局带的道具
         CallCenter.Instance.GetModule<IAdventure>().StartAdventure(data, delegate(int ret, StartAdventureEnterGame d, System.Collections.Generic.Dictionary<long, AvatarInfo> avatars)
         {
             OnStartAdvResult(ret);

@@ -115,10 +115,10 @@ public class BuyInGamePropPanelScr : MonoBehaviour
     {
         StartAdventureEnterGame data = new StartAdventureEnterGame();
         data.stage_index = DataManager.Instance.AdventureInfo != null ? DataManager.Instance.AdventureInfo.CurStageIndex : 1;
-        // 带进游戏的道具: 已拥有的
+        // 带进游戏的道具: 已拥有的, 一局里有效果的
         foreach (PropInfo prop in DataManager.Instance.InGamePropList)
         {
-            if (prop.Num > 0)
+            if (prop.Num > 0 && prop.EffectData != null)
                 data.start_items.Add(prop.Id);
         }
         data.partners = new List<long>();
@@ -130,7 +130,6 @@ public class BuyInGamePropPanelScr : MonoBehaviour
         // 世界赛报名的场次: 配对后开始; 之后再进世界赛从选类型开始
         if (CommonUIInfo.Instance.worldMatchUIState == WorldMatchUIState.CheckIn)
         {
-            CommonUIInfo.Instance.worldMatchUIState = WorldMatchUIState.Type;
             WorldMatchEnterGame match = new WorldMatchEnterGame();
             match.difficulty = CallCenter.Instance.GetModule<IWorldMatch>().curDiffType;
             match.RewardType = CallCenter.Instance.GetModule<IWorldMatch>().curRoundId;
@@ -158,6 +157,7 @@ public class BuyInGamePropPanelScr : MonoBehaviour
             MessageBox.Alert("", "世界大赛配对失败");
             return;
         }
+        CommonUIInfo.Instance.worldMatchUIState = WorldMatchUIState.Type;
         GameStartInfo info = new GameStartInfo();
         info.LevelID = reply.LevelId;
         info.Diffcult = (GameDiffcult)reply.Difficulty;
@@ -227,8 +227,13 @@ public class BuyInGamePropPanelScr : MonoBehaviour
     {
         info.LevelIndex = stage.ID;
         info.AdventureID = stage.CourseID;
-        info.LevelID = stage.ID;
-        info.LoadLevel();
+        // 关卡按这一关的歌读 (Data/Level/<歌曲 ID>.txt): 歌由服务器的关卡信息给出
+        IAdventure adventure = CallCenter.Instance.GetModule<IAdventure>();
+        adventure.RequestMainStageInfo(default(GameModeType), stage.ID, stage.ID, delegate(CallCenter.ResultType result, int errorCode)
+        {
+            info.LevelID = adventure.GetMainAdventureStageInfo().stage_data.Find(d => d.StageIndex == stage.ID).songId;
+            info.LoadLevel();
+        });
     }
 
     void SetLoadingInfoFromStage(StageInfo stage)

@@ -20,11 +20,11 @@ public abstract class InGameEffectBase
 
     public void AddEffect(InGameEffectSource source, InGameEffectData data)
     {
+        // 不可叠加的效果只算一个道具 (不论来源)
+        if (m_Cauculators.Count > 0 && !CanOverlay)
+            return;
         if (!m_Cauculators.ContainsKey(source))
             m_Cauculators[source] = new List<EffectCalculator>();
-        // 不可叠加的效果只算一个道具
-        if (m_Cauculators[source].Count > 0 && !CanOverlay)
-            return;
         EffectCalculator cal = CreateCalculator(source);
         cal.m_game = m_Game;
         cal.Init(data);
