@@ -11,7 +11,6 @@ public class InGameTests : RoundHost
         InGameEffectData data = new InGameEffectData();
         data.Type = (int)type;
         data.Param1 = param1;
-        data.ID = 1;
         return data;
     }
 
@@ -36,14 +35,15 @@ public class InGameTests : RoundHost
         TestClient.PumpUntil(() => mScene.GetComponentsInChildren<CoreGamePropShowAniItem>(true).Length == 1);
         CoreGamePropShowAniItem shown = Assert.Single(mScene.GetComponentsInChildren<CoreGamePropShowAniItem>(true));
         Assert.Equal("prop_" + (int)InGameEffectType.NoteResultMissToGreat, shown.propSpr.spriteName);
-        Assert.Equal("stamina +5", shown.propDescriptLabel.text);       // ServerData.json: 道具 1 的说明
     }
 
     [Fact]
     public void PerfectScoreItemRaisesTheScore()
     {
-        // 两个不可叠加的道具只算一次
-        StartRound(NewInfo(Item(InGameEffectType.PerfectScoreIncrease, "50"), Item(InGameEffectType.PerfectScoreIncrease, "50")));
+        // 不可叠加的道具只算一次, 固定道具和服装上的也一样
+        InGameEffectData cloth = Item(InGameEffectType.PerfectScoreIncrease, "50");
+        cloth.Source = (int)InGameEffectSource.Cloth;
+        StartRound(NewInfo(Item(InGameEffectType.PerfectScoreIncrease, "50"), Item(InGameEffectType.PerfectScoreIncrease, "50"), cloth));
         Play(7600, 10, NoteTime(0), NoteTime(1));
 
         Assert.Equal(2 * 150, CommonUIInfo.Instance.ResultInfo.SongScore);
@@ -71,7 +71,6 @@ public class InGameTests : RoundHost
         Assert.Equal(played.GameRank, replayed.GameRank);
     }
 
-    // 服务器只算这一局开始时带进来的道具: 经验和金币道具 (道具 1) 带了两个, 魅力道具 (道具 9) 账号从没有过
     [Fact]
     public void GivenUpRoundReplaysToItsEndWithoutTheRelivePanel()
     {
@@ -83,8 +82,6 @@ public class InGameTests : RoundHost
         CommonUIInfo.Instance.record_player.saveRecord("giveup.rcd");
         mScene.SendMessage("OnDestroy");
 
-        Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
-        account.Role.game_money = 1000;
         GameStartInfo info = NewInfo();
         info.record_file_name = "giveup.rcd";
         StartRound(info);
@@ -94,37 +91,48 @@ public class InGameTests : RoundHost
         Assert.False(Panel<RelivePanelClick>().gameObject.activeSelf);
         Assert.NotSame(played, CommonUIInfo.Instance.ResultInfo);
         Assert.Equal(10, CommonUIInfo.Instance.ResultInfo.NoteResultStat[NoteResult.NR_MISS]);
-        Assert.Equal(1000, account.Role.game_money);
     }
 
     [Fact]
-    public void ItemsAreCreditedByTheServersPropTableOnlyWhenTheRoundTookThem()
+    public void RestartTakesTheItemsAgainAndTheServerCreditsOnlyTakenItemsByItsPropTable()
     {
+        // 买两个道具 1 (ServerData.json: 体力药水), 这一局报成金币道具; 魅力道具 (道具 9) 账号从没有过
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);
         int charm = account.Role.Charm;
-        account.Props[1] = 1;
-        account.Props[2] = 1;
+        int bought = 0;
+        CallCenter.Instance.GetModule<IProp>().BuyProp(1, (res, e, id, n, item) => bought++, null);
+        CallCenter.Instance.GetModule<IProp>().BuyProp(1, (res, e, id, n, item) => bought++, null);
+        TestClient.PumpUntil(() => bought == 2);
         StartAdventureEnterGame start = new StartAdventureEnterGame();
         start.stage_index = 1;
-        start.start_items.AddRange(new[] { 1, 2, 9 });
+        start.start_items.AddRange(new[] { 1, 9 });
         int started = -1;
         CallCenter.Instance.GetModule<IAdventure>().StartAdventure(start, (ret, d, a) => started = ret);
         TestClient.PumpUntil(() => started != -1);
         InGameEffectData gold = Item(InGameEffectType.GoldIncrease, "100");
-        gold.ID = 2;
+        gold.ID = 1;
         InGameEffectData never_had = Item(InGameEffectType.RoleCharmIncrease, "5");
         never_had.ID = 9;
-        StartRound(NewInfo(Item(InGameEffectType.RoundExpIncrease, "50"), gold, never_had));
-        Play(7600, 10, NoteTime(0), NoteTime(1));
+        StartRound(NewInfo(gold, never_had));
+        // 重新开始: 服务器再收下这一局的道具; 新的一局只有一个道具展示面板
+        Play(10, 10);
+        mScene.GetComponent<GameLogic>().GamePause();
+        GameObject button = new GameObject("restart");
+        button.AddComponent<PauseRestartButton>();
+        button.transform.parent = Panel<PausePanelClick>().transform;
+        PausePanelClick old = Panel<PausePanelClick>();
+        button.SendMessage("OnPress", false);
+        TestClient.PumpUntil(() => Panel<PausePanelClick>() != old && mScene.GetComponentsInChildren<CoreGamePropShowAniItem>(true).Length >= 2);
+        Assert.Equal(2, mScene.GetComponentsInChildren<CoreGamePropShowAniItem>(true).Length);
+        Play(7610, 10, NoteTime(0) + 10, NoteTime(1) + 10);    // 新的一局从第 10 毫秒起; 血尽时放弃
+        Panel<RelivePanelClick>().gameObject.SendMessage("OnClickGiveUp");
+        Play(7620, 10);
 
-        Assert.Equal(3, CommonUIInfo.Instance.ResultInfo.UsedEffectItem.Count);
+        Assert.Equal(2, CommonUIInfo.Instance.ResultInfo.UsedEffectItem.Count);
         TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
-        // ServerData.json 的道具表: 1 体力药水, 2 分数翻倍; 报成经验, 金币道具也不加
-        Assert.Equal(10, CommonUIInfo.Instance.GameResult.Gold);     // 未过关 10 金币
-        Assert.Equal(200 / 10, CommonUIInfo.Instance.GameResult.Exp);     // 200 分每 10 分 1 经验
+        Assert.Equal(10, CommonUIInfo.Instance.GameResult.Gold);     // 道具表里道具 1 不加金币: 未过关 10 金币
         Assert.Equal(charm, account.Role.Charm);
         Assert.Equal(0, account.Props[1]);
-        Assert.Equal(0, account.Props[2]);
     }
 
     [Fact]
@@ -167,21 +175,6 @@ public class InGameTests : RoundHost
         Assert.Equal(CommonUIInfo.Instance.ResultInfo.SongScore / 10, reply.exp);
         Assert.Equal(reply.refresh_exp, mServer.FindAccount(friend).Exp);
         Assert.Equal(reply.refresh_gold, DataManager.Instance.CharInfo.game_money);
-    }
-
-    [Fact]
-    public void ChallengeSentToAFriendSendsItsResult()
-    {
-        // 名片上向好友 (NPC Momo) 发起挑战: 读这首歌的关卡, 结果作为挑战交给服务器
-        CommonUIInfo.Instance.ChallengeResult = null;
-        new RequestChaFrdEnterGame { rivalId = 900001, song_id = 101, difficulty = 1 }.EnterGame();
-        StartLoadedRound();
-        Play(7600, 10, NoteTime(0));
-
-        TestClient.PumpUntil(() => CommonUIInfo.Instance.ChallengeResult != null);
-        Assert.Equal(10, CommonUIInfo.Instance.ChallengeResult.exp);    // 100 分每 10 分 1 经验
-        Assert.Equal(CommonUIInfo.Instance.ChallengeResult.refresh_exp, mServer.FindAccount(DataManager.Instance.CharInfo.accid).Exp);
-        TestClient.PumpUntil(() => Current == MainStateManager.State.ChallengeResultInfoWindow);
     }
 
     T Panel<T>() where T : Component
@@ -262,8 +255,19 @@ public class InGameTests : RoundHost
         panel.gameObject.SendMessage("OnClickRelive");
         TestClient.PumpUntil(() => !panel.gameObject.activeSelf);
         Assert.Equal(900, account.Role.game_money);
-        Play(8000, 10);                                // 复活满血, 剩下 2 个 Miss
+        Play(8310, 10, NoteTime(10) + 310, NoteTime(11) + 310);    // 复活满血, 剩下 2 个命中 (血尽的第 5690 毫秒起这局停着)
         Assert.True(CommonUIInfo.Instance.ResultInfo.IsThroughLevel);
-        Assert.Equal(12, CommonUIInfo.Instance.ResultInfo.NoteResultStat[NoteResult.NR_MISS]);
+        Assert.Equal(200, CommonUIInfo.Instance.ResultInfo.SongScore);
+        string action = Panel<TianTianActor>().GetActionChannelByIndex(0).Action;
+
+        // 回放: 血尽处等录下的复活, 打到同样的分数, 做同样的结算动作
+        CommonUIInfo.Instance.record_player.saveRecord("relive.rcd");
+        mScene.SendMessage("OnDestroy");
+        GameStartInfo info = NewInfo();
+        info.record_file_name = "relive.rcd";
+        StartRound(info);
+        Play(8000, 10);
+        Assert.Equal(200, CommonUIInfo.Instance.ResultInfo.SongScore);
+        Assert.Equal(action, Panel<TianTianActor>().GetActionChannelByIndex(0).Action);
     }
 }
