@@ -55,12 +55,7 @@ public class InGameTests : RoundHost
         StartRound(NewInfo());
         Play(7600, 10, NoteTime(0), NoteTime(1) + 40, NoteTime(2) - 150, NoteTime(4) + 100);
         GameResult played = CommonUIInfo.Instance.ResultInfo;
-        CommonUIInfo.Instance.record_player.saveRecord("round.rcd");
-        mScene.SendMessage("OnDestroy");
-
-        GameStartInfo info = NewInfo();
-        info.record_file_name = "round.rcd";
-        StartRound(info);
+        StartReplay("round.rcd");
         Play(7600, 10);
 
         GameResult replayed = CommonUIInfo.Instance.ResultInfo;
@@ -79,12 +74,7 @@ public class InGameTests : RoundHost
         Play(NoteTime(10), 10);                        // 10 个 Miss, 血尽
         Panel<RelivePanelClick>().gameObject.SendMessage("OnClickGiveUp");
         GameResult played = CommonUIInfo.Instance.ResultInfo;
-        CommonUIInfo.Instance.record_player.saveRecord("giveup.rcd");
-        mScene.SendMessage("OnDestroy");
-
-        GameStartInfo info = NewInfo();
-        info.record_file_name = "giveup.rcd";
-        StartRound(info);
+        StartReplay("giveup.rcd");
         WaitReliveData();
         Play(NoteTime(10), 10);
 
@@ -177,6 +167,16 @@ public class InGameTests : RoundHost
         Assert.Equal(reply.refresh_gold, DataManager.Instance.CharInfo.game_money);
     }
 
+    // 存下这一局的录像, 在新的场景里回放
+    void StartReplay(string file)
+    {
+        CommonUIInfo.Instance.record_player.saveRecord(file);
+        mScene.SendMessage("OnDestroy");
+        GameStartInfo info = NewInfo();
+        info.record_file_name = file;
+        StartRound(info);
+    }
+
     T Panel<T>() where T : Component
     {
         return mScene.GetComponentsInChildren<T>(true)[0];
@@ -261,11 +261,7 @@ public class InGameTests : RoundHost
         string action = Panel<TianTianActor>().GetActionChannelByIndex(0).Action;
 
         // 回放: 血尽处等录下的复活, 打到同样的分数, 做同样的结算动作
-        CommonUIInfo.Instance.record_player.saveRecord("relive.rcd");
-        mScene.SendMessage("OnDestroy");
-        GameStartInfo info = NewInfo();
-        info.record_file_name = "relive.rcd";
-        StartRound(info);
+        StartReplay("relive.rcd");
         Play(8000, 10);
         Assert.Equal(200, CommonUIInfo.Instance.ResultInfo.SongScore);
         Assert.Equal(action, Panel<TianTianActor>().GetActionChannelByIndex(0).Action);
