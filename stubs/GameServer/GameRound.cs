@@ -29,11 +29,12 @@ public partial class GameServer
             r.Gold = cfg.GetProperty(d.IsCompleted ? "gold_pass" : "gold_fail").GetInt32();
             r.Exp = d.SongScore / cfg.GetProperty("score_per_exp").GetInt32();
             // 用掉的经验, 金币道具加 Param1 %, 魅力道具加 Param1 点魅力; 只算这一局开始时带进来的道具, 效果按服务器的道具表
+            List<PropInfo> props = Read<List<PropInfo>>("props");
             foreach (InGameEffectData used in d.UsedEffectItems ?? new List<InGameEffectData>())
             {
                 if (!s.Account.RoundItems.Remove(used.ID))
                     continue;
-                InGameEffectData e = Read<List<PropInfo>>("props").Find(p => p.Id == used.ID).EffectData ?? new InGameEffectData();
+                InGameEffectData e = props.Find(p => p.Id == used.ID).EffectData ?? new InGameEffectData();
                 if (e.Type == (int)InGameEffectType.RoundExpIncrease)
                     r.Exp += r.Exp * int.Parse(e.Param1) / 100;
                 else if (e.Type == (int)InGameEffectType.GoldIncrease)
