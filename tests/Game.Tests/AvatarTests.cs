@@ -90,6 +90,7 @@ public class AvatarTests
 
         Assert.Equal(new string[] { "dance_a", "dance_a", "dance_a", "dance_a", "dance_b", "dance_b", "dance_a", "dance_a" }, played);
         Assert.NotNull(actor.Animation["dance_b"]);     // 启动时取来的 (web:) 序列里的动作
+        Assert.Null(GameWorld.Instance.m_ActionMng.GetActionSeq("dance_c"));     // 网上没有的 (web:) 序列仍不在本地
         Assert.Equal(new Vector3(0.5f, 0.0f, -0.25f), actor.transform.localPosition);
     }
 

@@ -128,6 +128,13 @@ public class WorldMatchShopTests : RoundHost
         Assert.Equal("Phoenix dress", item.LbName.text);
         Assert.Equal("1/10", item.LbLevelBarTitle.text);
 
+        // 服务器拒绝: 显示这个错误码的文字, 不切换
+        MessageBox box = TestClient.CreateMessageBox();
+        mServer.ForcedErrors[typeof(RequestAllPromoteInfo)] = GameServer.ERROR_NOT_FOUND;
+        item.gameObject.SendMessage("OnClickLevelUp");
+        TestClient.PumpUntil(() => box.sigleLabel.text == "没有找到");
+        Assert.Equal(MainStateManager.State.RareCloth, Current);
+        mServer.ForcedErrors.Clear();
         item.gameObject.SendMessage("OnClickLevelUp");
         TestClient.PumpUntil(() => Current == MainStateManager.State.ClothLevelUp);
         Assert.Equal(cloth.id, CallCenter.Instance.GetModule<IRareBpt>().LastAllPromoteInfo.item.type_id);

@@ -54,10 +54,15 @@ public partial class CallCenter
         int id = mRareBptModule.GetCurrentRareBptId();
         mRareBptModule.RequestAllPromoteInfo(id, delegate(OperationResultData_ForUI data, int itemId, object p)
         {
+            // 服务器的拒绝照原样转交; 成功却不是所求的服装算失败
             ReplyAllPromoteInfo reply = mRareBptModule.LastAllPromoteInfo;
-            bool ok = reply != null && reply.item != null && reply.item.type_id == itemId;
+            if (data.result == ResultType.SUCCEED && data.errorCode == 0 && (reply == null || reply.item == null || reply.item.type_id != itemId))
+            {
+                data.result = ResultType.TASKFAILED;
+                data.errorCode = -1;
+            }
             if (callback != null)
-                callback(ok ? ResultType.SUCCEED : ResultType.TASKFAILED, ok ? 0 : -1, p);
+                callback(data.result, data.errorCode, p);
         }, param);
     }
 

@@ -29,12 +29,12 @@ public class DownloadManager
             ResourceManager.Instance.CreateResource(seq.bundle_path, OnSeqDownloaded, path);
     }
 
-    // 取到一个序列: 任务还没停下时回调
+    // 取到一个序列: 任务还没停下时回调; 没有取到文件的算失败
     void OnSeqDownloaded(string res, string res_path, bool suc, object param)
     {
         DownloadCallback callback;
         if (m_Callbacks.TryGetValue((string)param, out callback))
-            callback(res_path, suc, null);
+            callback(res_path, suc && ResourceManager.Instance.GetWWW(res_path) != null, null);
     }
 
     public void DeleteCallback(string path)
