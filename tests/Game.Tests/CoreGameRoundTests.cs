@@ -114,9 +114,7 @@ public class CoreGameRoundTests : RoundHost
         TestClient.PumpUntil(() => ret != 0);
         Assert.Equal("已经领取过了", box.sigleLabel.text);
 
-        // 第 2 关 (冒险进度由已通过的副本列表读入) 也从面板开始, 玩它的歌 102 的关卡
-        SwitchStateHelper.SwitchState(MainStateManager.State.PassedAdventureListUI, null);
-        TestClient.PumpUntil(() => Current == MainStateManager.State.PassedAdventureListUI);
+        // 再按开始: 服务器上进行到的第 2 关, 玩它的歌 102 的关卡
         CommonUIInfo.Instance.GameResult = null;
         CommonUIInfo.Instance.GameInfo = null;
         TestClient.EnterWindow<BuyInGamePropPanelScr>().OnClickStart();
@@ -125,8 +123,20 @@ public class CoreGameRoundTests : RoundHost
         Play(7600, 10, FirstNotes(12));
         TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
         Assert.Equal(3, account.StageIndex);
-        DataManager.Instance.AdventureInfo = null;          // 别的测试的新账号从第 1 关开始
-        DataManager.Instance.IsLocalAdventureListLoaded = false;
+    }
+
+    // 服务器拒绝给关卡信息: 同读不到关卡, 提示后回大厅
+    [Fact]
+    public void RefusedStageInfoEndsLikeALevelThatCannotLoad()
+    {
+        SwitchStateHelper.SwitchState(MainStateManager.State.BuyInGamePropUI, null);
+        TestClient.PumpUntil(() => Current == MainStateManager.State.BuyInGamePropUI);
+        MessageBox box = TestClient.CreateMessageBox();
+        mServer.ForcedErrors[typeof(RequestGetMainAdventureStageInfo)] = GameServer.ERROR_NOT_FOUND;
+        TestClient.EnterWindow<BuyInGamePropPanelScr>().OnClickStart();
+        TestClient.PumpUntil(() => box.sigleLabel.text == "关卡加载失败");
+        box.gameObject.SendMessage("OnClickBtn", box.btnOK.gameObject);
+        Assert.Equal(MainStateManager.State.Lobby, Current);
     }
 
     [Theory]

@@ -33,6 +33,7 @@ public class WorldMatchShopTests : RoundHost
         rounds[1].gameObject.SendMessage("OnEnterRoundHandler");
         Assert.Equal(0, CallCenter.Instance.GetModule<IWorldMatch>().curRoundId);
 
+        int depth = MainStateManager.Instance.OldStates.Length;
         rounds[0].gameObject.SendMessage("OnEnterRoundHandler");
         TestClient.PumpUntil(() => Current == MainStateManager.State.BuyInGamePropUI);
         Assert.Equal(11, CallCenter.Instance.GetModule<IWorldMatch>().curRoundId);
@@ -60,6 +61,10 @@ public class WorldMatchShopTests : RoundHost
         Assert.Equal(played.RivalName, result.mLabelNameDown.text);
         Assert.Equal(played.RivalScore, CallCenter.Instance.GetModule<IWorldMatchResult>().VSResult.rivalData.score);
         Assert.Equal(1400 > played.RivalScore, result.mSpeWinUp.activeSelf);
+        // 结果返回世界赛界面: 报名时压下的一项已取出
+        result.gameObject.SendMessage("OnClickReturn");
+        TestClient.PumpUntil(() => Current == MainStateManager.State.WorldMatch);
+        Assert.Equal(depth, MainStateManager.Instance.OldStates.Length);
     }
 
     [Fact]
@@ -182,12 +187,10 @@ public class WorldMatchShopTests : RoundHost
         adventure.AddInvitePartner(900002, (ret, p) => other = ret, null);
         TestClient.PumpUntil(() => bought != -1 && stamina != -1 && invited != -1 && other != -1);
         adventure.DeleteInvitePartner(900002, (ret, p) => deleted = ret, null);
-        System.Collections.Generic.List<PropInfo> props = null;
-        CallCenter.Instance.GetModule<IProp>().GetPropsInfo((res, e, list) => props = list, null);
-        TestClient.PumpUntil(() => deleted != -1 && props != null);
+        TestClient.PumpUntil(() => deleted != -1);
         Assert.DoesNotContain(CommonUIInfo.Instance.AdvInvitedList, p => p.accid == 900002);
-        SwitchStateHelper.SwitchState(MainStateManager.State.BuyInGamePropUI, null);
-        Assert.Equal(MainStateManager.State.BuyInGamePropUI, Current);      // 道具已在手边, 不等请求
+        SwitchStateHelper.SwitchState(MainStateManager.State.BuyInGamePropUI, null);     // 买过道具: 面板向服务器取拥有的道具
+        TestClient.PumpUntil(() => Current == MainStateManager.State.BuyInGamePropUI);
         BuyInGamePropPanelScr panel = TestClient.EnterWindow<BuyInGamePropPanelScr>();
         panel.InvitedPlayerScr.Add(new GameObject("slot").AddComponent<InvitedSrc>());
 
@@ -200,6 +203,7 @@ public class WorldMatchShopTests : RoundHost
         Assert.Equal(0, account.Props[2]);
         Assert.Equal(1, account.Props[1]);
         Assert.Equal(0, DataManager.Instance.InGamePropList.Find(p => p.Id == 2).Num);
+        Assert.Equal(1, DataManager.Instance.InGamePropList.Find(p => p.Id == 1).Num);
         Assert.True(panel.InvitedPlayerScr[0].gameObject.activeSelf);
         Play(7600, 10, 1000, 1500, 2000, 2500, 3000);   // 500 分
         Assert.Equal(1000, CommonUIInfo.Instance.ResultInfo.SongScore);

@@ -149,7 +149,7 @@ using UnityEngine;
 
         static void SwitchToBuyInGameProp()
         {
-            onGetInGamePropsInfo(CallCenter.ResultType.SUCCEED, 0, DataManager.Instance.InGamePropList);
+            CallCenter.Instance.GetModule<IProp>().GetPropsInfo(onGetInGamePropsInfo, null);
         }
 
         static void onGetInGamePropsInfo(CallCenter.ResultType result, int errorCode, List<PropInfo> propsInfo)

@@ -291,6 +291,7 @@ public class GameLogic : MonoBehaviour
             return;
         }
         CommonUIInfo.Instance.IsNeedPopVSResult = true;
+        MainStateManager.Instance.PopState();     // 报名时压下的世界赛界面: 结果界面返回它
         SwitchStateHelper.SwitchState(MainStateManager.State.WorldMatchResult, null);
     }
 }

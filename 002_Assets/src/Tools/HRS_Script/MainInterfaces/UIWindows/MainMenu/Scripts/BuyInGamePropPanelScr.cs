@@ -114,7 +114,6 @@ public class BuyInGamePropPanelScr : MonoBehaviour
     private void DoStartGame(object param)
     {
         StartAdventureEnterGame data = new StartAdventureEnterGame();
-        data.stage_index = DataManager.Instance.AdventureInfo != null ? DataManager.Instance.AdventureInfo.CurStageIndex : 1;
         // 带进游戏的道具: 已拥有的, 一局里有效果的
         foreach (PropInfo prop in DataManager.Instance.InGamePropList)
         {
@@ -137,15 +136,19 @@ public class BuyInGamePropPanelScr : MonoBehaviour
             CallCenter.Instance.GetModule<IAdventure>().RequestWorldMatchPairing(match, OnWorldMatchPaired);
             return;
         }
-        // 先确认可以开始 (带回被邀请伙伴的形象), 再开始冒险
+        // 开始的是服务器上冒险进行到的一关; 先确认可以开始 (带回被邀请伙伴的形象), 再开始冒险
         IAdventure adventure = CallCenter.Instance.GetModule<IAdventure>();
-        adventure.StartAdventurePreCheck(data, delegate(int ret, StartAdventureEnterGame d, Dictionary<long, AvatarInfo> avatars)
+        CallCenter.Instance.GetPassedAdventureInfoList(delegate(CallCenter.ResultType result, int nRet)
         {
-            if (ret == 0)
-                adventure.StartAdventure(d, OnStartAdvResult);
-            else
-                OnStartAdvResult(ret, d, avatars);
-        });
+            data.stage_index = DataManager.Instance.AdventureInfo != null ? DataManager.Instance.AdventureInfo.CurStageIndex : 1;
+            adventure.StartAdventurePreCheck(data, delegate(int ret, StartAdventureEnterGame d, Dictionary<long, AvatarInfo> avatars)
+            {
+                if (ret == 0)
+                    adventure.StartAdventure(d, OnStartAdvResult);
+                else
+                    OnStartAdvResult(ret, d, avatars);
+            });
+        }, null);
     }
 
     // 配对好: 这一局是配到的关卡, 开始时由 WorldMatchEnterGame 收报名费
@@ -231,6 +234,11 @@ public class BuyInGamePropPanelScr : MonoBehaviour
         IAdventure adventure = CallCenter.Instance.GetModule<IAdventure>();
         adventure.RequestMainStageInfo(default(GameModeType), stage.ID, stage.ID, delegate(CallCenter.ResultType result, int errorCode)
         {
+            if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+            {
+                info.OnLevelLoad(null, null, null, null);     // 没有关卡信息: 同读不到关卡, 提示后回大厅
+                return;
+            }
             info.LevelID = adventure.GetMainAdventureStageInfo().stage_data.Find(d => d.StageIndex == stage.ID).songId;
             info.LoadLevel();
         });
@@ -251,9 +259,10 @@ public class BuyInGamePropPanelScr : MonoBehaviour
     {
         GameStartInfo info = new GameStartInfo();
         SetGameStartInfoFromStage(info, DataManager.Instance.playing_stage);
-        info.PlayerEquippedItems = DataManager.Instance.InGamePropList.FindAll(p => p.Num > 0 && p.EffectData != null).ConvertAll(p => p.EffectData);
+        List<PropInfo> taken = DataManager.Instance.InGamePropList.FindAll(p => p.Num > 0 && p.EffectData != null);
+        info.PlayerEquippedItems = taken.ConvertAll(p => p.EffectData);
         // 带进游戏的道具开始时已由服务器收下, 本地的数量也减一
-        DataManager.Instance.InGamePropList.ForEach(p => p.Num = System.Math.Max(p.Num - 1, 0));
+        taken.ForEach(p => p.Num--);
         SetLoadingInfoFromStage(DataManager.Instance.playing_stage);
         SetStartGameInfo(info);
     }
