@@ -409,6 +409,8 @@ public partial class GameServer
             int cost = Data.GetProperty("adventure").GetProperty("stamina_cost").GetInt32();
             ReplyStartAdventurePreCheckResult r = new ReplyStartAdventurePreCheckResult { partnerInvitedMap = new Dictionary<long, AvatarInfo>() };
             r.Result = s.Account.Role != null && s.Account.Role.hp >= cost ? 0 : ERROR_NOT_ENOUGH_STAMINA;
+            if (r.Result == 0 && s.Account.StageIndex > Read<List<MainStageDesc>>("adventure", "stages").Count)
+                r.Result = ERROR_NOT_FOUND;         // 最后一关已过: 没有可开始的关卡
             if (s.Account.Role != null)
             {
                 r.hp = s.Account.Role.hp;
@@ -430,7 +432,7 @@ public partial class GameServer
             ReplyStartAdventureResult r = new ReplyStartAdventureResult();
             if (s.Account.Role == null || s.Account.Role.hp < cost)
                 r.Result = ERROR_NOT_ENOUGH_STAMINA;
-            else if (req.stage_index > s.Account.StageIndex)
+            else if (req.stage_index > s.Account.StageIndex || req.stage_index > Read<List<MainStageDesc>>("adventure", "stages").Count)
                 r.Result = ERROR_NOT_FOUND;
             else
             {

@@ -123,6 +123,12 @@ public class CoreGameRoundTests : RoundHost
         Play(7600, 10, FirstNotes(12));
         TestClient.PumpUntil(() => CommonUIInfo.Instance.GameResult != null);
         Assert.Equal(3, account.StageIndex);
+
+        // 两关都过了: 服务器没有第 3 关, 显示错误码的文字, 不扣体力
+        int hp = account.Role.hp;
+        TestClient.EnterWindow<BuyInGamePropPanelScr>().OnClickStart();
+        TestClient.PumpUntil(() => box.sigleLabel.text == "没有找到");
+        Assert.Equal(hp, account.Role.hp);
     }
 
     // 服务器拒绝给关卡信息: 同读不到关卡, 提示后回大厅

@@ -67,6 +67,24 @@ public class WorldMatchShopTests : RoundHost
         Assert.Equal(depth, MainStateManager.Instance.OldStates.Length);
     }
 
+    // 报名的一局暂停后退出: 回到世界赛界面, 报名时压下的一项已取出
+    [Fact]
+    public void CheckedInRoundLeftFromItsPausePanelReturnsToTheWorldMatch()
+    {
+        WorldMatchPanelUI window = EnterWorldMatch();
+        window.typeInner.GetComponentsInChildren<WorldMatchTypeItem>(true)[0].gameObject.SendMessage("OnClick");
+        int depth = MainStateManager.Instance.OldStates.Length;
+        window.roundInnder.GetComponentsInChildren<WorldMatchRoundItem>(true)[0].gameObject.SendMessage("OnEnterRoundHandler");
+        TestClient.PumpUntil(() => Current == MainStateManager.State.BuyInGamePropUI);
+        TestClient.EnterWindow<BuyInGamePropPanelScr>().OnClickStart();
+        StartLoadedRound();
+        Play(1000, 10);
+        mScene.GetComponent<GameLogic>().GamePause();
+        mScene.GetComponentsInChildren<WorldMatchPausePanelClick>(true)[0].gameObject.SendMessage("OnExitWorldMatch");
+        TestClient.PumpUntil(() => Current == MainStateManager.State.WorldMatch);
+        Assert.Equal(depth, MainStateManager.Instance.OldStates.Length);
+    }
+
     [Fact]
     public void VersusListPopsAFinishedVersusResult()
     {

@@ -44,6 +44,7 @@ public class WorldMatchPausePanel : CoreGameComponent
     {
         SendUsedItemsToServer();
         _ChallengePauseClick.gameObject.SetActive(false);
+        MainStateManager.Instance.PopState();     // 报名时压下的世界赛界面: 退出回到它
         SwitchStateHelper.SwitchState(MainStateManager.State.WorldMatch, null);
     }
 

@@ -10,6 +10,7 @@ using BaseUtil;
 public class BuyInGamePropPanelScr : MonoBehaviour
 {
     public static bool IsInStartAnimationState = false;
+    const int ERROR_NOT_ENOUGH_STAMINA = 6;     // 开始冒险的答复: 体力不足
     public LobbyMain LobbyMainScr;
     public CommonTopBar CommonTopBarScr;
     public BuyPropsSrc BuyPropScr;
@@ -182,8 +183,10 @@ public class BuyInGamePropPanelScr : MonoBehaviour
         IsInStartAnimationState = false;
         if (ret != 0)
         {
-            // 体力不足等: 去道具商店
-            MessageBox.Alert("", "无法开始游戏, 是否购买体力?", delegate(object p) { CommonInfo.Instance.buyPropType = BuyPropType.Stamina; SwitchStateHelper.SwitchStateAndPushOld(MainStateManager.State.BuyProp, OnSwitchPropResult); }, null, null, null);
+            if (ret == ERROR_NOT_ENOUGH_STAMINA)     // 体力不足: 去道具商店
+                MessageBox.Alert("", "无法开始游戏, 是否购买体力?", delegate(object p) { CommonInfo.Instance.buyPropType = BuyPropType.Stamina; SwitchStateHelper.SwitchStateAndPushOld(MainStateManager.State.BuyProp, OnSwitchPropResult); }, null, null, null);
+            else
+                UIHelper.AlertSwitchError(null, ret < 0 ? CallCenter.ResultType.TASKFAILED : CallCenter.ResultType.SUCCEED, ret);
             return;
         }
         FillInvitePartnerAvatar(invitePartnerAvatarInfos);
