@@ -163,5 +163,8 @@ public class AvatarTests
         actor.ActiveFootEffect(false);
         Assert.Null(actor.transform.Find("ChargingPower.prefab(Clone)"));
         Assert.Null(actor.transform.Find("FootSupport.prefab(Clone)"));
+        // 手骨骼上的挂点随特效一起去掉
+        Assert.Null(CommonTools.GetUnityObjectInChildren(actor.gameObject, "EffAttachBip01 L Hand"));
+        Assert.Null(CommonTools.GetUnityObjectInChildren(actor.gameObject, "EffAttachBip01 R Hand"));
     }
 }

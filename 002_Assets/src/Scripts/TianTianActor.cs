@@ -48,6 +48,8 @@ public partial class TianTianActor : MidAvatar
 
     private bool InvisibleUntilFin;
     protected GameObject mFeverEffect = null;
+    protected GameObject mFeverLeft = null;
+    protected GameObject mFeverRight = null;
     protected List<GameObject> mBillBoardList = null;
     protected GameObject mFootEffect = null;
     protected bool mIsVisible = false;
@@ -88,11 +90,11 @@ public partial class TianTianActor : MidAvatar
     void OnFallback(bool val)
     {
         _Released = val;
-        ImpTmpResRef.Res.Release();
-        Shoe.Res.Release();
-        Buttock.Res.Release();
-        Clothes.Res.Release();
-        Sock.Res.Release();
+        ImpTmpResRef.Res?.Release();
+        Shoe.Res?.Release();
+        Buttock.Res?.Release();
+        Clothes.Res?.Release();
+        Sock.Res?.Release();
         IDemoSystem.mSystemInterface.soundSystem.unloadMusic("ZALROVIA/Music/Common/DaiJi_Common_WM");
     }
 
@@ -277,7 +279,7 @@ public partial class TianTianActor : MidAvatar
     //<param name="datas">详细需要的信息的</param>
     protected void DressBodyPart(Dictionary<int, BodyPartData> datas)
     {
-        BodyPartTask newTask = new BodyPartTask(datas);
+        BodyPartTask newTask = new BodyPartTask(new Dictionary<int, BodyPartData>(datas));
         int pos;
         var iter = datas.GetEnumerator();
         while (iter.MoveNext() == true)
@@ -552,6 +554,8 @@ public partial class TianTianActor : MidAvatar
                     Quaternion.identity) as GameObject;
                 var Left = CommonTools.GetUnityObjectInChildren(mFeverEffect, "EffAttachBip01 L Hand");
                 var Right = CommonTools.GetUnityObjectInChildren(mFeverEffect, "EffAttachBip01 R Hand");
+                mFeverLeft = Left;
+                mFeverRight = Right;
                 if (mFE_Left)
                 {
                     Left.transform.parent = mFE_Left.transform;
@@ -589,6 +593,9 @@ public partial class TianTianActor : MidAvatar
             {
                 mFeverEffect.transform.parent = null;
                 GameObject.Destroy(mFeverEffect.gameObject);
+                // 挂到手骨骼上的左右手特效不随特效根销毁
+                GameObject.Destroy(mFeverLeft);
+                GameObject.Destroy(mFeverRight);
                 mFeverEffect = null;
                 mBillBoardList.Clear();
             }

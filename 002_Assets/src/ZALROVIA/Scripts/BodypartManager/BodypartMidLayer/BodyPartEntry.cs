@@ -91,6 +91,7 @@ namespace IxteTra
 
         public override void Release()
         {
+            Object.Destroy(mStockMaterial);
             mStockMaterial = null;
             base.Release();
         }

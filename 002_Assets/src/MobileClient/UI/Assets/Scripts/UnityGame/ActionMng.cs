@@ -224,7 +224,8 @@ public class ActionMng : MonoBehaviour
             kp.Key(res.Substring(5), res, suc, kp.Value);
         }
 
-        NewActionBundleLoaded(res);
+        if (suc)
+            NewActionBundleLoaded(res);
     }
 
     void NewActionBundleLoaded(string res)
