@@ -59,6 +59,11 @@ public class launch : MonoBehaviour {
             LoginReqInfo info = new LoginReqInfo();
             info.LOGIN_KEY = LogicMain.MSDK_AUTH_HEADER + auth.ToString();
             logic.LoginReq(info, delegate(CallCenter.ResultType res, ReplyMessage msg) {
+                CEventMobileLoginResult result = msg as CEventMobileLoginResult;
+                if (result == null || res != CallCenter.ResultType.SUCCEED || result.m_n_ret != 0) {
+                    LogWrapper.LogError("login failed: " + res);
+                    return;
+                }
                 logic.RoleLoginReq(0, OnRoleLogin);
             });
         };
