@@ -43,7 +43,8 @@ public class LaunchTests : IDisposable
         }
 
         FontFixer fixer = go.GetComponent<FontFixer>();
-        Assert.Same(fixer.FontAsset, fixer.FixedUIFonts[0].dynamicFont);
+        Assert.NotSame(fixer.FontAsset, fixer.FixedUIFonts[0].dynamicFont);
+        Assert.Equal("ui_font", fixer.FixedUIFonts[0].dynamicFont.name);
         Assert.Equal(new[] { "idle_01", "idle_02", "idle_03" }, CommonInfo.Instance.IdleActions);
         Assert.Equal("victory_female", CommonInfo.Instance.VictoryResultActionFemale);
         Account account = mServer.FindAccount(DataManager.Instance.CharInfo.accid);

@@ -29,8 +29,8 @@ public class ResourceManager : MonoBehaviour
         DontDestroyOnLoad(gameObject);
     }
 
-    // 每帧应答上一帧的请求: 包是空白占位, 总能载入; 带 web:/local: 的资源读 Data/ 下同路径的文件, 没有则为 null;
-    // 不带的是包里的美术, 给空白占位
+    // 每帧应答上一帧的请求: 包是空白占位, 总能载入; 带 web:/local: 的资源读 Data/ 下同路径的文件, 没有则为 null,
+    // font/ 下的文件是字体包, 给出其中的字体; 不带的是包里的美术, 给空白占位
     private void Update()
     {
         foreach (string res in new List<string>(mResRequests.Keys))
@@ -38,6 +38,8 @@ public class ResourceManager : MonoBehaviour
             ResCallback callback = mResRequests[res];
             mResRequests.Remove(res);
             object obj = res.IndexOf(':') < 0 ? new GameObject(res.Substring(res.LastIndexOf('/') + 1)) : (object)LoadText(res);
+            if (obj is TextAsset && res.Substring(res.IndexOf(':') + 1).StartsWith("font/"))
+                obj = new Font { name = res.Substring(res.LastIndexOf('/') + 1) };
             callback(res, res.Substring(res.IndexOf(':') + 1), obj, null);
         }
         foreach (string res in new List<string>(mBundleRequests.Keys))

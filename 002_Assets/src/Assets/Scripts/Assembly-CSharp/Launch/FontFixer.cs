@@ -44,7 +44,7 @@ public class FontFixer : MonoBehaviour {
             return;
         }
         foreach (UIFont font in FixedUIFonts)
-            font.dynamicFont = FontAsset;
+            font.dynamicFont = (Font)obj;
         mCallback(FixFontResult.FixDone);
     }
 }
