@@ -149,6 +149,9 @@ public class InGameTests : RoundHost
         CommonUIInfo.Instance.RespondChallengeResult = null;
         new RequestAcceptChaFrdEnterGame { rivalId = sender, request_id = (int)list.mChallengeMsgInfos[0].ChallengeMsgId }.EnterGame();
         StartLoadedRound();
+        Play(10, 10);                                  // 暂停后继续: 远景摄像机照样到时换成游戏摄像机
+        mScene.GetComponent<GameLogic>().GamePause();
+        Panel<ReplayPausePanelClick>().gameObject.SendMessage("OnClickResumeGame");
         Play(7600, 10, NoteTime(0), NoteTime(1), NoteTime(2), NoteTime(3), NoteTime(4), NoteTime(5), NoteTime(6), NoteTime(7), NoteTime(8), NoteTime(9), NoteTime(10), NoteTime(11));
 
         List<DummyPlayerOp> rival = new List<DummyPlayerOp>();
@@ -157,6 +160,7 @@ public class InGameTests : RoundHost
         Assert.Equal(NoteResult.NR_PERFECT_1, rival[0].result);
         Assert.Equal(NoteResult.NR_GREAT, rival[1].result);
         Assert.Equal(NoteResult.NR_MISS, rival[11].result);
+        Assert.Equal(45f, Camera.main.fieldOfView);
 
         // 应答挑战的结果交给服务器
         TestClient.PumpUntil(() => CommonUIInfo.Instance.RespondChallengeResult != null);

@@ -258,6 +258,7 @@ public abstract class CoreGame : IGame
     {
         m_IsPause = false;
         m_Music.Play();
+        m_CameraMng.Resume();
     }
 
     public void StopMusic()

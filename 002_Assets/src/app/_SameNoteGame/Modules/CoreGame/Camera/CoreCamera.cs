@@ -10,6 +10,7 @@ public class CoreCamera
     private bool m_IsUseTime;
     private int m_Time;
     private int m_CountTime;
+    private bool m_IsPause;
 
     public CoreCamera(CameraNode from, CameraNode to, float fieldofview)
     {
@@ -78,7 +79,12 @@ public class CoreCamera
 
     public void Pause()
     {
-        m_IsUseTime = false;
+        m_IsPause = true;
+    }
+
+    public void Resume()
+    {
+        m_IsPause = false;
     }
 
     private void SetMainCamera()
@@ -94,7 +100,7 @@ public class CoreCamera
 
     public void UpdateCamera(int dtms)
     {
-        if (m_IsUseTime)
+        if (m_IsUseTime && !m_IsPause)
             m_CountTime += dtms;
     }
 

@@ -52,6 +52,12 @@ public class CoreGameCameraMng : CoreGameComponent
             m_CoreCamera.Current.Pause();
     }
 
+    public void Resume()
+    {
+        if (m_CoreCamera.Current != null)
+            m_CoreCamera.Current.Resume();
+    }
+
     // 依次播放序列里的摄像机, 播完换到 m_CameraAfterCurExceed
     public void StartCameraSeq()
     {
