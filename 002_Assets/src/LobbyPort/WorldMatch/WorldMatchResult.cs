@@ -54,6 +54,7 @@ public class WorldMatchResult : MonoBehaviour
     private Camera playerCamera2;
 
     private long mOrderSequence;
+    private float mNextQueryTime;
 
     private void OnEnterUI(PanelPrefabComplexParamLoader ploader)
     {
@@ -293,7 +294,10 @@ public class WorldMatchResult : MonoBehaviour
     private void OnGetOrderSequence(int ret, long orderSequence)
     {
         if (ret != 0)
+        {
+            mNextQueryTime = Time.time + mQueryResultTime;
             return;
+        }
         mOrderSequence = orderSequence;
         QueryResult();
     }
@@ -305,10 +309,21 @@ public class WorldMatchResult : MonoBehaviour
 
     private void OnRecvResultFromServer(CallCenter.ResultType result, int errorCode, VersusResultDataInfo mVersusResult, object param)
     {
-        // Refresh only once the rival's result has come
+        // Refresh only once the rival's result has come; until then ask again every mQueryResultTime seconds
         if (result != CallCenter.ResultType.SUCCEED || errorCode != 0 || mVersusResult == null || mVersusResult.rivalData == null)
+        {
+            mNextQueryTime = Time.time + mQueryResultTime;
             return;
+        }
         _Start();
+    }
+
+    private void Update()
+    {
+        if (mNextQueryTime == 0 || Time.time < mNextQueryTime)
+            return;
+        mNextQueryTime = 0;
+        QueryOrderSequence();
     }
 
     private void LoadHeadImageCallback(bool suc, Texture tex, object param)
