@@ -1,7 +1,7 @@
 // Stand-in for NGUI (the Unity UI library): only the members the game's files call.
 using UnityEngine;
 
-public class TweenPosition : MonoBehaviour
+public class TweenPosition : UITweener
 {
     // NGUI moves the object to pos over the duration; the plain tween puts it there at once and turns itself on.
     public static TweenPosition Begin(GameObject go, float duration, Vector3 pos)

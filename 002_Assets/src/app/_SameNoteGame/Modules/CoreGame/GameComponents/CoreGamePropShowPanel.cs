@@ -27,7 +27,8 @@ public class CoreGamePropShowPanel : MonoBehaviour
             currentShowItem.ShowWithAlpha(alphaTime);
             currentShowItem.ShowEndTweenPos(aniEndTime + delayTime * i);
         }
-        LastItemHasShow();
+        // 最后一项移到位才算播完
+        EventDelegate.Add(currentShowItem.GetComponent<TweenPosition>().onFinished, LastItemHasShow);
     }
 
     private void GetPropInfoCallBack(CallCenter.ResultType result, int errorCode, List<PropInfo> propsInfo)
