@@ -34,13 +34,10 @@ public class GameLogic : MonoBehaviour
 	{
         GameStartInfo info = CommonUIInfo.Instance.GameInfo;
         string path = STAGE_PATH + info.StageFileName;
-        TextAsset asset = null;
+        string text = null;
         if (System.IO.File.Exists(path))
-        {
-            asset = new TextAsset();
-            asset.text = System.IO.File.ReadAllText(path);
-        }
-        info.OnLevelLoad(path, info.StageFileName, asset, null);
+            text = System.IO.File.ReadAllText(path);
+        info.OnLevelLoad(path, info.StageFileName, text, null);
         if (info.Level == null)
             return;
         CoreGame game = GameFactory.CreateGame(info.NoteOperateType);
