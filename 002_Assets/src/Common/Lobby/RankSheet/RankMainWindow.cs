@@ -202,8 +202,8 @@ public class RankMainWindow : MonoBehaviour {
 			userName.TrySetComponentText(unified_rank_data.sName);
 			userLevel.TrySetComponentText(unified_rank_data.nLevel.ToString());
 			clothRankSum.TrySetComponentText("第"+unified_rank_data.nRank.ToString()+"名");
-            setManHeadImageLoaded(false, null, null);// 清空一下头像图片
-			headImage.LoadImage(unified_rank_data.sAvatar,setManHeadImageLoaded,null);
+            OnHeadImageLoaded(false, null, null);// 清空一下头像图片
+			headImage.LoadImage(unified_rank_data.sAvatar,OnHeadImageLoaded,null);
 			userName.TrySetComponentText(unified_rank_data.sName);
 		}else{
 			mManName.TrySetComponentText(unified_rank_data.sName);
