@@ -164,6 +164,9 @@ public class MailUI : MonoBehaviour {
         CallCenter.Instance.GetModule<IMail>().GetAllMailsPanelList(currentMailType, GetMyFriendsMailListCallback, null);
     }
     private void GetMyFriendsMailListCallback(CallCenter.ResultType result, int errorCode, List<MailItemUIInf> myAllMailsResult, MyMailPanelInfosResult myMailPanelInfosResult, MailType type, object param) {
+        // 已换到别的页: 这页的答复不再填进列表
+        if (type != currentMailType)
+            return;
         if (result != CallCenter.ResultType.SUCCEED || errorCode != 0) {
             MessageBox.Alert("", "获取邮件失败", s_MsgBoxCallback1, this);
             return;
@@ -178,6 +181,9 @@ public class MailUI : MonoBehaviour {
     }
 
     private void GetMySystemMailListCallback(CallCenter.ResultType result, int errorCode, List<MailItemUIInf> myAllMailsResult, MyMailPanelInfosResult myMailPanelInfosResult, MailType type, object param) {
+        // 已换到别的页: 这页的答复不再填进列表
+        if (type != currentMailType)
+            return;
         if (result != CallCenter.ResultType.SUCCEED || errorCode != 0) {
             MessageBox.Alert("", "获取邮件失败", s_MsgBoxCallback2, this);
             return;
