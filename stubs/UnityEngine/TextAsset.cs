@@ -3,7 +3,12 @@ namespace UnityEngine
 {
     public class TextAsset : Object
     {
-        public string text;
+        public TextAsset(string text)
+        {
+            this.text = text;
+        }
+
+        public string text { get; }
 
         public override string ToString()
         {

@@ -62,9 +62,8 @@ public class ResourceManager : MonoBehaviour
         WWW www = new WWW();
         www.text = System.IO.File.ReadAllText(file);
         mWWWs[path] = www;
-        TextAsset asset = new TextAsset();
+        TextAsset asset = new TextAsset(www.text);
         asset.name = path;
-        asset.text = www.text;
         return asset;
     }
 
