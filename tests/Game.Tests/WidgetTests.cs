@@ -42,7 +42,18 @@ public class WidgetTests
     }
 
     [Fact]
-    public void PageControlMovesToThePageAsked()
+    public void GridWithoutALineLimitLaysItsChildrenInOneLine()
+    {
+        UIGridPlusComp grid = new GameObject("grid").AddComponent<UIGridPlusComp>();
+        new GameObject("a").transform.parent = grid.transform;
+        Transform second = new GameObject("b").transform;
+        second.parent = grid.transform;
+        grid.gameObject.SendMessage("Start");
+        Assert.Equal(new Vector3(200f, 0f, 0f), second.localPosition);
+    }
+
+    // 六个位置的翻页控件, 每页 5 条
+    static UIPageControlComp Pages(int itemCount)
     {
         UIPageControlComp pages = new GameObject("pages").AddComponent<UIPageControlComp>();
         for (int i = 0; i < 6; i++)
@@ -51,18 +62,42 @@ public class WidgetTests
         }
         pages.pageSize = 5;
         ArrayList items = new ArrayList();
-        for (int i = 0; i < 25; i++)
+        for (int i = 0; i < itemCount; i++)
         {
             items.Add(i);
         }
         pages.pageData = items;
-        UIPageContent current = pages.transform.FindChild("0").GetComponent<UIPageContent>();
-        Assert.Equal(1, current.Page);
+        return pages;
+    }
+
+    static int Page(UIPageControlComp pages, int slot)
+    {
+        return pages.transform.FindChild(slot.ToString()).GetComponent<UIPageContent>().Page;
+    }
+
+    [Fact]
+    public void PageControlMovesToThePageAsked()
+    {
+        UIPageControlComp pages = Pages(25);
+        Assert.Equal(1, Page(pages, 0));
 
         pages.ChangePage(3);
-        Assert.Equal(3, current.Page);
-        Assert.Equal(2, pages.transform.FindChild("1").GetComponent<UIPageContent>().Page);
-        Assert.Equal(4, pages.transform.FindChild("2").GetComponent<UIPageContent>().Page);
+        Assert.Equal(new[] { 3, 2, 4 }, new[] { Page(pages, 0), Page(pages, 1), Page(pages, 2) });
+
+        // 六页以上也放得下; 前几页: 第 2 页居中, 前后是第 1、3 页
+        pages = Pages(40);
+        pages.ChangePage(1);
+        Assert.Equal(new[] { 2, 1, 3 }, new[] { Page(pages, 0), Page(pages, 1), Page(pages, 2) });
+    }
+
+    [Fact]
+    public void MessageBoxFixerIsFoundByItsFileNameAndKeepsTheBoxCentred()
+    {
+        GameObject fix = (GameObject)Object.Instantiate(Resources.Load("UI/Copy/FixMesaageBoxForMoveScreen"));
+        MessageBox box = Assert.Single(fix.GetComponentsInChildren<MessageBox>(true));
+        box.transform.localPosition = new Vector3(50f, 0f, 0f);
+        fix.SendMessage("Update");
+        Assert.Equal(Vector3.zero, box.transform.localPosition);
     }
 
     [Fact]

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class FixMsgBoxBug : MonoBehaviour {
+public class FixMesaageBoxForMoveScreen : MonoBehaviour {
     public MessageBox mMsg;
 
     // Update is called once per frame

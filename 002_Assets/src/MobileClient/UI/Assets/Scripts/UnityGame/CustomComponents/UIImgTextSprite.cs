@@ -125,6 +125,8 @@ public partial class UIImgTextSprite : MonoBehaviour
 	{
 		int pixelOffset = 0;
 		RebuildUISprites();
+		// 只有映射到精灵的字符才有精灵, 按这些字符对上精灵
+		string text = new string(Array.FindAll(mText.ToCharArray(), c => mCharSprite.ContainsKey(c)));
 		for(int i = 0; i < mSprites.Count; i++)
 		{
 			var sp = mSprites[i].GetComponent<UISprite>();
@@ -132,9 +134,9 @@ public partial class UIImgTextSprite : MonoBehaviour
 			{
 				string s;
 				bool ext = false;
-				if(i < mText.Length)
+				if(i < text.Length)
 				{
-					ext = mCharSprite.TryGetValue(mText[i] , out s);
+					ext = mCharSprite.TryGetValue(text[i] , out s);
 				}
 				else
 				{

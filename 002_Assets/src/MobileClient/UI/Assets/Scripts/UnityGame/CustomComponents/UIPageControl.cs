@@ -67,7 +67,7 @@ public partial class UIPageControlComp : MonoBehaviour
 		int firstPageMax = (int) Mathf.Ceil((float)itemDic.Count/ 2);
 
 		//前几页
-		if (firstPageMax >= itemDic.Count)
+		if (firstPageMax > pageIndex)
 		{
 			firstPage = 2;
 		}
@@ -119,7 +119,7 @@ public partial class UIPageControlComp : MonoBehaviour
 				var pd = gameObject.transform.FindChild(2.ToString()).GetComponent<UIPageContent>();
 				pd.Page = item;
 			}
-			else
+			else if (j < 3)	//其余的页只放得进剩下的三个位置
 			{
 				j++;
 				var pd = gameObject.transform.FindChild((j + 2).ToString()).GetComponent<UIPageContent>();
@@ -179,7 +179,7 @@ public partial class UIPageControlComp : MonoBehaviour
 					var pd = gameObject.transform.FindChild(2.ToString()).GetComponent<UIPageContent>();
 					pd.Page = i + 1;
 				}
-				else
+				else if (j < 3)	//其余的页只放得进剩下的三个位置
 				{
 					j++;
 					var pd = gameObject.transform.FindChild((j + 2).ToString()).GetComponent<UIPageContent>();
@@ -201,7 +201,7 @@ public partial class UIPageControlComp : MonoBehaviour
 		int firstPageMax = (int) Mathf.Ceil((float)itemDic.Count/ 2);
 		
 		//前几页
-		if (firstPageMax >= itemDic.Count)
+		if (firstPageMax > mPageCurIndex)
 		{
 			firstPage = 2;
 		}
@@ -246,7 +246,7 @@ public partial class UIPageControlComp : MonoBehaviour
 				t.transform.localPosition = new Vector3(0 , 80 , 0);
 				pd.Page = item;
 			}
-			else
+			else if (j < 3)	//其余的页只放得进剩下的三个位置
 			{
 				j++;
 				var pd = gameObject.transform.FindChild((j + 2).ToString()).GetComponent<UIPageContent>();

@@ -38,10 +38,11 @@ public class UIGridPlusComp : MonoBehaviour
     {
         List<Transform> ts = NGUITools.GetChildren(transform);
         Vector3 vNewPos = new Vector3();
+        int perLine = maxPerLine > 0 ? maxPerLine : ts.Count;    // 0: all in one line
         for (int i = 0; i < ts.Count; i++)
         {
-            vNewPos.y = -1 * (int)(i / maxPerLine) * cellHeight;
-            vNewPos.x = i % maxPerLine * cellWidth;
+            vNewPos.y = -1 * (int)(i / perLine) * cellHeight;
+            vNewPos.x = i % perLine * cellWidth;
             ts[i].localPosition = vNewPos;
         }
 
@@ -61,11 +62,12 @@ public class UIGridPlusComp : MonoBehaviour
     {
         List<Transform> ts = NGUITools.GetChildren(transform);
         Vector3 vNewPos = new Vector3();
+        int perLine = maxPerLine > 0 ? maxPerLine : ts.Count;    // 0: all in one line
 
         for (int i = 0; i < ts.Count; i++)
         {
-            vNewPos.y = -1 * (int)(i / maxPerLine) * cellHeight;
-            vNewPos.x = i % maxPerLine * cellWidth;
+            vNewPos.y = -1 * (int)(i / perLine) * cellHeight;
+            vNewPos.x = i % perLine * cellWidth;
             ts[i].localPosition = vNewPos;
         }
     }
