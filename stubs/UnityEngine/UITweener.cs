@@ -11,4 +11,9 @@ public class UITweener : MonoBehaviour
     {
         enabled = true;
     }
+
+    // NGUI puts the tween back at its start here; the plain tween has nothing to put back.
+    public void ResetToBeginning()
+    {
+    }
 }

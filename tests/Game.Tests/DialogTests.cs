@@ -53,6 +53,16 @@ public class DialogTests : LoggedInTest
     }
 
     [Fact]
+    public void NoticePopupClosesWithThePopupManager()
+    {
+        NoticeBox notice = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("NoticeBox"))).GetComponent<NoticeBox>();
+        PopupNoticeBox.Alert("Notice", "Servers restart at six", "", null, null);
+        Assert.True(notice.gameObject.activeSelf);
+        PopupManager.Instance.Clear();
+        Assert.False(notice.gameObject.activeSelf);
+    }
+
+    [Fact]
     public void SwitchWhosePreRequestFailsShowsItsError()
     {
         MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);

@@ -50,7 +50,7 @@ public class MessageBox : MonoBehaviour
 		instance = this;
 	}
 	
-	void OnDisable()
+	void OnDestroy()
 	{
 
 	    if (MessageBox.instance == this)

@@ -58,7 +58,7 @@ public class NoticeBox : MonoBehaviour
 		instance = this;
 	}
 	
-	void OnDisable()
+	void OnDestroy()
 	{
 		if (instance == this)
 			instance = null;

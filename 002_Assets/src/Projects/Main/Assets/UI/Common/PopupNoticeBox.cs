@@ -75,11 +75,9 @@ public class PopupNoticeBox : PopupBase
     {
         switch (msgBoxType)
         {
-            case PopupMsgBoxType.PPMB_Ok:
-            case PopupMsgBoxType.PPMB_OkCancel:
-            case PopupMsgBoxType.PPMB_2OkCancel:
-            case PopupMsgBoxType.PPMB_OkClose:
-                MessageBox.OnClose();
+            case PopupMsgBoxType.PPMB_NoticeOk:
+            case PopupMsgBoxType.PPMB_NoticeOkCancel:
+                NoticeBox.OnClose();
                 break;
             default:
                 break;

@@ -226,7 +226,9 @@ public class ShareSrc : MonoBehaviour
         tex.ReadPixels(new Rect(0, 0, width, height), 0, 0);
         tex.Apply();
         RenderTexture.active = null;
+        Destroy(rt);
         OnScreenShootOver(tex, null);
+        Destroy(tex);
 	}
 
     void ResetMsgBoxSharedFlag()

@@ -30,6 +30,7 @@ public class TheMagicLampPlay : MonoBehaviour
 
     UILabel mLabel;
     public UILabel mScrollLabel;
+    Vector3 mScrollStartPos;
 
     public UIPanel panel;
 
@@ -54,6 +55,7 @@ public class TheMagicLampPlay : MonoBehaviour
     void StartScroll()
     {
         mScrollLabel.text = mContent;
+        mScrollLabel.transform.localPosition = mScrollStartPos;
         tweenPos = TweenPosition.Begin(mScrollLabel.gameObject, mScrollTime, Vector3.zero);
         mNextTime = Time.time + mScrollTime;
         mNextStep = OnScorllEnd;
@@ -64,10 +66,12 @@ public class TheMagicLampPlay : MonoBehaviour
         StartTweenAlpha();
     }
 
-    // 展开灯条, 显示这一条
+    // 展开灯条, 显示这一条 (上一条的展开和淡出回到开头)
     void StartFlip()
     {
         mLabel.text = mContent;
+        tweenAlpha.ResetToBeginning();
+        tweenScale.ResetToBeginning();
         tweenScale.enabled = true;
         mNextTime = Time.time + mRiseTime;
         mNextStep = OnRiseEnd;
@@ -107,6 +111,7 @@ public class TheMagicLampPlay : MonoBehaviour
         tweenScale = gameObject.GetMissingComponent<TweenScale>();
         mLabel = mContentTrans.gameObject.GetMissingComponent<UILabel>();
         tweenAlpha = mContentTrans.gameObject.GetMissingComponent<TweenAlpha>();
+        mScrollStartPos = mScrollLabel.transform.localPosition;
     }
 
     public void SetShow(bool b,bool isLobby)
