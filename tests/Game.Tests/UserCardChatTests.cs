@@ -134,6 +134,7 @@ public class UserCardChatTests : IDisposable
     [Fact]
     public void ChatWithAPlayerOpensFromTheSwitchAndSends()
     {
+        TestClient.LoadActions();     // 启动时读入的待机动作, 聊天界面的角色做这些动作
         long key = DateTime.UtcNow.Ticks;
         TestClient.LoginAs(mServer, key + 1);
         MobileCharInfo peer = DataManager.Instance.CharInfo;
@@ -149,19 +150,32 @@ public class UserCardChatTests : IDisposable
         Assert.Equal("ClothRank1", chat.mClothRankSp.spriteName);
 
         chat.mInput.value = "hello";
+        chat.gameObject.SendMessage("Update");
+        Assert.Equal("15", chat.mLeftWordsLable.text);
         chat.gameObject.SendMessage("OnClickSend");
         TestClient.PumpUntil(() => chat.mListRoot.childCount == 1);
         Assert.Equal("hello", chat.mListRoot.GetChild(0).GetComponent<ChatContentItem>().mText.text);
         Assert.Equal("", chat.mInput.value);
+        // 第二条排在第一条下面
+        chat.mInput.value = "hi";
+        chat.gameObject.SendMessage("OnClickSend");
+        TestClient.PumpUntil(() => chat.mListRoot.childCount == 2);
+        Assert.True(chat.mListRoot.GetChild(1).localPosition.y < chat.mListRoot.GetChild(0).localPosition.y);
         ChatContentInfo[] history = null;
         NetBase.GetHistoryRecord((int)peer.accid, (ret, chats) => history = chats);
         TestClient.PumpUntil(() => history != null);
-        Assert.Equal("hello", Assert.Single(history).Text);
+        Assert.Equal(new[] { "hello", "hi" }, Array.ConvertAll(history, c => c.Text));
 
         // 与种子玩家私聊: 带着TA的形象和衣服等级打开
         result = null;
         SwitchStateHelper.SwitchState(MainStateManager.State.ChatContent, (res, ret) => result = res, true, Tutu);
         TestClient.PumpUntil(() => result == CallCenter.ResultType.SUCCEED);
         Assert.Equal("ClothRank4", TestClient.EnterWindow<ChatUI>().mClothRankSp.spriteName);
+        // 同一个聊天界面再打开与TA私聊: 不留上一位的聊天条目
+        chat.OnLeaveUI();
+        chat.OnEnterUI();
+        TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
+        Assert.Equal(0, chat.mListRoot.childCount);
+        Assert.Equal("ClothRank4", chat.mClothRankSp.spriteName);
     }
 }

@@ -10,6 +10,8 @@ public class ChatUI : MonoBehaviour
 
     private const int MAX_EDIT_WORDS = 20;                              //输入框中最多的字数
 
+    private const float ITEM_SPACE = 60f;                               //聊天列表中每条的间距
+
     public UIInput mInput;
 
     public UILabel mPlayerNameLable;
@@ -66,7 +68,14 @@ public class ChatUI : MonoBehaviour
         /// 名字展示特效
         mClothRankSp.spriteName = ItemData.CLOTH_RANK_SPRITE[mClothRank - 1];
         mClothRankSp.MakePixelPerfect();
+        ReleasePlayer();
         InitPlayer();
+        //换了聊天对象: 清掉上一位的聊天条目
+        for (int i = 0; i < mItemList.Count; i++)
+        {
+            Destroy(mItemList[i]);
+        }
+        mItemList.Clear();
         //聊天界面 打开时同时请求聊天天记录
         NetBase.GetHistoryRecord(friend.mUid, (ret, chats) =>
         {
@@ -97,14 +106,16 @@ public class ChatUI : MonoBehaviour
     {
         GameObject prefab = LD.Load("UIChatShow");
         if (prefab == null) return;
-        Vector3 ps = Vector3.zero;
+        //接在列表最后一条的下面
+        Vector3 ps = mItemList.Count > 0 ? mItemList[mItemList.Count - 1].transform.localPosition : Vector3.zero;
         for (int i = 0; i < ls.Count; i++)
         {
             GameObject obj = NGUITools.AddChild(mListRoot.gameObject, prefab);
             ChatContentItem item = obj.GetMissingComponent<ChatContentItem>();
             item.Set(ls[i]);
             mItemList.Add(obj);
-            ps.y = ((ChatContentInfo)ls[i]).mSendTime;
+            if (mItemList.Count > 1)
+                ps.y -= ITEM_SPACE;
             TweenPosition.Begin(obj, 0.01f, ps);
         }
 
@@ -199,7 +210,7 @@ public class ChatUI : MonoBehaviour
 
     void Update()
     {
-        mLeftWordsLable.text = "0";
+        mLeftWordsLable.text = (MAX_EDIT_WORDS - mInput.value.Length).ToString();
 
         if (frames < Application.targetFrameRate)
             frames++;
