@@ -21,13 +21,15 @@ public class ProtocolTests
         string dir = Directory.CreateTempSubdirectory().FullName;
         Directory.CreateDirectory(Path.Combine(dir, "Data"));
         File.WriteAllText(Path.Combine(dir, "Data", "AuthConfig.txt"),
-            "unique_key=777\nnickname=tester\nstrPicUrl=\nserver_ip=127.0.0.1\nserver_port=" + server.Port + "\n");
+            "unique_key=777\nnickname=tester\nstrPicUrl=http://127.0.0.1/head.png?w=64&h=64\nserver_ip=127.0.0.1\nserver_port=" + server.Port + "\n");
         try
         {
             string first = RunProgram(dir);
             string second = RunProgram(dir);
             Assert.Matches(@"^\['(\w+)','\1','\1','\1'\],$", first);
             Assert.Equal(first, second);
+            // 头像地址带着查询参数原样到达服务器 (服务器的第一个账号)
+            Assert.Equal("http://127.0.0.1/head.png?w=64&h=64", server.FindAccount(10001).PicUrl);
         }
         finally
         {

@@ -25,7 +25,7 @@ partial class Program
         var config = new Dictionary<string, string>();
         foreach (var str in strs)
         {
-            var parts = str.Split('=');
+            var parts = str.Split(new char[] { '=' }, 2);
             if (parts.Length < 2)
                 continue;
             config[parts[0].Trim()] = parts[1].Trim();
@@ -102,12 +102,11 @@ partial class Program
     void CallCenter_ConnFailCallback(RequestInfo req, bool allFail)
     {
         Console.WriteLine("connection failed! tryp again.");
-        //不能直接reconnect,重连会有延时.
-        if(system_time.now - last_try_time >= 1)
-        {
-            last_try_time = system_time.now;
-            logic.ConnectToServer(serverIP, serverPort);
-        }
+        //不能直接reconnect,重连会有延时: 离上次重连不到一秒时先等一秒.
+        if(system_time.now - last_try_time < 1)
+            System.Threading.Thread.Sleep(1000);
+        last_try_time = system_time.now;
+        logic.ConnectToServer(serverIP, serverPort);
     }
 
     void LoginGame()
@@ -123,6 +122,11 @@ partial class Program
     public void LoginResult(CallCenter.ResultType res, ReplyMessage msg)
     {
         loginResult = msg as CEventMobileLoginResult;
+        if (res != CallCenter.ResultType.SUCCEED || loginResult == null || loginResult.m_n_ret != 0)
+        {
+            LoginGame();
+            return;
+        }
         logic.RoleLoginReq(_roleInfo.uin, RoleLoginResult);
     }
 

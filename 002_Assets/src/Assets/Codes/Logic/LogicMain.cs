@@ -87,7 +87,7 @@ public class LogicMain
             return;
         foreach (string line in File.ReadAllLines(file))
         {
-            string[] parts = line.Split('=');
+            string[] parts = line.Split(new char[] { '=' }, 2);
             if (parts.Length >= 2)
                 mSettings[parts[0].Trim()] = parts[1].Trim();
         }

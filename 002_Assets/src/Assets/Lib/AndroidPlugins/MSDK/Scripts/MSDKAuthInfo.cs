@@ -17,7 +17,7 @@ namespace MSDK
 		public override string ToString ()
 		{
 			return "type=" + nType + "&openid_type=" + nOpenIdType + "&unique_key=" + lUniqueKey
-				+ "&nickname=" + strNickName + "&pic_url=" + strPicUrl;
+				+ "&nickname=" + System.Uri.EscapeDataString (strNickName ?? "") + "&pic_url=" + System.Uri.EscapeDataString (strPicUrl ?? "");
 		}
 
 		// ToString 的逆过程
@@ -33,8 +33,8 @@ namespace MSDK
 				case "type": info.nType = int.Parse (value); break;
 				case "openid_type": info.nOpenIdType = int.Parse (value); break;
 				case "unique_key": info.lUniqueKey = long.Parse (value); break;
-				case "nickname": info.strNickName = value; break;
-				case "pic_url": info.strPicUrl = value; break;
+				case "nickname": info.strNickName = System.Uri.UnescapeDataString (value); break;
+				case "pic_url": info.strPicUrl = System.Uri.UnescapeDataString (value); break;
 				}
 			}
 			return info;
