@@ -68,6 +68,10 @@ using UnityEngine;
 					TriggerReadyToSwitchCallback();
 				}
 			}
+			else
+			{
+				ReportError(CallCenter.ResultType.SUCCEED, errCode);
+			}
 		}
 
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)

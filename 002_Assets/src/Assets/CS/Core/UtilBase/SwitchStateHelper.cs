@@ -132,6 +132,10 @@ using UnityEngine;
         static void SwitchToWorldMapCallback(CallCenter.ResultType result, int ret, List<WorldMapStationDynamicInfo> stationInfos, int animationID, object param)
         {
             ReportNetResult(result, ret);
+            if (result != CallCenter.ResultType.SUCCEED || ret != 0)
+            {
+                return;
+            }
 
             MainStateManager.Instance.SwitchState(MainStateManager.State.WorldMap);
             DataManager.Instance.ClearAchievementStatusList();
@@ -154,8 +158,9 @@ using UnityEngine;
 
         static void onGetInGamePropsInfo(CallCenter.ResultType result, int errorCode, List<PropInfo> propsInfo)
         {
-            if (result != CallCenter.ResultType.SUCCEED)
+            if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
             {
+                ReportNetResult(result, errorCode);
                 return;
             }
             MainStateManager.Instance.SwitchState(MainStateManager.State.BuyInGamePropUI);
@@ -392,7 +397,7 @@ using UnityEngine;
 
         static void SwitchToPassedAdventureList()
         {
-            if (!DataManager.Instance.IsLocalAdventureListLoaded && !DataManager.Instance.IsLocalStageListLoaded)
+            if (!DataManager.Instance.IsLocalAdventureListLoaded || !DataManager.Instance.IsLocalStageListLoaded)
             {
                 CallCenter.Instance.GetPassedAdventureInfoList(PassedAdventureListUI,null);
                 return;

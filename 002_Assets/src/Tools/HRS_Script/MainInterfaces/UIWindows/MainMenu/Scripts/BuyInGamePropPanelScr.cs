@@ -50,7 +50,7 @@ public class BuyInGamePropPanelScr : MonoBehaviour
     public void OnBackClicked()
     {
         if (IsInStartAnimationState)
-            MessageBox.Alert("", "正在进入游戏, 确定返回吗?", OnBackClickedCallBack, null);
+            MessageBox.Alert("", "正在进入游戏, 确定返回吗?", OnBackClickedCallBack, this);
         else
             OnBackEnd();
     }
@@ -63,6 +63,7 @@ public class BuyInGamePropPanelScr : MonoBehaviour
     private static void OnBackClickedCallBack(object par)
     {
         IsInStartAnimationState = false;
+        ((BuyInGamePropPanelScr)par).OnBackEnd();
     }
 
     public void OnClickStart()
