@@ -99,6 +99,9 @@ public class Modules2Tests : LoggedInTest
         int error = -1;
         shop.GetShopItem((DressTagType)2, 0, (res, err, list, p) => error = err, null);
         Assert.Equal(0, error);     // 未到期: 本地列表
+        shop.GetShopItem((DressTagType)2, 1, (res, err, list, p) => error = err, null);
+        TestClient.PumpUntil(() => error == 9);     // 同一标签的另一页: 请求
+        error = -1;
         shop.GetShopItem((DressTagType)1, 0, (res, err, list, p) => error = err, null);
         TestClient.PumpUntil(() => error == 9);     // 另一个标签从未获取: 请求
     }

@@ -1396,6 +1396,8 @@ public class WorldMatchEnterGame : EnterGameBase
             failCb(nRet);
             return;
         }
+        if (LoadingDoneLock)
+            return;
         LoadingDoneLock = true;
         // 报名费已收: 读配到的关卡
         CommonUIInfo.Instance.GameInfo.LoadLevel();

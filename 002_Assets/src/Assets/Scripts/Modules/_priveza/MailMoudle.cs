@@ -143,7 +143,7 @@ public class MailMoudle : GameModule, IMail
         OnRecvLoadFriendPointNewCallback callback = (OnRecvLoadFriendPointNewCallback)args[0];
         ReplyLoadFriendPointNewMsg reply = msg as ReplyLoadFriendPointNewMsg;
         if (callback != null)
-            callback(res, 0, reply != null ? reply.num : 0, args[1]);
+            callback(res, reply != null ? 0 : -1, reply != null ? reply.num : 0, args[1]);
     }
 
     #endregion

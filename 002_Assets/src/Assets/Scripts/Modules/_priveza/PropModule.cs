@@ -235,7 +235,7 @@ public class PropModule : GameModule, IProp
     {
         // 四种出售列表一起获取, 全部回来后合并回调
         SellPropInfoDic = new Dictionary<BuyPropType, List<SellPropInfo>>();
-        object[] args = new object[] { callBack, param, 4, 0 };
+        object[] args = new object[] { callBack, param, 4, 0, CallCenter.ResultType.SUCCEED };
         CallCenter.Instance.SendRequest(new RequestGetSellGoldPropList(), OnGetSellGoldPropList, args);
         CallCenter.Instance.SendRequest(new RequestGetSellStaminaPropList(), OnGetSellStaminaPropList, args);
         CallCenter.Instance.SendRequest(new RequestGetSellWorldMatchScoreList(), OnGetWorldMatchScoreList, args);
@@ -276,7 +276,10 @@ public class PropModule : GameModule, IProp
             SellPropInfoDic[type].ForEach(p => p.PropType = type);
         }
         else if ((int)args[3] == 0)
+        {
             args[3] = result != CallCenter.ResultType.SUCCEED ? -1 : errorCode;
+            args[4] = result;
+        }
         args[2] = (int)args[2] - 1;
         if ((int)args[2] > 0)
             return;
@@ -285,7 +288,7 @@ public class PropModule : GameModule, IProp
             all.AddRange(l);
         GetSellPropListCallBack callBack = (GetSellPropListCallBack)args[0];
         if (callBack != null)
-            callBack(result, (int)args[3], all, args[1]);
+            callBack((CallCenter.ResultType)args[4], (int)args[3], all, args[1]);
     }
 
     // 取订单号的回复: 失败时直接回调, 成功返回订单号

@@ -270,7 +270,7 @@ public class RareBptModule : GameModule, IRareBpt
             {
                 RareBptData data = mItemDescList.Find(d => d.id == item.type_id);
                 if (data != null)
-                    SetBptState(data, item, MAX_STAR, data.cur_max_level);
+                    SetBptState(data, item, data.ItemInfo != null && data.ItemInfo.max_star > 0 ? data.ItemInfo.max_star : MAX_STAR, data.cur_max_level);
             }
         }
         int cur = item == null ? 0 : (isLevel ? item.level : item.star);

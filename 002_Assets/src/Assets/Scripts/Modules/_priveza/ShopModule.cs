@@ -9,6 +9,7 @@ public class CacheTimer
 {
     private bool mNeedQuerry;           //是否需要查询
     private long mLastQuerryTm;             //上次查询时间
+    public int PageIndex;                   //缓存的是哪一页
     public CacheTimer()
     {
         mNeedQuerry = false;
@@ -91,8 +92,8 @@ public class ShopModule : GameModule, IShop
     #region 获取商城列表
     public void GetShopItem(DressTagType type, int pageIndex, CallBack_ForUI<List<ShopItem>> callback, object param)
     {
-        // 该标签的缓存未到期时直接用本地列表
-        if (!GetTagTimer(type).NeedQuerry)
+        // 该标签同一页的缓存未到期时直接用本地列表
+        if (!GetTagTimer(type).NeedQuerry && GetTagTimer(type).PageIndex == pageIndex)
         {
             if (callback != null)
                 callback(CallCenter.ResultType.SUCCEED, 0, GetTagList(type), param);
@@ -106,7 +107,7 @@ public class ShopModule : GameModule, IShop
         RequestGetCommodityList req = new RequestGetCommodityList();
         req.pageIndex = pageIndex;
         req.tagType = (int)type;
-        CallCenter.Instance.SendRequest(req, OnShopItemGeted, new object[] { type, callback, param });
+        CallCenter.Instance.SendRequest(req, OnShopItemGeted, new object[] { type, callback, param, pageIndex });
     }
 
     private void OnShopItemGeted(CallCenter.ResultType res, ReplyMessage msg, object param)
@@ -132,6 +133,7 @@ public class ShopModule : GameModule, IShop
             }
         }
         GetTagTimer(type).UpdateLastQuerryTm();
+        GetTagTimer(type).PageIndex = (int)args[3];
         if (callback != null)
             callback(res, 0, list, args[2]);
     }
