@@ -67,9 +67,10 @@ public class DialogTests : LoggedInTest
     {
         MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
         MessageBox.OnClose();
-        // 米大师未支付: 准备界面的切换没有结果, 它的回调也不由下一次切换触发
+        // 准备界面先取米大师支付状态, 未支付也照样切换, 报告一次; 它的回调不再由下一次切换触发
         int calls = 0;
         SwitchStateHelper.SwitchState(MainStateManager.State.PrepareUI, (res, ret) => calls++);
+        Assert.Equal(MainStateManager.State.PrepareUI, MainStateManager.Instance.CurState.state);
         // 没有订下婚礼: 服务器拒绝举办
         int err = 0;
         SwitchStateHelper.SwitchState(MainStateManager.State.Wedding, (res, ret) => err = ret);
@@ -77,8 +78,8 @@ public class DialogTests : LoggedInTest
         // 错误码的文字取自语言表
         Assert.Equal("对象不存在", mBox.sigleLabel.text);
         Assert.Equal((int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT, err);
-        Assert.Equal(0, calls);
-        Assert.Equal(MainStateManager.State.Lobby, MainStateManager.Instance.CurState.state);
+        Assert.Equal(1, calls);
+        Assert.Equal(MainStateManager.State.PrepareUI, MainStateManager.Instance.CurState.state);
     }
 
     [Fact]

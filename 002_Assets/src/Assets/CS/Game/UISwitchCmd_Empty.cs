@@ -28,7 +28,7 @@ using UnityEngine;
 		{
 			if (DataManager.Instance.PA_payment_status.Count == 0)
 			{
-				CallCenter.Instance.PAGetPaymentStatus();
+				CallCenter.Instance.PAGetPaymentStatus(TriggerReadyToSwitchCallback);
 			}
 			else
 			{

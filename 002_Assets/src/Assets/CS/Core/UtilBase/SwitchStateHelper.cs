@@ -60,7 +60,7 @@ using UnityEngine;
             }
             if (destState == MainStateManager.State.PrepareUI)
             {
-                SwitchToPrepareUI();     // 准备界面的支付检查不能跳过
+                SwitchToPrepareUI();     // 准备界面先取支付状态, 不能跳过
                 return;
             }
             MainStateManager.Instance.SwitchState(destState);
