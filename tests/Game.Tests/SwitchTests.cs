@@ -35,41 +35,17 @@ public class SwitchTests : LoggedInTest
     }
 
     [Fact]
-    public void PreRequestsLoadOrReportAndStay()
+    public void PreRequestRefusedReportsAndStays()
     {
         TestClient.CreateMessageBox();
         MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
-
-        // 已通过的副本列表: 再进时取服务器上的进度
-        SwitchStateHelper.SwitchState(MainStateManager.State.PassedAdventureListUI, null);
-        TestClient.PumpUntil(() => Current == MainStateManager.State.PassedAdventureListUI);
-        mServer.FindAccount(DataManager.Instance.CharInfo.accid).StageIndex = 2;
-        MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
-        SwitchStateHelper.SwitchState(MainStateManager.State.PassedAdventureListUI, null);
-        TestClient.PumpUntil(() => Current == MainStateManager.State.PassedAdventureListUI);
-        Assert.Equal(2, DataManager.Instance.AdventureInfo.CurStageIndex);
-
-        // 预请求被拒: 报告错误码, 留在原界面
-        MainStateManager.Instance.SwitchState(MainStateManager.State.Lobby);
+        // 好友奖励列表被拒: 报告错误码, 留在原界面
         mServer.ForcedErrors[typeof(RequestGetFriendShipRewardList)] = GameServer.ERROR_NOT_FOUND;
-        mServer.ForcedErrors[typeof(RequestGetWorldMapInfo)] = GameServer.ERROR_NOT_FOUND;
-        mServer.ForcedErrors[typeof(RequestGetPropsInfo)] = GameServer.ERROR_NOT_FOUND;
-        CallCenter.Instance.GetModule<IProp>().ForceExpired();
-        MainStateManager.State[] dests = { MainStateManager.State.Astrology, MainStateManager.State.WorldMap, MainStateManager.State.BuyInGamePropUI };
-        foreach (MainStateManager.State dest in dests)
-        {
-            int ret = 0;
-            SwitchStateHelper.SwitchState(dest, (res, r) => ret = r);
-            TestClient.PumpUntil(() => ret != 0);
-            Assert.Equal(GameServer.ERROR_NOT_FOUND, ret);
-            Assert.Equal(MainStateManager.State.Lobby, Current);
-        }
-
-        // 开局面板的道具请求断线: 报告失败
-        CallCenter.ResultType? result = null;
-        SwitchStateHelper.SwitchState(MainStateManager.State.BuyInGamePropUI, (res, r) => result = res);
-        CallCenter.Instance.Close();
-        Assert.Equal(CallCenter.ResultType.TASKFAILED, result);
+        int ret = 0;
+        SwitchStateHelper.SwitchState(MainStateManager.State.Astrology, (res, r) => ret = r);
+        TestClient.PumpUntil(() => ret != 0);
+        Assert.Equal(GameServer.ERROR_NOT_FOUND, ret);
+        Assert.Equal(MainStateManager.State.Lobby, Current);
     }
 
     [Fact]

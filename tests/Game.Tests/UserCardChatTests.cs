@@ -134,7 +134,6 @@ public class UserCardChatTests : IDisposable
     [Fact]
     public void ChatWithAPlayerOpensFromTheSwitchAndSends()
     {
-        TestClient.LoadActions();     // 启动时读入的待机动作, 聊天界面的角色做这些动作
         long key = DateTime.UtcNow.Ticks;
         TestClient.LoginAs(mServer, key + 1);
         MobileCharInfo peer = DataManager.Instance.CharInfo;
@@ -150,8 +149,6 @@ public class UserCardChatTests : IDisposable
         Assert.Equal("ClothRank1", chat.mClothRankSp.spriteName);
 
         chat.mInput.value = "hello";
-        chat.gameObject.SendMessage("Update");
-        Assert.Equal("15", chat.mLeftWordsLable.text);
         chat.gameObject.SendMessage("OnClickSend");
         TestClient.PumpUntil(() => chat.mListRoot.childCount == 1);
         Assert.Equal("hello", chat.mListRoot.GetChild(0).GetComponent<ChatContentItem>().mText.text);

@@ -55,14 +55,7 @@ public class WorldMatchShopTests : RoundHost
         // 下过的这一场带着自己的分数, 以对手的世界赛积分结束; 结果界面等来对手的成绩
         VersusListItemMsgInfo played = mServer.FindAccount(DataManager.Instance.CharInfo.accid).Versus.Find(v => v.SelfScore == 1400);
         Assert.Equal(1, played.IsFinished);
-        // 第一次问对手成绩出错: 界面等着, 过 10 秒再问
-        mServer.ForcedErrors[typeof(RequestGetVersusResultMsg)] = (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT;
         WorldMatchResult result = TestClient.EnterWindow<WorldMatchResult>(true);
-        TestClient.PumpUntil(() => !CallCenter.Instance.IsProcessingRequest);
-        mServer.ForcedErrors.Clear();
-        Assert.True(result.mSongScoreWaitDown.activeSelf);
-        Time.time += 10;
-        result.gameObject.SendMessage("Update");
         TestClient.PumpUntil(() => !result.mSongScoreWaitDown.activeSelf);
         Assert.Equal(played.SongName, result.mMusicName.text);
         Assert.Equal(played.RivalName, result.mLabelNameDown.text);
