@@ -37,10 +37,11 @@ public class ResourceManager : MonoBehaviour
         {
             ResCallback callback = mResRequests[res];
             mResRequests.Remove(res);
+            string path = res.Substring(res.IndexOf(':') + 1);
             object obj = res.IndexOf(':') < 0 ? new GameObject(res.Substring(res.LastIndexOf('/') + 1)) : (object)LoadText(res);
-            if (obj is TextAsset && res.Substring(res.IndexOf(':') + 1).StartsWith("font/"))
+            if (obj is TextAsset && path.StartsWith("font/"))
                 obj = new Font { name = res.Substring(res.LastIndexOf('/') + 1) };
-            callback(res, res.Substring(res.IndexOf(':') + 1), obj, null);
+            callback(res, path, obj, null);
         }
         foreach (string res in new List<string>(mBundleRequests.Keys))
         {
