@@ -208,11 +208,11 @@ internal class Loader
     }
 
     // Writes one row of width color indices as colors, leaving the pixels of the transparent index as they are.
-    private void CopyGIF(Color32[] pDst, int offset, byte[] pSrc, int offestSrc, int width, int transparent, byte[] pColorTable)
+    private void CopyGIF(Color32[] pDst, int offset, byte[] pSrc, int offsetSrc, int width, int transparent, byte[] pColorTable)
     {
         for (int x = 0; x < width; x++)
         {
-            int i = pSrc[offestSrc + x];
+            int i = pSrc[offsetSrc + x];
             if (i == transparent || i * 3 + 2 >= pColorTable.Length)
                 continue;
             pDst[offset + x] = new Color32(pColorTable[i * 3], pColorTable[i * 3 + 1], pColorTable[i * 3 + 2], 255);
