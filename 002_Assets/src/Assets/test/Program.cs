@@ -21,11 +21,11 @@ partial class Program
 
     public Program()
     {
-        string[] strs = System.IO.File.ReadAllLines("Data/AuthConfig.txt");
+        string[] lines = System.IO.File.ReadAllLines("Data/AuthConfig.txt");
         var config = new Dictionary<string, string>();
-        foreach (var str in strs)
+        foreach (var line in lines)
         {
-            var parts = str.Split(new char[] { '=' }, 2);
+            var parts = line.Split(new char[] { '=' }, 2);
             if (parts.Length < 2)
                 continue;
             config[parts[0].Trim()] = parts[1].Trim();
