@@ -122,7 +122,7 @@ partial class Program
     public void LoginResult(CallCenter.ResultType res, ReplyMessage msg)
     {
         loginResult = msg as CEventMobileLoginResult;
-        if (res != CallCenter.ResultType.SUCCEED || loginResult == null || loginResult.m_n_ret != 0)
+        if (res != CallCenter.ResultType.SUCCEED || loginResult == null || loginResult.m_n_ret != (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_OK)
         {
             LoginGame();
             return;
@@ -143,7 +143,7 @@ partial class Program
     public void RoleLoginResult(CallCenter.ResultType res, ReplyMessage msg)
     {
         if (res != CallCenter.ResultType.SUCCEED || msg == null ||
-            ((ReplyMobileRoleLoginResult)msg).nRet != 0)
+            ((ReplyMobileRoleLoginResult)msg).nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             if (msg != null && ((ReplyMobileRoleLoginResult)msg).nRet == (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NULL_OBJECT)
                 HandleLoginOK(loginResult); //还没有角色: 取随机名字创建
