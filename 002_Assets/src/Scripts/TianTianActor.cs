@@ -142,7 +142,7 @@ public partial class TianTianActor : MidAvatar
             if (_Res != null && _Res is ImpTmpRes && ((ImpTmpRes)_Res).Res!=null)
             {
                 player.PlayAction(ImpTmpRes.eye_action_names[((ImpTmpRes)_Res).Res.mEyeAction], BLINK_CHANNEL_INDEX);
-                SetActionFade(2, 0.0f);
+                SetActionFade(BLINK_CHANNEL_INDEX, 0.0f);
             }
         }
     }
@@ -357,8 +357,7 @@ public partial class TianTianActor : MidAvatar
 		var iter = m_WorkingOnTask.GetEnumerator();
         while (iter.MoveNext() == true)
         {
-            var keyValuePair = iter.Current;
-            BodyPartTask task = keyValuePair.Value;
+            BodyPartTask task = iter.Current.Value;
             if (task == null)
                 continue;
 
