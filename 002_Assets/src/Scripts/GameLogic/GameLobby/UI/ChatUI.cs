@@ -79,7 +79,7 @@ public class ChatUI : MonoBehaviour
         //聊天界面 打开时同时请求聊天天记录
         NetBase.GetHistoryRecord(friend.mUid, (ret, chats) =>
         {
-            if (ret != 0) return;
+            if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS) return;
             List<ChatContentInfo> ls = new List<ChatContentInfo>();
             for (int i = 0; i < chats.Length; i++)
             {
@@ -177,7 +177,7 @@ public class ChatUI : MonoBehaviour
     private void SendMiniMessageCallBack(int nRet, List<ChatContentInfo> contents, object param)
     {
         /// 发送消息成功
-        if (nRet != 0)
+        if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             return;
         }
