@@ -23,7 +23,7 @@ public class DayActivityConItem : MonoBehaviour
         proLabel.text = data.curCount + "/" + data.maxCount;
         proSlider.value = data.maxCount > 0 ? (float)data.curCount / data.maxCount : 0;
         hasDoneSpr.gameObject.SetActive(data.curCount >= data.maxCount);
-        button.gameObject.SetActive(data.curCount < data.maxCount && uiTransCode != 0);
+        button.gameObject.SetActive(data.curCount < data.maxCount && uiTransCode != (int)DayActivityUI.UITransCode.none);
     }
 
     private void OnClickGoTrans()
