@@ -40,11 +40,11 @@ namespace IxteTra
         }
 
         // 挂到角色上
-        public virtual void Attach(GameObject a)
+        public virtual void Attach(GameObject fig)
         {
-            mAttachTo = a;
+            mAttachTo = fig;
             foreach (BodyPartChr chr in mChrs)
-                chr.mGameObj.transform.parent = a.transform;
+                chr.mGameObj.transform.parent = fig.transform;
         }
 
         // 从角色上取下, 解除骨骼绑定
