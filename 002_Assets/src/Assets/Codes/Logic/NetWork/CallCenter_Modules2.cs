@@ -51,8 +51,7 @@ public partial class CallCenter
     // 上次选中的传说服装的全部进化信息
     public void GetAllPromoteInfo(object param, RareClothLoaded callback)
     {
-        int id = mRareBptModule.GetCurrentRareBptId();
-        mRareBptModule.RequestAllPromoteInfo(id, delegate(OperationResultData_ForUI data, int itemId, object p)
+        mRareBptModule.RequestAllPromoteInfo(mRareBptModule.GetCurrentRareBptId(), delegate(OperationResultData_ForUI data, int itemId, object p)
         {
             // 服务器的拒绝照原样转交; 成功却不是所求的服装算失败
             ReplyAllPromoteInfo reply = mRareBptModule.LastAllPromoteInfo;
