@@ -562,8 +562,7 @@ using UnityEngine;
 				return;
 			}
 
-			UserInfoData data = new UserInfoData(user_info);
-			DataCenter.SetData("NEW_USER_CARD_PANEL", "USER_INFO_DATA", data);
+			DataCenter.SetData("NEW_USER_CARD_PANEL", "USER_INFO_DATA", new UserInfoData(user_info));
 			TriggerReadyToSwitchCallback();
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
