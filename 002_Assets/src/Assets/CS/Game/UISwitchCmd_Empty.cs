@@ -52,7 +52,7 @@ using UnityEngine;
 
         void GetFriendRewardListCallBack(int errCode, bool noTypeOpen)
 		{
-            if (errCode == 0 || errCode == (int)ERROR_CODE.FRIEND_HELP_ALREADY_SEND)
+            if (errCode == (int)ERROR_CODE.SUCCESS || errCode == (int)ERROR_CODE.FRIEND_HELP_ALREADY_SEND)
 			{
 				if (noTypeOpen)
 				{
