@@ -52,7 +52,7 @@ using UnityEngine;
 
         void GetFriendRewardListCallBack(int errCode, bool noTypeOpen)
 		{
-            if (errCode == 0 || errCode == (int)ERROR_CODE.FRIEND_HELP_ALREADY_SEND)
+            if (errCode == (int)ERROR_CODE.SUCCESS || errCode == (int)ERROR_CODE.FRIEND_HELP_ALREADY_SEND)
 			{
 				if (noTypeOpen)
 				{
@@ -562,8 +562,7 @@ using UnityEngine;
 				return;
 			}
 
-			UserInfoData data = new UserInfoData(user_info);
-			DataCenter.SetData("NEW_USER_CARD_PANEL", "USER_INFO_DATA", data);
+			DataCenter.SetData("NEW_USER_CARD_PANEL", "USER_INFO_DATA", new UserInfoData(user_info));
 			TriggerReadyToSwitchCallback();
 		}
 		public override void ShowErrorInfo(string customErrorInfo, CallCenter.ResultType result, int err)
