@@ -4,9 +4,9 @@ public class WorldMatchPausePanelClick : MonoBehaviour
 {
     private WorldMatchPausePanel _PanelComp;
 
-    public void Init(WorldMatchPausePanel p)
+    public void Init(WorldMatchPausePanel panel)
     {
-        _PanelComp = p;
+        _PanelComp = panel;
     }
 
     private void OnResumeWorldMatch()

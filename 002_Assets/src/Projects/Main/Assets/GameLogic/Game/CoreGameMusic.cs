@@ -34,14 +34,14 @@ public class CoreGameMusic
         m_OutsidePause = true;
     }
 
-    public void setLoopMode(bool flag)
+    public void setLoopMode(bool loop_mode)
     {
-        m_loop_mode = flag;
+        m_loop_mode = loop_mode;
     }
 
-    public void setPauseLogic(bool flag)
+    public void setPauseLogic(bool pause_logic)
     {
-        m_pause_logic = flag;
+        m_pause_logic = pause_logic;
     }
 
     // 音乐已播放的毫秒数

@@ -56,20 +56,20 @@ public class CoreGameUIMng : CoreGameComponent
     }
 
     // 特效用完: 隐藏, 放回它来自的池
-    private void ReturnEffectObject(EffectWrapper obj)
+    private void ReturnEffectObject(EffectWrapper wrapper)
     {
-        obj.m_effect.gameObject.SetActive(false);
-        if (obj.ReturnTo == EffectWrapper.ReturnType.Panding)
+        wrapper.m_effect.gameObject.SetActive(false);
+        if (wrapper.ReturnTo == EffectWrapper.ReturnType.Panding)
         {
-            if (!m_PandingEffects.ContainsKey(obj.m_path))
-                m_PandingEffects[obj.m_path] = new List<EffectObject>();
-            m_PandingEffects[obj.m_path].Add(obj.m_effect);
+            if (!m_PandingEffects.ContainsKey(wrapper.m_path))
+                m_PandingEffects[wrapper.m_path] = new List<EffectObject>();
+            m_PandingEffects[wrapper.m_path].Add(wrapper.m_effect);
         }
-        else if (obj.ReturnTo != EffectWrapper.ReturnType.Null)
+        else if (wrapper.ReturnTo != EffectWrapper.ReturnType.Null)
         {
-            if (!m_NumberEffects.ContainsKey(obj.ReturnTo))
-                m_NumberEffects[obj.ReturnTo] = new List<EffectObject>();
-            m_NumberEffects[obj.ReturnTo].Add(obj.m_effect);
+            if (!m_NumberEffects.ContainsKey(wrapper.ReturnTo))
+                m_NumberEffects[wrapper.ReturnTo] = new List<EffectObject>();
+            m_NumberEffects[wrapper.ReturnTo].Add(wrapper.m_effect);
         }
     }
 
