@@ -50,15 +50,15 @@ public class ActionMng : MonoBehaviour
     {
         foreach (string line in config.Split('\n'))
         {
-            string[] f = line.Trim().Split(';');
-            if (f.Length < 5)
+            string[] fields = line.Trim().Split(';');
+            if (fields.Length < 5)
                 continue;
             ActionSeq seq = new ActionSeq();
-            seq.bundle_path = f[0];
-            seq.offsetX = float.Parse(f[1], System.Globalization.CultureInfo.InvariantCulture);
-            seq.offsetY = float.Parse(f[2], System.Globalization.CultureInfo.InvariantCulture);
-            seq.len = int.Parse(f[3]);
-            seq.actions = new List<string>(f[4].Split(','));
+            seq.bundle_path = fields[0];
+            seq.offsetX = float.Parse(fields[1], System.Globalization.CultureInfo.InvariantCulture);
+            seq.offsetY = float.Parse(fields[2], System.Globalization.CultureInfo.InvariantCulture);
+            seq.len = int.Parse(fields[3]);
+            seq.actions = new List<string>(fields[4].Split(','));
             (seq.bundle_path.StartsWith("web:") ? m_unexist_seqs : m_exist_seqs).Add(seq);
         }
     }

@@ -99,10 +99,10 @@ public static partial class UILocker
         PushUnlockMsgs();
     }
 
-    static void OnUnlockCallDone(object obj)
+    static void OnUnlockCallDone(object call)
     {
         sUnlocking = true;
-        TaskList.Add(Run((SimpleCall)obj));
+        TaskList.Add(Run((SimpleCall)call));
     }
 
     // 全部解锁后撤下锁定时盖上的截屏背景
