@@ -41,7 +41,7 @@ public class UIGridPlusComp : MonoBehaviour
         int perLine = maxPerLine > 0 ? maxPerLine : ts.Count;    // 0: all in one line
         for (int i = 0; i < ts.Count; i++)
         {
-            vNewPos.y = -1 * (int)(i / perLine) * cellHeight;
+            vNewPos.y = -1 * (i / perLine) * cellHeight;
             vNewPos.x = i % perLine * cellWidth;
             ts[i].localPosition = vNewPos;
         }
@@ -66,7 +66,7 @@ public class UIGridPlusComp : MonoBehaviour
 
         for (int i = 0; i < ts.Count; i++)
         {
-            vNewPos.y = -1 * (int)(i / perLine) * cellHeight;
+            vNewPos.y = -1 * (i / perLine) * cellHeight;
             vNewPos.x = i % perLine * cellWidth;
             ts[i].localPosition = vNewPos;
         }
