@@ -121,7 +121,7 @@ public class GameLogic : MonoBehaviour
     {
         if (m_loading_icon != null)
             m_loading_icon.SetActive(false);
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MessageBox.Alert("", "游戏结果提交失败 (" + errorCode + ")", ResultDataErrorClickOK, null);
             return;
@@ -237,7 +237,7 @@ public class GameLogic : MonoBehaviour
 
     private void OnChallengeGameResultReply(int ret, LevelUpData level_up_data, bool is_new_record, int friend_point, int gold, int exp, ReplayChallengeGameResultReply challenge_result)
     {
-        if (ret != 0)
+        if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MessageBox.Alert("", "游戏结果提交失败 (" + ret + ")", ResultDataErrorClickOK, null);
             return;
@@ -250,7 +250,7 @@ public class GameLogic : MonoBehaviour
     private void OnRespondChallengeGameResultReply(int ret, LevelUpData level_up_data, bool is_new_record, int friend_point, int gold, int exp,
     ReplayRespondChallengeResultReply respond_challenge_result)
     {
-        if (ret == 0)
+        if (ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             CommonUIInfo.Instance.RespondChallengeResult = respond_challenge_result;
         OnChallengeGameResultReply(ret, level_up_data, is_new_record, friend_point, gold, exp, CommonUIInfo.Instance.ChallengeResult);
     }
@@ -282,7 +282,7 @@ public class GameLogic : MonoBehaviour
 
     private void OnWorldMatchResultReply(int ret, ReplyWorldVSResultReply worldVS_result)
     {
-        if (ret != 0)
+        if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MessageBox.Alert("", "游戏结果提交失败 (" + ret + ")", WorldVSResultDataErrorClickOK, null);
             return;

@@ -35,7 +35,7 @@ public class CoreGamePausePanel : CoreGameComponent
     // 重新开始的请求已答复: 成功则重建这一局
     public void OnStartAdvResult(int ret)
     {
-        if (ret != 0)
+        if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MessageBox.Alert("", "重新开始失败 (" + ret + ")");
             ShowPanelInner(true);
@@ -89,7 +89,7 @@ public class CoreGamePausePanel : CoreGameComponent
     // 切换失败: 留在暂停界面
     public void SwitchMsgCallback(CallCenter.ResultType result, int ret)
     {
-        if (result != CallCenter.ResultType.SUCCEED || ret != 0)
+        if (result != CallCenter.ResultType.SUCCEED || ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             ShowPanelInner(true);
     }
 

@@ -33,7 +33,7 @@ public class CoreGamePropShowPanel : MonoBehaviour
 
     private void GetPropInfoCallBack(CallCenter.ResultType result, int errorCode, List<PropInfo> propsInfo)
     {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             return;
         propItems = new CoreGamePropShowAniItem[currentShowTypes.Count];
         for (int i = 0; i < propItems.Length; i++)

@@ -50,7 +50,7 @@ public class CoreGameRelivePanel : CoreGameComponent
 
     private void OnPlayerReliveReply(int ret)
     {
-        if (ret != 0)
+        if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MessageBox.Alert("", "复活失败 (" + ret + ")");
             return;
