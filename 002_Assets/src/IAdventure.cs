@@ -209,7 +209,7 @@ public interface IAdventure
     void SendTencentEndData(TencentGameEndData data);
 
     bool IsSuccessQurryAdv();
-    void SetSuccessQurryAdv(bool b);
+    void SetSuccessQurryAdv(bool success);
 
     void RequestChaFrdSelectedSongPreCheck(RequestChaFrdEnterGame adventureData, ChaFrdSelectedSongResultReply callback);
 }

@@ -130,9 +130,9 @@ public class SongRankCacheManager
             cache.rankInfoList[info.Rank] = info;
     }
 
-    public void SetNeedQuerry(SongRankIdentifier id, bool b)
+    public void SetNeedQuerry(SongRankIdentifier id, bool needQuerry)
     {
-        GetSongRankCache(id).querryStatus.NeedQuerry = b;
+        GetSongRankCache(id).querryStatus.NeedQuerry = needQuerry;
     }
 
     public void ClearPage(SongRankIdentifier id)

@@ -257,8 +257,8 @@ public partial class AdventureModule : GameModule, IAdventure
     }
     #endregion
 
-    public void SetSuccessQurryAdv(bool b) {
-        SuccessQurryAdv = b;
+    public void SetSuccessQurryAdv(bool success) {
+        SuccessQurryAdv = success;
     }
 
     public bool IsSuccessQurryAdv()
