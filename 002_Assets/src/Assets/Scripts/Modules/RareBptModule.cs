@@ -184,8 +184,7 @@ public class RareBptModule : GameModule, IRareBpt
         ReplyPromoteBptLevel reply = msg as ReplyPromoteBptLevel;
         if (reply != null && reply.nRet == 0)
             PropModule.UpdateCharMoney(reply.game_money, reply.diamond);
-        Item item = reply != null ? reply.item : null;
-        OnPromoted(res, reply != null ? reply.nRet : -1, item, reply != null ? reply.item_temp : null, param, true);
+        OnPromoted(res, reply != null ? reply.nRet : -1, reply != null ? reply.item : null, reply != null ? reply.item_temp : null, param, true);
     }
 
     #endregion
