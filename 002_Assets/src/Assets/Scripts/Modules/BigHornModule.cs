@@ -25,7 +25,7 @@ public class BigHornModule : GameModule, IBigHorn
         CallCenter.Instance.SendRequest(new RequestTrumpetRequest(), delegate(CallCenter.ResultType res, ReplyMessage msg, object param)
         {
             ReplyTrumpetReply reply = msg as ReplyTrumpetReply;
-            if (reply != null && reply.nRet == 0)
+            if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
                 HornNum = reply.trumpet_cout;
             if (callback != null)
                 callback(reply != null ? reply.nRet : (int)MOBILE_SERVER_RESULT.MOBILE_FAILED, HornNum);
@@ -39,7 +39,7 @@ public class BigHornModule : GameModule, IBigHorn
         CallCenter.Instance.SendRequest(req, delegate(CallCenter.ResultType res, ReplyMessage msg, object param)
         {
             ReplySendTrumpetReply reply = msg as ReplySendTrumpetReply;
-            if (reply != null && reply.nRet == 0)
+            if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             {
                 HornNum = reply.trumpet_cout;
                 IsClickedBigHornButton = true;
@@ -67,7 +67,7 @@ public class BigHornModule : GameModule, IBigHorn
         CallCenter.Instance.SendRequest(req, delegate(CallCenter.ResultType res, ReplyMessage msg, object param)
         {
             ReplyFetchLockScreenTrumpet reply = msg as ReplyFetchLockScreenTrumpet;
-            if (reply != null && reply.nRet == 0)
+            if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             {
                 foreach (TrumpetBroadcastContent content in reply.trumpet_list)
                 {

@@ -33,7 +33,7 @@ public class ChallengeModule : GameModule, IChallenge
         object[] args = (object[])param;
         OnRecvMyChallengeMessageListCallback callback = (OnRecvMyChallengeMessageListCallback)args[0];
         ReplyMyChallengeMsgList reply = msg as ReplyMyChallengeMsgList;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MyChallengeMsg = new MyChallengeMsgResult();
             MyChallengeMsg.mChallengeMsgInfos = new List<MyChallengeMsgUIInf>();
@@ -57,7 +57,7 @@ public class ChallengeModule : GameModule, IChallenge
         object[] args = (object[])param;
         OnRecvChallengeMessageReadedCallback callback = (OnRecvChallengeMessageReadedCallback)args[0];
         ReplyReadChallengeMsg reply = msg as ReplyReadChallengeMsg;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             ReadedMsgIds.Add(reply.ChallengeMsgId);
         if (callback != null)
             callback(res, reply != null ? reply.nRet : FailedCode, (long)args[2], args[1]);
@@ -73,7 +73,7 @@ public class ChallengeModule : GameModule, IChallenge
     private void OnChallengeGameResult(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplayChallengeGameResultReply reply = msg as ReplayChallengeGameResultReply;
-        if (reply != null && reply.result == 0)
+        if (reply != null && reply.result == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             ChallengeGameResultReply = reply;
             PropModule.UpdateCharMoney(reply.refresh_gold, -1);
@@ -93,7 +93,7 @@ public class ChallengeModule : GameModule, IChallenge
     private void OnRespondChallengeResult(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplayRespondChallengeResultReply reply = msg as ReplayRespondChallengeResultReply;
-        if (reply != null && reply.result == 0)
+        if (reply != null && reply.result == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             RespondChallengeResultReply = reply;
             PropModule.UpdateCharMoney(reply.refresh_gold, -1);

@@ -29,7 +29,7 @@ public class LoverModule : GameModule, ILover
         CallCenter.Instance.SendRequest(new RequestGetRingShopInfo(), delegate(CallCenter.ResultType res, ReplyMessage msg, object p)
         {
             ReplyGetRingShopInfo reply = msg as ReplyGetRingShopInfo;
-            if (reply != null && reply.nRet == 0)
+            if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
                 mRingShopItems = reply.ring_items;
             if (callback != null)
                 callback(res, reply != null ? reply.nRet : -1, mRingShopItems, p);
@@ -46,7 +46,7 @@ public class LoverModule : GameModule, ILover
         CallCenter.Instance.SendRequest(req, delegate(CallCenter.ResultType res, ReplyMessage msg, object p)
         {
             ReplyBuyRingItem reply = msg as ReplyBuyRingItem;
-            if (reply != null && reply.nRet == 0)
+            if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
                 PropModule.UpdateCharMoney(reply.GameMoney, reply.Diamond);
             if (callback != null)
                 callback(res, reply != null ? reply.nRet : -1, p);
@@ -109,7 +109,7 @@ public class LoverModule : GameModule, ILover
         CallCenter.Instance.SendRequest(req, delegate(CallCenter.ResultType res, ReplyMessage msg, object p)
         {
             Reply_Marriage reply = msg as Reply_Marriage;
-            if (reply != null && reply.nRet == 0)
+            if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             {
                 LoverId = peer_accid;
                 SessionId = reply.session_id;
@@ -124,7 +124,7 @@ public class LoverModule : GameModule, ILover
         CallCenter.Instance.SendRequest(new Request_Divorce(), delegate(CallCenter.ResultType res, ReplyMessage msg, object p)
         {
             Reply_Divorce reply = msg as Reply_Divorce;
-            if (reply != null && reply.nRet == 0)
+            if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             {
                 LoverId = 0;
                 SessionId = 0;
@@ -166,7 +166,7 @@ public class LoverModule : GameModule, ILover
         CallCenter.Instance.SendRequest(req, delegate(CallCenter.ResultType res, ReplyMessage msg, object p)
         {
             ReplySetHideMarriage reply = msg as ReplySetHideMarriage;
-            if (reply != null && reply.nRet == 0)
+            if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
                 HideMarriage = hide;
             if (callback != null)
                 callback(res, reply != null ? reply.nRet : -1, reply != null ? reply.hide_marriage_time : null, p);

@@ -143,7 +143,7 @@ public class MailMoudle : GameModule, IMail
         OnRecvLoadFriendPointNewCallback callback = (OnRecvLoadFriendPointNewCallback)args[0];
         ReplyLoadFriendPointNewMsg reply = msg as ReplyLoadFriendPointNewMsg;
         if (callback != null)
-            callback(res, reply != null ? 0 : -1, reply != null ? reply.num : 0, args[1]);
+            callback(res, reply != null ? (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS : -1, reply != null ? reply.num : 0, args[1]);
     }
 
     #endregion
@@ -174,7 +174,7 @@ public class MailMoudle : GameModule, IMail
         OnRecvAllMailsPanelListCallback callback = (OnRecvAllMailsPanelListCallback)args[0];
         MailType type = (MailType)args[2];
         ReplyAllMailsMsg reply = msg as ReplyAllMailsMsg;
-        if (reply == null || reply.Ret != 0)
+        if (reply == null || reply.Ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             if (callback != null)
                 callback(res, reply != null ? reply.Ret : -1, null, mMailPanelInfosMsg, type, args[1]);
@@ -223,7 +223,7 @@ public class MailMoudle : GameModule, IMail
         object[] args = (object[])param;
         OnRecvActivityNoticePanelListCallback callback = (OnRecvActivityNoticePanelListCallback)args[0];
         ReplyActivityNoticesMsg reply = msg as ReplyActivityNoticesMsg;
-        if (reply == null || reply.Ret != 0)
+        if (reply == null || reply.Ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             if (callback != null)
                 callback(res, reply != null ? reply.Ret : -1, null, mMailPanelInfosMsg, args[1]);
@@ -265,7 +265,7 @@ public class MailMoudle : GameModule, IMail
         OnRecvMailRewardsCallBack callback = (OnRecvMailRewardsCallBack)args[0];
         MailType type = (MailType)args[2];
         ReplyMailRewardMsg reply = msg as ReplyMailRewardMsg;
-        if (reply == null || reply.Ret != 0)
+        if (reply == null || reply.Ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             if (callback != null)
                 callback(res, reply != null ? reply.Ret : -1, mMailPanelInfosMsg, 0, type, args[1]);
@@ -307,7 +307,7 @@ public class MailMoudle : GameModule, IMail
         object[] args = (object[])param;
         OnRecvAllNeedPopNoticesCallBack callback = (OnRecvAllNeedPopNoticesCallBack)args[0];
         ReplyActivityNoticesMsg reply = msg as ReplyActivityNoticesMsg;
-        if (reply == null || reply.Ret != 0)
+        if (reply == null || reply.Ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             if (callback != null)
                 callback(res, reply != null ? reply.Ret : -1, null, args[1]);

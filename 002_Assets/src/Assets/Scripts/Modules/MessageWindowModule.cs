@@ -52,7 +52,7 @@ public class MessageWindowModule : GameModule, IMessageWindow
     {
         PreAddFriendRequestCallback callback = (PreAddFriendRequestCallback)param;
         ReplyAddFriendRequestPreCheck reply = msg as ReplyAddFriendRequestPreCheck;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             mContactConfig = reply.config;
             mContactNum = reply.contact_num;
@@ -98,7 +98,7 @@ public class MessageWindowModule : GameModule, IMessageWindow
     {
         ContactGetRequestCallback callback = (ContactGetRequestCallback)param;
         ReplyContactGetRequest reply = msg as ReplyContactGetRequest;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             mContactRequests = reply.requests != null ? reply.requests : new List<ContactRequestInfo>();
         if (callback != null)
             callback(res, reply != null ? reply.nRet : FailedCode);
@@ -121,7 +121,7 @@ public class MessageWindowModule : GameModule, IMessageWindow
         long fromAccid = (long)args[1];
         ReplyAddFriendResponseResult reply = msg as ReplyAddFriendResponseResult;
         // 已回应的请求从本地请求列表移除
-        if (reply != null && reply.nRet == 0 && mContactRequests != null)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS && mContactRequests != null)
             mContactRequests.RemoveAll(r => r.accid == fromAccid);
         if (callback != null)
             callback(res, reply != null ? reply.nRet : FailedCode, fromAccid, 0, (int)args[3], (bool)args[2]);
@@ -155,7 +155,7 @@ public class MessageWindowModule : GameModule, IMessageWindow
     {
         ChatGetRecentMsgCallback callback = (ChatGetRecentMsgCallback)param;
         ReplyChatGetRecentMsg reply = msg as ReplyChatGetRecentMsg;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             recent_messages = reply.recent_messages != null ? reply.recent_messages : new List<RecentChatMessage>();
         // 最近聊天记录由 GetRecentChatMessageList() 取得
         if (callback != null)
@@ -172,7 +172,7 @@ public class MessageWindowModule : GameModule, IMessageWindow
     {
         BuyContactNumCallback callback = (BuyContactNumCallback)param;
         ReplyBuyContactNumResult reply = msg as ReplyBuyContactNumResult;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             PropModule.UpdateCharMoney(-1, reply.curr_diamond);
             mContactNumBuy++;
@@ -199,7 +199,7 @@ public class MessageWindowModule : GameModule, IMessageWindow
     {
         WeekChaMsgListGot callback = (WeekChaMsgListGot)param;
         ReplyGetChaMsgListResult reply = msg as ReplyGetChaMsgListResult;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             myWeekChaMsgListInfo = new WeekChaMsgListInfo();
             myWeekChaMsgListInfo.WCHMsgListInfos = new List<ChaMsgItemUIInf>();

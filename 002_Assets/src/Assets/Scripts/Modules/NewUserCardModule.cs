@@ -56,7 +56,7 @@ public class NewUserCardModule : GameModule, INewUserCard
     {
         OnGetUserInfoCallback cb = (OnGetUserInfoCallback)param;
         ReplyCardInfoResult reply = msg as ReplyCardInfoResult;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             mCardInfoReply = reply;
         if (cb != null)
             cb(reply != null ? reply.nRet : FailedCode, reply);
@@ -76,7 +76,7 @@ public class NewUserCardModule : GameModule, INewUserCard
     {
         OnGetBuyChallengeCountCallback callback = (OnGetBuyChallengeCountCallback)param;
         ReplyBuyChallengeCount reply = msg as ReplyBuyChallengeCount;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             PropModule.UpdateCharMoney(reply.game_money, -1);
         if (callback != null)
             callback(res, reply != null ? reply.nRet : FailedCode);
@@ -126,7 +126,7 @@ public class NewUserCardModule : GameModule, INewUserCard
     {
         OnSendGiftCallback cb = (OnSendGiftCallback)param;
         ReplySendGift reply = msg as ReplySendGift;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             PropModule.UpdateCharMoney(reply.player_gold_count, reply.player_diamond_count);
         if (cb != null)
             cb(reply != null ? reply.nRet : FailedCode, reply);
@@ -152,7 +152,7 @@ public class NewUserCardModule : GameModule, INewUserCard
         object[] args = (object[])param;
         OnGetChallListCallBack callback = (OnGetChallListCallBack)args[0];
         ReplyGetUserCardChallListMsg reply = msg as ReplyGetUserCardChallListMsg;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             mResult = reply;
         if (callback == null)
             return;
@@ -214,7 +214,7 @@ public class NewUserCardModule : GameModule, INewUserCard
         ReplyChatGetNewMsg reply = msg as ReplyChatGetNewMsg;
         // 失败时交给回调 null
         if (cb != null)
-            cb(reply != null && reply.nRet == 0 ? reply.new_messages : null);
+            cb(reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? reply.new_messages : null);
     }
 
     #endregion

@@ -53,7 +53,7 @@ public class PlayerInfoModule : GameModule, IPlayerInfo
         object[] args = (object[])param;
         GetTopbarInfoSended callback = (GetTopbarInfoSended)args[0];
         CEventGetTopbarInfoResult reply = msg as CEventGetTopbarInfoResult;
-        if (reply != null && reply.nRet == 0 && reply.result != null)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS && reply.result != null)
             PropModule.UpdateCharMoney(reply.result.m_money, reply.result.m_diamond);
         if (callback != null)
             callback(reply != null ? reply.nRet : FailedCode, reply != null ? reply.result : null, args[1]);
@@ -77,7 +77,7 @@ public class PlayerInfoModule : GameModule, IPlayerInfo
         object[] args = (object[])param;
         RefreshDiamondAmountSended callback = (RefreshDiamondAmountSended)args[0];
         ReplyRefreshDiamondResult reply = msg as ReplyRefreshDiamondResult;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             PropModule.UpdateCharMoney(-1, reply.diamond);
         if (callback != null)
             callback(reply != null ? reply.nRet : FailedCode, reply != null ? reply.diamond : 0, args[1]);

@@ -34,7 +34,7 @@ public class PlayerSettingsModule : GameModule, IPlayerSettings
     private void OnGetMusicCount(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyGetSongCount reply = msg as ReplyGetSongCount;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             SetMusicCount(reply.iSongCount);
             mSelfWholeScore = reply.SelfWholeScore;
@@ -59,7 +59,7 @@ public class PlayerSettingsModule : GameModule, IPlayerSettings
         OnGetMusicListFromServer cb = (OnGetMusicListFromServer)param;
         // 失败时交给回调 null
         if (cb != null)
-            cb(reply != null && reply.nRet == 0 ? reply.musicList : null);
+            cb(reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? reply.musicList : null);
     }
 
     // 发送音乐下载post统计

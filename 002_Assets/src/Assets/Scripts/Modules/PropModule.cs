@@ -68,7 +68,7 @@ public class PropModule : GameModule, IProp
     void GetPropsInfoFromLocal(GetPropsInfoCallback callback, object param)
     {
         if (callback != null)
-            callback(CallCenter.ResultType.SUCCEED, 0, propInfos);
+            callback(CallCenter.ResultType.SUCCEED, (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS, propInfos);
     }
 
     void OnGetPropsInfoFromServer(CallCenter.ResultType result, ReplyMessage msg, object param)
@@ -85,14 +85,14 @@ public class PropModule : GameModule, IProp
 
     void HandleReplyGetPropsInfoMsg(ReplyGetPropsInfo replyMsg, GetPropsInfoCallback callback)
     {
-        if (replyMsg.GetResult == 0)
+        if (replyMsg.GetResult == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             propInfos = replyMsg.PropsInfo ?? new List<PropInfo>();
             DataManager.Instance.InGamePropList = propInfos;     // 开局面板带进游戏的道具
             InitTimer();
         }
         if (callback != null)
-            callback(CallCenter.ResultType.SUCCEED, replyMsg.GetResult, replyMsg.GetResult == 0 ? propInfos : null);
+            callback(CallCenter.ResultType.SUCCEED, replyMsg.GetResult, replyMsg.GetResult == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? propInfos : null);
     }
 
     #region 购买道具
@@ -106,7 +106,7 @@ public class PropModule : GameModule, IProp
         object[] args = (object[])param;
         BuyPropCallback callback = (BuyPropCallback)args[1];
         ReplyOrderSequenceResult reply = msg as ReplyOrderSequenceResult;
-        if (res != CallCenter.ResultType.SUCCEED || reply.nRet != 0)
+        if (res != CallCenter.ResultType.SUCCEED || reply.nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             if (callback != null)
                 callback(res, reply != null ? reply.nRet : -1, (int)args[0], 0, null);
@@ -139,7 +139,7 @@ public class PropModule : GameModule, IProp
     void HandleReplyBuyPropMsg(ReplyBuyProp replyMsg, BuyPropCallback callback)
     {
         int amount = 0;
-        if (replyMsg.BuyResult == 0)
+        if (replyMsg.BuyResult == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             UpdateCharMoney(replyMsg.TotalGold, replyMsg.TotalDiamond);
             // 本地缓存里的道具数量加一; 下次获取道具列表时以服务器为准
@@ -171,7 +171,7 @@ public class PropModule : GameModule, IProp
         object[] args = (object[])param;
         BuyRandomPropCallback callback = (BuyRandomPropCallback)args[0];
         ReplyOrderSequenceResult reply = msg as ReplyOrderSequenceResult;
-        if (res != CallCenter.ResultType.SUCCEED || reply.nRet != 0)
+        if (res != CallCenter.ResultType.SUCCEED || reply.nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             if (callback != null)
                 callback(res, reply != null ? reply.nRet : -1, null);
@@ -200,7 +200,7 @@ public class PropModule : GameModule, IProp
 
     void HandleReplyBuyRandomPropMsg(ReplyBuyRandomProp replyMsg, BuyRandomPropCallback callback)
     {
-        if (replyMsg.BuyResult == 0)
+        if (replyMsg.BuyResult == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             isExpired = true;
             UpdateCharMoney(replyMsg.TotalGold, -1);
@@ -235,7 +235,7 @@ public class PropModule : GameModule, IProp
     {
         // 四种出售列表一起获取, 全部回来后合并回调
         SellPropInfoDic = new Dictionary<BuyPropType, List<SellPropInfo>>();
-        object[] args = new object[] { callBack, param, 4, 0, CallCenter.ResultType.SUCCEED };
+        object[] args = new object[] { callBack, param, 4, (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS, CallCenter.ResultType.SUCCEED };
         CallCenter.Instance.SendRequest(new RequestGetSellGoldPropList(), OnGetSellGoldPropList, args);
         CallCenter.Instance.SendRequest(new RequestGetSellStaminaPropList(), OnGetSellStaminaPropList, args);
         CallCenter.Instance.SendRequest(new RequestGetSellWorldMatchScoreList(), OnGetWorldMatchScoreList, args);
@@ -270,12 +270,12 @@ public class PropModule : GameModule, IProp
     void OnSellListPart(CallCenter.ResultType result, BuyPropType type, int errorCode, List<SellPropInfo> list, object param)
     {
         object[] args = (object[])param;
-        if (result == CallCenter.ResultType.SUCCEED && errorCode == 0)
+        if (result == CallCenter.ResultType.SUCCEED && errorCode == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             SellPropInfoDic[type] = list ?? new List<SellPropInfo>();
             SellPropInfoDic[type].ForEach(p => p.PropType = type);
         }
-        else if ((int)args[3] == 0)
+        else if ((int)args[3] == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             args[3] = result != CallCenter.ResultType.SUCCEED ? -1 : errorCode;
             args[4] = result;
@@ -296,7 +296,7 @@ public class PropModule : GameModule, IProp
     {
         ReplyOrderSequenceResult reply = msg as ReplyOrderSequenceResult;
         order = reply != null ? reply.orderSequence : 0;
-        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             return false;
         RequestBuyPropCallBack callback = (RequestBuyPropCallBack)args[4];
         if (callback != null)
@@ -318,7 +318,7 @@ public class PropModule : GameModule, IProp
     {
         object[] args = (object[])param;
         RequestBuyPropCallBack callback = (RequestBuyPropCallBack)args[0];
-        if (result == CallCenter.ResultType.SUCCEED && errorCode == 0 && info != null)
+        if (result == CallCenter.ResultType.SUCCEED && errorCode == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS && info != null)
             UpdateCharMoney(info.m_money, info.m_diamond);
         if (callback == null)
             return;
@@ -410,7 +410,7 @@ public class PropModule : GameModule, IProp
     void OnSellWorldMatchScorePropBuy(CallCenter.ResultType result, ReplyMessage msg, object param)
     {
         ReplyOnBuyWorldMatchScore reply = msg as ReplyOnBuyWorldMatchScore;
-        if (reply != null && reply.ret == 0)
+        if (reply != null && reply.ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             DataManager.Instance.CharInfo.worldMatchScore = reply.score;
         OnSellPropBought(result, reply != null ? reply.ret : -1, reply != null ? reply.info : null, param);
     }

@@ -310,7 +310,7 @@ public class RankModule : GameModule, IRank
                 ranks.Add(info);
         }
         if (callback != null)
-            callback(0, ranks, type, week ? weekTotalCount : wholeTotalCount, timeleft, param);
+            callback((int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS, ranks, type, week ? weekTotalCount : wholeTotalCount, timeleft, param);
     }
 
     void RequestRankInfo(RankType type, int begin, int end, GameModeType mode, RankInfoLoaded callback, object param)
@@ -335,7 +335,7 @@ public class RankModule : GameModule, IRank
                 callback(-1, null, type, 0, null, args[4]);
             return;
         }
-        if (reply.Ret == 0)
+        if (reply.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             bool week = type != RankType.RankWhole;
             if (week)
@@ -374,7 +374,7 @@ public class RankModule : GameModule, IRank
         List<SongRankInfo> infos = new List<SongRankInfo>(cache.rankInfoList.Values);
         infos.Sort((a, b) => a.Rank.CompareTo(b.Rank));
         if (callback != null)
-            callback(0, infos, type, sub_type, stageIndex, difficulty);
+            callback((int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS, infos, type, sub_type, stageIndex, difficulty);
     }
 
     void RequestMusicRank(GameModeType mode, SongRank type, SongRankSubType sub_type, int stageIndex, int difficulty, SongRankLoaded callback)
@@ -397,7 +397,7 @@ public class RankModule : GameModule, IRank
         ReplyMusicRankResult reply = msg as ReplyMusicRankResult;
         int ret = res != CallCenter.ResultType.SUCCEED ? -1 : reply.nRet;
         List<SongRankInfo> infos = reply != null && reply.RankInfos != null ? reply.RankInfos : new List<SongRankInfo>();
-        if (ret == 0)
+        if (ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             mSongRankCacheManager.ClearLocalSongRankInfos(id);
             mSongRankCacheManager.RefreshLocalSongRankInfos(this, id, infos);
@@ -428,7 +428,7 @@ public class RankModule : GameModule, IRank
     {
         AdvStageRankLoaded callback = (AdvStageRankLoaded)param;
         ReplyAdvStageRankResult reply = msg as ReplyAdvStageRankResult;
-        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             mAdvStageRankResult = reply;
             mQuerryAdvRankStatus.SetPage(1, reply.RankInfos != null ? reply.RankInfos.Count : 0);
@@ -479,7 +479,7 @@ public class RankModule : GameModule, IRank
         data.timeLeft = timeleft;
         data.chaInfo = frdChaInfo;
         if (callback != null)
-            callback(0, data);
+            callback((int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS, data);
     }
 
     void RequestUserRank(RankType type, int countPerPage, GameModeType mode, UserRankLoaded callback)
@@ -509,7 +509,7 @@ public class RankModule : GameModule, IRank
         data.totalCount = (uint)reply.TotalCount;
         data.timeLeft = reply.TimeLeft;
         data.chaInfo = reply.result;
-        if (reply.Ret == 0)
+        if (reply.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             RankInfo self = data.ranks.Find(r => r.Ranking == reply.UserRank);
             bool whole = data.type == RankType.RankWhole;
@@ -548,7 +548,7 @@ public class RankModule : GameModule, IRank
         QueryShowLastWeekRankLoaded callback = (QueryShowLastWeekRankLoaded)param;
         ReplyQueryNeedShowLastWeekRankResult reply = msg as ReplyQueryNeedShowLastWeekRankResult;
         if (callback != null)
-            callback(res, reply != null ? 0 : -1, reply != null && reply.IsNeedShowXuanDong, reply != null && reply.IsNeedShowWuDong);
+            callback(res, reply != null ? (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS : -1, reply != null && reply.IsNeedShowXuanDong, reply != null && reply.IsNeedShowWuDong);
     }
 
     public bool IsAcceptHeart()

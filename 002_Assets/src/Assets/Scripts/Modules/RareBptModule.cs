@@ -77,7 +77,7 @@ public class RareBptModule : GameModule, IRareBpt
     private void OnGetRareBptList(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyRareBptList reply = msg as ReplyRareBptList;
-        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             mReplyRareBptList = reply;
             mRareBptList = new ArrayList();
@@ -123,7 +123,7 @@ public class RareBptModule : GameModule, IRareBpt
     {
         object[] args = (object[])param;
         ReplyAllPromoteInfo reply = msg as ReplyAllPromoteInfo;
-        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             mReplyAllPromoteInfo = reply;
             mAllPromoteInfoMap[(int)args[0]] = reply.item_star_info_list ?? new List<ItemStarInfo>();
@@ -160,7 +160,7 @@ public class RareBptModule : GameModule, IRareBpt
         object[] args = (object[])param;
         OnPromoteNormalClothBptLevelCallback callback = (OnPromoteNormalClothBptLevelCallback)args[0];
         ReplyPromoteBptLevel reply = msg as ReplyPromoteBptLevel;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             PropModule.UpdateCharMoney(reply.game_money, reply.diamond);
         if (callback == null)
             return;
@@ -182,7 +182,7 @@ public class RareBptModule : GameModule, IRareBpt
     private void OnPromoteBptLevelGeted(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyPromoteBptLevel reply = msg as ReplyPromoteBptLevel;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             PropModule.UpdateCharMoney(reply.game_money, reply.diamond);
         OnPromoted(res, reply != null ? reply.nRet : -1, reply != null ? reply.item : null, reply != null ? reply.item_temp : null, param, true);
     }
@@ -215,7 +215,7 @@ public class RareBptModule : GameModule, IRareBpt
     private void OnPromoteStarLevelGeted(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyPromoteStarLevel reply = msg as ReplyPromoteStarLevel;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             PropModule.UpdateCharMoney(reply.game_money, reply.diamond);
         OnPromoted(res, reply != null ? reply.nRet : -1, reply != null ? reply.item : null, null, param, false);
     }
@@ -233,7 +233,7 @@ public class RareBptModule : GameModule, IRareBpt
     private void OnAccelPromoteStarLevelGeted(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyAccelPromoteStarLevel reply = msg as ReplyAccelPromoteStarLevel;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             PropModule.UpdateCharMoney(reply.game_money, reply.diamond);
         OnPromoted(res, reply != null ? reply.nRet : -1, reply != null ? reply.item : null, null, param, false);
     }
@@ -249,7 +249,7 @@ public class RareBptModule : GameModule, IRareBpt
     private void OnQuerryPromoteStarLevelGeted(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyQuerryPromoteStarFinish reply = msg as ReplyQuerryPromoteStarFinish;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             mBreakThroFinished = true;
         OnPromoted(res, reply != null ? reply.nRet : -1, reply != null ? reply.item : null, null, param, false);
     }
@@ -260,7 +260,7 @@ public class RareBptModule : GameModule, IRareBpt
     private void OnPromoted(CallCenter.ResultType res, int nRet, Item item, ItemTemplate template, object param, bool isLevel)
     {
         object[] args = (object[])param;
-        if (res == CallCenter.ResultType.SUCCEED && nRet == 0 && item != null)
+        if (res == CallCenter.ResultType.SUCCEED && nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS && item != null)
         {
             mLastRequestItemLevel = item.level;
             mLastRequestItemStarLevel = item.star;

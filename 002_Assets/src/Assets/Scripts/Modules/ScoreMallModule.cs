@@ -47,7 +47,7 @@ public class ScoreMallModule : GameModule, IScoreMall
         object[] args = (object[])param;
         OnRecvScoreMallInfosCallback callback = (OnRecvScoreMallInfosCallback)args[0];
         ReplyScoreMallResultMsg reply = msg as ReplyScoreMallResultMsg;
-        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MyScoreMallUIResult result = new MyScoreMallUIResult();
             result.selfScore = reply.score;
@@ -83,7 +83,7 @@ public class ScoreMallModule : GameModule, IScoreMall
     {
         OnRecvExchangeScoreCallback callback = (OnRecvExchangeScoreCallback)param;
         ReplyExchangeShopItemResultMsg reply = msg as ReplyExchangeShopItemResultMsg;
-        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0 && mScoreMallInfosMsg != null)
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS && mScoreMallInfosMsg != null)
         {
             // 更新缓存的积分和兑换过的物品
             mScoreMallInfosMsg.selfScore = reply.score;
@@ -109,7 +109,7 @@ public class ScoreMallModule : GameModule, IScoreMall
     {
         OnRecvRaffleReplyCallback callback = (OnRecvRaffleReplyCallback)param;
         ReplyScoreRaffleResultMsg reply = msg as ReplyScoreRaffleResultMsg;
-        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             if (mScoreMallInfosMsg != null)
             {

@@ -96,7 +96,7 @@ public class ShopModule : GameModule, IShop
         if (!GetTagTimer(type).NeedQuerry && GetTagTimer(type).PageIndex == pageIndex)
         {
             if (callback != null)
-                callback(CallCenter.ResultType.SUCCEED, 0, GetTagList(type), param);
+                callback(CallCenter.ResultType.SUCCEED, (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS, GetTagList(type), param);
             return;
         }
         SendGetShopItemRequest(type, pageIndex, callback, param);
@@ -116,7 +116,7 @@ public class ShopModule : GameModule, IShop
         DressTagType type = (DressTagType)args[0];
         CallBack_ForUI<List<ShopItem>> callback = (CallBack_ForUI<List<ShopItem>>)args[1];
         ReplyGetCommodityListResult reply = msg as ReplyGetCommodityListResult;
-        if (res != CallCenter.ResultType.SUCCEED || reply.nRet != 0)
+        if (res != CallCenter.ResultType.SUCCEED || reply.nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             if (callback != null)
                 callback(res, reply != null ? reply.nRet : -1, null, args[2]);
@@ -135,7 +135,7 @@ public class ShopModule : GameModule, IShop
         GetTagTimer(type).UpdateLastQuerryTm();
         GetTagTimer(type).PageIndex = (int)args[3];
         if (callback != null)
-            callback(res, 0, list, args[2]);
+            callback(res, (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS, list, args[2]);
     }
 
     public List<ShopItem> GetLocalShopItemList()
@@ -158,7 +158,7 @@ public class ShopModule : GameModule, IShop
         object[] args = (object[])param;
         CallBack_ForUI<object> callback = (CallBack_ForUI<object>)args[3];
         ReplyOrderSequenceResult reply = msg as ReplyOrderSequenceResult;
-        if (res != CallCenter.ResultType.SUCCEED || reply.nRet != 0)
+        if (res != CallCenter.ResultType.SUCCEED || reply.nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             if (callback != null)
                 callback(res, reply != null ? reply.nRet : -1, null, args[4]);
@@ -192,7 +192,7 @@ public class ShopModule : GameModule, IShop
         object[] args = (object[])param;
         CallBack_ForUI<object> callback = (CallBack_ForUI<object>)args[0];
         Reply_PurchaseResult reply = msg as Reply_PurchaseResult;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             PropModule.UpdateCharMoney(reply.GameMoney, reply.Diamond);
         if (callback != null)
             callback(res, res != CallCenter.ResultType.SUCCEED ? -1 : reply.nRet, reply, args[1]);

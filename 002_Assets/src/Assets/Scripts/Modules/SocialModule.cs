@@ -230,7 +230,7 @@ public class SocialModule : GameModule, ISocial
         int startId = (int)args[2];
         GetUserInfoListFromServerCallback callback = (GetUserInfoListFromServerCallback)args[3];
         ReplyGetContactsResult reply = msg as ReplyGetContactsResult;
-        if (reply == null || reply.nRet != 0)
+        if (reply == null || reply.nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             if (callback != null)
                 callback(startId, 0, null);
@@ -270,7 +270,7 @@ public class SocialModule : GameModule, ISocial
     {
         GetPeopleAroundListFromServerCallback callback = (GetPeopleAroundListFromServerCallback)param;
         ReplyGetNearbyPlayerInfo reply = msg as ReplyGetNearbyPlayerInfo;
-        List<SocialPeopleAround> players = reply != null && reply.nRet == 0 ? reply.playerList : null;
+        List<SocialPeopleAround> players = reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? reply.playerList : null;
         if (players != null)
         {
             mPeopleArroundList[(int)SocialGenderType.SGT_ALL] = new List<SocialUserItem>();
@@ -298,7 +298,7 @@ public class SocialModule : GameModule, ISocial
     {
         GetPeopleInFateListFromServerCallback callback = (GetPeopleInFateListFromServerCallback)param;
         ReplyGetRandomPlayerInfo reply = msg as ReplyGetRandomPlayerInfo;
-        List<SocialPeopleInFate> players = reply != null && reply.nRet == 0 ? reply.playerList : null;
+        List<SocialPeopleInFate> players = reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? reply.playerList : null;
         if (players != null)
         {
             mPeopleInFateList[(int)SocialGenderType.SGT_ALL] = new List<SocialUserItem>();
@@ -363,7 +363,7 @@ public class SocialModule : GameModule, ISocial
     private void OnHeartSended(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplySendHeartResult reply = msg as ReplySendHeartResult;
-        if (reply != null && reply.nRet == 0)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             SetCoolDown(reply.FriendAccid, reply.NextTime);
         SendHeartCallback callback = (SendHeartCallback)param;
         if (callback != null)
@@ -382,7 +382,7 @@ public class SocialModule : GameModule, ISocial
     protected void OnReceiveFriendOnlineBonus(CallCenter.ResultType result, ReplyMessage msg, object param)
     {
         ReplyReceiveFriendLoginBonus reply = msg as ReplyReceiveFriendLoginBonus;
-        if (reply != null && reply.ReceiveResult == 0)
+        if (reply != null && reply.ReceiveResult == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             SetBonusType(reply.FriendId, FriendLoginBonusType.None);   // 已领取
             PropModule.UpdateCharMoney(reply.TotalGold, -1);
@@ -405,7 +405,7 @@ public class SocialModule : GameModule, ISocial
     {
         InviteOnlineCallback callback = (InviteOnlineCallback)param;
         ReplyInviteFriendLogin reply = msg as ReplyInviteFriendLogin;
-        if (reply != null && reply.InviteResult == 0)
+        if (reply != null && reply.InviteResult == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             PropModule.UpdateCharMoney(reply.gold, reply.diamond);
         if (callback != null)
             callback(result, reply);

@@ -22,7 +22,7 @@ public class WeddingModule : GameModule, IWedding
         CallCenter.Instance.SendRequest(req, delegate(CallCenter.ResultType res, ReplyMessage msg, object param)
         {
             ReplyStartWedding reply = msg as ReplyStartWedding;
-            IsActive = reply != null && reply.nRet == 0;
+            IsActive = reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS;
             if (callback != null)
                 callback(reply != null ? reply.nRet : (int)MOBILE_SERVER_RESULT.MOBILE_FAILED, reply != null ? reply.marriage_record : null);
         }, null);
