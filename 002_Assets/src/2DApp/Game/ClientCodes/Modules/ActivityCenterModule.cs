@@ -55,7 +55,7 @@ public class ActivityCenterModule : GameModule, IActivityCenter
     {
         object[] args = (object[])param;
         ReplyGetActivityInfosMsg reply = msg as ReplyGetActivityInfosMsg;
-        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MyActivityUIInfosResult result = new MyActivityUIInfosResult();
             result.mMyActivityUIInfos = new List<ActivityItemUIInf>();
@@ -84,7 +84,7 @@ public class ActivityCenterModule : GameModule, IActivityCenter
     {
         object[] args = (object[])param;
         ReplyGetActivityRewardsMsg reply = msg as ReplyGetActivityRewardsMsg;
-        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             ChangeActivityInfosStatus((int)args[0], (ActivityStatusType)reply.nowActivityStatus);
             PropModule.UpdateCharMoney(reply.money, reply.diamond);
@@ -104,7 +104,7 @@ public class ActivityCenterModule : GameModule, IActivityCenter
     {
         object[] args = (object[])param;
         ReplyGetDailyActInfosMsg reply = msg as ReplyGetDailyActInfosMsg;
-        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MyDailyActUIInfosResult result = new MyDailyActUIInfosResult();
             result.mMyDailyActUIInfos = new List<DailyActItemUIInf>();
@@ -133,13 +133,13 @@ public class ActivityCenterModule : GameModule, IActivityCenter
     {
         object[] args = (object[])param;
         ReplyGetDailyActRewardMsg reply = msg as ReplyGetDailyActRewardMsg;
-        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0 && mDailyActInfosMsg != null)
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS && mDailyActInfosMsg != null)
         {
             DailyActItemUIInf item = mDailyActInfosMsg.mMyDailyActUIInfos.Find(i => i.ActivityId == (int)args[0]);
             if (item != null)
                 item.ActivityStatus = (DailyActStatusType)reply.nowActivityStatus;
         }
-        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             PropModule.UpdateCharMoney(reply.money, reply.diamond);
         OnRecvGetDailyActRewardCallback callback = (OnRecvGetDailyActRewardCallback)args[1];
         if (callback != null)
@@ -161,7 +161,7 @@ public class ActivityCenterModule : GameModule, IActivityCenter
     private void OnGetDailyAcitivityInfosRec(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyGetDailyActivityInfosResultMsg reply = msg as ReplyGetDailyActivityInfosResultMsg;
-        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             mDailyActivityInfosResult = reply;
         OnGetDailyActivityInfosCB cb = (OnGetDailyActivityInfosCB)param;
         if (cb != null)
@@ -179,7 +179,7 @@ public class ActivityCenterModule : GameModule, IActivityCenter
     {
         object[] args = (object[])param;
         ReplyGetDailyActivityRewardResultMsg reply = msg as ReplyGetDailyActivityRewardResultMsg;
-        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             PropModule.UpdateCharMoney(reply.gameMoney, reply.diamond);
         OnGetDailyActivityRewardCB cb = (OnGetDailyActivityRewardCB)args[0];
         if (cb != null)
@@ -320,7 +320,7 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         ReplyOrderSequenceResult reply = msg as ReplyOrderSequenceResult;
         errorCode = reply != null ? reply.nRet : -1;
-        return res == CallCenter.ResultType.SUCCEED && reply.nRet == 0 ? reply.orderSequence : -1;
+        return res == CallCenter.ResultType.SUCCEED && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? reply.orderSequence : -1;
     }
 
     // 取订单号的回复: 失败时以错误码回调 OnStartAdventureResult
@@ -328,7 +328,7 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         ReplyOrderSequenceResult reply = msg as ReplyOrderSequenceResult;
         order = reply != null ? reply.orderSequence : 0;
-        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             return false;
         OnStartAdventureResult callback = (OnStartAdventureResult)args[1];
         if (callback != null)
@@ -404,7 +404,7 @@ public partial class AdventureModule : GameModule, IAdventure
         object[] args = (object[])param;
         OnAdventureDataLoaded callback = (OnAdventureDataLoaded)args[0];
         ReplyAdvInfoResult reply = msg as ReplyAdvInfoResult;
-        bool ok = res == CallCenter.ResultType.SUCCEED && reply.Ret == 0;
+        bool ok = res == CallCenter.ResultType.SUCCEED && reply.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS;
         SuccessQurryAdv = ok;
         if (ok)
         {
@@ -446,7 +446,7 @@ public partial class AdventureModule : GameModule, IAdventure
     private void OnStageInfoGet(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyMainAdventureStageInfoResult reply = msg as ReplyMainAdventureStageInfoResult;
-        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             RankInfos = reply.RankInfos ?? new List<MainStageDesc>();
             cacheMainStageInfoData = new CacheMainStageInfoData();
@@ -465,12 +465,12 @@ public partial class AdventureModule : GameModule, IAdventure
     /// </summary>
     private void StartAdventureUpdateCharInfo(int ret, int stamina, System.DateTime lastGrowthTime, int money, int diamonds, long staminaGrowTime)
     {
-        if (ret == 0)
+        if (ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             PropModule.UpdateCharMoney(money, diamonds);
-        if (ret == 0 && stamina >= 0)
+        if (ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS && stamina >= 0)
             DataManager.Instance.CharInfo.hp = stamina;
         // 新的体力/金币/钻石也随回复交给 StartAdventureEnterGame
-        if (mEnterGameClass is StartAdventureEnterGame && ret == 0)
+        if (mEnterGameClass is StartAdventureEnterGame && ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             StartAdventureEnterGame data = (StartAdventureEnterGame)mEnterGameClass;
             if (stamina >= 0) data.oldStamina = stamina;
@@ -512,7 +512,7 @@ public partial class AdventureModule : GameModule, IAdventure
         object[] args = (object[])param;
         ReplyStartAdventurePreCheckResult reply = msg as ReplyStartAdventurePreCheckResult;
         int ret = res != CallCenter.ResultType.SUCCEED ? -1 : reply.Result;
-        if (ret == 0)
+        if (ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             m_preCheckedAvatarInfoMap = reply.partnerInvitedMap ?? new Dictionary<long, AvatarInfo>();
             mEnterGameClass = (StartAdventureEnterGame)args[0];
@@ -560,7 +560,7 @@ public partial class AdventureModule : GameModule, IAdventure
         ReplyStartAdventureResult reply = msg as ReplyStartAdventureResult;
         int ret = res != CallCenter.ResultType.SUCCEED ? -1 : reply.Result;
         StartAdventureEnterGame data = (StartAdventureEnterGame)args[0];
-        if (ret == 0)
+        if (ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             mEnterGameClass = data;
             StartAdventureUpdateCharInfo(ret, reply.hp, System.DateTime.UtcNow, reply.Gold, reply.Diamond, reply.hpRecoverTime != null ? reply.hpRecoverTime.ToSeconds() : 0);
@@ -584,7 +584,7 @@ public partial class AdventureModule : GameModule, IAdventure
     private void OnGameResultReply(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyGameResultReply reply = msg as ReplyGameResultReply;
-        if (res == CallCenter.ResultType.SUCCEED && reply.Result == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.Result == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             PropModule.UpdateCharMoney(reply.refresh_gold, -1);
             if (mMainData != null && reply.IsAdventureComplete)
@@ -611,9 +611,9 @@ public partial class AdventureModule : GameModule, IAdventure
 
     private void FixSkipStageData(ReplySkipStageResult result)
     {
-        if (result.Ret == 0)
+        if (result.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             PropModule.UpdateCharMoney(result.money, -1);
-        if (mMainData != null && result.Ret == 0)
+        if (mMainData != null && result.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             mMainData.CurStageIndex = result.AfterStage;
             mMainData.Finished = result.LastStagePass;
@@ -650,7 +650,7 @@ public partial class AdventureModule : GameModule, IAdventure
     private void OnResetAdvReply(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyResetAdvResult reply = msg as ReplyResetAdvResult;
-        if (reply != null && reply.Ret == 0)
+        if (reply != null && reply.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             PropModule.UpdateCharMoney(reply.mGameMoney, -1);
         OnResetAdvResult callback = (OnResetAdvResult)param;
         if (callback != null)
@@ -672,7 +672,7 @@ public partial class AdventureModule : GameModule, IAdventure
     private void OnOpenAdvPacks(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyOpenAdvPacksResult reply = msg as ReplyOpenAdvPacksResult;
-        if (reply != null && reply.Result == 0)
+        if (reply != null && reply.Result == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             mGiftRewardList = reply.reward_list ?? new List<RewardInfo>();
             PropModule.UpdateCharMoney(reply.gameMoney, reply.Diamond);
@@ -692,7 +692,7 @@ public partial class AdventureModule : GameModule, IAdventure
     private void OnOpenRankPacks(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplyOpenRankPacksResult reply = msg as ReplyOpenRankPacksResult;
-        if (reply != null && reply.Result == 0)
+        if (reply != null && reply.Result == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             mGiftRewardList = reply.reward_list ?? new List<RewardInfo>();
             PropModule.UpdateCharMoney(reply.gameMoney, reply.Diamond);
@@ -708,7 +708,7 @@ public partial class AdventureModule : GameModule, IAdventure
     private void RequestChaFrdUpdateCharInfo(int ret, long staminaGrowTime, int stamina)
     {
         // 新的体力随回复交给 RequestChaFrdEnterGame
-        if (mEnterGameClass is RequestChaFrdEnterGame && ret == 0)
+        if (mEnterGameClass is RequestChaFrdEnterGame && ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             RequestChaFrdEnterGame data = (RequestChaFrdEnterGame)mEnterGameClass;
             data.oldStamina = stamina;
@@ -778,7 +778,7 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         object[] args = (object[])param;
         CEventChaFrdSelectedSongPreCheckResult reply = msg as CEventChaFrdSelectedSongPreCheckResult;
-        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             mEnterGameClass = (RequestChaFrdEnterGame)args[0];
             m_preCheckedAvatarInfoMap = reply.m_partner_avatar;
@@ -794,7 +794,7 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         object[] args = (object[])param;
         CEventChaFrdPreCheckResult reply = msg as CEventChaFrdPreCheckResult;
-        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             RequestChaFrdEnterGame data = (RequestChaFrdEnterGame)args[0];
             mEnterGameClass = data;
@@ -846,7 +846,7 @@ public partial class AdventureModule : GameModule, IAdventure
         CEventChaFrdResult reply = msg as CEventChaFrdResult;
         RequestChaFrdEnterGame data = (RequestChaFrdEnterGame)args[0];
         int ret = res != CallCenter.ResultType.SUCCEED ? -1 : reply.nRet;
-        if (ret == 0)
+        if (ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             mEnterGameClass = data;
             RequestChaFrdUpdateCharInfo(ret, reply.lastRecover != null ? reply.lastRecover.ToSeconds() : 0, reply.stamina);
@@ -891,7 +891,7 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         object[] args = (object[])param;
         CEventAcceptChaFrdPreCheckResult reply = msg as CEventAcceptChaFrdPreCheckResult;
-        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             RequestAcceptChaFrdEnterGame data = (RequestAcceptChaFrdEnterGame)args[0];
             mEnterGameClass = data;
@@ -935,7 +935,7 @@ public partial class AdventureModule : GameModule, IAdventure
         CEventAcceptChaFrdResult reply = msg as CEventAcceptChaFrdResult;
         RequestAcceptChaFrdEnterGame data = (RequestAcceptChaFrdEnterGame)args[0];
         int ret = res != CallCenter.ResultType.SUCCEED ? -1 : reply.nRet;
-        if (ret == 0)
+        if (ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             mEnterGameClass = data;
             data.OnStartAdvResult(ChallengeType.RespondChallenge, ret, reply.SongId, reply.rivalInfo, reply.playerSaveBufferBinary, reply.difficulty, reply.SongName, data);
@@ -960,7 +960,7 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         object[] args = (object[])param;
         ReplyWorldMatchPairingResult reply = msg as ReplyWorldMatchPairingResult;
-        if (reply != null && reply.Result == 0)
+        if (reply != null && reply.Result == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             PropModule.UpdateCharMoney(reply.Gold, reply.Diamond);
         OnWorldMatchPairingResult callback = (OnWorldMatchPairingResult)args[1];
         if (callback != null)
@@ -1000,7 +1000,7 @@ public partial class AdventureModule : GameModule, IAdventure
         object[] args = (object[])param;
         ReplyStartWorldMatchResult reply = msg as ReplyStartWorldMatchResult;
         int ret = res != CallCenter.ResultType.SUCCEED ? -1 : reply.Result;
-        if (ret == 0)
+        if (ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             mEnterGameClass = (WorldMatchEnterGame)args[0];
             PropModule.UpdateCharMoney(reply.gold, reply.diamond);
@@ -1026,7 +1026,7 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         object[] args = (object[])param;
         ReplyQueryInvitePartner reply = msg as ReplyQueryInvitePartner;
-        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             cachedTips = reply.tips;
             cachedList = reply.playerList;
@@ -1053,7 +1053,7 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         object[] args = (object[])param;
         ReplyAddInvitePartnerResult reply = msg as ReplyAddInvitePartnerResult;
-        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             if (CommonUIInfo.Instance.AdvInvitedList == null)
                 CommonUIInfo.Instance.AdvInvitedList = new List<MobilePlayerInvitePartnerInfo>();
@@ -1076,7 +1076,7 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         object[] args = (object[])param;
         ReplyDelInvitePartnerResult reply = msg as ReplyDelInvitePartnerResult;
-        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0 && CommonUIInfo.Instance.AdvInvitedList != null)
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS && CommonUIInfo.Instance.AdvInvitedList != null)
             CommonUIInfo.Instance.AdvInvitedList.RemoveAll(p => p.accid == (long)args[2]);
         InvitePartnerDeleted callback = (InvitePartnerDeleted)args[0];
         if (callback != null)
@@ -1100,7 +1100,7 @@ public partial class AdventureModule : GameModule, IAdventure
     {
         object[] args = (object[])param;
         ReplayEnterLobbyInfoResult reply = msg as ReplayEnterLobbyInfoResult;
-        if (reply != null && reply.nRet == 0 && reply.mSimpleAdvInfo != null)
+        if (reply != null && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS && reply.mSimpleAdvInfo != null)
             isFinishedAdv = reply.mSimpleAdvInfo.isFinishedMainAdventure;
         EnterLobbyInfoCall callback = (EnterLobbyInfoCall)args[0];
         if (callback != null)
@@ -1154,7 +1154,7 @@ public partial class AdventureModule : GameModule, IAdventure
         ReplyGetReliveData reply = msg as ReplyGetReliveData;
         GetReliveDataReply callback = (GetReliveDataReply)param;
         if (callback != null)
-            callback(reply != null && reply.ret == 0 ? reply.relive_data : null);
+            callback(reply != null && reply.ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? reply.relive_data : null);
     }
 
     public void SendPlayerRelive(PlayerReliveReply callback, int relive_count)
@@ -1216,7 +1216,7 @@ public partial class AdventureModule : GameModule, IAdventure
     private void OnSendUsedItemReply(CallCenter.ResultType res, ReplyMessage msg, object param)
     {
         ReplySendUsedItem reply = msg as ReplySendUsedItem;
-        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == 0)
+        if (res == CallCenter.ResultType.SUCCEED && reply.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             CallCenter.Instance.GetModule<IProp>().ForceExpired();
         else
             Debug.LogWarning("used items not reported: " + ((List<InGameEffectData>)param).Count);
@@ -1264,7 +1264,7 @@ public class StartAdventureEnterGame : EnterGameBase
     //进游戏要执行的逻辑
     public void OnStartAdvResult(int ret, StartAdventureEnterGame adventureData, Dictionary<long, AvatarInfo> invitePartnerAvatarInfoList)
     {
-        if (ret != 0)
+        if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             failCb(ret);
             return;
@@ -1303,7 +1303,7 @@ public class RequestChaFrdEnterGame : EnterGameBase
         PlayerInfo rivalInfo, int newStamina, BaseUtil.time_t lastRecover,
         RequestChaFrdEnterGame adventureData)
     {
-        if (nRet != 0 || LoadingDoneLock)
+        if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS || LoadingDoneLock)
             return;
         LoadingDoneLock = true;
         song_id = songId;
@@ -1356,7 +1356,7 @@ public class RequestAcceptChaFrdEnterGame : EnterGameBase
         PlayerInfo rivalInfo, byte[] buffer,
         int difficulty, string song_name, RequestAcceptChaFrdEnterGame adventureData)
     {
-        if (nRet != 0 || LoadingDoneLock)
+        if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS || LoadingDoneLock)
             return;
         LoadingDoneLock = true;
         this.difficulty = difficulty;
@@ -1391,7 +1391,7 @@ public class WorldMatchEnterGame : EnterGameBase
 
     public void OnStartWorldMatchResult(int nRet, ReplyStartWorldMatchResult result)
     {
-        if (nRet != 0)
+        if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             failCb(nRet);
             return;
