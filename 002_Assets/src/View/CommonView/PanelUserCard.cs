@@ -294,8 +294,7 @@ public class PanelUserCard : MonoBehaviour
 		}
 		else if (this.mCloth.activeSelf)
 		{
-			UserInterface component = (UserInterface)UserInterface.GetUI(UserInterface.STR_UIPHOTOGRAGHGUIDE);
-			component.Show(UserInterfaceMgr.SwitchParam.DefaultNoBack, true);
+			UserInterface.GetUI(UserInterface.STR_UIPHOTOGRAGHGUIDE).Show(UserInterfaceMgr.SwitchParam.DefaultNoBack, true);
 		}
 		else if (this.mChat.gameObject.activeSelf)
 		{
@@ -355,15 +354,15 @@ public class PanelUserCard : MonoBehaviour
 		UIToggle[] tabs = { mSelectMakeFriends, mSelectDelFriend, mSelectCouples, mSelectFourCouples, mSelectRemoveCouples, mSelectPartner, mSelectRemovePartner, mSelectWedding, mSelectCancelWedding };
 		bool[] shown = { other && card.contact_type != 1, other && card.contact_type == 1, other && card.contact_type != 3, other && card.contact_type != 3,
 			other && card.contact_type == 3, other && mIsSingle, partner, wedding, wedding };
-		int num = 0;
+		int shownCount = 0;
 		for (int i = 0; i < tabs.Length; i++)
 		{
 			tabs[i].gameObject.SetActive(shown[i]);
-			num += shown[i] ? 1 : 0;
+			shownCount += shown[i] ? 1 : 0;
 		}
 		mSelectChat.gameObject.SetActive(other);
 		AttachSelectGift(other ? TfSelectGiftOther : TfSelectGiftSelf);
-		SetSplitterVisible(num);
+		SetSplitterVisible(shownCount);
 	}
 
 	public void OnSureWedding(object param)
@@ -602,7 +601,7 @@ public class PanelUserCard : MonoBehaviour
 
 	private void OnInviteCouples(object param)
 	{
-		CallCenter.Instance.GetModule<IMessageWindow>().AddFriendRequest(mPlayerID, "", (res, err, a, b, peer, type) => OnAddCouplesRequestCallback(err), (int)param);
+		CallCenter.Instance.GetModule<IMessageWindow>().AddFriendRequest(mPlayerID, "", (res, err, settingAmount, usedAmount, peer, type) => OnAddCouplesRequestCallback(err), (int)param);
 	}
 
 	private void OnAddCouplesRequestCallback(int nRet)
@@ -1059,7 +1058,7 @@ public class PanelUserCard : MonoBehaviour
 	private void SwitchFriendContactType(int _contactType)
 	{
 		// 1 好友, 2 偶像
-		CallCenter.Instance.GetModule<IMessageWindow>().AddFriendRequest(mPlayerID, "", delegate(CallCenter.ResultType res, int err, int a, int b, long peer, int type)
+		CallCenter.Instance.GetModule<IMessageWindow>().AddFriendRequest(mPlayerID, "", delegate(CallCenter.ResultType res, int err, int settingAmount, int usedAmount, long peer, int type)
 		{
 			MessageBox.Alert("", err == 0 ? "请求已发出" : "添加好友失败 (" + err + ")");
 			OnRefreshAddFriendTab();
