@@ -52,8 +52,8 @@ public class ActivityCenListItem : MonoBehaviour
         activityTitle.text = mMsgData.ActivityTitle;
         activityContent.text = mMsgData.ActivityContents;
 
-        switchTimeShow((ActivityTimeShowType)msgData.ActivityTimeType, mMsgData.ActivityTimeInfo);
-        switchActivityStatus((ActivityStatusType)msgData.ActivityStatus, mMsgData.ActivitySchedule);
+        switchTimeShow(msgData.ActivityTimeType, mMsgData.ActivityTimeInfo);
+        switchActivityStatus(msgData.ActivityStatus, mMsgData.ActivitySchedule);
 
         setRewardList();
         setActUrlPic();
