@@ -153,8 +153,8 @@ public class RankMainWindow : MonoBehaviour {
 		m_player_actor_male.transform.parent = mLeftWindow.transform;
 		m_player_actor_female.transform.parent = mLeftWindow.transform;
 		// 切换时已取回的周挑战榜
-		WeekRankData d = mWeekRankData;
-		ShowRank(OnWeekChallengeRankGetCallback, 0, d.mScrollBarValue, d.mRequestedAvatarIndex, d.mRankDatas ?? new List<UnifiedRankData>());
+		WeekRankData weekRank = mWeekRankData;
+		ShowRank(OnWeekChallengeRankGetCallback, 0, weekRank.mScrollBarValue, weekRank.mRequestedAvatarIndex, weekRank.mRankDatas ?? new List<UnifiedRankData>());
     }
 
     public void OnLeaveUI(){
