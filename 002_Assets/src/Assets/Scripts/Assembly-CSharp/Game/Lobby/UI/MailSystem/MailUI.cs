@@ -149,7 +149,7 @@ public class MailUI : MonoBehaviour {
         CallCenter.Instance.GetModule<IMail>().GetMailRewards(currentMailType, ids, OnGetAllMailRewards, null);
     }
     private void OnGetAllMailRewards(CallCenter.ResultType result, int errorCode, MyMailPanelInfosResult myMailPanelInfosResult, int mail_id, MailType type, System.Object param) {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0) {
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS) {
             MessageBox.Alert("", "领取失败", currentMailType == MailType.MAILTYPE_SYSTEM ? s_MsgBoxCallback2 : s_MsgBoxCallback1, this);
             return;
         }
@@ -167,7 +167,7 @@ public class MailUI : MonoBehaviour {
         // 已换到别的页: 这页的答复不再填进列表
         if (type != currentMailType)
             return;
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0) {
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS) {
             MessageBox.Alert("", "获取邮件失败", s_MsgBoxCallback1, this);
             return;
         }
@@ -184,7 +184,7 @@ public class MailUI : MonoBehaviour {
         // 已换到别的页: 这页的答复不再填进列表
         if (type != currentMailType)
             return;
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0) {
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS) {
             MessageBox.Alert("", "获取邮件失败", s_MsgBoxCallback2, this);
             return;
         }
@@ -198,7 +198,7 @@ public class MailUI : MonoBehaviour {
     }
 
     private void GetMyNoticeListCallback(CallCenter.ResultType result, int errorCode, List<NoticeItemUIInf> myNoticeResult, MyMailPanelInfosResult myMailPanelInfosResult, object param) {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0) {
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS) {
             MessageBox.Alert("", "获取公告失败", s_MsgBoxCallback3, this);
             return;
         }

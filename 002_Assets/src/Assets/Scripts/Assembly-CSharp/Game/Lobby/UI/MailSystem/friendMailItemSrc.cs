@@ -65,7 +65,7 @@ public class friendMailItemSrc : MonoBehaviourClicker {
     }
 
     private void OnGetSingleMailReward(CallCenter.ResultType result, int errorCode, MyMailPanelInfosResult myMailPanelInfosResult, int mail_id, MailType type, object param) {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MessageBox.Alert("", "领取失败", s_MsgBoxCallback, this);
             return;

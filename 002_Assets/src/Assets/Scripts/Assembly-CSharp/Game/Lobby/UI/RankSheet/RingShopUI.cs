@@ -81,7 +81,7 @@ public class RingShopUI : MonoBehaviour {
             UIHelper.AlertCallResult(res);
             return;
         }
-        if (errorCode != 0) {
+        if (errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS) {
             // 钱不够: 下一帧提示去买
             bPopMsgBoxBuyGold = data.currency_type == 1;
             bPopMsgBoxBuyDiamond = data.currency_type != 1;

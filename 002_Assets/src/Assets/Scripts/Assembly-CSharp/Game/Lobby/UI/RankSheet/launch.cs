@@ -60,7 +60,7 @@ public class launch : MonoBehaviour {
             info.LOGIN_KEY = LogicMain.MSDK_AUTH_HEADER + auth.ToString();
             logic.LoginReq(info, delegate(CallCenter.ResultType res, ReplyMessage msg) {
                 CEventMobileLoginResult result = msg as CEventMobileLoginResult;
-                if (result == null || res != CallCenter.ResultType.SUCCEED || result.m_n_ret != 0) {
+                if (result == null || res != CallCenter.ResultType.SUCCEED || result.m_n_ret != (int)MOBILE_LOGIN_ERROR.MOBILE_LOGIN_OK) {
                     LogWrapper.LogError("login failed: " + res);
                     return;
                 }
@@ -87,7 +87,7 @@ public class launch : MonoBehaviour {
                     SwitchStateHelper.SwitchStateWithoutAni(MainStateManager.State.Lobby, null);
                 });
             });
-        } else if (result.nRet == 0) {
+        } else if (result.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS) {
             SwitchStateHelper.SwitchStateWithoutAni(MainStateManager.State.Lobby, null);
         }
     }
