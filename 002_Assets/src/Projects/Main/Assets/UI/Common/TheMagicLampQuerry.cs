@@ -99,7 +99,7 @@ public class TheMagicLampQuerry : MonoBehaviour
     // 失败时隔 RetryInterval 秒重试, 最多 RetryTimes 次
     private void GetMagicLampInfoListCallback(CallCenter.ResultType resultType, int errorCode, List<TheMagicLampInfo> lampInfoList, object param)
     {
-        if (resultType != CallCenter.ResultType.SUCCEED || errorCode != 0)
+        if (resultType != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             if (RemainRetryTimes-- > 0)
                 mNextRequestTime = Time.time + RetryInterval;

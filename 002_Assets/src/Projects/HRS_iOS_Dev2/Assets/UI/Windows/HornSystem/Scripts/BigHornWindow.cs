@@ -77,7 +77,7 @@ public class BigHornWindow : MonoBehaviour {
 
     private void OnGetSystemNoticeCallback(int nRet, List<TheMagicLampInfo> lampInfoList)
     {
-        if (nRet != 0)
+        if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MessageBox.Alert("", "获取系统公告失败");
             return;
@@ -121,7 +121,7 @@ public class BigHornWindow : MonoBehaviour {
 
     private void OnGetLockScreenTrumpetList(int nRet, List<ServerPushTrumpetBroadcast> trumpet_list)
     {
-        if (nRet != 0)
+        if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MessageBox.Alert("", "获取喇叭失败");
             return;

@@ -98,7 +98,7 @@ public class HornSubWindow : MonoBehaviour {
             SwitchStateHelper.SwitchStateAndPushOld(MainStateManager.State.BuyProp, OnSwitchPropResult);
             return;
         }
-        if (nRet != 0)
+        if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MessageBox.Alert("", "发送失败");
             return;
@@ -119,7 +119,7 @@ public class HornSubWindow : MonoBehaviour {
 
     void OnSwitchPropResult(CallCenter.ResultType result, int errorCode)
     {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             MessageBox.Alert("", "打开商店失败");
     }
 
