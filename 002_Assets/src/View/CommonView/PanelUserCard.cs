@@ -309,7 +309,7 @@ public class PanelUserCard : MonoBehaviour
 
 	private void OnGetUserInfo(int ret, ReplyCardInfoResult user_info)
 	{
-		if (ret != 0)
+		if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 		{
 			MessageBox.Alert("", "获取玩家资料失败 (" + ret + ")");
 			return;
@@ -547,7 +547,7 @@ public class PanelUserCard : MonoBehaviour
 	private void OnGetUserInfoCallBack(int ret, ReplyCardInfoResult user_info)
 	{
 		// 关系变了之后刷新页签, 不重建角色
-		if (ret != 0)
+		if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			return;
 		UserInfoData data = new UserInfoData(user_info);
 		SetSingleCard(data);
@@ -607,7 +607,7 @@ public class PanelUserCard : MonoBehaviour
 	private void OnAddCouplesRequestCallback(int nRet)
 	{
 		HideSelectTab();
-		if (nRet == 0)
+		if (nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			MessageBox.Alert("", "情侣邀请已发出", SuccessAddCouples, null);
 		else
 			MessageBox.Alert("", "邀请失败 (" + nRet + ")");
@@ -637,7 +637,7 @@ public class PanelUserCard : MonoBehaviour
 	private void RemoveCouplesCallback(int nRet, long peer_accid)
 	{
 		HideSelectTab();
-		MessageBox.Alert("", nRet == 0 ? "已解除情侣关系" : "解除失败 (" + nRet + ")", OnDialogResult, null);
+		MessageBox.Alert("", nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? "已解除情侣关系" : "解除失败 (" + nRet + ")", OnDialogResult, null);
 	}
 
 	public void SelectInvitePartner()
@@ -656,7 +656,7 @@ public class PanelUserCard : MonoBehaviour
 		HideSelectTab();
 		if (res != CallCenter.ResultType.SUCCEED)
 			UIHelper.AlertCallResult(res);
-		else if (nRet != 0)
+		else if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			MessageBox.Alert("", "求婚失败 (" + nRet + ")");
 		else
 			MessageBox.Alert("", "求婚已发出", SureDealWith, session_id, CancelSureDealWith, null);
@@ -699,7 +699,7 @@ public class PanelUserCard : MonoBehaviour
 		if (res != CallCenter.ResultType.SUCCEED)
 			UIHelper.AlertCallResult(res);
 		else
-			MessageBox.Alert("", nRet == 0 ? "已解除伴侣关系" : "解除失败 (" + nRet + ")", OnDialogResult, null);
+			MessageBox.Alert("", nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? "已解除伴侣关系" : "解除失败 (" + nRet + ")", OnDialogResult, null);
 	}
 
 	public void SelectWedding()
@@ -735,7 +735,7 @@ public class PanelUserCard : MonoBehaviour
 		if (res != CallCenter.ResultType.SUCCEED)
 			UIHelper.AlertCallResult(res);
 		else
-			MessageBox.Alert("", nRet == 0 ? "婚礼已取消" : "取消失败 (" + nRet + ")", OnDialogResult, null);
+			MessageBox.Alert("", nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? "婚礼已取消" : "取消失败 (" + nRet + ")", OnDialogResult, null);
 	}
 
 	private void OnCancleWeddingCancel(object param)
@@ -761,7 +761,7 @@ public class PanelUserCard : MonoBehaviour
 
 	private void OnGetUserGiftsInfo(int ret, ReplyQuerryGiftsInfo user_gift_info)
 	{
-		if (ret != 0)
+		if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 		{
 			MessageBox.Alert("", "获取礼物失败 (" + ret + ")");
 			return;
@@ -814,7 +814,7 @@ public class PanelUserCard : MonoBehaviour
 
 	private void OnPreAddFriendRequestCallback(int nRet, ContactConfig contact_conf, int contact_num, int contact_num_buy)
 	{
-		if (nRet != 0)
+		if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 		{
 			HideSelectAddFriend();
 			MessageBox.Alert("", "添加好友失败 (" + nRet + ")");
@@ -855,14 +855,14 @@ public class PanelUserCard : MonoBehaviour
 
 	private void OnSwitchPropResult(CallCenter.ResultType result, int errorCode)
 	{
-		if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+		if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			UIHelper.AlertSwitchError(null, result, errorCode);
 	}
 
 	private void OnBuyContactNum(int nRet)
 	{
 		HideSelectAddFriend();
-		if (nRet == 0)
+		if (nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			OnSelectMakeFriends();
 		else if (nRet == (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_DIAMOND)
 			MessageBox.Alert("", "钻石不足, 去购买吗?", OnBuyNumConfirm, null, OnDialogCancel, null);
@@ -872,7 +872,7 @@ public class PanelUserCard : MonoBehaviour
 
 	private void OnSwitchResult(CallCenter.ResultType result, int errorCode)
 	{
-		if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+		if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			UIHelper.AlertSwitchError(null, result, errorCode);
 		else
 			Destroy3DPlayer();
@@ -912,7 +912,7 @@ public class PanelUserCard : MonoBehaviour
 	private void OnDelFriendCallback(int nRet, long peer_accid)
 	{
 		HideSelectDelFriend();
-		if (nRet != 0)
+		if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 		{
 			MessageBox.Alert("", "删除好友失败 (" + nRet + ")");
 			return;
@@ -1003,7 +1003,7 @@ public class PanelUserCard : MonoBehaviour
 	{
 		CallCenter.Instance.GetModule<INewUserCard>().GetGiftsStoreDataFromServer(mPlayerID, delegate(int ret, ReplyQuerryGiftsStoreData store)
 		{
-			if (ret != 0 || store.can_send == 0 || store.gifts_data_list.Count == 0)
+			if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS || store.can_send == 0 || store.gifts_data_list.Count == 0)
 				MessageBox.Alert("", "现在不能给TA送礼");
 			else
 				MessageBox.Alert("", "送TA一个" + store.gifts_data_list[0].name + "?", OnDialogConfirm, store.gifts_data_list[0], OnDialogCancel, null);
@@ -1025,7 +1025,7 @@ public class PanelUserCard : MonoBehaviour
 	{
 		if (res != CallCenter.ResultType.SUCCEED)
 			UIHelper.AlertCallResult(res);
-		else if (errorCode != 0)
+		else if (errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			MessageBox.Alert("", "金币不足, 不能增加挑战次数");
 		else
 			MessageBox.Alert("", "挑战次数已增加", OnDialogProceed, null);
@@ -1035,7 +1035,7 @@ public class PanelUserCard : MonoBehaviour
 	{
 		if (res != CallCenter.ResultType.SUCCEED)
 			UIHelper.AlertCallResult(res);
-		else if (errorCode != 0)
+		else if (errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			MessageBox.Alert("", "获取挑战列表失败 (" + errorCode + ")");
 		else if (expired)
 			MessageBox.Alert("", "今天挑战TA的" + max_times + "次已用完, 花" + gold_to_expand + "金币继续挑战?", OnClickContinueChallenge, null, OnDialogCancel, null);
@@ -1060,7 +1060,7 @@ public class PanelUserCard : MonoBehaviour
 		// 1 好友, 2 偶像
 		CallCenter.Instance.GetModule<IMessageWindow>().AddFriendRequest(mPlayerID, "", delegate(CallCenter.ResultType res, int err, int settingAmount, int usedAmount, long peer, int type)
 		{
-			MessageBox.Alert("", err == 0 ? "请求已发出" : "添加好友失败 (" + err + ")");
+			MessageBox.Alert("", err == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? "请求已发出" : "添加好友失败 (" + err + ")");
 			OnRefreshAddFriendTab();
 		}, _contactType);
 	}
@@ -1106,7 +1106,7 @@ public class PanelUserCard : MonoBehaviour
 		// 确认送礼
 		CallCenter.Instance.GetModule<INewUserCard>().SendGift(mPlayerID, ((GiftItemData)o).id, delegate(int ret, ReplySendGift reply)
 		{
-			MessageBox.Alert("", ret == 0 ? "送礼成功" : "送礼失败 (" + ret + ")", OnDialogParam, null);
+			MessageBox.Alert("", ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? "送礼成功" : "送礼失败 (" + ret + ")", OnDialogParam, null);
 		});
 	}
 
