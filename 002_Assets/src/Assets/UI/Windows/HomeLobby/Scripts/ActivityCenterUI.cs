@@ -161,7 +161,7 @@ public class ActivityCenterUI : MonoBehaviour
     private void GetDailyActListCallback(CallCenter.ResultType result, int errorCode,
             MyDailyActUIInfosResult myActivityInfosResult, object param)
     {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MessageBox.Alert("", "获取日常任务失败");
             return;
@@ -194,7 +194,7 @@ public class ActivityCenterUI : MonoBehaviour
     private void GetActivitysListCallback(CallCenter.ResultType result, int errorCode,
             MyActivityUIInfosResult myActivityInfosResult, object param)
     {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MessageBox.Alert("", "获取活动失败");
             return;

@@ -63,7 +63,7 @@ public class DailyTaskItem : MonoBehaviour
     private void OnGetRewardCallBack(CallCenter.ResultType result, int errorCode,
             ReplyGetDailyActRewardMsg rewards_result, object param)
     {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MessageBox.Alert("", "领取失败");
             return;
