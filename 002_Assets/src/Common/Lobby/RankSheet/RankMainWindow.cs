@@ -154,7 +154,7 @@ public class RankMainWindow : MonoBehaviour {
 		m_player_actor_female.transform.parent = mLeftWindow.transform;
 		// 切换时已取回的周挑战榜
 		WeekRankData weekRank = mWeekRankData;
-		ShowRank(OnWeekChallengeRankGetCallback, 0, weekRank.mScrollBarValue, weekRank.mRequestedAvatarIndex, weekRank.mRankDatas ?? new List<UnifiedRankData>());
+		ShowRank(OnWeekChallengeRankGetCallback, (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS, weekRank.mScrollBarValue, weekRank.mRequestedAvatarIndex, weekRank.mRankDatas ?? new List<UnifiedRankData>());
     }
 
     public void OnLeaveUI(){
@@ -187,7 +187,7 @@ public class RankMainWindow : MonoBehaviour {
 	                                   AvatarInfo male_avatar, AvatarInfo female_avatar,
 	                                   UnifiedRankData unified_rank_data)
     {
-		if (nRet != 0 || unified_rank_data != mCurRankData)
+		if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS || unified_rank_data != mCurRankData)
 			return;
 		mPartnerID = unified_rank_data.lPartnerID;
 		setLoverInfo(unified_rank_data);
@@ -227,7 +227,7 @@ public class RankMainWindow : MonoBehaviour {
 
     // 选中玩家的形象取回后, 显示他的资料和形象
     void OnPlayerAvatarInfoGetCallback(int nRet, AvatarInfo avatar, UnifiedRankData unified_rank_data) {
-		if (nRet != 0 || unified_rank_data != mCurRankData)
+		if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS || unified_rank_data != mCurRankData)
 			return;
 		setLoverInfo(unified_rank_data);
 		ChangeActor(avatar, unified_rank_data.lPlayerID);
@@ -290,7 +290,7 @@ public class RankMainWindow : MonoBehaviour {
     void RequestRank(RankType rank_type, RankSubTypeTag sub_type_tag, OnNewRankGet show) {
 		CallCenter.Instance.GetModule<IRank>().GetNewRank(rank_type, sub_type_tag == RankSubTypeTag.RSTT_Friend, currentRankSelectIndex, currentScrollBarValue,
 			delegate(int nRet, float scroll_bar_value, int requested_avatarindex, AvatarInfo requested_avatarinfo, List<UnifiedRankData> rank_datas, AvatarInfo Woman_avatarinfo) {
-				if (nRet == 0 && is_on_enter)
+				if (nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS && is_on_enter)
 					ShowRank(show, nRet, scroll_bar_value, requested_avatarindex, rank_datas);
 			});
     }
