@@ -329,7 +329,7 @@ public class PanelUserCard : MonoBehaviour
 			m_player_actor_male = ResourceManager.Instance.LoadActorFromChachType(default(UnitType), 0, EntityType.ENTITY_TYPE_LOCALPLAYER, ActorCacheType.ACTOR_UI);
 			m_player_actor_female = ResourceManager.Instance.LoadActorFromChachType(default(UnitType), 0, EntityType.ENTITY_TYPE_LOCALPLAYER, ActorCacheType.ACTOR_UI);
 		}
-		m_player_actor_select = data.gender == 1 ? m_player_actor_male : m_player_actor_female;
+		m_player_actor_select = data.gender == (int)Gender.Male ? m_player_actor_male : m_player_actor_female;
 		if (data.Avatar != null)
 			m_player_actor_select.SetAvatar(data.Avatar);
 		SetActorVisibleByGender(data.gender);
@@ -465,9 +465,9 @@ public class PanelUserCard : MonoBehaviour
 	{
 		// tp: 1 男, 2 女
 		if (m_player_actor_male != null)
-			m_player_actor_male.SetVisible(tp != 2);
+			m_player_actor_male.SetVisible(tp != (int)Gender.Female);
 		if (m_player_actor_female != null)
-			m_player_actor_female.SetVisible(tp != 1);
+			m_player_actor_female.SetVisible(tp != (int)Gender.Male);
 	}
 
 	public void SetBtnActorMode(bool bActive, Btn_Mode mode)

@@ -460,14 +460,14 @@ public class RankMainWindow : MonoBehaviour {
     // tp: 1 男, 2 女, 其他(情侣) 两人都显示
     public void SetActorVisibleByGender(int tp) {
 		if (m_player_actor_male != null)
-			m_player_actor_male.SetVisible(tp != 2);
+			m_player_actor_male.SetVisible(tp != (int)Gender.Female);
 		if (m_player_actor_female != null)
-			m_player_actor_female.SetVisible(tp != 1);
+			m_player_actor_female.SetVisible(tp != (int)Gender.Male);
     }
 
     // 3D 预览换上这个玩家的形象; 3D 角色进入界面时建好
     void ChangeActor(AvatarInfo avatar, long player_id) {
-		m_player_actor_select = avatar.Sex == 1 ? m_player_actor_male : m_player_actor_female;
+		m_player_actor_select = avatar.Sex == (int)Gender.Male ? m_player_actor_male : m_player_actor_female;
 		SetActorVisibleByGender(mCurRankData.activity_sheet_type == 1 ? avatar.Sex : 0);
 		if (m_player_actor_select == null)
 			return;
