@@ -294,8 +294,7 @@ public class PanelUserCard : MonoBehaviour
 		}
 		else if (this.mCloth.activeSelf)
 		{
-			UserInterface component = (UserInterface)UserInterface.GetUI(UserInterface.STR_UIPHOTOGRAGHGUIDE);
-			component.Show(UserInterfaceMgr.SwitchParam.DefaultNoBack, true);
+			UserInterface.GetUI(UserInterface.STR_UIPHOTOGRAGHGUIDE).Show(UserInterfaceMgr.SwitchParam.DefaultNoBack, true);
 		}
 		else if (this.mChat.gameObject.activeSelf)
 		{
@@ -310,7 +309,7 @@ public class PanelUserCard : MonoBehaviour
 
 	private void OnGetUserInfo(int ret, ReplyCardInfoResult user_info)
 	{
-		if (ret != 0)
+		if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 		{
 			MessageBox.Alert("", "获取玩家资料失败 (" + ret + ")");
 			return;
@@ -330,7 +329,7 @@ public class PanelUserCard : MonoBehaviour
 			m_player_actor_male = ResourceManager.Instance.LoadActorFromChachType(default(UnitType), 0, EntityType.ENTITY_TYPE_LOCALPLAYER, ActorCacheType.ACTOR_UI);
 			m_player_actor_female = ResourceManager.Instance.LoadActorFromChachType(default(UnitType), 0, EntityType.ENTITY_TYPE_LOCALPLAYER, ActorCacheType.ACTOR_UI);
 		}
-		m_player_actor_select = data.gender == 1 ? m_player_actor_male : m_player_actor_female;
+		m_player_actor_select = data.gender == (int)Gender.Male ? m_player_actor_male : m_player_actor_female;
 		if (data.Avatar != null)
 			m_player_actor_select.SetAvatar(data.Avatar);
 		SetActorVisibleByGender(data.gender);
@@ -355,15 +354,15 @@ public class PanelUserCard : MonoBehaviour
 		UIToggle[] tabs = { mSelectMakeFriends, mSelectDelFriend, mSelectCouples, mSelectFourCouples, mSelectRemoveCouples, mSelectPartner, mSelectRemovePartner, mSelectWedding, mSelectCancelWedding };
 		bool[] shown = { other && card.contact_type != 1, other && card.contact_type == 1, other && card.contact_type != 3, other && card.contact_type != 3,
 			other && card.contact_type == 3, other && mIsSingle, partner, wedding, wedding };
-		int num = 0;
+		int shownCount = 0;
 		for (int i = 0; i < tabs.Length; i++)
 		{
 			tabs[i].gameObject.SetActive(shown[i]);
-			num += shown[i] ? 1 : 0;
+			shownCount += shown[i] ? 1 : 0;
 		}
 		mSelectChat.gameObject.SetActive(other);
 		AttachSelectGift(other ? TfSelectGiftOther : TfSelectGiftSelf);
-		SetSplitterVisible(num);
+		SetSplitterVisible(shownCount);
 	}
 
 	public void OnSureWedding(object param)
@@ -466,9 +465,9 @@ public class PanelUserCard : MonoBehaviour
 	{
 		// tp: 1 男, 2 女
 		if (m_player_actor_male != null)
-			m_player_actor_male.SetVisible(tp != 2);
+			m_player_actor_male.SetVisible(tp != (int)Gender.Female);
 		if (m_player_actor_female != null)
-			m_player_actor_female.SetVisible(tp != 1);
+			m_player_actor_female.SetVisible(tp != (int)Gender.Male);
 	}
 
 	public void SetBtnActorMode(bool bActive, Btn_Mode mode)
@@ -548,7 +547,7 @@ public class PanelUserCard : MonoBehaviour
 	private void OnGetUserInfoCallBack(int ret, ReplyCardInfoResult user_info)
 	{
 		// 关系变了之后刷新页签, 不重建角色
-		if (ret != 0)
+		if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			return;
 		UserInfoData data = new UserInfoData(user_info);
 		SetSingleCard(data);
@@ -602,13 +601,13 @@ public class PanelUserCard : MonoBehaviour
 
 	private void OnInviteCouples(object param)
 	{
-		CallCenter.Instance.GetModule<IMessageWindow>().AddFriendRequest(mPlayerID, "", (res, err, a, b, peer, type) => OnAddCouplesRequestCallback(err), (int)param);
+		CallCenter.Instance.GetModule<IMessageWindow>().AddFriendRequest(mPlayerID, "", (res, err, settingAmount, usedAmount, peer, type) => OnAddCouplesRequestCallback(err), (int)param);
 	}
 
 	private void OnAddCouplesRequestCallback(int nRet)
 	{
 		HideSelectTab();
-		if (nRet == 0)
+		if (nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			MessageBox.Alert("", "情侣邀请已发出", SuccessAddCouples, null);
 		else
 			MessageBox.Alert("", "邀请失败 (" + nRet + ")");
@@ -638,7 +637,7 @@ public class PanelUserCard : MonoBehaviour
 	private void RemoveCouplesCallback(int nRet, long peer_accid)
 	{
 		HideSelectTab();
-		MessageBox.Alert("", nRet == 0 ? "已解除情侣关系" : "解除失败 (" + nRet + ")", OnDialogResult, null);
+		MessageBox.Alert("", nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? "已解除情侣关系" : "解除失败 (" + nRet + ")", OnDialogResult, null);
 	}
 
 	public void SelectInvitePartner()
@@ -657,7 +656,7 @@ public class PanelUserCard : MonoBehaviour
 		HideSelectTab();
 		if (res != CallCenter.ResultType.SUCCEED)
 			UIHelper.AlertCallResult(res);
-		else if (nRet != 0)
+		else if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			MessageBox.Alert("", "求婚失败 (" + nRet + ")");
 		else
 			MessageBox.Alert("", "求婚已发出", SureDealWith, session_id, CancelSureDealWith, null);
@@ -700,7 +699,7 @@ public class PanelUserCard : MonoBehaviour
 		if (res != CallCenter.ResultType.SUCCEED)
 			UIHelper.AlertCallResult(res);
 		else
-			MessageBox.Alert("", nRet == 0 ? "已解除伴侣关系" : "解除失败 (" + nRet + ")", OnDialogResult, null);
+			MessageBox.Alert("", nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? "已解除伴侣关系" : "解除失败 (" + nRet + ")", OnDialogResult, null);
 	}
 
 	public void SelectWedding()
@@ -736,7 +735,7 @@ public class PanelUserCard : MonoBehaviour
 		if (res != CallCenter.ResultType.SUCCEED)
 			UIHelper.AlertCallResult(res);
 		else
-			MessageBox.Alert("", nRet == 0 ? "婚礼已取消" : "取消失败 (" + nRet + ")", OnDialogResult, null);
+			MessageBox.Alert("", nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? "婚礼已取消" : "取消失败 (" + nRet + ")", OnDialogResult, null);
 	}
 
 	private void OnCancleWeddingCancel(object param)
@@ -762,7 +761,7 @@ public class PanelUserCard : MonoBehaviour
 
 	private void OnGetUserGiftsInfo(int ret, ReplyQuerryGiftsInfo user_gift_info)
 	{
-		if (ret != 0)
+		if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 		{
 			MessageBox.Alert("", "获取礼物失败 (" + ret + ")");
 			return;
@@ -815,7 +814,7 @@ public class PanelUserCard : MonoBehaviour
 
 	private void OnPreAddFriendRequestCallback(int nRet, ContactConfig contact_conf, int contact_num, int contact_num_buy)
 	{
-		if (nRet != 0)
+		if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 		{
 			HideSelectAddFriend();
 			MessageBox.Alert("", "添加好友失败 (" + nRet + ")");
@@ -856,14 +855,14 @@ public class PanelUserCard : MonoBehaviour
 
 	private void OnSwitchPropResult(CallCenter.ResultType result, int errorCode)
 	{
-		if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+		if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			UIHelper.AlertSwitchError(null, result, errorCode);
 	}
 
 	private void OnBuyContactNum(int nRet)
 	{
 		HideSelectAddFriend();
-		if (nRet == 0)
+		if (nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			OnSelectMakeFriends();
 		else if (nRet == (int)MOBILE_SERVER_RESULT.MOBILE_ERROR_NOT_ENOUGH_DIAMOND)
 			MessageBox.Alert("", "钻石不足, 去购买吗?", OnBuyNumConfirm, null, OnDialogCancel, null);
@@ -873,7 +872,7 @@ public class PanelUserCard : MonoBehaviour
 
 	private void OnSwitchResult(CallCenter.ResultType result, int errorCode)
 	{
-		if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+		if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			UIHelper.AlertSwitchError(null, result, errorCode);
 		else
 			Destroy3DPlayer();
@@ -913,7 +912,7 @@ public class PanelUserCard : MonoBehaviour
 	private void OnDelFriendCallback(int nRet, long peer_accid)
 	{
 		HideSelectDelFriend();
-		if (nRet != 0)
+		if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 		{
 			MessageBox.Alert("", "删除好友失败 (" + nRet + ")");
 			return;
@@ -1004,7 +1003,7 @@ public class PanelUserCard : MonoBehaviour
 	{
 		CallCenter.Instance.GetModule<INewUserCard>().GetGiftsStoreDataFromServer(mPlayerID, delegate(int ret, ReplyQuerryGiftsStoreData store)
 		{
-			if (ret != 0 || store.can_send == 0 || store.gifts_data_list.Count == 0)
+			if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS || store.can_send == 0 || store.gifts_data_list.Count == 0)
 				MessageBox.Alert("", "现在不能给TA送礼");
 			else
 				MessageBox.Alert("", "送TA一个" + store.gifts_data_list[0].name + "?", OnDialogConfirm, store.gifts_data_list[0], OnDialogCancel, null);
@@ -1026,7 +1025,7 @@ public class PanelUserCard : MonoBehaviour
 	{
 		if (res != CallCenter.ResultType.SUCCEED)
 			UIHelper.AlertCallResult(res);
-		else if (errorCode != 0)
+		else if (errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			MessageBox.Alert("", "金币不足, 不能增加挑战次数");
 		else
 			MessageBox.Alert("", "挑战次数已增加", OnDialogProceed, null);
@@ -1036,7 +1035,7 @@ public class PanelUserCard : MonoBehaviour
 	{
 		if (res != CallCenter.ResultType.SUCCEED)
 			UIHelper.AlertCallResult(res);
-		else if (errorCode != 0)
+		else if (errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			MessageBox.Alert("", "获取挑战列表失败 (" + errorCode + ")");
 		else if (expired)
 			MessageBox.Alert("", "今天挑战TA的" + max_times + "次已用完, 花" + gold_to_expand + "金币继续挑战?", OnClickContinueChallenge, null, OnDialogCancel, null);
@@ -1059,9 +1058,9 @@ public class PanelUserCard : MonoBehaviour
 	private void SwitchFriendContactType(int _contactType)
 	{
 		// 1 好友, 2 偶像
-		CallCenter.Instance.GetModule<IMessageWindow>().AddFriendRequest(mPlayerID, "", delegate(CallCenter.ResultType res, int err, int a, int b, long peer, int type)
+		CallCenter.Instance.GetModule<IMessageWindow>().AddFriendRequest(mPlayerID, "", delegate(CallCenter.ResultType res, int err, int settingAmount, int usedAmount, long peer, int type)
 		{
-			MessageBox.Alert("", err == 0 ? "请求已发出" : "添加好友失败 (" + err + ")");
+			MessageBox.Alert("", err == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? "请求已发出" : "添加好友失败 (" + err + ")");
 			OnRefreshAddFriendTab();
 		}, _contactType);
 	}
@@ -1107,7 +1106,7 @@ public class PanelUserCard : MonoBehaviour
 		// 确认送礼
 		CallCenter.Instance.GetModule<INewUserCard>().SendGift(mPlayerID, ((GiftItemData)o).id, delegate(int ret, ReplySendGift reply)
 		{
-			MessageBox.Alert("", ret == 0 ? "送礼成功" : "送礼失败 (" + ret + ")", OnDialogParam, null);
+			MessageBox.Alert("", ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS ? "送礼成功" : "送礼失败 (" + ret + ")", OnDialogParam, null);
 		});
 	}
 

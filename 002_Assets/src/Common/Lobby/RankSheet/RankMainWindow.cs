@@ -153,8 +153,8 @@ public class RankMainWindow : MonoBehaviour {
 		m_player_actor_male.transform.parent = mLeftWindow.transform;
 		m_player_actor_female.transform.parent = mLeftWindow.transform;
 		// 切换时已取回的周挑战榜
-		WeekRankData d = mWeekRankData;
-		ShowRank(OnWeekChallengeRankGetCallback, 0, d.mScrollBarValue, d.mRequestedAvatarIndex, d.mRankDatas ?? new List<UnifiedRankData>());
+		WeekRankData weekRank = mWeekRankData;
+		ShowRank(OnWeekChallengeRankGetCallback, (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS, weekRank.mScrollBarValue, weekRank.mRequestedAvatarIndex, weekRank.mRankDatas ?? new List<UnifiedRankData>());
     }
 
     public void OnLeaveUI(){
@@ -187,7 +187,7 @@ public class RankMainWindow : MonoBehaviour {
 	                                   AvatarInfo male_avatar, AvatarInfo female_avatar,
 	                                   UnifiedRankData unified_rank_data)
     {
-		if (nRet != 0 || unified_rank_data != mCurRankData)
+		if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS || unified_rank_data != mCurRankData)
 			return;
 		mPartnerID = unified_rank_data.lPartnerID;
 		setLoverInfo(unified_rank_data);
@@ -227,7 +227,7 @@ public class RankMainWindow : MonoBehaviour {
 
     // 选中玩家的形象取回后, 显示他的资料和形象
     void OnPlayerAvatarInfoGetCallback(int nRet, AvatarInfo avatar, UnifiedRankData unified_rank_data) {
-		if (nRet != 0 || unified_rank_data != mCurRankData)
+		if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS || unified_rank_data != mCurRankData)
 			return;
 		setLoverInfo(unified_rank_data);
 		ChangeActor(avatar, unified_rank_data.lPlayerID);
@@ -290,7 +290,7 @@ public class RankMainWindow : MonoBehaviour {
     void RequestRank(RankType rank_type, RankSubTypeTag sub_type_tag, OnNewRankGet show) {
 		CallCenter.Instance.GetModule<IRank>().GetNewRank(rank_type, sub_type_tag == RankSubTypeTag.RSTT_Friend, currentRankSelectIndex, currentScrollBarValue,
 			delegate(int nRet, float scroll_bar_value, int requested_avatarindex, AvatarInfo requested_avatarinfo, List<UnifiedRankData> rank_datas, AvatarInfo Woman_avatarinfo) {
-				if (nRet == 0 && is_on_enter)
+				if (nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS && is_on_enter)
 					ShowRank(show, nRet, scroll_bar_value, requested_avatarindex, rank_datas);
 			});
     }
@@ -460,14 +460,14 @@ public class RankMainWindow : MonoBehaviour {
     // tp: 1 男, 2 女, 其他(情侣) 两人都显示
     public void SetActorVisibleByGender(int tp) {
 		if (m_player_actor_male != null)
-			m_player_actor_male.SetVisible(tp != 2);
+			m_player_actor_male.SetVisible(tp != (int)Gender.Female);
 		if (m_player_actor_female != null)
-			m_player_actor_female.SetVisible(tp != 1);
+			m_player_actor_female.SetVisible(tp != (int)Gender.Male);
     }
 
     // 3D 预览换上这个玩家的形象; 3D 角色进入界面时建好
     void ChangeActor(AvatarInfo avatar, long player_id) {
-		m_player_actor_select = avatar.Sex == 1 ? m_player_actor_male : m_player_actor_female;
+		m_player_actor_select = avatar.Sex == (int)Gender.Male ? m_player_actor_male : m_player_actor_female;
 		SetActorVisibleByGender(mCurRankData.activity_sheet_type == 1 ? avatar.Sex : 0);
 		if (m_player_actor_select == null)
 			return;

@@ -52,8 +52,8 @@ public class ActivityCenListItem : MonoBehaviour
         activityTitle.text = mMsgData.ActivityTitle;
         activityContent.text = mMsgData.ActivityContents;
 
-        switchTimeShow((ActivityTimeShowType)msgData.ActivityTimeType, mMsgData.ActivityTimeInfo);
-        switchActivityStatus((ActivityStatusType)msgData.ActivityStatus, mMsgData.ActivitySchedule);
+        switchTimeShow(msgData.ActivityTimeType, mMsgData.ActivityTimeInfo);
+        switchActivityStatus(msgData.ActivityStatus, mMsgData.ActivitySchedule);
 
         setRewardList();
         setActUrlPic();
@@ -132,7 +132,7 @@ public class ActivityCenListItem : MonoBehaviour
     private void OnGetRewardCallBack(CallCenter.ResultType result, int errorCode,
             ReplyGetActivityRewardsMsg rewards_result, object param)
     {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MessageBox.Alert("", "领取失败");
             return;
