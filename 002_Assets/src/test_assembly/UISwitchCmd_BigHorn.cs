@@ -13,7 +13,7 @@ internal class UISwitchCmd_BigHorn : UISwitchCmd
 	}
 	private void OnGetHornNum(int nRet, int horn_num)
 	{
-		if (nRet != 0)
+		if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 		{
 			ReportError(CallCenter.ResultType.SUCCEED, nRet);
 			return;
@@ -22,7 +22,7 @@ internal class UISwitchCmd_BigHorn : UISwitchCmd
 	}
 	private void OnGetLockScreenTrumpetList(int nRet, List<ServerPushTrumpetBroadcast> trumpet_list)
 	{
-		if (nRet != 0)
+		if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 		{
 			ReportError(CallCenter.ResultType.SUCCEED, nRet);
 			return;

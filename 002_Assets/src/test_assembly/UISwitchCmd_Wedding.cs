@@ -11,7 +11,7 @@ internal class UISwitchCmd_Wedding : UISwitchCmd
 	}
 	private void OnStartWeddingFromServer(int nRet, MobileMarriageRecord record)
 	{
-		if (nRet != 0)
+		if (nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 		{
 			ReportError(CallCenter.ResultType.SUCCEED, nRet);
 			return;

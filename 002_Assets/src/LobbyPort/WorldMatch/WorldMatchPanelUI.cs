@@ -152,7 +152,7 @@ public class WorldMatchPanelUI : MonoBehaviour
         IWorldMatch wm = CallCenter.Instance.GetModule<IWorldMatch>();
         wm.RequstWorldMatchTypeInfo(delegate()
         {
-            if (wm.GetWorldMatchTypeInfo() != null && wm.GetWorldMatchTypeInfo().Ret == 0)
+            if (wm.GetWorldMatchTypeInfo() != null && wm.GetWorldMatchTypeInfo().Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
                 SuccessEnterIn(data);
             else
                 MessageBox.Alert("", "世界大赛暂未开放");
@@ -161,7 +161,7 @@ public class WorldMatchPanelUI : MonoBehaviour
 
     private void OnSwitchPropResult(CallCenter.ResultType result, int errorCode)
     {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             OnReturnBackHandler();
     }
 
@@ -219,7 +219,7 @@ public class WorldMatchPanelUI : MonoBehaviour
 
     private void OnGetVsResult(CallCenter.ResultType result, int errorCode, VersusListUIResult mVersusListResult, object param)
     {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             return;
         GoOnGetResultFromCache();
     }
@@ -236,7 +236,7 @@ public class WorldMatchPanelUI : MonoBehaviour
 
     private void OnReceiveVersusResult(CallCenter.ResultType result, int errorCode, VersusResultDataInfo msgBanlancedResult, object param)
     {
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0 || msgBanlancedResult == null)
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS || msgBanlancedResult == null)
             return;
         CallCenter.Instance.GetModule<IWorldMatch>().RemoveResultItemById((long)param);
         CallCenter.Instance.GetModule<IWorldMatchResult>().SetVSData(GoOnGetResultFromCache, msgBanlancedResult, false);

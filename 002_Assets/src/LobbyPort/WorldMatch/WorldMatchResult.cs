@@ -293,7 +293,7 @@ public class WorldMatchResult : MonoBehaviour
 
     private void OnGetOrderSequence(int ret, long orderSequence)
     {
-        if (ret != 0)
+        if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             mNextQueryTime = Time.time + mQueryResultTime;
             return;
@@ -310,7 +310,7 @@ public class WorldMatchResult : MonoBehaviour
     private void OnRecvResultFromServer(CallCenter.ResultType result, int errorCode, VersusResultDataInfo mVersusResult, object param)
     {
         // Refresh only once the rival's result has come; until then ask again every mQueryResultTime seconds
-        if (result != CallCenter.ResultType.SUCCEED || errorCode != 0 || mVersusResult == null || mVersusResult.rivalData == null)
+        if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS || mVersusResult == null || mVersusResult.rivalData == null)
         {
             mNextQueryTime = Time.time + mQueryResultTime;
             return;

@@ -118,7 +118,7 @@ using UnityEngine;
 
 		void CallBack_ForUI(CallCenter.ResultType result, int err, List<ShopItem> data, object param)
 		{
-			if (result != CallCenter.ResultType.SUCCEED || err != 0)
+			if (result != CallCenter.ResultType.SUCCEED || err != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			{
 				ReportError(result, err);
 				return;
@@ -206,7 +206,7 @@ using UnityEngine;
 
 		void CallBack_ForUI(CallCenter.ResultType result, int errorCode, MyScoreMallUIResult myScoreMallResult, object param)
 		{
-			if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+			if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			{
 				ReportError(result, errorCode);
 				return;
@@ -272,7 +272,7 @@ using UnityEngine;
 
 		void CallBack_ForUI(CallCenter.ResultType result, int errorCode, VersusListUIResult mVersusListResult, object param)
 		{
-			if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+			if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			{
 				ReportError(result, errorCode);
 				return;
@@ -299,7 +299,7 @@ using UnityEngine;
 		{
 			if (result == CallCenter.ResultType.SUCCEED)
 			{
-				if (errorCode == 0)
+				if (errorCode == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 				{
 					CallCenter.Instance.AdventurePackList(CallCenter.Instance.GetSelectionAdventure(), true);
 					TriggerReadyToSwitchCallback();
@@ -403,7 +403,7 @@ using UnityEngine;
 
 		void GetAllPromoteInfoCallback(CallCenter.ResultType res, int errorCode, object param)
 		{
-			if (res != CallCenter.ResultType.SUCCEED || errorCode != 0)
+			if (res != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			{
 				ReportError(res, errorCode);
 				return;
@@ -426,7 +426,7 @@ using UnityEngine;
 
 		void GetAllPromoteInfoCallback(CallCenter.ResultType res, int errorCode, object param)
 		{
-			if (res != CallCenter.ResultType.SUCCEED || errorCode != 0)
+			if (res != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			{
 				ReportError(res, errorCode);
 				return;
@@ -475,7 +475,7 @@ using UnityEngine;
 
 		void OnGetRankListCallBack(int nRet, RankType type, int rank, List<RankInfo> ranks, uint totalCount, BaseUtil.time_t TimeLeft, FriendChallengeInfo chainfo)
 		{
-			if (nRet == 0 || nRet == -105)
+			if (nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS || nRet == -105)
 			{
 				DataManager.Instance.fr_challege_current_stage_id = chainfo.CurrentStageId;
 				DataManager.Instance.FriendRankingState = DataManager.Instance.fr_challege_rank_msg.mRankingType;
@@ -556,7 +556,7 @@ using UnityEngine;
 				return;
 			}
 
-			if (ret != 0)
+			if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			{
 				ReportError(CallCenter.ResultType.SUCCEED, ret);
 				return;
@@ -600,7 +600,7 @@ using UnityEngine;
 
 		void OnWeekChallengeRankGetCallback(int nRet, float scroll_bar_value, int requested_avatarindex, AvatarInfo requested_avatarinfo, List<UnifiedRankData> rank_datas, AvatarInfo Woman_avatar)
 		{
-			if (nRet == 0)
+			if (nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 			{
 				RankMainWindow.Instance.mWeekRankData.mRankDatas = rank_datas;
 				RankMainWindow.Instance.mWeekRankData.mRequestedAvatarIndex = requested_avatarindex;
@@ -629,7 +629,7 @@ using UnityEngine;
 			{
 				FriendsTargetDataModel.Instance.SendRequest_GetPowerQuery(delegate(CallCenter.ResultType result, int errorCode, object param)
 				{
-					if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+					if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
 					{
 						ReportError(result, errorCode);
 						return;

@@ -123,7 +123,7 @@ public class LogicMain
         CallCenter.Instance.SendRequest(new RequestMobileRoleLogin(), delegate(CallCenter.ResultType res, ReplyMessage reply, object param)
         {
             ReplyMobileRoleLoginResult result = reply as ReplyMobileRoleLoginResult;
-            if (res == CallCenter.ResultType.SUCCEED && result != null && result.nRet == 0)
+            if (res == CallCenter.ResultType.SUCCEED && result != null && result.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
                 SetRoleInfo(result.result);
             callback(res, reply);
         }, null);
@@ -149,7 +149,7 @@ public class LogicMain
         CallCenter.Instance.SendRequest(msg, delegate(CallCenter.ResultType res, ReplyMessage reply, object param)
         {
             CEventCreateRoleResult result = reply as CEventCreateRoleResult;
-            if (res == CallCenter.ResultType.SUCCEED && result != null && result.nRet == 0)
+            if (res == CallCenter.ResultType.SUCCEED && result != null && result.nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
                 SetRoleInfo(result.result);
         }, null);
     }

@@ -69,7 +69,7 @@ public class PanelCreateRole : MonoBehaviour
             return;
         }
         effectCR.SetActive(true);
-        CallCenter.Instance.GetModule<IPlayerInfo>().SendCreatRole(mGender, (ret, info, param) => OnCreateRoleReplyed(ret == 0, info), null);
+        CallCenter.Instance.GetModule<IPlayerInfo>().SendCreatRole(mGender, (ret, info, param) => OnCreateRoleReplyed(ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS, info), null);
     }
 
     private void OnCreateRoleReplyed(bool result, MobileCharInfo charInfo)
@@ -101,7 +101,7 @@ public class PanelCreateRole : MonoBehaviour
         // 服务器随机取一个名字, 创建时使用
         CallCenter.Instance.GetModule<IPlayerInfo>().SendGetRoleInfo(delegate(int nRet, MobileCharInfo info, object param)
         {
-            if (nRet == 0 && info != null)
+            if (nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS && info != null)
                 labelSelect.text = info.nick;
         }, null);
     }

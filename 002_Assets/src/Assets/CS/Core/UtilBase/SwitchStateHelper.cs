@@ -132,7 +132,7 @@ using UnityEngine;
         static void SwitchToWorldMapCallback(CallCenter.ResultType result, int ret, List<WorldMapStationDynamicInfo> stationInfos, int animationID, object param)
         {
             ReportNetResult(result, ret);
-            if (result != CallCenter.ResultType.SUCCEED || ret != 0)
+            if (result != CallCenter.ResultType.SUCCEED || ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             {
                 return;
             }
@@ -158,7 +158,7 @@ using UnityEngine;
 
         static void onGetInGamePropsInfo(CallCenter.ResultType result, int errorCode, List<PropInfo> propsInfo)
         {
-            if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+            if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             {
                 ReportNetResult(result, errorCode);
                 return;
@@ -195,7 +195,7 @@ using UnityEngine;
 
         static void OnGetWorldMapInfo(CallCenter.ResultType result, int ret, List<WorldMapStationDynamicInfo> stationDynamicInfos, int animationId, object param)
         {
-            if (ret != 0)
+            if (ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
                 return;
 
             MainStateManager.Instance.SwitchState(MainStateManager.State.WorldMap);
@@ -214,7 +214,7 @@ using UnityEngine;
         {
             if (result == CallCenter.ResultType.SUCCEED)
             {
-                if (nRet == 0)
+                if (nRet == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
                 {
                     if (mOnSwitchResultCallback != null)
                     {
@@ -266,7 +266,7 @@ using UnityEngine;
         static void SwitchToAdventureInfoCallback(CallCenter.ResultType result, int nRet, int stage_id, int packs_distance, CumulativeRankData rank_data, object param)
         {
             ReportNetResult(result, nRet);
-            if (result != CallCenter.ResultType.SUCCEED || nRet != 0)
+            if (result != CallCenter.ResultType.SUCCEED || nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             {
                 return;
             }
@@ -371,7 +371,7 @@ using UnityEngine;
         static void OnOpenAdvPacks(CallCenter.ResultType result, int errorCode, List<RewardInfo> reward_list)
         {
             ReportNetResult(result, errorCode);
-            if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+            if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             {
                 return;
             }
@@ -410,7 +410,7 @@ using UnityEngine;
         {
             ReportNetResult(result, errorCode);
 
-            if (result != CallCenter.ResultType.SUCCEED || errorCode != 0)
+            if (result != CallCenter.ResultType.SUCCEED || errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             {
                 return;
             }
@@ -508,7 +508,7 @@ using UnityEngine;
 
             ReportNetResult(result, ret);
 
-            if (result != CallCenter.ResultType.SUCCEED || ret != 0)
+            if (result != CallCenter.ResultType.SUCCEED || ret != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             {
                 return;
             }
@@ -545,7 +545,7 @@ using UnityEngine;
         {
             ReportNetResult(result, nRet);
 
-            if (result != CallCenter.ResultType.SUCCEED || nRet != 0)
+            if (result != CallCenter.ResultType.SUCCEED || nRet != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             {
                 return;
             }

@@ -55,7 +55,7 @@ public partial class CallCenter
         {
             // 服务器的拒绝照原样转交; 成功却不是所求的服装算失败
             ReplyAllPromoteInfo reply = mRareBptModule.LastAllPromoteInfo;
-            if (data.result == ResultType.SUCCEED && data.errorCode == 0 && (reply == null || reply.item == null || reply.item.type_id != itemId))
+            if (data.result == ResultType.SUCCEED && data.errorCode == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS && (reply == null || reply.item == null || reply.item.type_id != itemId))
             {
                 data.result = ResultType.TASKFAILED;
                 data.errorCode = -1;

@@ -164,7 +164,7 @@ public partial class CallCenter
         SendRequest(new RequestGetAdvInfo(), delegate(ResultType result, ReplyMessage reply, object p)
         {
             ReplyAdvInfoResult msg = reply as ReplyAdvInfoResult;
-            if (msg != null && msg.Ret == 0)
+            if (msg != null && msg.Ret == (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
             {
                 DataManager.Instance.AdventureInfo = msg.main_data;
                 DataManager.Instance.IsLocalAdventureListLoaded = true;

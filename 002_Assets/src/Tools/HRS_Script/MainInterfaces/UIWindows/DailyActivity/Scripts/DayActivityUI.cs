@@ -143,7 +143,7 @@ public class DayActivityUI : MonoBehaviour
     //领取日常任务累计点数的回调.
     void OnGetDailyActivityRewardHandler(int errorCode, int activeValue)
     {
-        if (errorCode != 0)
+        if (errorCode != (int)MOBILE_SERVER_RESULT.MOBILE_SUCCESS)
         {
             MessageBox.Alert("", "领取失败");
             return;
