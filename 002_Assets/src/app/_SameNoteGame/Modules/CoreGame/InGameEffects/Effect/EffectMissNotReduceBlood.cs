@@ -1,19 +1,21 @@
 using Amib.Threading;
+using UnityEngine;
 
-internal class CalculatorMissNoReduceBlood : EffectCalculator
+internal class EffectMissNotReduceBlood : InGameEffectBase
 {
-    public CalculatorMissNoReduceBlood()
+    public EffectMissNotReduceBlood(CoreGame game, InGameEffectMng mng)
+        : base(InGameEffectType.MissNotReduceBlood, game, mng)
     {
+        mng.NoLoseBloodEvent += HandleLoseBlood;
     }
 
-    public override void Calculate(string param_in, out string result_out)
+    protected override EffectCalculator CreateCalculator(InGameEffectSource source)
     {
-        m_IsUsed = true;
-        result_out = "0";
+        return new CalculatorMissNoReduceBlood();
     }
 
-    public override void Init(InGameEffectData data)
+    private void HandleLoseBlood(ref float lose_blood)
     {
-        base.Init(data);
+        lose_blood = HandleValue(lose_blood);
     }
 }
