@@ -206,8 +206,8 @@ public partial class CallCenter
     // 客户端模块: 创建一次, 由 Update 驱动
     private void CreateModules()
     {
-        CreateModules1();
-        CreateModules2();
+        CreateSocialModules();
+        CreateRankItemModules();
     }
 
     // 界面取模块的唯一入口, 按模块的接口取: CallCenter.Instance.GetModule<IMail>()

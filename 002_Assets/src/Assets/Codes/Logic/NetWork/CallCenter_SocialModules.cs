@@ -14,7 +14,7 @@ public partial class CallCenter
     private PlayerInfoModule mPlayerInfoModule;
     private PlayerSettingsModule mPlayerSettingsModule;
 
-    private void CreateModules1()
+    private void CreateSocialModules()
     {
         mMailModule = new MailMoudle();
         mMessageWindowModule = new MessageWindowModule();

@@ -15,7 +15,7 @@ public partial class CallCenter
     private ActivityCenterModule mActivityCenterModule;
     private AdventureModule mAdventureModule;
 
-    private void CreateModules2()
+    private void CreateRankItemModules()
     {
         mRankModule = new RankModule();
         mPropModule = new PropModule();
